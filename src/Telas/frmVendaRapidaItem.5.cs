@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace PedidoLojas.Net.Telas
+{
+    public partial class frmVendaRapidaItem : Form
+    {
+        public delegate void Comando();
+    }
+}
