@@ -21,7 +21,6 @@ namespace PedidoLojas.Net
         private int fIndiceAtual = -1;
         private ToolTip fToolTipBusca = new ToolTip();
 
-        private System.ComponentModel.IContainer components = null;
 
         // ------ CONSTRUTO ------
         public FrmConfig()

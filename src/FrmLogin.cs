@@ -11,7 +11,7 @@ namespace PedidoLojas.Net
 {
 	using ExtensionMethods;
 
-	public class FrmLogin : Form
+	public partial class FrmLogin : Form
 	{
 		private bool fAcessarConfig = false;
 		private FrmPrincipal fFrmPrincipal;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using PedidoLojas.Net.ExtensionMethods;
+using ExtensionMethods;
 using PedidoLojas.Net.UserControls;
 using PedidoLojas.Net.Properties;
 using CentralCompumateCS.net;

@@ -533,8 +533,8 @@ namespace PedidoLojas.Net.Telas
 
             if (Convert.ToDouble(txtValor.Text) > 0)
             {
-                var mValor = Convert.ToDouble(txtValor.Text);
-                mWhere += " AND Valor = " + mValor.ToString(CultureInfo.InvariantCulture);
+                var mValorFiltro = Convert.ToDouble(txtValor.Text);
+                mWhere += " AND Valor = " + mValorFiltro.ToString(CultureInfo.InvariantCulture);
             }
 
             if (!String.IsNullOrWhiteSpace(txtCodigo.Text) && txtCodigo.Text != "0")

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using TextBox.Net;
-using static PedidoLojas.Net.Telas.FrmFinalizarVenda;
+using static PedidoLojas.Net.FrmFinalizarVenda;
 using static TextBox.Net.TextBoxEx;
 
 
@@ -27,7 +27,7 @@ namespace PedidoLojas.Net.Telas
     {
         private PedidoLojas.Net.Telas.FrmVendaRapida fFrmVendaRapida;
         private PedidoLojas.Net.Telas.FrmChequeDigitacao fFrmChequeDigitacao;
-        private PedidoLojas.Net.Telas.FrmFinalizarVenda fFrmFinalizarVenda;
+        private PedidoLojas.Net.FrmFinalizarVenda fFrmFinalizarVenda;
         private string fFrmOrigemDescricao;
         private string fTipo;
         private string fTipoMascara;
@@ -378,7 +378,7 @@ namespace PedidoLojas.Net.Telas
             {
                 // Convert.ToInt32 holds every code the generators produce. The largest range ends
                 // at 7999999.
-                var fFrmClienteContato = new Telas.FrmClienteContato { pbTabelaOrigem = "Forcli", pbCodigo = Convert.ToInt32(fCodigo), pbTipo = "N", pbOrigemTxtContato = txtContato.Text, pbCodigoPais = Funcoes.CInt(txtPais.Text) };
+                var fFrmClienteContato = new FrmClienteContato { pbTabelaOrigem = "Forcli", pbCodigo = Convert.ToInt32(fCodigo), pbTipo = "N", pbOrigemTxtContato = txtContato.Text, pbCodigoPais = Funcoes.CInt(txtPais.Text) };
                 fFrmClienteContato.ShowDialog();
             }
         }

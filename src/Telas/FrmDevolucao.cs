@@ -1,7 +1,6 @@
 using CentralCompumateCS.net;
 using ExtensionMethods;
 using Microsoft.VisualBasic.CompilerServices;
-using Namtuk.MyCommandButtonNET;
 using PedidoLojas.Net.UserControls;
 using System;
 using System.Data;

@@ -3,7 +3,6 @@ using CentralDranolixCS.net;
 using Dranolix;
 using ExtensionMethods;
 using Microsoft.VisualBasic;
-using Namtuk.MyCommandButtonNET;
 using PedidoLojas.Net;
 using PedidoLojas.New.Dranolix.Desktop;
 using System;

@@ -10,7 +10,6 @@ using TextBox.Net;
 using System.Data.SqlClient;
 using CentralCompumate.Net;
 using Microsoft.VisualBasic;
-using PedidoLojas.Net.Funcoes;
 using System.Runtime.CompilerServices;
 using ExtensionMethods;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -436,7 +436,7 @@ namespace PedidoLojas.Net.Telas
                         lcLinha.DefaultCellStyle.BackColor = Color.LightSalmon;
                         // The salmon background and bold font stay on the row, so every row that
                         // hit its limit remains marked for the rest of the session.
-                        lcLinha.DefaultCellStyle.Font = new Font(fGrid.Font, FontStyle.Bold);
+                        lcLinha.DefaultCellStyle.Font = new System.Drawing.Font(fGrid.Font, FontStyle.Bold);
                         lcLinha.Selected = true;
                         fGrid.FirstDisplayedScrollingRowIndex = lcLinha.Index;
 

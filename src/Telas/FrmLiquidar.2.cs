@@ -290,7 +290,7 @@ namespace PedidoLojas.Net.Telas
 
                 // PAGAMENTOS COM TEF ATIVOS
                 fCartaoOperadora = 0;
-                fTempCtrlsTitulosPagos = Funcoes.SelectTempID("(ControlePgto FLOAT)", useGlobalTempdb: true);
+                fTempCtrlsTitulosPagos = Funcoes.SelectTempID("(ControlePgto FLOAT)", true);
                 fTempCtrlsTitulosPagos = $"TEMPORARIO..{fTempCtrlsTitulosPagos}";
                 if (txtTipo.Tabela.Field<short>("FormaPgtoVinculada") > 0)
                 {

@@ -9,8 +9,6 @@ namespace PedidoLojas.Net.Telas
 {
     public partial class FrmLiquidar : Form
     {
-        long fCliente;
-        decimal fDif;
 
         public void ReconhecimentoDivida(double mCtrlTituloREN, int fCliente)
         {

@@ -9,38 +9,6 @@ namespace PedidoLojas.Net.Telas
 
     public partial class FrmLiquidar : System.Windows.Forms.Form
     {
-        internal TextBoxEx txtNomeSituacao;
-        internal TextBoxEx txtSituacao;
-        internal TextBoxEx txtNomePortador;
-        internal TextBoxEx txtPortador;
-        internal TextBoxEx txtNomeTipo;
-        internal TextBoxEx txtTipo;
-        internal MyCommandButtonNET cmdListaTipo;
-        internal MyCommandButtonNET cmdListaTipo2;
-        internal TextBoxEx txtNomeTipo2;
-        internal TextBoxEx txtTipo2;
-        internal System.Windows.Forms.Label lblTipo2;
-        internal MyCommandButtonNET cmdListaSituacao;
-        internal MyCommandButtonNET cmdListaPortador;
-        internal TextBoxEx txtNomeHistorico;
-        internal TextBoxEx txtHistorico;
-        internal MyCommandButtonNET cmdListaHistorico;
-        internal MyCommandButtonNET cmdListaSituacaoParcela;
-        internal MyCommandButtonNET cmdListaPortadorParcela;
-        internal MyCommandButtonNET cmdListaTipoEntrada;
-        internal TextBoxEx txtNomeTipoEntrada;
-        internal TextBoxEx txtTipoEntrada;
-        internal MyCommandButtonNET cmdListaTipo3;
-        internal TextBoxEx txtNomeSituacaoParcela;
-        internal TextBoxEx txtSituacaoParcela;
-        internal TextBoxEx txtNomePortadorParcela;
-        internal TextBoxEx txtPortadorParcela;
-        internal TextBoxEx txtNomeTipo3;
-        internal TextBoxEx txtTipo3;
-        internal MyCommandButtonNET cmdListaForcli;
-        internal TextBoxEx txtNomeForcli;
-        internal TextBoxEx txtForcli;
-        private System.ComponentModel.IContainer components;
 
 private void CarregandoTxtCodigo()
         {

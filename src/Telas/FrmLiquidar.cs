@@ -67,54 +67,6 @@ namespace PedidoLojas.Net.Telas
         /// Besides SQL text, this also holds the message shown by CmdInformativo.
         /// </summary>
         private string fCmdSQL = "";
-        private System.ComponentModel.IContainer components = null;
-        private TabControl tabControl1;
-        private TabPage tabPagePrincipal;
-        private TabPage tabPageReneg;
-        private GroupBox gbContabilidade;
-        internal TextBox.Net.TextBoxEx txtNomeContaC;
-        internal TextBox.Net.TextBoxEx txtContaC;
-        internal Label label8;
-        internal TextBox.Net.TextBoxEx txtNomeContaD;
-        internal TextBox.Net.TextBoxEx txtContaD;
-        internal Label label9;
-        internal TextBox.Net.TextBoxEx txtValorSelecionado;
-        internal Label lblValor;
-        internal TextBox.Net.TextBoxEx txtComentario;
-        internal Label lblComentario;
-        internal TextBox.Net.TextBoxEx txtNomeSituacao;
-        internal TextBox.Net.TextBoxEx txtSituacao;
-        internal Label lblSituacao;
-        internal TextBox.Net.TextBoxEx txtNomePortador;
-        internal TextBox.Net.TextBoxEx txtPortador;
-        internal Label lblPortador;
-        internal TextBox.Net.TextBoxEx txtNomeTipo;
-        internal TextBox.Net.TextBoxEx txtTipo;
-        internal Label lblTipo;
-        private UserControls.ucData ucDataPgto;
-        internal Label lblDataPgto;
-        internal MyCommandButtonNET cmdListaTipo;
-        internal MyCommandButtonNET cmdListaTipo2;
-        internal TextBox.Net.TextBoxEx txtNomeTipo2;
-        internal TextBox.Net.TextBoxEx txtTipo2;
-        internal Label lblTipo2;
-        internal MyCommandButtonNET cmdListaSituacao;
-        internal MyCommandButtonNET cmdListaPortador;
-        internal Label lblPix;
-        private ComboBox cmbPix;
-        private CheckBox chkFilialOrigem;
-        internal Label lblFilialOrigem;
-        private ComboBox cmbFilial;
-        internal TextBox.Net.TextBoxEx txtNomeHistorico;
-        internal TextBox.Net.TextBoxEx txtHistorico;
-        internal Label label3;
-        internal MyCommandButtonNET cmdListaCredito;
-        internal MyCommandButtonNET cmdListaDebito;
-        internal MyCommandButtonNET cmdListaHistorico;
-        private CheckBox chkPerda;
-        private CheckBox chkBuscar;
-        internal TextBox.Net.TextBoxEx txtValor;
-        internal Label label15;
 
 
         #endregion ██   Variáveis   ██
@@ -429,44 +381,5 @@ namespace PedidoLojas.Net.Telas
 
 
         #endregion ██   Eventos   ██
-        internal TextBox.Net.TextBoxEx txtParcelas;
-        internal Label label13;
-        internal MyCommandButtonNET cmdListaSituacaoParcela;
-        internal MyCommandButtonNET cmdListaPortadorParcela;
-        internal MyCommandButtonNET cmdListaTipoEntrada;
-        internal TextBox.Net.TextBoxEx txtNomeTipoEntrada;
-        internal TextBox.Net.TextBoxEx txtTipoEntrada;
-        internal Label label4;
-        internal MyCommandButtonNET cmdListaTipo3;
-        internal TextBox.Net.TextBoxEx txtValorEntrada;
-        internal Label lblValorEntrada;
-        internal TextBox.Net.TextBoxEx txtComentarioRen;
-        internal Label label6;
-        internal TextBox.Net.TextBoxEx txtNomeSituacaoParcela;
-        internal TextBox.Net.TextBoxEx txtSituacaoParcela;
-        internal Label label7;
-        internal TextBox.Net.TextBoxEx txtNomePortadorParcela;
-        internal TextBox.Net.TextBoxEx txtPortadorParcela;
-        internal Label label10;
-        internal TextBox.Net.TextBoxEx txtNomeTipo3;
-        internal TextBox.Net.TextBoxEx txtTipo3;
-        internal Label label11;
-        private UserControls.ucData ucDataVcto;
-        internal Label label12;
-        internal MyCommandButtonNET cmdCalculaJuroMulta;
-        internal TextBox.Net.TextBoxEx txtTitulo;
-        internal Label label16;
-        internal MyCommandButtonNET cmdReconhecimentoDivida;
-        internal MyCommandButtonNET cmdInformativo;
-        internal MyCommandButtonNET cmdFechar;
-        internal MyCommandButtonNET cmdConfirma;
-        internal MyCommandButtonNET cmdFechar2;
-        internal MyCommandButtonNET cmdRenegociar;
-        private CheckBox chkTransferirDivida;
-        private Panel pnlTranferirDivida;
-        internal Label label1;
-        internal MyCommandButtonNET cmdListaForcli;
-        internal TextBox.Net.TextBoxEx txtNomeForcli;
-        internal TextBox.Net.TextBoxEx txtForcli;
     }
 }

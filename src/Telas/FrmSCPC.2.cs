@@ -1,6 +1,5 @@
 using CentralCompumateCS;
 using Namtuk;
-using Namtuk.MyCommandButtonNET;
 using PedidoSmart.CDL;
 using System;
 using System.Collections.Generic;

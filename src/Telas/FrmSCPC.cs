@@ -351,7 +351,7 @@ namespace PedidoLojas.Net.Telas
             var vRetorno = "";
             var vOk = true;
 
-            var vTipoDocumento = RetornaTipoDocumento(byDocumento);
+            var vTipoDocumento = RetornarDocumentoTipo(byDocumento);
             var vTipoDocumentoStr = vTipoDocumento.ToString();
 
             double vThreshold;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using CentralDranolixCS.net;
-using PedidoLojas.Net.ExtensionMethods;
+using ExtensionMethods;
 
 namespace PedidoLojas.Net.Telas
 {

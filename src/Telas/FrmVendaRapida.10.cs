@@ -11,7 +11,6 @@ using ExtensionMethods;
 using PedidoLojas.Net.Interfaces;
 using PedidoSmart.Comandos;
 using Namtuk;
-using PedidoLojas.Net.Funcoes;
 using PedidoLojas.Net.NormasVbNet;
 using TextBox.Net;
 using NFEImp;

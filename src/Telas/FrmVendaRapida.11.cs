@@ -1,7 +1,6 @@
 using CentralCompumateCS.net;
 using ExtensionMethods;
 using Microsoft.VisualBasic;
-using Namtuk.MyCommandButtonNET.Declares;
 using PedidoLojas.Net.Interfaces;
 using PedidoLojas.Net.Telas.Administracao;
 using PedidoLojas.Net.UserControls;

@@ -1,24 +1,5 @@
-using FNTefGeneric;
-using FNTefGeneric.Funcoes;
-using PedidoLojas.Net.Interfaces;
-using PedidoLojas.Net.Classes;
 using System;
 using System.Windows.Forms;
-using CNFe.v4._00.Schemas.nfe;
-using PedidoLojas.Net.Entidade;
-using PedidoLojas.Net.Funcoes;
-using PedidoLojas.Net.Telas.Consultas;
-using PedidoLojas.Net.Base;
-using PedidoLojas.Net.Classes.Enums;
-using PedidoLojas.Net.Telas.Clientes;
-using PedidoLojas.Net.Telas.Devolucao;
-using PedidoLojas.Net.Telas.Financeiro;
-using PedidoLojas.Net.Model;
-using static PedidoLojas.Net.Funcoes.PedidoVarios;
-using PedidoLojas.Net.Funcoes.TEF;
-using PedidoLojas.Net.Telas.TEF;
-using CentralPix.Net;
-using static System.Net.Mime.MediaTypeNames;
 
 
 
@@ -35,7 +16,7 @@ namespace PedidoLojas.Net.Telas
         {
             // Only the setting value "1" turns the check on; any other value allows the operation
             // without a password.
-            if (Funcoes.Funcoes.glPedidoLojasConfig.SenhaExclusao != "1") return true;
+            if (Funcoes.glPedidoLojasConfig.SenhaExclusao != "1") return true;
             string pvTitulo = "Permissão para Exclusão";
             string pvOperacao = "EXCLUIR PEDIDO VENDA";
             if (byTipo != 0)

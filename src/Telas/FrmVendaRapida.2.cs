@@ -12,7 +12,6 @@ using Message = PedidoLojas.Net.Passivo.Helper.Message;
 using NFeV5Config;
 using System.Data;
 using CDLAPIClient;
-using PedidoLojas.Net.Funcoes;
 using System.Data.SqlClient;
 
 namespace PedidoLojas.Net.Telas
@@ -89,11 +88,11 @@ namespace PedidoLojas.Net.Telas
                     else
                         vTblAtualiza.Add("LiberadoEst", 2);
 
-                    int vStatusPedido = Funcoes.Funcoes.BuscaCodigoStatusTipo(9, 0);
+                    int vStatusPedido = Funcoes.BuscaCodigoStatusTipo(9, 0);
                     vTblAtualiza.Add("StatusPedido", vStatusPedido);
 
                     // Stamps the date and operator of the release onto the same update.
-                    Funcoes.Funcoes.glCommander.AtribuirDataOperador(vTblAtualiza);
+                    Funcoes.glCommander.AtribuirDataOperador(vTblAtualiza);
 
                     // The UPDATE and the history procedure go in one batch, so the status written
                     // to Movimento and to the history is the same vStatusPedido.
@@ -101,12 +100,12 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL += " UPDATE Movimento " + vTblAtualiza.Update(false)
                              + " WHERE Controle = " + fCtrlMovimento.ToString();
                     fCmdSQL += " EXEC GravaHistoricoPedido "
-                             + Funcoes.Funcoes.glOperCodigo.ToString() + ", "
-                             + Funcoes.Funcoes.glTerminalCodigo.ToString() + ", "
+                             + Funcoes.glOperCodigo.ToString() + ", "
+                             + Funcoes.glTerminalCodigo.ToString() + ", "
                              + fCtrlMovimento.ToString() + ", "
                              + vStatusPedido.ToString() + ", 0, ''";
 
-                    Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                    Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
 
                     // Reload the current order only when a query was opened before. Otherwise
                     // there is nothing to requery.
@@ -169,13 +168,13 @@ namespace PedidoLojas.Net.Telas
                 DateTime vDataPedido = DateTime.Now;
                 // The masked empty date means no date was typed, so today is used.
                 if (ucDataPedido.GetData() != "__/__/____")
-                    vDataPedido = Funcoes.Funcoes.CDate(ucDataPedido.GetData());
+                    vDataPedido = Funcoes.CDate(ucDataPedido.GetData());
 
                 FrmFragmentar opFragmentar = new FrmFragmentar
                 {
                     pbFragmentar = vArquivo,
-                    pbCliente = Funcoes.Funcoes.CInt(txtCliente.Text),
-                    pbPedido = Funcoes.Funcoes.CInt(txtPedido.Text),
+                    pbCliente = Funcoes.CInt(txtCliente.Text),
+                    pbPedido = Funcoes.CInt(txtPedido.Text),
                     pbDataPedido = vDataPedido,
                     pbCtrlMov = fCtrlMovimento,
                     pbFrmVendaRapida = this
@@ -203,7 +202,7 @@ namespace PedidoLojas.Net.Telas
             {
                 // A branch of 0, or text that CInt turns into 0, falls back to branch 1 for the
                 // card terminal.
-                int codFilialParaOperacionalizarTEF = Funcoes.Funcoes.CInt(txtFilial.Text);
+                int codFilialParaOperacionalizarTEF = Funcoes.CInt(txtFilial.Text);
                 if (codFilialParaOperacionalizarTEF == 0)
                     codFilialParaOperacionalizarTEF = 1;
 
@@ -270,27 +269,27 @@ namespace PedidoLojas.Net.Telas
             {
                 if (DateTime.Now.DayOfWeek == DayOfWeek.Monday)
                 {
-                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.Funcoes.DataPesquisa(DateTime.Now.AddDays(-5));
+                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.DataPesquisa(DateTime.Now.AddDays(-5));
                 }
                 else
                 {
-                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.Funcoes.DataPesquisa(DateTime.Now.AddDays(-3));
+                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.DataPesquisa(DateTime.Now.AddDays(-3));
                 }
             }
             else
             {
                 if (DateTime.Now.DayOfWeek == DayOfWeek.Monday)
                 {
-                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.Funcoes.DataPesquisa(DateTime.Now.AddDays(-5));
+                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.DataPesquisa(DateTime.Now.AddDays(-5));
                 }
                 else
                 {
-                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.Funcoes.DataPesquisa(DateTime.Now.AddDays(-1));
+                    SQLDataInc += " AND Movimento.Data >= " + Funcoes.DataPesquisa(DateTime.Now.AddDays(-1));
                 }
             }
 
             //Limpar o Temporario
-            Funcoes.Funcoes.ExecuteService(
+            Funcoes.ExecuteService(
                 "DELETE FROM " + fTempInco, "TEMPORARIO", Guid.NewGuid());
 
             #region Titulo Separado / Pedidos sem Parcelamento
@@ -298,7 +297,7 @@ namespace PedidoLojas.Net.Telas
             // This check only applies when titles are written by this module.
             if (byModo == 0)
             {
-                if (Funcoes.Funcoes.glPedidoLojasConfig.GravaTituloPedidoLojas == "1")
+                if (Funcoes.glPedidoLojasConfig.GravaTituloPedidoLojas == "1")
                 {
                     fCmdSQL = "";
 
@@ -316,14 +315,14 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL += " AND Movimento.Controle NOT IN (SELECT Controle FROM NotaSaidaParcela)";
 
                     // When orders are not sent to receivables, only invoiced orders are checked.
-                    if (Funcoes.Funcoes.glNotaSaidaConfig.GravaPedidoContasReceber == "0")
+                    if (Funcoes.glNotaSaidaConfig.GravaPedidoContasReceber == "0")
                     {
                         fCmdSQL += " AND Nota <> 0";
                     }
 
                     // With mandatory finalization, only finalized orders are checked. Otherwise
                     // orders need an hour boundary since their last change.
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.ExigirFinalizarPedidoVenda == "1")
+                    if (Funcoes.glPedidoLojasConfig.ExigirFinalizarPedidoVenda == "1")
                         fCmdSQL += " AND Movimento.PedidoFinalizado > 0";
                     else
                         fCmdSQL += " AND DATEDIFF(hh, Movimento.DataAlt, GETDATE()) > 0";
@@ -332,19 +331,19 @@ namespace PedidoLojas.Net.Telas
                     // The operator filter applies only when permission position 12 is "0" and the
                     // operator is not 99999. Substring(12, 1) throws if the permission string is
                     // shorter than 13 characters.
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                        && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                        && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
                     // When both settings are on, the same operator condition is appended twice.
                     // The result set is the same.
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                        && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                        && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                    Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                    Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                 }
             }
             #endregion Titulo Separado / Pedidos sem Parcelamento
@@ -368,17 +367,17 @@ namespace PedidoLojas.Net.Telas
 
                 fCmdSQL += " AND Movimento.Nota = 0";
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
-                    && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                    && Funcoes.Funcoes.glOperCodigo != 99999)
-                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                if (Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
+                    && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                    && Funcoes.glOperCodigo != 99999)
+                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                    && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                    && Funcoes.Funcoes.glOperCodigo != 99999)
-                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                    && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                    && Funcoes.glOperCodigo != 99999)
+                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
             }
 
             #endregion Pedidos não finalizados (Aberto)
@@ -399,17 +398,17 @@ namespace PedidoLojas.Net.Telas
 
                 fCmdSQL += " AND Movimento.Nota = 0";
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
-                    && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                    && Funcoes.Funcoes.glOperCodigo != 99999)
-                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                if (Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
+                    && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                    && Funcoes.glOperCodigo != 99999)
+                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                    && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                    && Funcoes.Funcoes.glOperCodigo != 99999)
-                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                    && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                    && Funcoes.glOperCodigo != 99999)
+                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
             }
 
             #endregion Pedidos sem itens
@@ -426,12 +425,12 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += " WHERE Movimento.Nota > 0 AND Titulo.Serie = 'P'";
                 fCmdSQL += " AND Movimento.Filial = " + fFilialPadrao.ToString();
                 // This query uses its own fixed 3-day window instead of SQLDataInc.
-                fCmdSQL += " AND Movimento.Data > " + Funcoes.Funcoes.DataPesquisa(DateTime.Now.AddDays(-3));
+                fCmdSQL += " AND Movimento.Data > " + Funcoes.DataPesquisa(DateTime.Now.AddDays(-3));
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                    && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                    && Funcoes.Funcoes.glOperCodigo != 99999)
-                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                    && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                    && Funcoes.glOperCodigo != 99999)
+                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
                 fCmdSQL += " AND ISNULL(Titulo.Bloqueado, 0) = 0";
 
@@ -454,9 +453,9 @@ namespace PedidoLojas.Net.Telas
                         fTbl2.Add("Serie", fTbl.Field<string>("Serie"), false);
 
                     // The update also stamps the date and operator.
-                    Funcoes.Funcoes.glCommander.AtribuirDataOperador(fTbl2);
+                    Funcoes.glCommander.AtribuirDataOperador(fTbl2);
 
-                    Funcoes.Funcoes.ExecuteService("UPDATE CRP0001..Titulo " + fTbl2.Update(false)
+                    Funcoes.ExecuteService("UPDATE CRP0001..Titulo " + fTbl2.Update(false)
                               + " WHERE Controle = " + fTbl.Field<string>("Controle"), "GERAL", Guid.NewGuid());
 
                     fTbl.MoveNext(); //Movimento
@@ -480,20 +479,20 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL += " AND Movimento.Nivel = 7 AND Movimento.ECFStatus NOT IN (1,11,14) AND TipoOperacaoCod = 1 AND CondicoesPgto.IndiceFormaPgto = 8" +
                                " AND Movimento.Controle NOT IN (SELECT ControleNota FROM CRP0001..Titulo WHERE ControleNota = Movimento.Controle and ForCli <> Movimento.ForCli)";
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                        && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                        && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                        && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                        && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
                     // Filters on the branch where the order was entered, not on Filial.
                     fCmdSQL += " AND Movimento.FilialInclusao = " + fFilialPadrao.ToString();
 
-                    Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                    Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                 }
 
                 fCmdSQL = "";
@@ -512,10 +511,10 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += "     AND FilialInclusao = " + fFilialPadrao.ToString();
                 fCmdSQL += "     AND Movimento.Nivel = 7 AND Movimento.ECFStatus NOT IN (1,11,14) AND TipoOperacaoCod = 1";
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                    && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                    && Funcoes.Funcoes.glOperCodigo != 99999)
-                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                    && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                    && Funcoes.glOperCodigo != 99999)
+                    fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
                 // Titles issued to billing customers or card customers are ignored, so legitimate
                 // extra titles are not counted.
@@ -527,11 +526,11 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += "     HAVING COUNT(0) > 1 AND MIN(Titulo.Forcli) <> MAX(Titulo.Forcli) AND MIN(Titulo.Forcli) = 0";
                 fCmdSQL += " ) AS TempSelect";
 
-                Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
 
                 #region FiltroData
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.GravaTituloPedidoLojas == "1")
+                if (Funcoes.glPedidoLojasConfig.GravaTituloPedidoLojas == "1")
                 {
                     fCmdSQL = "";
 
@@ -550,32 +549,32 @@ namespace PedidoLojas.Net.Telas
                     // Lists orders that have instalments but no receivable title.
                     fCmdSQL += " AND Movimento.Controle NOT IN (SELECT ControleNota FROM CRP0001..Titulo WHERE ControleNota > 0)";
 
-                    if (Funcoes.Funcoes.glNotaSaidaConfig.GravaPedidoContasReceber == "0")
+                    if (Funcoes.glNotaSaidaConfig.GravaPedidoContasReceber == "0")
                     {
                         fCmdSQL += " AND Nota <> 0";
                     }
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.ExigirFinalizarPedidoVenda == "1")
+                    if (Funcoes.glPedidoLojasConfig.ExigirFinalizarPedidoVenda == "1")
                         fCmdSQL += " AND Movimento.PedidoFinalizado > 0";
                     else
                         fCmdSQL += " AND DATEDIFF(hh, Movimento.DataAlt, GETDATE()) > 0";
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0" && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0" && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0" && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0" && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                    Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                    Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                 }
 
                 #endregion FiltroData
 
                 #region Inconistencias Pendentes
 
-                if (Funcoes.Funcoes.glPedidoLojasConfig.GravaTituloPedidoLojas == "1")
+                if (Funcoes.glPedidoLojasConfig.GravaTituloPedidoLojas == "1")
                 {
                     fCmdSQL = "";
 
@@ -592,22 +591,22 @@ namespace PedidoLojas.Net.Telas
                             +  " AND Movimento.Nivel = 7 AND Movimento.ECFStatus NOT IN (1,11,14)" + " AND Movimento.TipoOperacaoCod = 1" + " AND StatusPedido.Tipo <> 3";
                     fCmdSQL += SQLDataInc;
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.ExigirFinalizarPedidoVenda == "1")
+                    if (Funcoes.glPedidoLojasConfig.ExigirFinalizarPedidoVenda == "1")
                         fCmdSQL += " AND Movimento.PedidoFinalizado > 0";
                     else
                         fCmdSQL += " AND DATEDIFF(hh, Movimento.DataAlt, GETDATE()) > 0";
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                        && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.FiltrarInconsistenciasPedido != "0"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                        && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                    if (Funcoes.Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
-                        && Funcoes.Funcoes.glOperPermissao.Substring(12, 1) == "0"
-                        && Funcoes.Funcoes.glOperCodigo != 99999)
-                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.Funcoes.glOperCodigo;
+                    if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
+                        && Funcoes.glOperPermissao.Substring(12, 1) == "0"
+                        && Funcoes.glOperCodigo != 99999)
+                        fCmdSQL += " AND Movimento.Operador = " + Funcoes.glOperCodigo;
 
-                    Funcoes.Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
+                    Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                 }
 
                 #endregion Inconistencias Pendentes
@@ -656,9 +655,9 @@ namespace PedidoLojas.Net.Telas
             if (cmdUltimo.Text == "")
                 return;
 
-            if (Funcoes.Funcoes.glVendaRapidaConfig.UltimoPedidoLojas != "")
+            if (Funcoes.glVendaRapidaConfig.UltimoPedidoLojas != "")
             {
-                fCtrlMovimento = Convert.ToDouble(Funcoes.Funcoes.glVendaRapidaConfig.UltimoPedidoLojas);
+                fCtrlMovimento = Convert.ToDouble(Funcoes.glVendaRapidaConfig.UltimoPedidoLojas);
                 LostFocusPedido();
             }
 
@@ -694,7 +693,7 @@ namespace PedidoLojas.Net.Telas
             FrmExtratoCliente opExtratoCliente = new FrmExtratoCliente
             {
                 pbAtivo = false,
-                pbCliente = Funcoes.Funcoes.CInt(txtCliente.Text),
+                pbCliente = Funcoes.CInt(txtCliente.Text),
                 pbFrmPrincpal = fFrmPrincipal
             };
 

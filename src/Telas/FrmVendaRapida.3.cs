@@ -247,7 +247,7 @@ public partial class FrmVendaRapida : Form, IOperacoes
 			{
 				// The balance includes the current gross total. Example: a limit of 1000, an open
 				// balance of 300 and an order of 200 leave 500 available.
-				decimal d2 = Funcoes.BuscarSaldo(Funcoes.CLng(txtCliente.Text), fCtrlMovimento, byCalculaDesconto: true) + Funcoes.CDec(txtTotalBruto.Text);
+				decimal d2 = Funcoes.BuscarSaldo(Funcoes.CLng(txtCliente.Text), fCtrlMovimento, byFuncaoLimiteCredito: true) + Funcoes.CDec(txtTotalBruto.Text);
 				lblLimite.Text = "Crédito = " + txtCliente.Tabela.Field<decimal>("LimiteCredito").ToString("N2") + "\nValorDisponível = " + (txtCliente.Tabela.Field<decimal>("LimiteCredito") - d2).ToString("N2");
 				lblLimite.Visible = true;
 			}

@@ -221,7 +221,7 @@ namespace PedidoLojas.Net.Telas
                 {//ERA CONDICIONAL E VAI PARA OUTRAS    
                     // Moving an order out of conditional needs the deletion password first.
                     // Refusing it stops the save.
-                    if (!SenhaExclusao()) return false;
+                    if (!SenhaExclusao(1)) return false;
                     fAlteracaoImportanteCrediario = true;
                     fRefazerTexto = "Alterou o Tipo de Operação";
                 }
@@ -337,7 +337,7 @@ namespace PedidoLojas.Net.Telas
             {//INCLUSAO
                 // A new order number is taken for the branch just before the insert, and it is
                 // shown on screen.
-                fPedido = Funcoes.RetornarNovoNumeroPedido(Funcoes.CInt(txtFilial.Text));
+                fPedido = Funcoes.RetornarNovoNumeroPedido(Funcoes.CInt(txtFilial.Text), 7);
                 txtPedido.Text = fPedido.ToString();
                 tblPedido.Add("Pedido", fPedido);                       
                 tblPedido.Add("FilialInclusao", Funcoes.glTblEmp.Field<int>("Codigo"));

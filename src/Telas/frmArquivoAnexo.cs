@@ -12,7 +12,7 @@ using System.Drawing.Drawing2D;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.IO;
-using PedidoLojas.Net.ExtensionMethods;
+using ExtensionMethods;
 using System.Diagnostics;
 using System.Globalization;
 

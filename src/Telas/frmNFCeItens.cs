@@ -8,7 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using TextBox.Net;
-using static PedidoLojas.Net.ExtensionMethods.MyExtensions;
+using static ExtensionMethods.MyExtensions;
 
 namespace PedidoLojas.Net.Telas
 {

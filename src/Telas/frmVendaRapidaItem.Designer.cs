@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Diagnostics;
 using CentralCompumateCS.net;
-using Namtuk.MyCommandButtonNET;
 using Microsoft.VisualBasic;
 using System.Diagnostics;
 using CentralNFe.Net;
@@ -13,15 +12,6 @@ namespace PedidoLojas.Net.Telas
 	public partial class frmVendaRapidaItem : System.Windows.Forms.Form
 	{
 		
-		//Form overrides dispose to clean up the component list.
-		[System.Diagnostics.DebuggerNonUserCode()]
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 		
 		private void GridEstoqueAtualizar()
 		{

@@ -119,7 +119,6 @@ namespace PedidoLojas.Net.Telas
         internal Label lblValorCusto;
         internal Label lblEntregaFutura;
 
-        private System.ComponentModel.IContainer components = null;
 
         public string pbTipo
         {

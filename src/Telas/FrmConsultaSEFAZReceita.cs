@@ -15,7 +15,7 @@ namespace PedidoLojas.Net.Telas
     /// Screen that queues a taxpayer registry check for the chosen branch and document, then
     /// compares the stored customer record with the returned data, one grid row per field.
     /// </summary>
-    public class lblTipoConsulta : Form
+    public class FrmConsultaSEFAZReceita : Form
     {
         private readonly DataGridView fGrid;
         internal TextBoxEx txtDocumento;
@@ -49,7 +49,7 @@ namespace PedidoLojas.Net.Telas
         double fCtrlForcliConsulta = 0;
         private IContainer components = null;
 
-        public lblTipoConsulta()
+        public FrmConsultaSEFAZReceita()
         {
             // Controls are created here, so this call must run before any handler is attached to
             // them.
@@ -462,7 +462,7 @@ namespace PedidoLojas.Net.Telas
         private void InitializeComponent()
         {
             components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(lblTipoConsulta));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmConsultaSEFAZReceita));
             txtDocumento = new TextBoxEx();
             cmbTipoDoc = new ComboBox();
             txtInscEstadual = new TextBoxEx();
@@ -951,7 +951,7 @@ namespace PedidoLojas.Net.Telas
             KeyPreview = true;
             MaximizeBox = false;
             MinimizeBox = false;
-            Name = "lblTipoConsulta";
+            Name = "FrmConsultaSEFAZReceita";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Consultar dados SEFAZ Receita";
             ResumeLayout(false);
