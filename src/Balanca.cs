@@ -1,4 +1,3 @@
-using CentralCompumate.NET;
 using System;
 using System.Drawing;
 using System.IO.Ports;

@@ -1,9 +1,6 @@
 using System;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using CentralCompumate.Net;
-using CompuMateTools_ADO;
-using ncon = PedidoLojas.Net._PedidoSmart4.NewConector;
 
 namespace PedidoLojas.Net
 {

@@ -1,5 +1,4 @@
 using CentralCompumateCS;
-using CentralCompumateCS.Util;
 using Microsoft.VisualBasic;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
-using CentralCompumate.Net;
 using Microsoft.VisualBasic;
 using CompumateTools;
 using CentralNFe.Net;

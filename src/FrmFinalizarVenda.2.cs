@@ -12,11 +12,7 @@ using CentralCompumateCS;
 using PedidoLojas.Net.UserControls;
 using CentralNFe.Net;
 using PedidoLojas.Net.Telas;
-using PedidoLojas.Net.Classes.ENUMS;
-using CentralNFe.Net.CNV.Entrada;
-using CNV = CentralNFe.Net.ModeloConversao;
 using PedidoLojas.Net.Classes;
-using PedidoLojas.Net.Classes.Integradora.Portal.CENTRALNFE;
 using TEF;
 using System.Text.Json;
 

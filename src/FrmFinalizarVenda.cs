@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CentralCompumateCS.net;
 using PedidoLojas.Net.Telas;
 using TextBox.Net;
-using CentralCompumate.Net.Telas;
 using PedidoLojas.Net.Classes;
 using Microsoft.VisualBasic;
 using VB = Microsoft.VisualBasic.Strings;

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using static CentralCompumateCS.net.Commander;
-using ColumnHeader = CentralCompumateCS.net.Commander.ColumnHeader;
 
 namespace PedidoLojas.Net
 {

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
-using CentralCompumate.Net;
 using CentralNFe.Net;
 using ExtensionMethods;
 

@@ -7,9 +7,7 @@ using CentralCompumateCS.net;
 using ExtensionMethods;
 using Microsoft.VisualBasic;
 using PedidoLojas.Net.Interfaces;
-using PedidoLojas.Net.Registros;
 using PedidoLojas.Net.UserControls;
-using PedidoLojas.Net.Utilitarios;
 
 namespace PedidoLojas.Net.Tabelas
 {

@@ -10,7 +10,6 @@ using System.Globalization;
 using PedidoLojas.Net;
 using System.Threading.Tasks;
 using CentralCompumateCS.net;
-using CentralCompumate.Net;
 
 
 namespace PedidoLojas.Net.Telas

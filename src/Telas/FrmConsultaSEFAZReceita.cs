@@ -1,4 +1,3 @@
-using PedidoLojas.Net.Services;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using TextBox.Net;
-using CentralCompumate.Net;
 using CentralCompumateCS.net;
 using ExtensionMethods;
 

@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ExtensionMethods;
-using PedidoLojas.Net.Class__s;
-using PedidoLojas.Net.ApiPedidoSmart;
 
 namespace PedidoLojas.Net.Telas {
     public partial class FrmExtratoCliente : Form {

@@ -5,9 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using CentralCompumateCS.MyAtributos;
 using CentralCompumateCS.net;
-using PedidoLojas.Net.Common;
 using TextBox.Net;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 

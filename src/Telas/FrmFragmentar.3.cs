@@ -1,10 +1,7 @@
-using CentralDranolix.Net;
 using CentralDranolixCS.net;
-using Dranolix;
 using ExtensionMethods;
 using Microsoft.VisualBasic;
 using PedidoLojas.Net;
-using PedidoLojas.New.Dranolix.Desktop;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,13 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CentralDranolixCS.Net;
-using static Funcoes;
+using static PedidoLojas.Net.Funcoes;
 using CentralDranolixCS.net;
 using TextBox.Net;
 using PedidoLojas.Net.UserControls;
 using System.Drawing.Drawing2D;
-using PedidoLojas.Net.Dados;
 
 namespace PedidoLojas.Net.Telas
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
-using CentralCompumate.Net;
 using ExtensionMethods;
 using PedidoLojas.Net.Telas;
 

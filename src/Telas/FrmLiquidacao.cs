@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PedidoLojas.Net.Classes;
-using PedidoLojas.Net.UI;
 using CentralCompumateCS.net;
 using ExtensionMethods;
 using PedidoLojas.Net.UserControls;

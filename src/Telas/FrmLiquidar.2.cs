@@ -1,20 +1,7 @@
-using Account.Adapters;
 using CDLAPIClient;
-using CDLAPIClient.Types;
 using CentralCompumateCS.net;
-using CentralCompumateCS.net.Compatibility;
 using CentralNFe.Net;
-using CommonSteps.Utils;
-using EstruturaNFS;
-using EstruturaNFSracd;
 using ExtensionMethods;
-using Geral;
-using Namtuk.Net;
-using NFeImportador;
-using PedidoLojas.Net.FrmPagamentos;
-using PedidoLojas.Net.PIX;
-using PedidoLojas.Net.Pix;
-using pixNET;
 using System;
 using System.Data;
 using System.Drawing.Imaging;
@@ -23,8 +10,6 @@ using System.Net;
 using System.Text.Json;
 using System.Windows.Forms;
 using TEF;
-using WebServiceBaixa;
-using WinApp;
 using static System.Net.WebRequestMethods;
 
 namespace PedidoLojas.Net.Telas

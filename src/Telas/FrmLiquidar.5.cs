@@ -1,5 +1,3 @@
-using CentralDranolix.Net.TextBox;
-using CentralTabelasGlobais;
 using ExtensionMethods;
 using PedidoSmart;
 using System;

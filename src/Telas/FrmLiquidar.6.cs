@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TextBox.Net;
-using CentralCompumate.Net;
 using System.Net.Http;
 using System.Text.Json;
 using CompumateTools;

@@ -12,7 +12,7 @@ using CentralCompumateCS.net;
 using PedidoLojas.Net.UserControls;
 using System.Data.SqlTypes;
 using Namtuk;
-using static Funcoes;
+using static PedidoLojas.Net.Funcoes;
 using PedidoLojas.Net.Interfaces;
 
 namespace PedidoLojas.Net.Telas

@@ -3,8 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using CentralCompumateCS.net;
-using CentralCompumate.net;
-using CentralNFe.net;
 using System.Xml.Schema;
 using System.Xml.Linq;
 using System.Drawing;

@@ -2,13 +2,10 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CCRegrasFiscais;
 using CentralCompumateCS.net;
 using CentralNFe;
 using ExtensionMethods;
 using PedidoLojas.Net.UserControls;
-using PedidoSmart.Net.Telas;
-using PedidoSmart.Net.Telas.SPED;
 
 namespace PedidoLojas.Net.Telas
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CentralCompumateCS.net;
 using CentralNFe.Net;
 using ExtensionMethods;
-using PedidoLojas.Net.Database;
 using PedidoLojas.Net.UserControls;
 
 namespace PedidoLojas.Net.Telas;

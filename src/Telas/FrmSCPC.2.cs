@@ -1,24 +1,18 @@
 using CentralCompumateCS;
 using Namtuk;
-using PedidoSmart.CDL;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Namtuk.Extensions;
 using System.Data.SqlClient;
-using PedidoSmart.Financeiro;
 using static EvvatecExt.Loja.LojaVariaveis;
 using static EvvatecExt.Loja.LojaMetodos;
 using System.Drawing.Printing;
 using System.Linq;
-using PedidoSmart.Utilidade;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Microsoft.VisualBasic.Logging;
-using PedidoLojas.Net.Utilidade;
-using Namtuk.Types;
 namespace PedidoLojas.Net.Telas
 {
     public partial class FrmSCPC : System.Windows.Forms.Form

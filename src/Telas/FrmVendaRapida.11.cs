@@ -2,7 +2,6 @@ using CentralCompumateCS.net;
 using ExtensionMethods;
 using Microsoft.VisualBasic;
 using PedidoLojas.Net.Interfaces;
-using PedidoLojas.Net.Telas.Administracao;
 using PedidoLojas.Net.UserControls;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using ExtensionMethods;
 using Namtuk;
 using PedidoLojas.Net.Interfaces;
 using PedidoLojas.Net.UserControls;
-using PedidoLojas.Net.WebServices.Consulta;
 using TextBox.Net;
 
 namespace PedidoLojas.Net.Telas;

@@ -7,7 +7,6 @@ using Namtuk;
 using PedidoLojas.Net.UserControls;
 using TextBox.Net;
 using PedidoLojas.Net.Compumate;
-using Funcoes = PedidoLojas.Net.Compumate.Funcoes;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace PedidoLojas.Net.Telas

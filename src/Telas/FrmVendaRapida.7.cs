@@ -4,7 +4,6 @@ using System.Data;
 using CentralCompumateCS.net;
 using ExtensionMethods;
 using PedidoLojas.Net.Interfaces;
-using PedidoLojas.Net.Model;
 
 namespace PedidoLojas.Net.Telas
 {

@@ -7,14 +7,10 @@ using System.Xml.XPath;
 using PedidoLojas.Net;
 using PedidoLojas.Net.Interfaces;
 using System.Runtime.InteropServices.WindowsRuntime;
-using PedidoLojas.Net.Telas.TbMax;
-using CentralDranolix.Net;
 using CentralPix.Net;
 using MyCommandButtonNET;
 using Microsoft.VisualBasic;
-using ProdutoPorFilial = PedidoLojas.Net.Classes.ProdutoPorFilial;
 using PedidoLojas.Net.Classes;
-using PedidoLojas.Net.ClassesExtendidas;
 
 namespace PedidoLojas.Net.Telas
 {

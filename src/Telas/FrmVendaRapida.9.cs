@@ -9,7 +9,6 @@ using System.Diagnostics;
 using PedidoLojas.Net.Interfaces;
 using CentralCompumateCS.net;
 using ExtensionMethods;
-using PedidoLojas.Net.Comum;
 using System.ServiceModel;
 
 namespace PedidoLojas.Net.Telas

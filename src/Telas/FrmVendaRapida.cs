@@ -14,8 +14,6 @@ using CentralCompumateCS.net.Funcoes_Modulo;
 using ExtensionMethods;
 using PedidoLojas.Net.Classes;
 using PedidoLojas.Net.Interfaces;
-using PedidoLojas.Net.RegrasEspecificas;
-using PedidoLojas.Net.Telas.Cadastros;
 using PedidoLojas.Net.UserControls;
 using static CentralCompumateCS.net.Funcoes_Modulo.Funcoes;
 using static CentralCompumateCS.net.Funcoes_Modulo.RegrasEspecificas;

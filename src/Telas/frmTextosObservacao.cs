@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Pedidos.Telas;
-using Modelos;
 using CentralCompumateCS.net;
 using ExtensionMethods;
 

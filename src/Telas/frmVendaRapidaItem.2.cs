@@ -1,4 +1,3 @@
-using CentralCompumate.Net;
 using CentralCompumateCS.net;
 using ExtensionMethods;
 using System;

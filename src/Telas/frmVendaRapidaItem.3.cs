@@ -13,8 +13,6 @@ using System.Windows.Forms;
 
 
 using Microsoft.VisualBasic;
-using PedidoLojas.Net.DataSetTableAdapters;
-using PedidoLojas.Net.Ramo;
 using ExtensionMethods;
 using static System.Net.Mime.MediaTypeNames;
 using Microsoft.VisualBasic.ApplicationServices;
@@ -24,14 +22,12 @@ using DataRow = System.Data.DataRow;
 using Image = System.Drawing.Image;
 using Rectangle = System.Drawing.Rectangle;
 using PedidoLojas.Net.Properties;
-using NFe.Classes.Informacoes.Total;
 using System.Globalization;
 using Models;
 using static Models.HappyHour;
 using static Models.ProdutoMix;
 using System.CodeDom.Compiler;
 using System.Windows.Forms.DataVisualization.Charting;
-using NFe.Classes.Informacoes;
 using CentralCompumateCS.net;
 using System.Windows.Forms.VisualStyles;
 using System.Reflection.Emit;
