@@ -420,7 +420,7 @@ public class CNPJService
         // "/".
         byDocumento = SoNumeros(byDocumento);
 
-        string mUrl = "http://consulta-cnpj.example/consultacnpj/consulta/" + byDocumento;
+        string mUrl = System.Configuration.ConfigurationManager.AppSettings["CNPJServiceURL"] + byDocumento;
 
         try
         {

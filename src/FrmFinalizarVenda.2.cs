@@ -12,7 +12,6 @@ using CentralCompumateCS;
 using PedidoLojas.Net.UserControls;
 using CentralNFe.Net;
 using PedidoLojas.Net.Telas;
-using PedidoLojas.Net.Classes;
 using TEF;
 using System.Text.Json;
 

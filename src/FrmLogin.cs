@@ -158,7 +158,7 @@ namespace PedidoLojas.Net
 				}
 				else
 				{
-					fFrmPrincipal.pbRespSenha = true;
+					if (fFrmManut != null) fFrmManut.pbRespSenha = true; else fFrmPrincipal.pbRespSenha = true;
 
 				}
 

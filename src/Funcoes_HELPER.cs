@@ -8,12 +8,9 @@ using System.Windows.Forms;
 using PedidoLojas.Net;
 using CentralCompumateCS.net;
 using static PedidoLojas.Net.Funcoes;
-using static CentralCompumateCS.net.LIBComum;
-using static CentralCompumateCS.net.LIBQtdVendaPDV;
 using static ExtensionMethods.MyExtensions;
 using System.Data;
 using System.Runtime.InteropServices.ComTypes;
-using static PedidoSmart.NET_Framework.GlobalFunctions;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using CentralNFe.Net;
@@ -587,7 +584,8 @@ namespace PedidoLojas.Net
 
                         using (PdfReader reader = new PdfReader(arquivo))
                         {
-                            pdf.AddDocument(reader);
+                            for (int i = 1; i <= reader.NumberOfPages; i++)
+                                pdf.AddPage(pdf.GetImportedPage(reader, i));
                         }
                     }
 

@@ -155,6 +155,7 @@ namespace PedidoLojas.Net
 
 
                 fDocumento.DocumentName = "Comprovante NFC-e";
+                fDocumento.PrintPage += mNFCe.ImprimirPagina;
             
 
                 if (System.Diagnostics.Debugger.IsLogging())

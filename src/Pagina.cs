@@ -89,7 +89,7 @@ namespace PedidoLojas.Net
 			fCab2 = byCab2;
 			fCab3 = byCab3;
 			fOperador = byOperador;
-			fTipografia = Font.FontFamily.HELVETICA.ToString();
+			fTipografia = FontFactory.HELVETICA;
 		}
 		#endregion Construtor
 
@@ -876,7 +876,7 @@ namespace PedidoLojas.Net
 
 		public iTextSharp.text.pdf.PdfPCell CriarCelula(string byText, int byStyle = 0, int byAlinhamento = Element.ALIGN_CENTER, EBorda byBorda = 0, float byPaddingLeft = 0, float byPaddingRight = 0)
 		{
-			PdfPCell aCelula = new PdfPCell(new Phrase(byText, new iTextSharp.text.Font(Font.FontFamily.HELVETICA, 9, byStyle, iTextSharp.text.BaseColor.BLACK)));
+			PdfPCell aCelula = new PdfPCell(new Phrase(byText, new iTextSharp.text.Font(Font.HELVETICA, 9, byStyle, iTextSharp.text.BaseColor.Black)));
 			aCelula.HorizontalAlignment = byAlinhamento;
 			aCelula.Border = (int)byBorda;
 			if (byPaddingLeft > 0) aCelula.PaddingLeft = byPaddingLeft;
@@ -887,7 +887,7 @@ namespace PedidoLojas.Net
 
 		public iTextSharp.text.pdf.PdfPCell CriarBordaEsquerda()
 		{
-			PdfPCell aCelula = new PdfPCell(new Phrase("", new iTextSharp.text.Font(Font.FontFamily.HELVETICA, 9, 0, iTextSharp.text.BaseColor.BLACK)));
+			PdfPCell aCelula = new PdfPCell(new Phrase("", new iTextSharp.text.Font(Font.HELVETICA, 9, 0, iTextSharp.text.BaseColor.Black)));
 			aCelula.Border = Rectangle.LEFT_BORDER;
 
 			return aCelula;
@@ -895,9 +895,9 @@ namespace PedidoLojas.Net
 
 		public iTextSharp.text.pdf.PdfPCell CriarLinha()
 		{
-			PdfPCell aCelulaTitulo = new PdfPCell(new Phrase("", new iTextSharp.text.Font(Font.FontFamily.HELVETICA, 9, 0, iTextSharp.text.BaseColor.BLACK)));
+			PdfPCell aCelulaTitulo = new PdfPCell(new Phrase("", new iTextSharp.text.Font(Font.HELVETICA, 9, 0, iTextSharp.text.BaseColor.Black)));
 			aCelulaTitulo.Border = Rectangle.BOTTOM_BORDER;
-			aCelulaTitulo.BorderColor = iTextSharp.text.BaseColor.BLACK;
+			aCelulaTitulo.BorderColor = iTextSharp.text.BaseColor.Black;
 
 			return aCelulaTitulo;
 		}
@@ -912,7 +912,7 @@ namespace PedidoLojas.Net
 			// 190 mm, so its 10 mm terminal column prints about 9.7 mm wide.
 			aTabela.TotalWidth = fFolhaLarguraP - fMargemLateralP * 2 - byMargemRight;
 			aTabela.LockedWidth = true;
-			aTabela.HorizontalAlignment = PdfPTable.ALIGN_LEFT;
+			aTabela.HorizontalAlignment = Element.ALIGN_LEFT;
 
 			float[] widths = new float[byColumnsWidth.Length];
 			for (int i = 0; i < byColumnsWidth.Length; i++)
@@ -1018,7 +1018,7 @@ namespace PedidoLojas.Net
 			// The box runs from y up to y + h. Text that does not fit in it is not drawn.
 			aMontador.SetSimpleColumn(x, y, x + w, y + h);
 			aMontador.Alignment = (int)byAlinhamento;
-			aMontador.SetIndent(byIndentar, true);
+			aMontador.Indent = byIndentar;
 			aMontador.RunDirection = PdfWriter.RUN_DIRECTION_NO_BIDI;
 			Font aFonte = FontFactory.GetFont(byFonte, byTamanho, (int)byEstilo);
 			Paragraph aTexto = new Paragraph(byTexto, aFonte);

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using ExtensionMethods;
 using TextBox.Net;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using PedidoLojas.Net.Interfaces;
 
 namespace PedidoLojas.Net.Tabelas

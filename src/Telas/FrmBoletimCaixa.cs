@@ -1,4 +1,4 @@
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using ExtensionMethods;
 using Microsoft.VisualBasic;
 using System;

@@ -1,6 +1,7 @@
 #pragma warning disable BC42030
 
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
+using CentralDranolixCS = CentralCompumateCS;
 using Namtuk;
 using System;
 using System.Collections.Generic;

@@ -47,6 +47,7 @@ namespace PedidoLojas.Net.Telas
         /// </summary>
         double fCtrlForcliConsulta = 0;
         private IContainer components = null;
+        public FrmListaCliente pbFrmListaCliente { get; set; }
 
         public FrmConsultaSEFAZReceita()
         {
@@ -60,6 +61,7 @@ namespace PedidoLojas.Net.Telas
             KeyPress += FrmConsultaSEFAZReceita_KeyPress;
             txtDocumento.GotFocus += TxtDocumento_GotFocus;
             cmdConsultar.Click += CmdConsultar_Click;
+            cmdCadastrarCliente.Click += CmdCadastrarCliente_Click;
             timer1.Tick += Timer1_Tick;
             // The grid comes from the user control, which exists only after InitializeComponent.
             fGrid = ucGrid1.GetDataGridView();
@@ -349,6 +351,21 @@ namespace PedidoLojas.Net.Telas
                     }
                 }
             }
+        }
+
+        private void CmdCadastrarCliente_Click(object sender, EventArgs e)
+        {
+            // Saves the party from the answer of this request (unless the document is already
+            // registered) and hands its code to the customer list, which opens it for editing.
+            CentralCompumateCS.net.Recordset vTbl = new CentralCompumateCS.net.Recordset();
+            vTbl.OpenService($"DECLARE @Controle FLOAT = {fCtrlForcliConsulta}; DECLARE @Documento VARCHAR(18) = '{txtDocumento.Text.Replace("'", "''")}';"
+                + " IF NOT EXISTS (SELECT 1 FROM Forcli WHERE Documento = @Documento)"
+                + " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Documento, IE, Endereco, NumeroEndereco, EnderecoComplemento, Bairro, CEP, Cidade, UF, CodigoCNAE, DataCadastro)"
+                + " SELECT TOP 1 (SELECT ISNULL(MAX(Codigo), 0) + 1 FROM Forcli), ISNULL(NULLIF(xFant, ''), xNome), xNome, @Documento, IE, xLgr, nro, xCpl, xBairro, CEP, xMun, UF, CNAE, GETDATE()"
+                + " FROM ForcliConsultaCadastroRetorno WHERE ControleConsulta = @Controle ORDER BY DBaixa;"
+                + " SELECT Codigo FROM Forcli WHERE Documento = @Documento", "Forcli", "GERAL");
+            if (!vTbl.EOF) pbFrmListaCliente.pbNovoCodigo = vTbl.Field<long>("Codigo");
+            Close();
         }
 
         private void TxtDocumento_GotFocus(object sender, EventArgs e)

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using static PedidoLojas.Net.Funcoes;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using TextBox.Net;
 using PedidoLojas.Net.UserControls;
 using System.Drawing.Drawing2D;

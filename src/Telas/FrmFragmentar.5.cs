@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using PedidoLojas.Net.Telas;
 using Microsoft.VisualBasic;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using ExtensionMethods;
 using static PedidoLojas.Net.Funcoes;
 

@@ -13,7 +13,6 @@ using ExtensionMethods;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Runtime.InteropServices;
 using PedidoLojas.Net.Properties;
-using PedidoLojas.Net.Classes;
 
 namespace PedidoLojas.Net.Telas
 {

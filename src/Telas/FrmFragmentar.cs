@@ -5,13 +5,13 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using static System.Resources.ResXFileRef;
 using Microsoft.VisualBasic;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using PedidoLojas.Net.UserControls;
-using static CentralDranolixCS.net.Class;
+using CentralDranolixCS = CentralCompumateCS;
 using Namtuk;
 using ExtensionMethods;
 

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using Namtuk;
 using PedidoLojas.Net.UserControls;
 using ExtensionMethods;

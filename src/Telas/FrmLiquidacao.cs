@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PedidoLojas.Net.Classes;
 using CentralCompumateCS.net;
 using ExtensionMethods;
 using PedidoLojas.Net.UserControls;

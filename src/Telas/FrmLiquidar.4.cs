@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 
 using TextBox.Net;
 using PedidoLojas.Net.UserControls;

@@ -1,5 +1,4 @@
 using ExtensionMethods;
-using PedidoSmart;
 using System;
 using System.Collections.Generic;
 using System.Data;

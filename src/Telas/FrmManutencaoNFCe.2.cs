@@ -8,7 +8,6 @@ using System.Xml.Linq;
 using System.Drawing;
 using PedidoLojas.Net.UserControls;
 using TextBox.Net;
-using static CompumateTools.Constants;
 using System.Data.OleDb;
 using System.Windows.Forms.DataVisualization.Charting;
 

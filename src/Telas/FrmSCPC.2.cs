@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using static EvvatecExt.Loja.LojaVariaveis;
-using static EvvatecExt.Loja.LojaMetodos;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms.DataVisualization.Charting;

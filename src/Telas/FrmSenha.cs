@@ -38,6 +38,7 @@ namespace PedidoLojas.Net.Telas
         public FrmExtratoCliente pbFrmExtratoCliente { get { return fFrmExtratoCliente; } set { fFrmExtratoCliente = value; } }
         public FrmLiquidacao pbFrmLiquidacao { get { return fFrmLiquidacao; } set { fFrmLiquidacao = value; } }
         public FrmChequeDigitacao pbFrmChequeDigitacao { get { return fFrmChequeDigitacao; } set { fFrmChequeDigitacao = value; } }
+        public FrmManutencaoNFCe pbFrmManutencao { get; set; }
 
         private string fTitulo = "";
         private string fOperacao = "";
@@ -315,6 +316,7 @@ namespace PedidoLojas.Net.Telas
                     if (fFormOrigemDescricao == "FragmentarExcluir")      fFrmFragExcluir.pbRespSenha = true;
                     if (fFormOrigemDescricao == "ErroDigitacao")          fFrmErroDig.pbRespSenha = true;
                     if (fFormOrigemDescricao == "ChequeDigitacao")        fFrmChequeDigitacao.pbRespSenha = true;
+                    if (fFormOrigemDescricao == "ManutencaoNFCe")         pbFrmManutencao.pbRespSenha = true;
                 }
 
                 Funcoes.glOperSenhaLiberou = txtSenha.Text;
@@ -828,6 +830,7 @@ namespace PedidoLojas.Net.Telas
                 if (fFormOrigemDescricao == "ExtratoCliente")         fFrmExtratoCliente.pbRespSenha = false;
                 if (fFormOrigemDescricao == "Liquidacao")             fFrmLiquidacao.pbRespSenha = false;
                 if (fFormOrigemDescricao == "ChequeDigitacao")        fFrmChequeDigitacao.pbRespSenha = false;
+                if (fFormOrigemDescricao == "ManutencaoNFCe")         pbFrmManutencao.pbRespSenha = false;
             }
 
             Funcoes.glOperadorQueLiberou = 0;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using ExtensionMethods;
 using Microsoft.VisualBasic;
 using PedidoLojas.Net.Interfaces;

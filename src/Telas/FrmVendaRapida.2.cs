@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
 using PedidoLojas.Net.Interfaces;
-using PedidoLojas.Net.Passivo;
-using PedidoLojas.Net.Passivo.Helper;
 using System.Data;
 using CDLAPIClient;
 using System.Data.SqlClient;

@@ -6,7 +6,6 @@ using ExtensionMethods;
 using Namtuk;
 using PedidoLojas.Net.UserControls;
 using TextBox.Net;
-using PedidoLojas.Net.Compumate;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace PedidoLojas.Net.Telas

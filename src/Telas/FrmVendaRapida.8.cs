@@ -8,9 +8,8 @@ using PedidoLojas.Net;
 using PedidoLojas.Net.Interfaces;
 using System.Runtime.InteropServices.WindowsRuntime;
 using CentralPix.Net;
-using MyCommandButtonNET;
+using CentralDranolixCS = CentralCompumateCS;
 using Microsoft.VisualBasic;
-using PedidoLojas.Net.Classes;
 
 namespace PedidoLojas.Net.Telas
 {

@@ -10,13 +10,10 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
-using CentralCompumateCS.net.Funcoes_Modulo;
 using ExtensionMethods;
-using PedidoLojas.Net.Classes;
 using PedidoLojas.Net.Interfaces;
 using PedidoLojas.Net.UserControls;
-using static CentralCompumateCS.net.Funcoes_Modulo.Funcoes;
-using static CentralCompumateCS.net.Funcoes_Modulo.RegrasEspecificas;
+using static PedidoLojas.Net.Funcoes;
 
 namespace PedidoLojas.Net.Telas
 {

@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 
 namespace PedidoLojas.Net.Telas
 {

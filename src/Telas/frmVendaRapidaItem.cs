@@ -1,6 +1,5 @@
-using CentralDranolixCS.net;
+using CentralCompumateCS.net;
 using ExtensionMethods;
-using PedidoLojas.Net.Classes;
 using System;
 using System.Data;
 using System.Data.SqlClient;
