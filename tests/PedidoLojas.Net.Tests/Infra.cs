@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PedidoLojas.Net.Tests
+{
+    /// <summary>
+    /// Starts the stand-in service (stubs/Servico) with a new data folder, so each run begins from
+    /// db/*.sql and the sample data, and points the program's registry settings and client at it.
+    /// </summary>
+    public sealed class Servidor : IDisposable
+    {
+        public const string ChaveTerminal = "TERMINAL-01";
+        public readonly string URL;
+        private readonly Process fProcesso;
+
+        public Servidor()
+        {
+            string vRaiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(vRaiz, "stubs", "Servico")))
+                vRaiz = Path.GetDirectoryName(vRaiz);
+            int vPorta = PortaLivre();
+            string vDados = Path.Combine(Path.GetTempPath(), "pedidolojas-testes-" + Guid.NewGuid().ToString("N"));
+            fProcesso = Process.Start(new ProcessStartInfo("mono",
+                $"\"{Path.Combine(vRaiz, "stubs", "Servico", "bin", "Debug", "net48", "Servico.exe")}\" --porta {vPorta} --dados \"{vDados}\"")
+            { UseShellExecute = false });
+            var vLimite = DateTime.Now.AddSeconds(90);
+            while (!Aberta(vPorta))
+            {
+                if (fProcesso.HasExited || DateTime.Now > vLimite)
+                    throw new InvalidOperationException("O serviço de teste não iniciou.");
+                Thread.Sleep(200);
+            }
+            URL = $"http://127.0.0.1:{vPorta}/Servico.svc";
+            Preparar();
+        }
+
+        /// <summary>Registry and client as FrmConfigWS leaves them for the sample terminal.</summary>
+        public void Preparar()
+        {
+            RegistryHelper.SaveSetting("CaminhoWebServiceCompumate", "URL", URL);
+            RegistryHelper.SaveSetting("PedidoSmart_Registro", "Chave", ChaveTerminal);
+            RegistryHelper.SaveSetting("FilialPadrao", "Filial", "1");
+            Funcoes.CarregarURL(URL);
+        }
+
+        private static int PortaLivre()
+        {
+            var vListener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            vListener.Start();
+            int vPorta = ((System.Net.IPEndPoint)vListener.LocalEndpoint).Port;
+            vListener.Stop();
+            return vPorta;
+        }
+
+        private static bool Aberta(int byPorta)
+        {
+            try
+            {
+                using (var vCliente = new TcpClient())
+                {
+                    vCliente.Connect("127.0.0.1", byPorta);
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        public void Dispose()
+        {
+            try { if (!fProcesso.HasExited) fProcesso.Kill(); } catch (Exception) { }
+        }
+    }
+
+    [CollectionDefinition("Servico")]
+    public class ServicoCollection : ICollectionFixture<Servidor>
+    {
+    }
+
+    /// <summary>
+    /// Runs a test body on its own STA thread in the pt-BR culture the program runs in, and
+    /// answers the dialogs it opens: each message box is recorded and closed (or answered by
+    /// Responder), each other modal form is handed to Responder or closed.
+    /// </summary>
+    public sealed class Tela
+    {
+        public readonly List<string> Mensagens = new List<string>();
+        public Func<Form, bool> Responder = byForm => false;
+        private readonly HashSet<Form> fIgnorar = new HashSet<Form>();
+
+        public static Tela Rodar(Action<Tela> byCorpo, Func<Form, bool> byResponder = null)
+        {
+            var vTela = new Tela();
+            if (byResponder != null)
+                vTela.Responder = byResponder;
+            Exception vErro = null;
+            var vThread = new Thread(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("pt-BR");
+                var vTimer = new System.Windows.Forms.Timer { Interval = 150 };
+                vTimer.Tick += (s, e) => vTela.Atender();
+                vTimer.Start();
+                try { byCorpo(vTela); }
+                catch (Exception ex) { vErro = ex; }
+                finally
+                {
+                    vTimer.Stop();
+                    foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList())
+                        try { vForm.Dispose(); } catch (Exception) { }
+                }
+            });
+            vThread.SetApartmentState(ApartmentState.STA);
+            vThread.Start();
+            if (!vThread.Join(TimeSpan.FromMinutes(3)))
+                throw new TimeoutException("A tela não terminou.");
+            if (vErro != null)
+                throw new Exception(vErro.Message, vErro);
+            return vTela;
+        }
+
+        /// <summary>Forms that the test shows itself and that must stay open.</summary>
+        public void Manter(Form byForm) => fIgnorar.Add(byForm);
+
+        private void Atender()
+        {
+            foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (fIgnorar.Contains(vForm) || !vForm.Visible || !vForm.Modal)
+                    continue;
+                var vTexto = vForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (vTexto != null)
+                    Mensagens.Add((string)vTexto.GetValue(vForm));
+                if (!Responder(vForm))
+                    vForm.Close();
+            }
+        }
+
+        /// <summary>Calls a private member of the program the way its own handlers do.</summary>
+        public static object Chamar(object byObjeto, string byMetodo, params object[] byArgs)
+        {
+            var vTipo = byObjeto as Type ?? byObjeto.GetType();
+            var vMetodo = vTipo.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(m => m.Name == byMetodo && m.GetParameters().Length == byArgs.Length);
+            return vMetodo.Invoke(byObjeto is Type ? null : byObjeto, byArgs);
+        }
+
+        public static T Campo<T>(object byObjeto, string byNome)
+        {
+            var vTipo = byObjeto.GetType();
+            while (vTipo != null)
+            {
+                var vCampo = vTipo.GetField(byNome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (vCampo != null)
+                    return (T)vCampo.GetValue(byObjeto);
+                vTipo = vTipo.BaseType;
+            }
+            throw new MissingFieldException(byObjeto.GetType().Name, byNome);
+        }
+    }
+}
