@@ -1,0 +1,2 @@
+-- POCKET: a database the program names, as SQL Server script; its tables come as the screens that use them
+-- are brought up. The stand-in stubs/Servico creates it from this script (SQLite).

@@ -1,0 +1,2 @@
+-- TEMPORARIO: the work database, as SQL Server script. It starts empty and receives the work tables
+-- (CREATE TABLE ID<n> ...) that Funcoes.SelectTempID makes. The stand-in stubs/Servico creates it (SQLite).

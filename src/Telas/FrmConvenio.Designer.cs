@@ -1,0 +1,108 @@
+namespace PedidoLojas.Net.Telas
+{
+    partial class FrmConvenio
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblInfo = new System.Windows.Forms.Label();
+            this.ucGrid1 = new global::PedidoLojas.Net.UserControls.UcGrid();
+            this.cmdConfirmar = new global::Namtuk.MyCommandButtonNET();
+            this.cmdFechar = new global::Namtuk.MyCommandButtonNET();
+            this.SuspendLayout();
+            // 
+            // lblInfo
+            // 
+            this.lblInfo.AutoSize = true;
+            this.lblInfo.BackColor = System.Drawing.Color.Transparent;
+            this.lblInfo.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblInfo.ForeColor = System.Drawing.Color.White;
+            this.lblInfo.Location = new System.Drawing.Point(15, 10);
+            this.lblInfo.Name = "lblInfo";
+            this.lblInfo.Size = new System.Drawing.Size(80, 15);
+            this.lblInfo.TabIndex = 0;
+            this.lblInfo.Text = "Escolha o convênio do pedido:";
+            // 
+            // ucGrid1
+            // 
+            this.ucGrid1.Location = new System.Drawing.Point(15, 32);
+            this.ucGrid1.Margin = new System.Windows.Forms.Padding(0);
+            this.ucGrid1.Name = "ucGrid1";
+            this.ucGrid1.Size = new System.Drawing.Size(370, 240);
+            this.ucGrid1.TabIndex = 1;
+            // 
+            // cmdConfirmar
+            // 
+            this.cmdConfirmar.Appearance = global::Namtuk.MyCommandButtonNET.ecAppearance.Custom;
+            this.cmdConfirmar.BackColor = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.cmdConfirmar.BackColorDown = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.cmdConfirmar.BackColorOver = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.cmdConfirmar.BorderColor = System.Drawing.Color.Gray;
+            this.cmdConfirmar.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmdConfirmar.ForeColor = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.cmdConfirmar.ForeColorDown = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.cmdConfirmar.ForeColorOver = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.cmdConfirmar.Location = new System.Drawing.Point(175, 285);
+            this.cmdConfirmar.Name = "cmdConfirmar";
+            this.cmdConfirmar.Size = new System.Drawing.Size(100, 30);
+            this.cmdConfirmar.TabIndex = 2;
+            this.cmdConfirmar.Text = "Confirmar";
+            this.cmdConfirmar.UseVisualStyleBackColor = false;
+            // 
+            // cmdFechar
+            // 
+            this.cmdFechar.Appearance = global::Namtuk.MyCommandButtonNET.ecAppearance.Custom;
+            this.cmdFechar.BackColor = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.cmdFechar.BackColorDown = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.cmdFechar.BackColorOver = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.cmdFechar.BorderColor = System.Drawing.Color.Gray;
+            this.cmdFechar.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmdFechar.ForeColor = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.cmdFechar.ForeColorDown = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.cmdFechar.ForeColorOver = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.cmdFechar.Location = new System.Drawing.Point(285, 285);
+            this.cmdFechar.Name = "cmdFechar";
+            this.cmdFechar.Size = new System.Drawing.Size(100, 30);
+            this.cmdFechar.TabIndex = 3;
+            this.cmdFechar.Text = "Fechar";
+            this.cmdFechar.UseVisualStyleBackColor = false;
+            // 
+            // FrmConvenio
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.ClientSize = new System.Drawing.Size(400, 330);
+            this.Controls.Add(this.cmdFechar);
+            this.Controls.Add(this.cmdConfirmar);
+            this.Controls.Add(this.ucGrid1);
+            this.Controls.Add(this.lblInfo);
+            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmConvenio";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Convênio";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label lblInfo;
+        internal global::PedidoLojas.Net.UserControls.UcGrid ucGrid1;
+        internal global::Namtuk.MyCommandButtonNET cmdConfirmar;
+        internal global::Namtuk.MyCommandButtonNET cmdFechar;
+    }
+}
