@@ -27,7 +27,8 @@ CREATE TABLE Operador (
     Vendedor INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    EstoqueFilialVer INT
 )
 GO
 
@@ -290,7 +291,7 @@ CREATE TABLE Produto (
     Inativo INT,
     NCM VARCHAR(20),
     CodigoCEST VARCHAR(20),
-    Aliq VARCHAR(20),
+    Aliq INT,
     IPI DECIMAL(18,4),
     Categoria INT,
     Cor INT,
@@ -637,7 +638,8 @@ CREATE TABLE MovimentoItem (
     Observacao VARCHAR(MAX),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    ValorGarantia DECIMAL(18,2)
 )
 GO
 
@@ -732,7 +734,7 @@ GO
 CREATE TABLE Aliquota (
     AliqVenda DECIMAL(18,4),
     ClassificacaoAliquota VARCHAR(100),
-    Codigo VARCHAR(20) NOT NULL PRIMARY KEY,
+    Codigo INT NOT NULL PRIMARY KEY,
     FilialAliq INT,
     ISS INT,
     Regiao VARCHAR(100),
@@ -887,6 +889,8 @@ CREATE TABLE MovimentoItemAux (
     DIFALValorICMSUFDestino DECIMAL(18,2),
     DifalPercPobreza DECIMAL(18,4),
     DifalValorPobreza DECIMAL(18,2),
+    DIFALPercPartilha DECIMAL(18,4),
+    DIFALValorICMSUFOrigem DECIMAL(18,2),
     LoteDataFabricacao DATETIME,
     LoteDataValidade DATETIME,
     LoteNota VARCHAR(100),
@@ -1053,7 +1057,8 @@ CREATE TABLE OperadorAutorizacao (
     Valor DECIMAL(18,2),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Controle FLOAT
 )
 GO
 
@@ -1081,7 +1086,8 @@ CREATE TABLE ProdutoArquivo (
     Ordem INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Controle FLOAT
 )
 GO
 
@@ -1093,7 +1099,11 @@ CREATE TABLE ProdutoUnidade (
     Inativo INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    QtdMultiploVenda DECIMAL(18,4),
+    QtdMinVenda DECIMAL(18,4),
+    QtdMaxVenda DECIMAL(18,4),
+    SugerirNaVenda INT
 )
 GO
 
@@ -1128,6 +1138,16 @@ CREATE TABLE VendedorCondicoesPgto (
 )
 GO
 
+
+CREATE TABLE LivUnidadeMedida (
+    Codigo VARCHAR(20) NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    SomenteInteiro INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
 
 -- ----------------------------------------------------------------------------------------------
 -- Procedures
@@ -1210,5 +1230,139 @@ BEGIN
         SET @Lista = 0
         SET @Achou = 1
     END
+END
+GO
+
+-- BuscaValorUnitario: the unit price of a product for an order (the product's sale price; its promotional
+-- price while valid, unless the payment condition ignores promotions). 20 arguments as the program calls it.
+CREATE PROCEDURE BuscaValorUnitario
+    @Produto INT,
+    @Lista INT,
+    @UN VARCHAR(10),
+    @Data DATETIME,
+    @TipoES INT,
+    @Forcli INT,
+    @Vendedor INT,
+    @Convenio INT,
+    @Filial INT,
+    @FormaPgto INT,
+    @Cidade VARCHAR(100),
+    @Natureza VARCHAR(20),
+    @UF VARCHAR(2),
+    @IgnorarPromocao INT,
+    @Param15 INT = 0,
+    @Quantidade FLOAT = 1,
+    @Param17 INT = 0,
+    @Param18 INT = 0,
+    @PrecoTabela FLOAT = 0 OUTPUT,
+    @ValorUnit FLOAT = 0 OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT @PrecoTabela = ISNULL(EXPrecoVenda, 0), @ValorUnit = ISNULL(EXPrecoVenda, 0) FROM Produto WHERE Codigo = @Produto
+    SELECT @PrecoTabela = PrecoVenda, @ValorUnit = PrecoVenda FROM ProdutoFilial WHERE Produto = @Produto AND Filial = @Filial AND PrecoVenda > 0
+    IF ISNULL(@IgnorarPromocao, 0) = 0
+        SELECT @ValorUnit = EXPromocao FROM Produto WHERE Codigo = @Produto AND EXPromocao > 0 AND EXDataValidade >= ISNULL(@Data, GETDATE())
+END
+GO
+
+-- ConcatenaTextoDescricaoProduto produto, 'UN', @Descricao OUTPUT [, @RefAD OUTPUT]: the item's description.
+CREATE PROCEDURE ConcatenaTextoDescricaoProduto
+    @Produto INT,
+    @UN VARCHAR(10),
+    @Descricao VARCHAR(MAX) OUTPUT,
+    @RefAD VARCHAR(100) = '' OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT @Descricao = Nome, @RefAD = ISNULL(Referencia, '') FROM Produto WHERE Codigo = @Produto
+END
+GO
+
+-- SetarNatureza tipoOperacao, forcli, @CFOP OUTPUT, @CodTipoEs OUTPUT, @Alerta OUTPUT: the fiscal operation of a
+-- sale (5102 in the company's state, 6102 outside it), the operation's entry/exit type, and an alert when the
+-- operation does not exist or is inactive.
+CREATE PROCEDURE SetarNatureza
+    @TipoOperacao INT,
+    @Forcli INT,
+    @CFOP_OUT NVARCHAR(10) OUTPUT,
+    @CodTipoEs_OUT NVARCHAR(10) OUTPUT,
+    @Alerta_OUT NVARCHAR(100) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @UFEmpresa VARCHAR(2), @UFCliente VARCHAR(2)
+    SELECT @UFEmpresa = UF FROM Empresa
+    SELECT @UFCliente = UF FROM Forcli WHERE Codigo = @Forcli
+    IF ISNULL(@UFCliente, '') = '' OR @UFCliente = @UFEmpresa
+        SET @CFOP_OUT = '5102'
+    ELSE
+        SET @CFOP_OUT = '6102'
+    SET @CodTipoEs_OUT = ''
+    SELECT @CodTipoEs_OUT = CONVERT(VARCHAR(10), ISNULL(TipoES, 0)) FROM TipoOperacao WHERE Codigo = @TipoOperacao
+    SET @Alerta_OUT = ''
+    IF NOT EXISTS (SELECT 1 FROM TipoOperacao WHERE Codigo = @TipoOperacao AND ISNULL(Inativo, 0) = 0)
+        SET @Alerta_OUT = 'Tipo de Operação ' + CONVERT(VARCHAR(10), @TipoOperacao) + ' inexistente ou inativo.'
+END
+GO
+
+-- VerificaSaldoItem filial, produto, qtde, tipoPedido, tipoNota, 0, '', operador, terminal, @Msg OUTPUT, @Retorno OUTPUT:
+-- @Retorno 0 (with the message) when the product controls stock and the branch's balance is below the quantity.
+CREATE PROCEDURE VerificaSaldoItem
+    @Filial INT,
+    @Produto INT,
+    @Quantidade FLOAT,
+    @TipoPedido INT,
+    @TipoNota INT,
+    @Param6 INT,
+    @Param7 VARCHAR(100),
+    @Operador INT,
+    @Terminal INT,
+    @Msg VARCHAR(MAX) OUTPUT,
+    @Retorno INT OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Saldo FLOAT, @Controla INT
+    SET @Controla = 0
+    SELECT @Saldo = QuantidadeAtual, @Controla = ISNULL(ControleEstoque, 0) FROM Produto WHERE Codigo = @Produto
+    SELECT @Saldo = QuantidadeAtual FROM ProdutoFilial WHERE Produto = @Produto AND Filial = @Filial
+    SET @Msg = ''
+    SET @Retorno = 1
+    IF @Controla = 1 AND ISNULL(@Saldo, 0) < @Quantidade
+    BEGIN
+        SET @Retorno = 0
+        SET @Msg = 'Saldo insuficiente do produto ' + CONVERT(VARCHAR(10), @Produto) + ' na filial ' + CONVERT(VARCHAR(10), @Filial) + ': disponível ' + CONVERT(VARCHAR(20), ISNULL(@Saldo, 0)) + '.'
+    END
+END
+GO
+
+-- GravaHistoricoPedido operador, terminal, controle, status, inicia, 'obs': records the order's status.
+CREATE PROCEDURE GravaHistoricoPedido
+    @Operador INT,
+    @Terminal INT,
+    @Controle FLOAT,
+    @Status INT,
+    @Inicia INT,
+    @Obs VARCHAR(MAX)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE Movimento SET StatusPedido = @Status, StatusPedidoData = GETDATE(), StatusPedidoOperador = @Operador WHERE Controle = @Controle
+END
+GO
+
+-- VerificaStatusPedidoAutomatico controle, status, 'origem', '', operador: moves the order to the status an
+-- automatic rule gives; the sample data has no such rule, so the order keeps its status.
+CREATE PROCEDURE VerificaStatusPedidoAutomatico
+    @Controle FLOAT,
+    @Status INT,
+    @Origem VARCHAR(50),
+    @Param4 VARCHAR(100),
+    @Operador INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    RETURN
 END
 GO

@@ -1246,10 +1246,10 @@ namespace PedidoLojas.Net
             // 
             // ucGrid1
             // 
-            ucGrid1.Location = new Point(345, 178);
+            ucGrid1.Location = new Point(345, 218);
             ucGrid1.Margin = new Padding(0);
             ucGrid1.Name = "ucGrid1";
-            ucGrid1.Size = new Size(640, 290);
+            ucGrid1.Size = new Size(640, 250);
             ucGrid1.TabIndex = 54;
             // 
             // label11

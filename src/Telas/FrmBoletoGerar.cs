@@ -11,6 +11,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmBoletoGerar : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly DataGridView fGrid;
         private readonly Recordset fTbl = new Recordset();
         private readonly Recordset fTblImpressao = new Recordset();
@@ -52,7 +53,7 @@ namespace PedidoLojas.Net.Telas
             fCmdSQL += " WHERE Movimento.Controle = @Controle";
             fTbl.OpenService(fCmdSQL, "Movimento", "GERAL");
             if (!fTbl.EOF)
-                lblPedido.Text = "Pedido " + fTbl.Field<string>("Pedido") + " - " + fTbl.Field<string>("Nome") + " - Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2");
+                lblPedido.Text = "Pedido " + fTbl.Field<string>("Pedido") + " - " + fTbl.Field<string>("Nome") + " - Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2", fCultura);
 
             MontarGrid();
             AtualizarGrid();
@@ -213,7 +214,7 @@ namespace PedidoLojas.Net.Telas
             e.Graphics.DrawString("Cedente: " + Funcoes.glFilialNome + "  " + Funcoes.glFilialDoc, vFonte, Brushes.Black, vX + 5, vY + 5);
             e.Graphics.DrawString("Vencimento: " + fTblImpressao.Field<DateTime>("DataVcto").ToString("dd/MM/yyyy"), vNegrito, Brushes.Black, vX + vLargura - 220, vY + 5);
             e.Graphics.DrawString("Nosso Número: " + fTblImpressao.Field<string>("Codigo"), vFonte, Brushes.Black, vX + 5, vY + 30);
-            e.Graphics.DrawString("Valor: " + fTblImpressao.Field<decimal>("Valor").ToString("N2"), vNegrito, Brushes.Black, vX + vLargura - 220, vY + 30);
+            e.Graphics.DrawString("Valor: " + fTblImpressao.Field<decimal>("Valor").ToString("N2", fCultura), vNegrito, Brushes.Black, vX + vLargura - 220, vY + 30);
             e.Graphics.DrawString("Instruções: " + fTblImpressao.Field<string>("Mensagem"), vFonte, Brushes.Black, vX + 5, vY + 60);
             e.Graphics.DrawString("Sacado: " + fTblImpressao.Field<string>("Nome") + "  " + fTblImpressao.Field<string>("Documento"), vFonte, Brushes.Black, vX + 5, vY + 120);
             e.Graphics.DrawString(fTblImpressao.Field<string>("Endereco") + ", " + fTblImpressao.Field<string>("NumeroEndereco") + " - " + fTblImpressao.Field<string>("Bairro"), vFonte, Brushes.Black, vX + 5, vY + 140);

@@ -10,6 +10,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmChequeDigitacao : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly DataGridView fGrid;
         private readonly Recordset fTbl = new Recordset();
         private readonly Recordset fSQL = new Recordset();
@@ -125,9 +126,9 @@ namespace PedidoLojas.Net.Telas
                 // post-dated cheques.
                 fValorEsperado = fValorPedido;
                 lblInfo.Text = "Cliente: " + fNomeCliente;
-                lblValores.Text = "Pedido: " + fValorPedido.ToString("N2") + "   Entrada: " + fValorEntrada.ToString("N2") + "   Parcelas: " + fValorParcelas.ToString("N2");
+                lblValores.Text = "Pedido: " + fValorPedido.ToString("N2", fCultura) + "   Entrada: " + fValorEntrada.ToString("N2", fCultura) + "   Parcelas: " + fValorParcelas.ToString("N2", fCultura);
                 cmbFinalidade.SelectedIndex = fValorEntrada > 0 ? 0 : 1;
-                txtValor.Text = (fValorEntrada > 0 ? fValorEntrada : fValorParcelas).ToString("N2");
+                txtValor.Text = (fValorEntrada > 0 ? fValorEntrada : fValorParcelas).ToString("N2", fCultura);
             }
             else
             {
@@ -146,7 +147,7 @@ namespace PedidoLojas.Net.Telas
                     fForcli = fTbl.Field<int>("Forcli");
                     if (fNomeCliente == "") fNomeCliente = fTbl.Field<string>("Nome");
                     lblInfo.Text = "Cliente: " + fNomeCliente;
-                    lblValores.Text = "Título: " + fTbl.Field<string>("Titulo") + "   Parcela: " + fTbl.Field<string>("Parcela") + "   Valor: " + fValorEsperado.ToString("N2")
+                    lblValores.Text = "Título: " + fTbl.Field<string>("Titulo") + "   Parcela: " + fTbl.Field<string>("Parcela") + "   Valor: " + fValorEsperado.ToString("N2", fCultura)
                                       + "   Vencimento: " + fDataVcto.ToString("dd/MM/yyyy");
                 }
                 cmbFinalidade.SelectedIndex = 1;
@@ -232,7 +233,7 @@ namespace PedidoLojas.Net.Telas
             decimal vTotal = TotalDigitado();
             if (fValorEsperado > 0 && vTotal + vValor > fValorEsperado)
             {
-                if (MessageBox.Show("Total dos cheques (" + (vTotal + vValor).ToString("N2") + ") maior que o valor (" + fValorEsperado.ToString("N2") + "). Continuar ?", "Cheques", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (MessageBox.Show("Total dos cheques (" + (vTotal + vValor).ToString("N2", fCultura) + ") maior que o valor (" + fValorEsperado.ToString("N2", fCultura) + "). Continuar ?", "Cheques", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
             }
 
@@ -243,7 +244,7 @@ namespace PedidoLojas.Net.Telas
                 decimal vMaximo = Funcoes.CDec(Funcoes.glPedidoLojasConfig.ChequesValorMaximoCheque);
                 if (vMaximo > 0 && vValor > vMaximo)
                 {
-                    if (!PedirSenha("Cheque acima do valor máximo (" + vMaximo.ToString("N2") + ")")) return;
+                    if (!PedirSenha("Cheque acima do valor máximo (" + vMaximo.ToString("N2", fCultura) + ")")) return;
                 }
                 decimal vLimiteCPF = Funcoes.CDec(Funcoes.glPedidoLojasConfig.ChequesValorLimiteCPF);
                 string vDocumento = Funcoes.SoNumeros(txtCPF.Text);
@@ -256,7 +257,7 @@ namespace PedidoLojas.Net.Telas
                     fTbl.OpenService(fCmdSQL, "Cheques", "GERAL");
                     if (fTbl.Field<decimal>("Valor") + vValor > vLimiteCPF)
                     {
-                        if (!PedirSenha("Cheques do emitente acima do limite (" + vLimiteCPF.ToString("N2") + ")")) return;
+                        if (!PedirSenha("Cheques do emitente acima do limite (" + vLimiteCPF.ToString("N2", fCultura) + ")")) return;
                     }
                 }
             }
@@ -285,7 +286,7 @@ namespace PedidoLojas.Net.Telas
 
             txtCheque.Text = (Funcoes.CDbl(txtCheque.Text) > 0 ? (Funcoes.CDbl(txtCheque.Text) + 1).ToString(CultureInfo.InvariantCulture) : "0");
             decimal vFalta = fValorEsperado - TotalDigitado();
-            txtValor.Text = (vFalta > 0 ? vFalta : 0).ToString("N2");
+            txtValor.Text = (vFalta > 0 ? vFalta : 0).ToString("N2", fCultura);
             if (cmbFinalidade.Enabled) cmbFinalidade.SelectedIndex = 1;
             txtValor.Focus();
         }
@@ -325,7 +326,7 @@ namespace PedidoLojas.Net.Telas
             fCmdSQL += " ORDER BY Controle";
             fTbl.OpenService(fCmdSQL, "Cheques", "GERAL");
             fGrid.DataSource = fTbl.DataTable;
-            lblTotal.Text = "Total digitado: " + TotalDigitado().ToString("N2");
+            lblTotal.Text = "Total digitado: " + TotalDigitado().ToString("N2", fCultura);
         }
 
         private void MontarGrid()

@@ -9,6 +9,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmCopiarPedido : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly Recordset fTbl = new Recordset();
         private readonly Recordset fTblItem = new Recordset();
         private string fCmdSQL = "";
@@ -70,7 +71,7 @@ namespace PedidoLojas.Net.Telas
                 return;
             }
             lblOrigem.Text = "Pedido de origem: " + fTbl.Field<string>("Pedido") + " de " + fTbl.Field<DateTime>("Data").ToString("dd/MM/yyyy")
-                             + " - " + fTbl.Field<string>("Itens") + " item(ns) - Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2");
+                             + " - " + fTbl.Field<string>("Itens") + " item(ns) - Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2", fCultura);
             lblCliente.Text = "Cliente: " + fTbl.Field<string>("Nome");
             lblNovo.Text = "Novo pedido: " + fPedidoNovo.ToString();
             cmdCopiar.Focus();

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
 using ExtensionMethods;
@@ -8,6 +9,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmDadosCliente : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly Recordset fTbl = new Recordset();
         private string fCmdSQL = "";
         #endregion
@@ -63,7 +65,7 @@ namespace PedidoLojas.Net.Telas
                 txtDataNasc.Text = fTbl.Field<DateTime>("DataNasc").ToString("dd/MM/yyyy");
             else
                 txtDataNasc.Text = "";
-            txtLimiteCredito.Text = fTbl.Field<decimal>("LimiteCredito").ToString("N2");
+            txtLimiteCredito.Text = fTbl.Field<decimal>("LimiteCredito").ToString("N2", fCultura);
             txtObservacoes.Text = fTbl.Field<string>("Observacoes");
             cmdFechar.Focus();
         }

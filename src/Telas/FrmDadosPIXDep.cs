@@ -9,6 +9,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmDadosPIXDep : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly Recordset fTbl = new Recordset();
         private string fCmdSQL = "";
         #endregion
@@ -60,7 +61,7 @@ namespace PedidoLojas.Net.Telas
                 this.Close();
                 return;
             }
-            lblCondicao.Text = fTbl.Field<string>("Nome") + " - Valor: " + fTbl.Field<decimal>("Valor").ToString("N2");
+            lblCondicao.Text = fTbl.Field<string>("Nome") + " - Valor: " + fTbl.Field<decimal>("Valor").ToString("N2", fCultura);
             txtNSU.Text = fTbl.Field<string>("NSU");
             txtCNPJ.Text = fTbl.Field<string>("CNPJInstituicaoPagamento");
             if (fTbl.Field<DateTime>("DataPgto").Year > 1900)

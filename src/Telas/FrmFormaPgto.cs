@@ -10,6 +10,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmFormaPgto : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly DataGridView fGrid;
         private readonly Recordset fTbl = new Recordset();
         private string fCmdSQL = "";
@@ -49,7 +50,7 @@ namespace PedidoLojas.Net.Telas
             fCmdSQL += " WHERE Movimento.Controle = @ItemControle";
             fTbl.OpenService(fCmdSQL, "Movimento", "GERAL");
             if (!fTbl.EOF)
-                lblPedido.Text = "Pedido " + fTbl.Field<string>("Pedido") + " - " + fTbl.Field<string>("Nome") + " - Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2");
+                lblPedido.Text = "Pedido " + fTbl.Field<string>("Pedido") + " - " + fTbl.Field<string>("Nome") + " - Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2", fCultura);
 
             fCmdSQL = "";
             fCmdSQL += " DECLARE @ItemControle FLOAT = " + fCtrlMov.ToString(CultureInfo.InvariantCulture) + ";";
@@ -69,7 +70,7 @@ namespace PedidoLojas.Net.Telas
                 vTotal += fTbl.Field<decimal>("Valor") - fTbl.Field<decimal>("Troco");
                 fTbl.MoveNext();
             }
-            lblTotal.Text = "Total pago: " + vTotal.ToString("N2");
+            lblTotal.Text = "Total pago: " + vTotal.ToString("N2", fCultura);
         }
 
         private void FrmFormaPgto_KeyDown(object sender, KeyEventArgs e)

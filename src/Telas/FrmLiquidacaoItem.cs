@@ -9,6 +9,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmLiquidacaoItem : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly FrmLiquidacao fFrmLiquidacao;
         private readonly Recordset fTbl = new Recordset();
         private readonly Recordset fSQL = new Recordset();
@@ -137,7 +138,7 @@ namespace PedidoLojas.Net.Telas
                 {
                     if (fTbl.Field<DateTime>("DataPgto").Year > 1900) ucDataPgto.SetData(fTbl.Field<DateTime>("DataPgto").ToString("dd/MM/yyyy"));
                     txtTipo.Text = fTbl.Field<string>("Tipo");
-                    txtValor.Text = fTbl.Field<decimal>("Valor").ToString("N2");
+                    txtValor.Text = fTbl.Field<decimal>("Valor").ToString("N2", fCultura);
                     txtPortador.Text = fTbl.Field<string>("Portador");
                     txtSituacao.Text = fTbl.Field<string>("Situacao");
                     txtComentario.Text = fTbl.Field<string>("Comentario");
@@ -163,7 +164,7 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += " SELECT ISNULL(SUM(Valor), 0) AS Valor FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal";
                 fTbl.OpenService(fCmdSQL, "LiquidacaoTemp", "CRP0001");
                 decimal vFalta = fValorOriginal - (fTbl.EOF ? 0 : fTbl.Field<decimal>("Valor"));
-                txtValor.Text = (vFalta > 0 ? vFalta : 0).ToString("N2");
+                txtValor.Text = (vFalta > 0 ? vFalta : 0).ToString("N2", fCultura);
             }
             txtPortador.ProcuraCadastro();
             txtSituacao.ProcuraCadastro();

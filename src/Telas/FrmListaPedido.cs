@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
@@ -9,6 +10,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmListaPedido : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly DataGridView fGrid;
         private readonly Recordset fTbl = new Recordset();
         private string fCmdSQL = "";
@@ -134,7 +136,9 @@ namespace PedidoLojas.Net.Telas
 
             fCmdSQL = "";
             fCmdSQL += " DECLARE @DataInicial DATETIME = " + Funcoes.DataPesquisa(ucDataInicial.GetData()) + ";";
-            fCmdSQL += " DECLARE @DataFinal DATETIME = " + Funcoes.DataPesquisa(ucDataFinal.GetData()) + ";";
+            // The end of the period is the start of the day after it, so orders stamped with a time
+            // on the last day are listed too.
+            fCmdSQL += " DECLARE @DataFinal DATETIME = " + Funcoes.DataPesquisa(Funcoes.CDate(ucDataFinal.GetData()).AddDays(1)) + ";";
             fCmdSQL += " DECLARE @Cliente INT = " + Funcoes.CInt(txtCliente.Text).ToString() + ";";
             fCmdSQL += " DECLARE @Pedido INT = " + Funcoes.CInt(txtPedido.Text).ToString() + ";";
             fCmdSQL += " DECLARE @Operador INT = " + Funcoes.glOperCodigo.ToString() + ";";
@@ -144,7 +148,7 @@ namespace PedidoLojas.Net.Telas
             fCmdSQL += " LEFT JOIN Forcli ON Forcli.Codigo = Movimento.Forcli";
             fCmdSQL += " LEFT JOIN StatusPedido ON StatusPedido.Codigo = Movimento.StatusPedido";
             fCmdSQL += " LEFT JOIN Operador ON Operador.Codigo = Movimento.Operador";
-            fCmdSQL += " WHERE Movimento.Nivel = 7 AND Movimento.Data >= @DataInicial AND Movimento.Data <= @DataFinal";
+            fCmdSQL += " WHERE Movimento.Nivel = 7 AND Movimento.Data >= @DataInicial AND Movimento.Data < @DataFinal";
             if (Funcoes.CInt(txtCliente.Text) > 0) fCmdSQL += " AND Movimento.Forcli = @Cliente";
             if (Funcoes.CInt(txtPedido.Text) > 0) fCmdSQL += " AND Movimento.Pedido = @Pedido";
             if (Funcoes.glPedidoLojasConfig.OperadorAcessaSomenteSeusPedidos == "1"
@@ -164,7 +168,7 @@ namespace PedidoLojas.Net.Telas
                 vTotal += fTbl.Field<decimal>("ValorNota");
                 fTbl.MoveNext();
             }
-            lblTotal.Text = "Pedidos: " + fGrid.RowCount.ToString() + "   Total: " + vTotal.ToString("N2");
+            lblTotal.Text = "Pedidos: " + fGrid.RowCount.ToString() + "   Total: " + vTotal.ToString("N2", fCultura);
             ucGrid1.setGridFocus();
         }
 

@@ -9,6 +9,7 @@ namespace PedidoLojas.Net.Telas
     public partial class FrmNFCeCancelar : Form
     {
         #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
         private readonly Recordset fTbl = new Recordset();
         private string fCmdSQL = "";
         #endregion
@@ -46,7 +47,7 @@ namespace PedidoLojas.Net.Telas
             if (!fTbl.EOF)
             {
                 lblNota.Text = "Filial: " + fTbl.Field<string>("FilialNFE") + "   Série: " + fTbl.Field<string>("SerieNFE") + "   NFC-e: " + fTbl.Field<string>("NotaNFE")
-                               + "   Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2");
+                               + "   Valor: " + fTbl.Field<decimal>("ValorNota").ToString("N2", fCultura);
                 lblChave.Text = "Chave: " + fTbl.Field<string>("Chave");
             }
             txtMotivo.Focus();

@@ -1,10 +1,15 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace PedidoLojas.Net.Telas
 {
     public partial class FrmTroco : Form
     {
+        #region Variáveis
+        private static readonly CultureInfo fCultura = new CultureInfo("pt-BR");
+        #endregion
+
         #region Construtor
         public FrmTroco()
         {
@@ -22,7 +27,7 @@ namespace PedidoLojas.Net.Telas
         private void FrmTroco_Activated(object sender, EventArgs e)
         {
             // The amount due comes from the caller, which fills txtApagar before ShowDialog.
-            txtApagar.Text = Funcoes.CDec(txtApagar.Text).ToString("N2");
+            txtApagar.Text = Funcoes.CDec(txtApagar.Text).ToString("N2", fCultura);
             txtRecebido.Focus();
         }
 
@@ -37,7 +42,7 @@ namespace PedidoLojas.Net.Telas
 
         private void TxtRecebido_TextChanged(object sender, EventArgs e)
         {
-            txtTroco.Text = CalcularTroco().ToString("N2");
+            txtTroco.Text = CalcularTroco().ToString("N2", fCultura);
         }
 
         private void TxtRecebido_KeyDown(object sender, KeyEventArgs e)

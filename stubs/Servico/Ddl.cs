@@ -31,7 +31,7 @@ namespace Servico
                 for (int i = 0; i < vItem.Count; i++)
                 {
                     var k = vItem[i];
-                    if (k.E("CLUSTERED") || k.E("NONCLUSTERED") || k.E("ASC") && false) continue;
+                    if (k.E("CLUSTERED") || k.E("NONCLUSTERED")) continue;
                     if (k.E("WITH") && i + 1 < vItem.Count && vItem[i + 1].S("("))
                     {
                         i = Reescrita.Fecha(vItem, i + 1);

@@ -2,6 +2,7 @@
 // functions under the names the rewriter (Reescrita.cs) gives them.
 using System;
 using System.Globalization;
+using System.Linq;
 using Mono.Data.Sqlite;
 
 namespace Servico
@@ -20,6 +21,21 @@ namespace Servico
         }
 
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+
+        /// <summary>The interpreter running the current statement (for functions of db/*.sql).</summary>
+        [ThreadStatic] public static Interpretador Atual;
+
+        [SqliteFunction(Name = "udf", Arguments = -1, FuncType = FunctionType.Scalar)]
+        public class FUdf : SqliteFunction
+        {
+            public override object Invoke(object[] a)
+            {
+                var vInt = Atual;
+                var v = vInt.ExecutarFuncaoEscalar(Convert.ToString(a[0]), a.Skip(1).Select(x => x is DBNull ? null : x).ToList());
+                Atual = vInt;
+                return v;
+            }
+        }
 
         /// <summary>A date value (ISO text, DateTime or number of days) as DateTime.</summary>
         public static DateTime? ParaData(object v)

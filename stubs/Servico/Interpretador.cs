@@ -201,6 +201,13 @@ namespace Servico
         public List<Parametro> Parametros = new List<Parametro>();
         public CmdBloco Corpo;
         public DateTime Data;
+        public string TipoRetorno;             // scalar function
+        public string TabelaRetorno;           // RETURNS @t TABLE (...)
+        public List<Token> DefinicaoTabela;
+        public bool Inline;                    // RETURNS TABLE AS RETURN (SELECT ...)
+        public List<Token> SelectInline;
+
+        public bool Tabela => Funcao && (Inline || TabelaRetorno != null);
 
         /// <summary>CREATE PROC[EDURE] name [(] @p type [= x] [OUTPUT], ... [)] AS body</summary>
         public static Procedimento Ler(List<Token> t, string byBanco, DateTime byData)
@@ -254,16 +261,45 @@ namespace Servico
                 if (i < t.Count && t[i].S(",")) i++;
             }
             if (vParen && i < t.Count && t[i].S(")")) i++;
-            if (p.Funcao)
+            if (p.Funcao && i < t.Count && t[i].E("RETURNS"))
             {
                 // RETURNS type [ (n) ] | RETURNS @t TABLE (...) | RETURNS TABLE
-                while (i < t.Count && !t[i].E("AS") && !t[i].E("BEGIN")) i++;
+                i++;
+                if (t[i].Tipo == TipoToken.Variavel)
+                {
+                    p.TabelaRetorno = t[i].Valor;
+                    int a = i + 2, f = Reescrita.Fecha(t, a);
+                    p.DefinicaoTabela = t.GetRange(i + 1, f - i);
+                    i = f + 1;
+                }
+                else if (t[i].E("TABLE"))
+                {
+                    p.Inline = true;
+                    i++;
+                }
+                else
+                {
+                    p.TipoRetorno = t[i].Valor.Trim('[', ']').ToUpperInvariant();
+                    i++;
+                    if (i < t.Count && t[i].S("(")) i = Reescrita.Fecha(t, i) + 1;
+                }
             }
             while (i < t.Count && t[i].E("WITH"))
             {
                 i += 2;
             }
             if (i < t.Count && t[i].E("AS")) i++;
+            if (p.Inline)
+            {
+                // RETURN ( SELECT ... ) / RETURN SELECT ...
+                int a = t.FindIndex(i, x => x.E("RETURN")) + 1;
+                var vSel = t.GetRange(a, t.Count - a);
+                while (vSel.Count > 0 && vSel[vSel.Count - 1].S(";")) vSel.RemoveAt(vSel.Count - 1);
+                if (vSel.Count > 1 && vSel[0].S("(") && Reescrita.Fecha(vSel, 0) == vSel.Count - 1) vSel = vSel.GetRange(1, vSel.Count - 2);
+                p.SelectInline = vSel;
+                p.Corpo = new CmdBloco();
+                return p;
+            }
             p.Corpo = Analisador.Analisar(t.GetRange(i, t.Count - i));
             return p;
         }
@@ -466,8 +502,9 @@ namespace Servico
                     }
                 case "THROW":
                     {
-                        var vArgs = Reescrita.Argumentos(new List<Token>(t) { new Token(TipoToken.Simbolo, ")") }.Prepend(new Token(TipoToken.Simbolo, "(")).ToList(), 0, t.Count + 1);
-                        throw new ErroSql(vArgs.Count > 2 ? FuncoesSqlite.ParaTexto(Avaliar(t.GetRange(vArgs[1].Item1 - 1, vArgs[1].Item2 - vArgs[1].Item1))) : "THROW");
+                        // THROW number, 'message', state
+                        var vPartes = Reescrita.Argumentos(t, 0, t.Count);
+                        throw new ErroSql(vPartes.Count > 1 ? FuncoesSqlite.ParaTexto(Avaliar(t.GetRange(vPartes[1].Item1, vPartes[1].Item2 - vPartes[1].Item1))) : "THROW");
                     }
                 case "CREATE":
                     if (t.Count > 1 && (t[1].E("PROCEDURE") || t[1].E("PROC") || t[1].E("FUNCTION")))
@@ -476,7 +513,7 @@ namespace Servico
                         fSessao.Bancos.Procedimentos[p.Nome] = p;
                         return;
                     }
-                    if (t.Count > 1 && (t[1].E("TRIGGER") || t[1].E("VIEW") && false))
+                    if (t.Count > 1 && t[1].E("TRIGGER"))
                         return;
                     if (t.Count > 2 && t[1].E("TABLE"))
                     {
@@ -630,7 +667,6 @@ namespace Servico
         // ------------------------------------------------------------------ SELECT
         void Selecionar(List<Token> t)
         {
-            int vSel = t.FindIndex(x => x.E("SELECT"));
             if (t[0].E("SELECT"))
             {
                 var vItens = Reescrita.ItensSelect(t, 0, out int vFimLista);
@@ -906,11 +942,104 @@ namespace Servico
             t = SubstituirTabelasVar(t);
             fSessao.AnexarCitados(t);
             t = fSessao.Bancos.Catalogo(fSessao, t);
+            t = Funcoes(t);
             return t;
+        }
+
+        // ------------------------------------------------------------------ functions of db/*.sql
+        /// <summary>dbo.F(args) of a scalar function -> udf('F', args); FROM [dbo.]T(args) of a table function ->
+        /// a temp table filled by running T.</summary>
+        List<Token> Funcoes(List<Token> t)
+        {
+            var vProcs = fSessao.Bancos.Procedimentos;
+            if (!t.Any(x => x.Tipo == TipoToken.Palavra && vProcs.TryGetValue(x.Valor.Trim('[', ']'), out var p0) && p0.Funcao)) return t;
+            var r = new List<Token>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                var k = t[i];
+                if (k.Tipo == TipoToken.Palavra && i + 1 < t.Count && t[i + 1].S("(") && vProcs.TryGetValue(k.Valor.Trim('[', ']'), out var p) && p.Funcao)
+                {
+                    // drop the qualifiers already copied: DB . dbo . / dbo . / DB . .
+                    while (r.Count >= 2 && r[r.Count - 1].S(".") && (r[r.Count - 2].Tipo == TipoToken.Palavra || r[r.Count - 2].S(".")))
+                    {
+                        r.RemoveAt(r.Count - 1);
+                        if (r[r.Count - 1].Tipo == TipoToken.Palavra) r.RemoveAt(r.Count - 1);
+                    }
+                    int f = Reescrita.Fecha(t, i + 1);
+                    var vArgs = Reescrita.Argumentos(t, i + 1, f).Select(x => Funcoes(t.GetRange(x.Item1, x.Item2 - x.Item1))).ToList();
+                    if (p.Tabela)
+                    {
+                        r.Add(new Token(TipoToken.Palavra, "#" + ExecutarFuncaoTabela(p, vArgs.Select(ValorArg).ToList())));
+                    }
+                    else
+                    {
+                        r.Add(new Token(TipoToken.Palavra, "udf"));
+                        r.Add(new Token(TipoToken.Simbolo, "("));
+                        r.Add(new Token(TipoToken.Texto, p.Nome));
+                        foreach (var a in vArgs)
+                        {
+                            r.Add(new Token(TipoToken.Simbolo, ","));
+                            r.AddRange(a);
+                        }
+                        r.Add(new Token(TipoToken.Simbolo, ")"));
+                    }
+                    i = f;
+                    continue;
+                }
+                r.Add(k);
+            }
+            return r;
+        }
+
+        Interpretador PrepararFuncao(Procedimento p, IList<object> byValores)
+        {
+            var vInt = new Interpretador(fSessao);
+            for (int n = 0; n < p.Parametros.Count; n++)
+            {
+                var vPar = p.Parametros[n];
+                vInt.fVars[vPar.Nome] = new Variavel { Tipo = vPar.Tipo, Tamanho = vPar.Tamanho };
+                if (n < byValores.Count && !(byValores[n] is string s && s.Equals("DEFAULT", StringComparison.OrdinalIgnoreCase)))
+                    vInt.Definir(vPar.Nome, byValores[n]);
+                else if (vPar.Padrao != null)
+                    vInt.Definir(vPar.Nome, vInt.ValorArg(vPar.Padrao));
+            }
+            return vInt;
+        }
+
+        string ExecutarFuncaoTabela(Procedimento p, List<object> byValores)
+        {
+            var vInt = PrepararFuncao(p, byValores);
+            if (p.Inline)
+            {
+                string vNome = fSessao.NovoNomeTemp();
+                var vSql = new List<Token> { new Token(TipoToken.Palavra, "CREATE"), new Token(TipoToken.Palavra, "TEMP"), new Token(TipoToken.Palavra, "TABLE"),
+                                             new Token(TipoToken.Palavra, "#" + vNome), new Token(TipoToken.Palavra, "AS") };
+                vSql.AddRange(p.SelectInline);
+                vInt.ExecutarNaoConsulta(vSql);
+                return vNome;
+            }
+            var vDecl = new List<Token> { new Token(TipoToken.Palavra, "DECLARE"), new Token(TipoToken.Variavel, p.TabelaRetorno) };
+            vDecl.AddRange(p.DefinicaoTabela);
+            vInt.Declarar(vDecl);
+            try { vInt.Executar(p.Corpo); }
+            catch (Retorno) { }
+            return vInt.fVars[p.TabelaRetorno].TabelaTemp;
+        }
+
+        /// <summary>Runs a scalar function of db/*.sql (called through udf('name', args...) from SQLite).</summary>
+        public object ExecutarFuncaoEscalar(string byNome, IList<object> byValores)
+        {
+            if (!fSessao.Bancos.Procedimentos.TryGetValue(byNome, out var p)) throw new ErroSql("Cannot find function '" + byNome + "'.");
+            var vInt = PrepararFuncao(p, byValores);
+            object v = null;
+            try { vInt.Executar(p.Corpo); }
+            catch (Retorno r) { v = r.Valor; }
+            return Converter(v, p.TipoRetorno ?? "", 0);
         }
 
         public DataTable Consultar(List<Token> t, bool byNomear)
         {
+            FuncoesSqlite.Atual = this;
             t = Preparar(t);
             var vTokens = fReescrita.Preparar(t);
             if (byNomear) Reescrita.NomearColunas(vTokens);
@@ -939,6 +1068,7 @@ namespace Servico
 
         void ExecutarSql(List<Token> byTokens, List<Token> byOriginal, bool byContar)
         {
+            FuncoesSqlite.Atual = this;
             using (var cmd = Comando(byTokens))
             {
                 try

@@ -57,6 +57,16 @@ namespace Servico
 
             var vHost = new ServiceHost(new ServicoSql(vBancos), new Uri(vUrl));
             vHost.AddServiceEndpoint(typeof(IServico), vBinding, "");
+            // each client connection counts as a session: no low ceiling
+            var vLimites = vHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceThrottlingBehavior>();
+            if (vLimites == null)
+            {
+                vLimites = new System.ServiceModel.Description.ServiceThrottlingBehavior();
+                vHost.Description.Behaviors.Add(vLimites);
+            }
+            vLimites.MaxConcurrentCalls = 1000;
+            vLimites.MaxConcurrentSessions = 10000;
+            vLimites.MaxConcurrentInstances = 10000;
             vHost.Open();
             Console.WriteLine("Servico: ouvindo em " + vUrl + " (dados em " + Path.GetFullPath(vDados) + ")");
             var vFim = new ManualResetEvent(false);

@@ -109,6 +109,7 @@ namespace Servico
                         t[i] = new Token(TipoToken.Variavel, "@_g_" + t[i].Valor.Substring(2).ToUpperInvariant());
                 }
             }
+            AtualizarComJuncao(t);
             // DELETE Tbl WHERE -> DELETE FROM Tbl WHERE ; TRUNCATE TABLE x -> DELETE FROM x
             if (t.Count > 1 && t[0].E("DELETE") && !t[1].E("FROM") && !t[1].E("TOP"))
                 t.Insert(1, P("FROM"));
@@ -118,6 +119,52 @@ namespace Servico
                 t[1] = P("FROM");
             }
             return t;
+        }
+
+        /// <summary>UPDATE T SET ... FROM T [INNER] JOIN U ON c [WHERE w] -> UPDATE T SET ... FROM U WHERE (c) AND (w).</summary>
+        static void AtualizarComJuncao(List<Token> t)
+        {
+            if (t.Count < 6 || !t[0].E("UPDATE")) return;
+            string vAlvo = t[1].Valor;
+            int d = 0, vFrom = -1;
+            for (int i = 2; i < t.Count; i++)
+            {
+                if (t[i].S("(")) d++;
+                else if (t[i].S(")")) d--;
+                else if (d == 0 && t[i].E("FROM")) { vFrom = i; break; }
+            }
+            if (vFrom < 0 || vFrom + 3 >= t.Count || !t[vFrom + 1].Valor.Equals(vAlvo, StringComparison.OrdinalIgnoreCase)) return;
+            int j = vFrom + 2;
+            if (t[j].E("INNER")) j++;
+            if (!t[j].E("JOIN")) return;
+            int vOn = -1, vWhere = -1;
+            d = 0;
+            for (int i = j + 1; i < t.Count; i++)
+            {
+                if (t[i].S("(")) d++;
+                else if (t[i].S(")")) d--;
+                else if (d == 0 && t[i].E("ON") && vOn < 0) vOn = i;
+                else if (d == 0 && t[i].E("WHERE")) { vWhere = i; break; }
+            }
+            if (vOn < 0) return;
+            var vTabela = t.GetRange(j + 1, vOn - j - 1);
+            var vCond = t.GetRange(vOn + 1, (vWhere < 0 ? t.Count : vWhere) - vOn - 1);
+            var vResto = vWhere < 0 ? new List<Token>() : t.GetRange(vWhere + 1, t.Count - vWhere - 1);
+            var r = t.GetRange(0, vFrom + 1);
+            r.AddRange(vTabela);
+            r.Add(P("WHERE"));
+            r.Add(Sb("("));
+            r.AddRange(vCond);
+            r.Add(Sb(")"));
+            if (vResto.Count > 0)
+            {
+                r.Add(P("AND"));
+                r.Add(Sb("("));
+                r.AddRange(vResto);
+                r.Add(Sb(")"));
+            }
+            t.Clear();
+            t.AddRange(r);
         }
 
         // ------------------------------------------------------------------ names and hints
@@ -514,7 +561,6 @@ namespace Servico
             if (s < 0) return;
             var vItens = ItensSelect(t, s, out _);
             int vNum = 0;
-            for (int n = vItens.Count - 1; n >= 0; n--) { }
             var vNovos = new List<(int, string)>();
             foreach (var (a, b) in vItens)
             {

@@ -27,8 +27,10 @@ namespace Servico
             Sessao vSessao = null;
             try
             {
+                var vTempo = System.Diagnostics.Stopwatch.StartNew();
                 vSessao = new Sessao(fBancos, byDataBase);
                 new Interpretador(vSessao).Executar(bySql ?? "");
+                if (Interpretador.Verboso) Console.WriteLine("    (" + vTempo.ElapsedMilliseconds + " ms)");
                 return vSessao;
             }
             catch (Exception ex)
@@ -95,7 +97,7 @@ namespace Servico
         static Task<T> Tarefa<T>(Func<T> byAcao)
         {
             try { return Task.FromResult(byAcao()); }
-            catch (Exception ex) { Console.WriteLine("(async) " + ex.GetType().Name); var t = new TaskCompletionSource<T>(); t.SetException(ex); return t.Task; }
+            catch (Exception ex) { var t = new TaskCompletionSource<T>(); t.SetException(ex); return t.Task; }
         }
 
         public Task<OpenClientPageResponse> OpenClientPageAsync(OpenClientPageRequest request) => Tarefa(() => OpenClientPage(request));

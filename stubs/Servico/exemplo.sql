@@ -80,15 +80,15 @@ GO
 
 -- products
 INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (1, 'ARROZ BRANCO TIPO 1 5KG', 'ARZ5', 'UN', 24.90, 0, NULL, 100, 100, 1, 0, '10063021', 'T1', 0, 1, 0, GETDATE(), 1)
+VALUES (1, 'ARROZ BRANCO TIPO 1 5KG', 'ARZ5', 'UN', 24.90, 0, NULL, 100, 100, 1, 0, '10063021', 1, 0, 1, 0, GETDATE(), 1)
 INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (2, 'FEIJAO PRETO 1KG', 'FJP1', 'UN', 8.49, 0, NULL, 80, 80, 1, 0, '07133319', 'T1', 0, 1, 0, GETDATE(), 1)
+VALUES (2, 'FEIJAO PRETO 1KG', 'FJP1', 'UN', 8.49, 0, NULL, 80, 80, 1, 0, '07133319', 1, 0, 1, 0, GETDATE(), 1)
 INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (3, 'OLEO DE SOJA 900ML', 'OLS9', 'UN', 7.99, 6.99, '2027-12-31', 60, 60, 1, 0, '15079011', 'T1', 0, 1, 0, GETDATE(), 1)
+VALUES (3, 'OLEO DE SOJA 900ML', 'OLS9', 'UN', 7.99, 6.99, '2027-12-31', 60, 60, 1, 0, '15079011', 1, 0, 1, 0, GETDATE(), 1)
 INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (4, 'CAFE TORRADO E MOIDO 500G', 'CAF5', 'UN', 18.50, 0, NULL, 40, 40, 1, 0, '09012100', 'T1', 0, 1, 0, GETDATE(), 1)
+VALUES (4, 'CAFE TORRADO E MOIDO 500G', 'CAF5', 'UN', 18.50, 0, NULL, 40, 40, 1, 0, '09012100', 1, 0, 1, 0, GETDATE(), 1)
 INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (5, 'ACUCAR CRISTAL 2KG', 'ACU2', 'UN', 9.90, 0, NULL, 50, 50, 1, 0, '17019900', 'T1', 0, 1, 0, GETDATE(), 1)
+VALUES (5, 'ACUCAR CRISTAL 2KG', 'ACU2', 'UN', 9.90, 0, NULL, 50, 50, 1, 0, '17019900', 1, 0, 1, 0, GETDATE(), 1)
 GO
 INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (1, '7890000000017', '', 1, 0)
 INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (2, '7890000000024', '', 1, 0)
@@ -127,4 +127,11 @@ VALUES (2, 'PRODUTOS', '', 'Produto', 3, 'Produto.Inativo = 0', '', '', 'Produto
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (7, 2, 1, 1, 0, 'Código', 'Produto.Codigo', 60)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (8, 2, 2, 2, 0, 'Descrição', 'Produto.Nome', 300)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (9, 2, 3, 3, 2, 'Preço', 'Produto.[EXPrecoVenda]', 80)
+GO
+
+-- units
+INSERT INTO LivUnidadeMedida (Codigo, Nome, SomenteInteiro) VALUES ('UN', 'Unidade', 1)
+INSERT INTO LivUnidadeMedida (Codigo, Nome, SomenteInteiro) VALUES ('KG', 'Quilograma', 0)
+GO
+INSERT INTO Aliquota (Codigo, AliqVenda, ClassificacaoAliquota, FilialAliq, ISS, Regiao, SituacaoTributaria, Tributario) VALUES (1, 17, 'T', 1, 0, '', '00', 'T')
 GO

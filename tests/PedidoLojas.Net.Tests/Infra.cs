@@ -124,9 +124,9 @@ namespace PedidoLojas.Net.Tests
             vThread.SetApartmentState(ApartmentState.STA);
             vThread.Start();
             if (!vThread.Join(TimeSpan.FromMinutes(3)))
-                throw new TimeoutException("A tela não terminou.");
+                throw new TimeoutException("A tela não terminou. Mensagens: " + string.Join(" | ", vTela.Mensagens));
             if (vErro != null)
-                throw new Exception(vErro.Message, vErro);
+                throw new Exception(vErro.Message + " Mensagens: " + string.Join(" | ", vTela.Mensagens), vErro);
             return vTela;
         }
 
@@ -137,13 +137,20 @@ namespace PedidoLojas.Net.Tests
         {
             foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (fIgnorar.Contains(vForm) || !vForm.Visible || !vForm.Modal)
-                    continue;
-                var vTexto = vForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (vTexto != null)
-                    Mensagens.Add((string)vTexto.GetValue(vForm));
-                if (!Responder(vForm))
-                    vForm.Close();
+                try
+                {
+                    if (fIgnorar.Contains(vForm) || vForm.IsDisposed || !vForm.Visible || !vForm.Modal)
+                        continue;
+                    var vTexto = vForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (vTexto != null)
+                        Mensagens.Add((string)vTexto.GetValue(vForm));
+                    if (!Responder(vForm))
+                        vForm.Close();
+                }
+                catch (Exception ex)
+                {
+                    Mensagens.Add("(erro ao atender " + vForm.GetType().Name + ": " + ex.Message + ")");
+                }
             }
         }
 

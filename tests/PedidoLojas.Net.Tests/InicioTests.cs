@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PedidoLojas.Net.Telas;
+using Xunit;
+
+namespace PedidoLojas.Net.Tests
+{
+    /// <summary>
+    /// The start path as a user walks it: the service configuration, the login, the main window
+    /// and the order screen, against the stand-in service and its sample data.
+    /// </summary>
+    [Collection("Servico")]
+    public class InicioTests
+    {
+        private readonly Servidor fServidor;
+
+        public InicioTests(Servidor byServidor)
+        {
+            fServidor = byServidor;
+            fServidor.Preparar();
+        }
+
+        private static FrmLogin Entrar(Tela byTela, string byOperador, string bySenha, out bool byEntrou)
+        {
+            var vLogin = new FrmLogin();
+            Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtOperador").Text = byOperador;
+            Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtSenha").Text = bySenha;
+            byEntrou = (bool)Tela.Chamar(vLogin, "Login");
+            return vLogin;
+        }
+
+        [Fact]
+        public void SemEnderecoNoRegistroOLoginPedeAConfiguracaoDoServico()
+        {
+            RegistryHelper.SaveSetting("CaminhoWebServiceCompumate", "URL", "");
+            Tela.Rodar(t =>
+            {
+                var vLogin = new FrmLogin();
+                vLogin.Dispose();
+            }, byForm =>
+            {
+                if (!(byForm is FrmConfigWS))
+                    return false;
+                Tela.Campo<TextBox.Net.TextBoxEx>(byForm, "txtURL").Text = fServidor.URL;
+                Tela.Campo<TextBox.Net.TextBoxEx>(byForm, "txtRegistro").Text = Servidor.ChaveTerminal;
+                Tela.Chamar(byForm, "CmdSalvar_Click", null, EventArgs.Empty);
+                return true;
+            });
+            Assert.Equal(fServidor.URL, RegistryHelper.GetSetting("CaminhoWebServiceCompumate", "URL", ""));
+            Assert.Equal(Servidor.ChaveTerminal, Funcoes.BuscarRegistro());
+            Assert.Equal(fServidor.URL, Funcoes.glServico.Endpoint.Address.Uri.ToString());
+        }
+
+        [Fact]
+        public void OperadorCertoEntraEPreencheOperadorTerminalEFilial()
+        {
+            bool vEntrou = false;
+            Tela.Rodar(t => Entrar(t, "1", "1234", out vEntrou));
+            Assert.True(vEntrou);
+            Assert.Equal(1, Funcoes.glOperCodigo);
+            Assert.Equal("Operador Exemplo", Funcoes.glOperNome);
+            Assert.Equal(1, Funcoes.glCommander.Operador);
+            Assert.Equal(1, Funcoes.glTerminalCodigo);
+            Assert.Equal(1, Funcoes.glTermFilial);
+            Assert.False(string.IsNullOrEmpty(Funcoes.glFilialNome));
+        }
+
+        [Fact]
+        public void SenhaErradaOuOperadorInativoNaoEntram()
+        {
+            bool vSenhaErrada = true, vInativo = true;
+            var vTela = Tela.Rodar(t =>
+            {
+                Entrar(t, "1", "errada", out vSenhaErrada);
+                Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM Operador WHERE Codigo = @Codigo) " +
+                    "INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, Filial) VALUES (@Codigo, 'Inativo', '22', 1, 0, '', 1)", "GERAL", Guid.NewGuid());
+                Entrar(t, "2", "22", out vInativo);
+            });
+            Assert.False(vSenhaErrada);
+            Assert.False(vInativo);
+            Assert.Contains("Operador/Senha não conferem.", vTela.Mensagens);
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("Operador Inativo."));
+        }
+
+        [Fact]
+        public void TerminalDesconhecidoPedeAChaveENaoEntra()
+        {
+            RegistryHelper.SaveSetting("PedidoSmart_Registro", "Chave", "CHAVE-SEM-TERMINAL");
+            bool vEntrou = true;
+            bool vPediu = false;
+            Tela.Rodar(t => Entrar(t, "1", "1234", out vEntrou), byForm =>
+            {
+                vPediu |= byForm.Text == "CHAVE REGISTRO TERMINAL";
+                return false;
+            });
+            Assert.False(vEntrou);
+            Assert.True(vPediu);
+        }
+
+        [Fact]
+        public void JanelaPrincipalAbreComOperadorEmpresaEOPedidoOcioso()
+        {
+            string vOperador = "", vTitulo = "";
+            int vProdutos = -1;
+            bool vPedidoAberto = false;
+            Tela.Rodar(t =>
+            {
+                Entrar(t, "1", "1234", out bool vEntrou);
+                Assert.True(vEntrou);
+                var vPrincipal = new FrmPrincipal();
+                t.Manter(vPrincipal);
+                vPrincipal.Show();
+                Application.DoEvents();
+                vOperador = Tela.Campo<ToolStripStatusLabel>(vPrincipal, "tssOperador").Text;
+                vTitulo = vPrincipal.Text;
+                var vPedido = vPrincipal.MdiChildren.OfType<FrmVendaRapida>().FirstOrDefault();
+                vPedidoAberto = vPedido != null;
+                if (vPedido != null)
+                    vProdutos = Tela.Campo<DataGridView>(vPedido, "fGridLista").Rows.Count;
+                vPrincipal.Dispose();
+            });
+            Assert.Equal("1-Operador Exemplo", vOperador);
+            Assert.Contains(Funcoes.glTblEmp.Field<string>("Nome"), vTitulo);
+            Assert.True(vPedidoAberto);
+            Assert.True(vProdutos > 0);
+        }
+    }
+}
