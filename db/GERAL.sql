@@ -737,7 +737,7 @@ CREATE TABLE Aliquota (
     Codigo INT NOT NULL PRIMARY KEY,
     FilialAliq INT,
     ISS INT,
-    Regiao VARCHAR(100),
+    Regiao INT,
     SituacaoTributaria VARCHAR(100),
     Tributario VARCHAR(100),
     DataAlt DATETIME,

@@ -773,7 +773,7 @@ namespace PedidoLojas.Net
             {
                 // Impressão do PDF
                 var wlPDF = new NFCePDF();
-                wlPDF.MontarPDF(lsArquivo, true, glTermImpressoraNaoFiscal, glFilialLogoBase64, "", "", true, false);
+                wlPDF.MontarPDF(lsArquivo, byVisualizar, glTermImpressoraNaoFiscal, glFilialLogoBase64, "", "", true, false);
                 wlPDF.Dispose();
             }
             return true;

@@ -269,6 +269,7 @@ namespace PedidoLojas.Net
             Sql += @"'PedidoLojasImprimirFreteNOCUPOM',";            
             Sql += @"'PedidoLojasCondicaoParaBloquearVenda',";
             Sql += @"'PedidoLojasPermitirDigitacaoChequeSemTitulo',";
+            Sql += @"'PedidoLojasValoresOutros',";
             Sql += @"'frmChequesObrigatorioEmitente',";
             // The last key has no trailing comma. A new key appended after it must add the comma
             // here, or the SQL is malformed.
@@ -352,6 +353,7 @@ namespace PedidoLojas.Net
             glPedidoLojasConfig.NaoDeixarEmitirCupomEstoqueNegativo= RetornarDado(ref Temp, "PedidoLojasNaoDeixarEmitirCupomEstoqueNegativo");
             glPedidoLojasConfig.ImprimirFreteNOCUPOM= RetornarDado(ref Temp, "PedidoLojasImprimirFreteNOCUPOM");
             glPedidoLojasConfig.ValoresOutros= RetornarDado(ref Temp, "PedidoLojasValoresOutros");
+            glPedidoLojasConfig.PermitirDigitacaoChequeSemTitulo= RetornarDado(ref Temp, "PedidoLojasPermitirDigitacaoChequeSemTitulo");
             glPedidoLojasConfig.IniciarVendaCorpoPedido= RetornarDado(ref Temp, "PedidoLojasIniciarVendaCorpoPedido");
             glPedidoLojasConfig.chkCriaObsSemInformarDataHora= RetornarDado(ref Temp, "PedidoLojaschkCriaObsSemInformarDataHora");
             glPedidoLojasConfig.PerguntarSeQuerImprimirPromissoria= RetornarDado(ref Temp, "PedidoLojasPerguntarSeQuerImprimirPromissoria");
@@ -391,6 +393,7 @@ namespace PedidoLojas.Net
             Sql += @"'VendaRapidaPesquisarInicio',";
             Sql += @"'VendaRapidaMostrarPorUnidadesNaLista',";
             Sql += @"'VendaRapidaUtilizarListaPreco',";
+            Sql += @"'VendaRapidaNAOUsarListaPreco',";
             Sql += @"'VendaRapidaSugerirCondicaoPgto',";
             Sql += @"'VendaRapidaMostrarQuantidadeEmEntregaFutura',";
             Sql += @"'VendaRapidaBloquearItensDuplicados',";

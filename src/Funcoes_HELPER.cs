@@ -682,8 +682,7 @@ namespace PedidoLojas.Net
                 string impressora = Microsoft.VisualBasic.Interaction.GetSetting("PedidoSmart", "NFE", "IMPRESSORA", "");
 
                 string varSource = vstrBarraseRepositorio;
-                // ControleNFE is not a column of the query above.
-                string varControle = rsMovimentoNFE.Field<string>("ControleNFE");
+                string varControle = rsMovimentoNFE.Field<string>("Controle");
 
 
                 NFEImp.ClasseNFEImp cli = new NFEImp.ClasseNFEImp();

@@ -133,5 +133,5 @@ GO
 INSERT INTO LivUnidadeMedida (Codigo, Nome, SomenteInteiro) VALUES ('UN', 'Unidade', 1)
 INSERT INTO LivUnidadeMedida (Codigo, Nome, SomenteInteiro) VALUES ('KG', 'Quilograma', 0)
 GO
-INSERT INTO Aliquota (Codigo, AliqVenda, ClassificacaoAliquota, FilialAliq, ISS, Regiao, SituacaoTributaria, Tributario) VALUES (1, 17, 'T', 1, 0, '', '00', 'T')
+INSERT INTO Aliquota (Codigo, AliqVenda, ClassificacaoAliquota, FilialAliq, ISS, Regiao, SituacaoTributaria, Tributario) VALUES (1, 17, 'T', 1, 0, 1, '00', 'T')
 GO
