@@ -751,7 +751,9 @@ CREATE TABLE Cartao (
     Nome VARCHAR(100),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    TipoContas INT,
+    Forcli INT
 )
 GO
 

@@ -28,6 +28,11 @@ namespace Servico
                 else if (a == "--db") vScripts = Prox();
                 else if (a == "--exemplo") vExemplo = Prox();
                 else if (a == "--verboso" || a == "-v") Interpretador.Verboso = true;
+                else
+                {
+                    Console.WriteLine("uso: mono Servico.exe [--porta 8089] [--dados <pasta>] [--db <pasta dos scripts>] [--exemplo <exemplo.sql>] [--verboso]");
+                    return a == "--help" || a == "-h" ? 0 : 2;
+                }
             }
             // the repository: stubs/Servico/bin/Debug/net48 -> five levels up
             string vBase = AppDomain.CurrentDomain.BaseDirectory;
