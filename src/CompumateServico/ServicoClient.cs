@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading;
 using System.ServiceModel.Channels;
 using PedidoLojas.Net.DranolixServico;
 
@@ -58,7 +59,7 @@ namespace CompumateServico
         /// </summary>
         public byte[] OpenClient(string userName, string password, int bykey, Guid byGuid, string bySql, string byTable, string byDataBase, int byTimeOut)
         {
-            return Channel.OpenClient(userName, password, bykey, byGuid, bySql, byTable, byDataBase, byTimeOut);
+            return SemContexto(() => Channel.OpenClient(userName, password, bykey, byGuid, bySql, byTable, byDataBase, byTimeOut));
         }
 
         /// <summary>
@@ -68,7 +69,7 @@ namespace CompumateServico
         public byte[] OpenClientPage(string userName, string password, int bykey, Guid byGuid, string bySql, string byTable, string byDataBase, int byTimeOut, long page, long qtde, ref long rowCount)
         {
             var vRequest = new OpenClientPageRequest(userName, password, bykey, byGuid, bySql, byTable, byDataBase, byTimeOut, page, qtde, rowCount);
-            OpenClientPageResponse vResponse = Channel.OpenClientPage(vRequest);
+            OpenClientPageResponse vResponse = SemContexto(() => Channel.OpenClientPage(vRequest));
             rowCount = vResponse.rowCount;
             return vResponse.OpenClientPageResult;
         }
@@ -78,7 +79,7 @@ namespace CompumateServico
         /// </summary>
         public void ExecuteClient(string userName, string password, int bykey, Guid byGuid, string bySql, string byTable, string byDataBase, int byTimeOut)
         {
-            Channel.ExecuteClient(userName, password, bykey, byGuid, bySql, byTable, byDataBase, byTimeOut);
+            SemContexto(() => { Channel.ExecuteClient(userName, password, bykey, byGuid, bySql, byTable, byDataBase, byTimeOut); return 0; });
         }
 
         /// <summary>
@@ -86,7 +87,25 @@ namespace CompumateServico
         /// </summary>
         public long ExecuteClientID(string userName, string password, int bykey, Guid byGuid, string bySql, string byTable, string byDataBase, int byTimeOut)
         {
-            return Channel.ExecuteClientID(userName, password, bykey, byGuid, bySql, byTable, byDataBase, byTimeOut);
+            return SemContexto(() => Channel.ExecuteClientID(userName, password, bykey, byGuid, bySql, byTable, byDataBase, byTimeOut));
+        }
+
+        /// <summary>
+        /// Makes the call with no synchronization context: Mono's client waits for ever for a
+        /// reply that it would post to the Windows Forms context of the waiting thread.
+        /// </summary>
+        private static T SemContexto<T>(Func<T> byChamada)
+        {
+            SynchronizationContext vContexto = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return byChamada();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(vContexto);
+            }
         }
         #endregion
     }
