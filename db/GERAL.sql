@@ -353,6 +353,7 @@ GO
 
 CREATE TABLE Forcli (
     Codigo INT NOT NULL PRIMARY KEY,
+    RamoAtividade INT,
     Nome VARCHAR(100),
     RazaoSocial VARCHAR(100),
     Tipo INT,
@@ -486,6 +487,7 @@ CREATE TABLE Vendedor (
     Inativo INT,
     Filial INT,
     Comissao DECIMAL(18,4),
+    PercComissao DECIMAL(18,4),
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME

@@ -1151,7 +1151,6 @@ namespace PedidoLojas.Net
                 Base = "",
                 Tabela = "",
                 Formulario = "",
-                Handle = mFormulario.Handle,
                 FormularioNome = mFormulario.Name,
                 FormularioTitulo = byText.Equals("") ? mFormulario.Text : byText
             };

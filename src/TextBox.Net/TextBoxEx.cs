@@ -306,7 +306,7 @@ namespace TextBox.Net
 
         /// <summary>
         /// Decimals are written in pt-BR with CasasDecimais places and thousands points, integers
-        /// as typed; an empty or unreadable number and an empty box take the default.
+        /// as typed; an empty or unreadable number takes the default (text is left as typed).
         /// </summary>
         private void FormataValor()
         {
@@ -344,8 +344,6 @@ namespace TextBox.Net
                     SetaPadrao();
                 return;
             }
-            if (vTexto == "" && !string.IsNullOrEmpty(ValorPadrao) && Text != ValorPadrao)
-                SetaPadrao();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

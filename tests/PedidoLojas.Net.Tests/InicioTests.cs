@@ -104,6 +104,7 @@ namespace PedidoLojas.Net.Tests
             string vOperador = "", vTitulo = "";
             int vProdutos = -1;
             bool vPedidoAberto = false;
+            string vAbertas = "";
             Tela.Rodar(t =>
             {
                 Entrar(t, "1", "1234", out bool vEntrou);
@@ -116,13 +117,14 @@ namespace PedidoLojas.Net.Tests
                 vTitulo = vPrincipal.Text;
                 var vPedido = vPrincipal.MdiChildren.OfType<FrmVendaRapida>().FirstOrDefault();
                 vPedidoAberto = vPedido != null;
+                vAbertas = string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name));
                 if (vPedido != null)
                     vProdutos = Tela.Campo<DataGridView>(vPedido, "fGridLista").Rows.Count;
                 vPrincipal.Dispose();
             });
             Assert.Equal("1-Operador Exemplo", vOperador);
             Assert.Contains(Funcoes.glTblEmp.Field<string>("Nome"), vTitulo);
-            Assert.True(vPedidoAberto);
+            Assert.True(vPedidoAberto, vAbertas);
             Assert.True(vProdutos > 0);
         }
     }
