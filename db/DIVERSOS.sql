@@ -11,3 +11,30 @@ CREATE TABLE FidelizacaoConfig (
 )
 GO
 
+
+CREATE TABLE CDLConsultaSCPC (
+    Codigo VARCHAR(20) NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    Ocorrencia VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE CDLFamiliaSCPC (
+    Codigo VARCHAR(20) NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    TipoConsulta VARCHAR(100),
+    TipoCredito VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- operators with a web dashboard (FrmPrincipal.AbrirDashBoard); no rows: the sample operator has none
+CREATE TABLE PainelDashBoardUsuarios (
+    Operador INT
+)
+GO

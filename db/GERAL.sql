@@ -28,7 +28,8 @@ CREATE TABLE Operador (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
-    EstoqueFilialVer INT
+    EstoqueFilialVer INT,
+    BoletimCaixaTipo VARCHAR(50)
 )
 GO
 
@@ -106,7 +107,8 @@ CREATE TABLE CRPEmpresa (
     EmpresaCTB INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    ContaJuroR INT
 )
 GO
 
@@ -211,7 +213,37 @@ CREATE TABLE CondicoesPgto (
     TipoFinanciamento INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Entrada TINYINT,
+    Indice FLOAT,
+    Dias1 SMALLINT,
+    Dias2 SMALLINT,
+    Dias3 SMALLINT,
+    Dias4 SMALLINT,
+    Dias5 SMALLINT,
+    Dias6 SMALLINT,
+    Dias7 SMALLINT,
+    Dias8 SMALLINT,
+    Dias9 SMALLINT,
+    Dias10 SMALLINT,
+    PercDias1 DECIMAL(18,4),
+    PercDias2 DECIMAL(18,4),
+    PercDias3 DECIMAL(18,4),
+    PercDias4 DECIMAL(18,4),
+    PercDias5 DECIMAL(18,4),
+    PercDias6 DECIMAL(18,4),
+    PercDias7 DECIMAL(18,4),
+    PercDias8 DECIMAL(18,4),
+    PercDias9 DECIMAL(18,4),
+    PercDias10 DECIMAL(18,4),
+    PercEntrada DECIMAL(18,4),
+    ColocarImpostos TINYINT,
+    ValorMinParcelamento DECIMAL(18,2),
+    TipoValorMinimo INT,
+    TabelaFinancBancoGE SMALLINT,
+    ValorTacBancoGE DECIMAL(18,2),
+    ValorAdicionalParcela DECIMAL(18,2),
+    TipoFixoLiberado INT
 )
 GO
 
@@ -434,7 +466,8 @@ CREATE TABLE Forcli (
     AutorizaSMSFidelizacao INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    NaoCobrarJuros INT
 )
 GO
 
@@ -582,7 +615,9 @@ CREATE TABLE Movimento (
     Troco DECIMAL(18,2),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Comprovantes VARCHAR(100),
+    VolumeQtd INT
 )
 GO
 
@@ -641,7 +676,9 @@ CREATE TABLE MovimentoItem (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
-    ValorGarantia DECIMAL(18,2)
+    ValorGarantia DECIMAL(18,2),
+    FilialRetira INT,
+    Encomendar INT
 )
 GO
 
@@ -695,7 +732,8 @@ CREATE TABLE MovimentoTexto (
     Data DATETIME,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Informado INT
 )
 GO
 
@@ -755,7 +793,9 @@ CREATE TABLE Cartao (
     OperadorAlt INT,
     DataTransmissao DATETIME,
     TipoContas INT,
-    Forcli INT
+    Forcli INT,
+    Inativo INT,
+    TipoCartaoDebCre INT
 )
 GO
 
@@ -827,7 +867,10 @@ CREATE TABLE ForcliAutorizados (
     Inativo INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Endereco VARCHAR(100),
+    Bairro VARCHAR(100),
+    Parentesco VARCHAR(100)
 )
 GO
 
@@ -937,7 +980,8 @@ CREATE TABLE MovimentoItemAux (
     vTotal DECIMAL(18,2),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    ProdutoMaterial INT
 )
 GO
 
@@ -1019,7 +1063,10 @@ CREATE TABLE MovimentoNFE (
     OperadorCancelar INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    JustificativaContingencia VARCHAR(256),
+    DataHoraContingencia DATETIME,
+    QRCodeLink VARCHAR(MAX)
 )
 GO
 
@@ -1038,7 +1085,9 @@ CREATE TABLE NotaSaidaParcela (
     Troco DECIMAL(18,2),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    CodigoCartao INT,
+    ControleOrigemMC FLOAT
 )
 GO
 
@@ -1050,7 +1099,21 @@ CREATE TABLE OperacoesFiscais (
     TipoOperacao INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    CodTipoESPedido INT,
+    CalcIPIProdutos INT,
+    CalcICMSProdutos INT,
+    CalcICMSIPI INT,
+    CalcISSQN INT,
+    CalcIPIDesconto INT,
+    CalcIPIFrete INT,
+    CalcIPIAcrescimo INT,
+    CalcIPISeguro INT,
+    CalcIPIOutros INT,
+    CalcICMSFrete INT,
+    CalcICMSAcrescimo INT,
+    CalcICMSSeguro INT,
+    CalcICMSOutros INT
 )
 GO
 
@@ -1080,7 +1143,8 @@ CREATE TABLE OperadorAutorizacaoMov (
     RespostaUsada VARCHAR(100),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    MotivoNaoAutorizacao VARCHAR(200)
 )
 GO
 
@@ -1091,7 +1155,9 @@ CREATE TABLE ProdutoArquivo (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
-    Controle FLOAT
+    Controle FLOAT,
+    Tipo INT,
+    Item INT
 )
 GO
 
@@ -1107,7 +1173,8 @@ CREATE TABLE ProdutoUnidade (
     QtdMultiploVenda DECIMAL(18,4),
     QtdMinVenda DECIMAL(18,4),
     QtdMaxVenda DECIMAL(18,4),
-    SugerirNaVenda INT
+    SugerirNaVenda INT,
+    PlataformaMinVenda INT
 )
 GO
 
@@ -1118,7 +1185,9 @@ CREATE TABLE TipoContasGeral (
     Nome VARCHAR(100),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    SomaDuplicata INT,
+    TipoAcao INT
 )
 GO
 
@@ -1129,7 +1198,8 @@ CREATE TABLE TipoES (
     Terceiros INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    PrecoSugestao INT
 )
 GO
 
@@ -1368,5 +1438,1029 @@ AS
 BEGIN
     SET NOCOUNT ON
     RETURN
+END
+GO
+
+CREATE TABLE RamoAtividade (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100)
+)
+GO
+
+CREATE TABLE ForcliContatos (
+    Forcli INT,
+    Tipo VARCHAR(4),
+    Descricao VARCHAR(MAX)
+)
+GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Tables of the customer screens (FrmClienteBeta, FrmClienteSimplificado, FrmListaCliente, contacts)
+-- ----------------------------------------------------------------------------------------------
+
+CREATE TABLE Convenio (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    PercDesconto DECIMAL(18,4),
+    Inativo INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Situacao (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Portador (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    TipoContasPgto INT,
+    TipoContasTarifa INT,
+    ValorPorTitulo DECIMAL(18,2),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Banco (
+    Codigo VARCHAR(20) NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Rota (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE GrupoForcli (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Endereco (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    Forcli INT,
+    Endereco VARCHAR(100),
+    NumeroEndereco VARCHAR(20),
+    Bairro VARCHAR(100),
+    Cidade VARCHAR(100),
+    CodigoCidade INT,
+    UF VARCHAR(20),
+    CEP VARCHAR(20),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME,
+    EnderecoComplemento VARCHAR(100),
+    Fone VARCHAR(20)
+)
+GO
+
+CREATE TABLE Textos (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    Texto VARCHAR(MAX),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE UFRegiao (
+    Estado VARCHAR(2) NOT NULL PRIMARY KEY,
+    Regiao VARCHAR(20),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Transportadora (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    Placa VARCHAR(20),
+    Inativo INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE TipoForcli (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    Habilitado INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE CEP (
+    Codigo VARCHAR(20) NOT NULL PRIMARY KEY,
+    Endereco VARCHAR(100),
+    Bairro VARCHAR(100),
+    Cidade INT,
+    UF VARCHAR(2),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Cidade (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    UF VARCHAR(2),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE LivPaises (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE CampoControle (
+    Formulario VARCHAR(100),
+    Campo VARCHAR(100),
+    Obrigatorio INT,
+    CondicaoCampo VARCHAR(MAX),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Contato (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    OrigemTabela VARCHAR(50),
+    OrigemCodigo INT,
+    Contato VARCHAR(100),
+    Classificacao VARCHAR(50),
+    DDI VARCHAR(10),
+    DDD VARCHAR(10),
+    Fone VARCHAR(50),
+    Email VARCHAR(100),
+    DataNasc DATETIME,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE ContatoTipo (
+    Controle FLOAT,
+    ContatoControle FLOAT,
+    Tipo INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE ContatoTipoCad (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    Inativo INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Telefone (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Tipo VARCHAR(50),
+    DDD VARCHAR(10),
+    Fone VARCHAR(50),
+    Contato VARCHAR(100),
+    Codigo INT,
+    TabelaOrigem VARCHAR(50),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Email (
+    Controle FLOAT,
+    Forcli INT,
+    Tipo VARCHAR(50),
+    Email VARCHAR(500),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE ForcliConsultaCadastro (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Filial INT,
+    Status INT,
+    DataSolicitacao DATETIME,
+    CPF VARCHAR(20),
+    CNPJ VARCHAR(20),
+    IE VARCHAR(20),
+    UF VARCHAR(2),
+    Nome VARCHAR(100),
+    RazaoSocial VARCHAR(100),
+    Documento VARCHAR(20),
+    Endereco VARCHAR(100),
+    NumeroEndereco VARCHAR(20),
+    EnderecoComplemento VARCHAR(100),
+    Bairro VARCHAR(100),
+    Cidade VARCHAR(100),
+    CEP VARCHAR(20),
+    CodigoCNAE VARCHAR(20),
+    CNAE VARCHAR(200),
+    MensagemErro VARCHAR(MAX),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE ForcliConsultaCadastroRetorno (
+    Controle FLOAT,
+    ControleConsulta FLOAT,
+    xNome VARCHAR(100),
+    xFant VARCHAR(100),
+    xLgr VARCHAR(100),
+    nro VARCHAR(20),
+    xCpl VARCHAR(100),
+    xBairro VARCHAR(100),
+    CEP VARCHAR(20),
+    xMun VARCHAR(100),
+    UF VARCHAR(2),
+    IE VARCHAR(20),
+    CNAE VARCHAR(20),
+    DBaixa DATETIME,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE SPC (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Cliente INT,
+    Titulo FLOAT,
+    DataInclusao DATETIME,
+    DataExclusao DATETIME,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE JurosMulta (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    PercJuros DECIMAL(18,4),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE DescontoVendedor (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Prioridade INT,
+    Cliente INT,
+    Vendedor INT,
+    Produto INT,
+    Grupo INT,
+    CondicaoPgto INT,
+    UF VARCHAR(2),
+    TipoDocumento INT,
+    ProdutorRural VARCHAR(10),
+    CategoriaProduto INT,
+    Desconto FLOAT,
+    Acrescimo FLOAT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE OperadorStatusPedido (
+    Operador INT,
+    StatusCodigo INT,
+    Tipo INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE OperadorCampos (
+    Operador INT,
+    FormularioDLL VARCHAR(100),
+    Campo VARCHAR(100),
+    Situacao INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE OperadorFilial (
+    CodOperador INT,
+    Filial INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Cash report (FrmBoletimCaixa, FrmBoletimCaixaNovo, FrmBoletimCaixaRel)
+-- ----------------------------------------------------------------------------------------------
+
+CREATE TABLE BoletimCaixa (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Data DATETIME,
+    Filial INT,
+    ECF INT,
+    Terminal INT,
+    Codigo INT,
+    Descricao VARCHAR(100),
+    Valor DECIMAL(18,2),
+    ES INT,
+    Tipo VARCHAR(50),
+    Informado INT,
+    NIntegracao INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE BoletimCaixaCad (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Descricao VARCHAR(100),
+    ES INT,
+    Debito INT,
+    Credito INT,
+    Inativo INT,
+    Tipo VARCHAR(50),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE AgendaEXEs (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Caminho VARCHAR(200),
+    Inativo INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Receivables read from GERAL (FrmExtratoCliente, bank collection) and the card transactions (TEF)
+-- ----------------------------------------------------------------------------------------------
+
+CREATE TABLE MovtoBanco (
+    Codigo FLOAT NOT NULL PRIMARY KEY,
+    DataVcto DATETIME,
+    ForCli INT,
+    Mensagem VARCHAR(200),
+    DebitoEmConta INT,
+    Situacao INT,
+    Banco INT,
+    Valor DECIMAL(18,2),
+    ValorAbatimento DECIMAL(18,2),
+    Acrescimo DECIMAL(18,2),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE MovtoBancoTitulos (
+    Codigo FLOAT,
+    ControleParcela FLOAT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE TEFTransacao (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    ControleOrigem FLOAT,
+    NSU VARCHAR(50),
+    NSUAutorizador VARCHAR(50),
+    NumeroControle VARCHAR(50),
+    NSUCancelamento VARCHAR(50),
+    NSUAutorizadorCancelamento VARCHAR(50),
+    NumeroControleCancelamento VARCHAR(50),
+    DataHoraTransacao DATETIME,
+    Valor DECIMAL(18,2),
+    NomeModalidade VARCHAR(100),
+    NomeInstituicao VARCHAR(100),
+    CodigoAutorizadora VARCHAR(20),
+    NumeroAutorizacaoNFCe VARCHAR(50),
+    BandeiraNFCe VARCHAR(20),
+    CNPJCredenciadoraNFCe VARCHAR(20),
+    PrimeiraVia VARCHAR(MAX),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Returns (FrmDevolucao) and order links
+-- ----------------------------------------------------------------------------------------------
+
+CREATE TABLE MovimentoVinculo (
+    Controle FLOAT,
+    ControleMovimento FLOAT,
+    ControleOrigem FLOAT,
+    ControleOrigemGuid VARCHAR(50),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE MovimentoItemVinculo (
+    Controle FLOAT,
+    ControleDoItem FLOAT,
+    ControleDoItemOrigem FLOAT,
+    ControleDoItemOrigemGuid VARCHAR(50),
+    Quantidade DECIMAL(18,4),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE SeguroGE (
+    ValorSeguro DECIMAL(18,2),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- ExtratoCliente idTerminal, filial, forcli, 'nome', dataI, dataF, recPag, 0, juros, diasMulta, carencia, multa, taxaJuro,
+-- comProduto, vinculadoACheques, 'barra', somenteAberto, 0: writes the customer's instalments into CRP0001..ExtratoCC
+-- for the statement screen (one row per instalment of the customer's titles issued in the period, or every open
+-- one with somenteAberto). Amount = the instalment's rows that add (TipoContas.TipoAcao > 0), payment = those
+-- that subtract; an overdue balance bears the fine (multa %) and the monthly rate pro rata per day after the grace days,
+-- unless juros = 0. Cor holds the situation code that the screen turns into a colour (0 paid, 2 to fall due,
+-- 3 overdue).
+CREATE PROCEDURE ExtratoCliente
+    @IDTerminal FLOAT,
+    @Filial INT,
+    @Forcli INT,
+    @NomeForcli VARCHAR(100),
+    @DataI DATETIME,
+    @DataF DATETIME,
+    @RecPag INT,
+    @Param8 INT,
+    @Juros INT,
+    @DiasMulta INT,
+    @Carencia INT,
+    @Multa FLOAT,
+    @TaxaJuro FLOAT,
+    @ComProduto INT,
+    @VinculadoACheques INT,
+    @ConsultaBarra VARCHAR(100),
+    @SomenteAberto INT,
+    @Param18 INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Hoje DATETIME
+    SET @Hoje = CONVERT(DATE, GETDATE())
+
+    SELECT Titulo.Controle AS ControleTitulo, TituloParcelas.Parcela,
+        MIN(TituloParcelas.Controle) AS ControleParcela,
+        MIN(TituloParcelas.Data) AS Data, MIN(TituloParcelas.DataVcto) AS DataVcto,
+        SUM(CASE WHEN TipoContas.TipoAcao > 0 THEN TituloParcelas.Valor ELSE 0 END) AS Valor,
+        SUM(CASE WHEN TipoContas.TipoAcao < 0 THEN TituloParcelas.Valor ELSE 0 END) AS Pago,
+        MAX(CASE WHEN TipoContas.TipoAcao < 0 THEN TituloParcelas.Data END) AS DataPgto,
+        MIN(CASE WHEN TipoContas.Grupo = 1 THEN TituloParcelas.Tipo END) AS Tipo,
+        MAX(TituloParcelas.Portador) AS Portador
+    INTO #Parcelas
+    FROM CRP0001..Titulo AS Titulo
+    INNER JOIN CRP0001..TituloParcelas AS TituloParcelas ON Titulo.Controle = TituloParcelas.ControleTitulo
+    INNER JOIN CRP0001..TipoContas AS TipoContas ON TituloParcelas.Tipo = TipoContas.Codigo
+    WHERE Titulo.Forcli = @Forcli
+        AND (@Filial = 0 OR Titulo.Filial = @Filial)
+        AND ISNULL(Titulo.RecPag, 0) = @RecPag
+    GROUP BY Titulo.Controle, TituloParcelas.Parcela
+
+    INSERT INTO CRP0001..ExtratoCC (IDTerminal, Controle, ControleTitulo, ControleTituloParcelas, Forcli, NomeForcli, Filial, FilialOrigem,
+        Data, Titulo, Serie, Parcela, Parc, Tipo, NomeTipo, DataVcto, Valor, DataPgto, TipoPgto, ValorPago, Saldo, SaldoParcela,
+        JuroAtraso, Juro, Desconto, SaldoFinal, DiasAtraso, Protestado, Comentario, NomePortador, NomeSituacao, NomeVendedor,
+        FormaPgtoNome, NomeProduto, Cor, PgtoComJuro, PgtoSemJuro, APagar, DataAlt, DataTransmissao)
+    SELECT @IDTerminal, P.ControleTitulo, P.ControleTitulo, P.ControleParcela, Titulo.Forcli, @NomeForcli, Titulo.Filial, Titulo.Filial,
+        P.Data, Titulo.Titulo, ISNULL(Titulo.Serie, ''), P.Parcela,
+        CONVERT(VARCHAR(10), P.Parcela) + '/' + CONVERT(VARCHAR(10), ISNULL(Titulo.Parcelas, 1)),
+        P.Tipo, ISNULL(TipoContas.Nome, ''), P.DataVcto, P.Valor, P.DataPgto, CASE WHEN P.Pago > 0 THEN 'Pagamento' ELSE '' END,
+        P.Pago, P.Valor - P.Pago, P.Valor - P.Pago,
+        0, 0, 0, P.Valor - P.Pago,
+        CASE WHEN P.Valor > P.Pago AND P.DataVcto < @Hoje THEN DATEDIFF(DAY, P.DataVcto, @Hoje) ELSE 0 END,
+        0, '', ISNULL(Portador.Nome, ''), '', ISNULL(Vendedor.Nome, ''), '', '',
+        CASE WHEN P.Valor <= P.Pago THEN '0' WHEN P.DataVcto < @Hoje THEN '3' ELSE '2' END,
+        0, 0, 0, GETDATE(), GETDATE()
+    FROM #Parcelas AS P
+    INNER JOIN CRP0001..Titulo AS Titulo ON P.ControleTitulo = Titulo.Controle
+    LEFT JOIN CRP0001..TipoContas AS TipoContas ON P.Tipo = TipoContas.Codigo
+    LEFT JOIN Portador ON P.Portador = Portador.Codigo
+    LEFT JOIN Vendedor ON Titulo.Vendedor = Vendedor.Codigo
+    WHERE (@SomenteAberto = 1 AND P.Valor > P.Pago)
+        OR (@SomenteAberto <> 1 AND (P.Data BETWEEN @DataI AND @DataF OR P.Valor > P.Pago))
+
+    -- fine and interest of the overdue balance
+    IF @Juros <> 0
+        UPDATE CRP0001..ExtratoCC
+        SET JuroAtraso = ROUND(SaldoParcela * (ISNULL(@Multa, 0) / 100.0 + ISNULL(@TaxaJuro, 0) / 3000.0 * DiasAtraso), 2)
+        WHERE IDTerminal = @IDTerminal AND Forcli = @Forcli AND DiasAtraso > ISNULL(@Carencia, 0) AND SaldoParcela > 0
+
+    UPDATE CRP0001..ExtratoCC
+    SET Juro = JuroAtraso, SaldoParcela = SaldoParcela + JuroAtraso, SaldoFinal = SaldoParcela + JuroAtraso
+    WHERE IDTerminal = @IDTerminal AND Forcli = @Forcli AND JuroAtraso > 0
+
+    DROP TABLE #Parcelas
+END
+GO
+
+CREATE TABLE CTBHistorico (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    ContaDebito INT,
+    ContaCredito INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- access per form (Funcoes.SetarTipoAcesso, Funcoes.VerificaPermissaoPublic); no rows: every form open
+CREATE TABLE Sistemas (
+    Nome VARCHAR(100) NOT NULL PRIMARY KEY
+)
+GO
+
+CREATE TABLE CadProg (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Formulario VARCHAR(100)
+)
+GO
+
+CREATE TABLE Formulario (
+    CodProg INT,
+    Esquema INT,
+    Sistema VARCHAR(100),
+    TipoAcesso VARCHAR(10)
+)
+GO
+
+CREATE TABLE OperadorEsquema (
+    CodOperador INT,
+    Esquema INT,
+    Sistema VARCHAR(100)
+)
+GO
+
+CREATE TABLE FormularioPermissao (
+    Esquema INT,
+    Formulario VARCHAR(100),
+    CodigoPermissao INT
+)
+GO
+
+-- the table a search list edits (FrmListaCliente.MontarGrid)
+ALTER TABLE ListaPesquisa ADD Tabela VARCHAR(100)
+GO
+
+-- TabelaListaPreco lista, data, produto, ignorarPromocao: the product's price rows (one per unit) for a price
+-- list on a date. The product's sale price and unit make the row of the list ('Lista'); a promotion price
+-- still valid on the date (EXPromocao up to EXDataValidade) replaces it ('Promocao') unless ignorarPromocao is 1.
+CREATE FUNCTION TabelaListaPreco (@ListaPreco INT, @Data DATETIME, @Produto INT, @IgnorarPromocao INT)
+RETURNS TABLE
+AS
+RETURN (
+    SELECT CONVERT(VARCHAR(20), Produto.Codigo) + '-' + Produto.Unidade AS Chave, Produto.Codigo AS Produto, Produto.Unidade AS Un,
+           CASE WHEN @IgnorarPromocao = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data THEN Produto.EXPromocao ELSE Produto.EXPrecoVenda END AS Preco,
+           CASE WHEN @IgnorarPromocao = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data THEN Produto.EXDataValidade ELSE NULL END AS FimValidade,
+           CASE WHEN @IgnorarPromocao = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data THEN 'Promocao' ELSE 'Lista' END AS ListaOrigem
+    FROM Produto
+    WHERE Produto.Codigo = @Produto
+)
+GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Procedures of finishing an order (FrmFinalizarVenda, FrmVendaRapida, FrmParcEditar), in their plainest form
+-- ----------------------------------------------------------------------------------------------
+
+-- CriarMovimentoCondicaoPgto controle, operador, terminal, '', '': the order's payments. The rows the operator typed
+-- (InformadoCP = 1) stay; the others are dropped, and the part of the order's total they do not cover goes to one
+-- row of the order's payment condition (Movimento.FormaPgto).
+CREATE PROCEDURE CriarMovimentoCondicaoPgto
+    @Controle FLOAT,
+    @Operador INT,
+    @Terminal INT,
+    @Param4 VARCHAR(100) = '',
+    @Param5 VARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @FormaPgto INT, @ValorNota DECIMAL(18,2), @Informado DECIMAL(18,2), @Parcelas INT, @NovoControle FLOAT
+    SELECT @FormaPgto = ISNULL(FormaPgto, 0), @ValorNota = ISNULL(ValorNota, 0) FROM Movimento WHERE Controle = @Controle
+    DELETE FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND ISNULL(InformadoCP, 0) = 0
+    SELECT @Informado = ISNULL(SUM(Valor), 0) FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle
+    IF ISNULL(@FormaPgto, 0) > 0 AND ISNULL(@ValorNota, 0) - @Informado > 0
+    BEGIN
+        SELECT @Parcelas = ISNULL(Parcelas, 1) FROM CondicoesPgto WHERE Codigo = @FormaPgto
+        EXEC RetornaID @NovoControle OUTPUT
+        INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, DataPgto, NumParcelas, InformadoCP,
+            PercAcrescimo, PercDesconto, PercJuro, ValorAcrescimo, ValorDesconto, OperadorAlt, DataAlt, DataTransmissao)
+        VALUES (@NovoControle, @Controle, @FormaPgto, @ValorNota - @Informado, 0, CONVERT(DATE, GETDATE()), ISNULL(@Parcelas, 1), 0,
+            0, 0, 0, 0, 0, @Operador, GETDATE(), GETDATE())
+    END
+END
+GO
+
+-- CriarParcelamento controle, operador, terminal, '': the order's instalments (NotaSaidaParcela) from its payments.
+-- Each payment splits by its condition: Parcelas instalments due Dias1..DiasN days after the payment date, each
+-- PercDias1..N % of the amount (equal parts when the percentages are not set; the last takes the rounding), of the
+-- condition's TipoContas. A condition with a down payment (Entrada) first takes PercEntrada % as an instalment of
+-- TipoContasEntrada due on the payment date. Instalments the operator edited (Informado = 1) stay.
+CREATE PROCEDURE CriarParcelamento
+    @Controle FLOAT,
+    @Operador INT,
+    @Terminal INT,
+    @Param4 VARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Pgto FLOAT, @CondicaoPgto INT, @Valor DECIMAL(18,2), @DataPgto DATETIME, @Parcelas INT, @TipoContas INT, @TipoContasEntrada INT
+    DECLARE @Entrada INT, @PercEntrada DECIMAL(18,4), @ValorEntrada DECIMAL(18,2), @Resto DECIMAL(18,2), @Usado DECIMAL(18,2)
+    DECLARE @Parcela INT, @I INT, @Dias INT, @Perc DECIMAL(18,4), @SomaPerc DECIMAL(18,4), @ValorParcela DECIMAL(18,2), @Portador INT
+
+    IF EXISTS (SELECT 1 FROM NotaSaidaParcela WHERE Controle = @Controle AND ISNULL(Informado, 0) = 1)
+        RETURN
+    DELETE FROM NotaSaidaParcela WHERE Controle = @Controle
+
+    SET @Parcela = 0
+    SET @Pgto = -1
+    WHILE 1 = 1
+    BEGIN
+        SET @CondicaoPgto = NULL
+        SELECT TOP 1 @Pgto = Controle, @CondicaoPgto = CondicaoPgto, @Valor = ISNULL(Valor, 0) - ISNULL(Troco, 0),
+            @DataPgto = ISNULL(DataPgto, CONVERT(DATE, GETDATE()))
+        FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND Controle > @Pgto ORDER BY Controle
+        IF @CondicaoPgto IS NULL BREAK
+
+        SELECT @Parcelas = ISNULL(Parcelas, 1), @TipoContas = ISNULL(TipoContas, 1), @TipoContasEntrada = ISNULL(TipoContasEntrada, 0),
+            @Entrada = ISNULL(Entrada, 0), @PercEntrada = ISNULL(PercEntrada, 0),
+            @SomaPerc = ISNULL(PercDias1, 0) + ISNULL(PercDias2, 0) + ISNULL(PercDias3, 0) + ISNULL(PercDias4, 0) + ISNULL(PercDias5, 0)
+                + ISNULL(PercDias6, 0) + ISNULL(PercDias7, 0) + ISNULL(PercDias8, 0) + ISNULL(PercDias9, 0) + ISNULL(PercDias10, 0),
+            @Portador = ISNULL(TIPOCONTASPortador, 0)
+        FROM CondicoesPgto WHERE Codigo = @CondicaoPgto
+        IF ISNULL(@Parcelas, 0) < 1 SET @Parcelas = 1
+        IF @Parcelas > 10 SET @Parcelas = 10
+
+        SET @Resto = @Valor
+        IF @Entrada > 0 AND @PercEntrada > 0
+        BEGIN
+            SET @ValorEntrada = ROUND(@Valor * @PercEntrada / 100, 2)
+            SET @Parcela = @Parcela + 1
+            INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, Comentario, CondicaoPgto, Informado, Portador, Troco,
+                OperadorAlt, DataAlt, DataTransmissao)
+            VALUES (@Controle, CONVERT(DATE, GETDATE()), @DataPgto, @Parcela, 0, CASE WHEN @TipoContasEntrada > 0 THEN @TipoContasEntrada ELSE @TipoContas END,
+                @ValorEntrada, 'Entrada', @CondicaoPgto, 0, @Portador, 0, @Operador, GETDATE(), GETDATE())
+            SET @Resto = @Valor - @ValorEntrada
+        END
+
+        SET @I = 1
+        SET @Usado = 0
+        WHILE @I <= @Parcelas
+        BEGIN
+            SELECT @Dias = ISNULL(CASE @I WHEN 1 THEN Dias1 WHEN 2 THEN Dias2 WHEN 3 THEN Dias3 WHEN 4 THEN Dias4 WHEN 5 THEN Dias5
+                    WHEN 6 THEN Dias6 WHEN 7 THEN Dias7 WHEN 8 THEN Dias8 WHEN 9 THEN Dias9 ELSE Dias10 END, 0),
+                @Perc = ISNULL(CASE @I WHEN 1 THEN PercDias1 WHEN 2 THEN PercDias2 WHEN 3 THEN PercDias3 WHEN 4 THEN PercDias4 WHEN 5 THEN PercDias5
+                    WHEN 6 THEN PercDias6 WHEN 7 THEN PercDias7 WHEN 8 THEN PercDias8 WHEN 9 THEN PercDias9 ELSE PercDias10 END, 0)
+            FROM CondicoesPgto WHERE Codigo = @CondicaoPgto
+            IF @I = @Parcelas
+                SET @ValorParcela = @Resto - @Usado
+            ELSE IF @SomaPerc > 0
+                SET @ValorParcela = ROUND(@Resto * @Perc / @SomaPerc, 2)
+            ELSE
+                SET @ValorParcela = ROUND(@Resto / @Parcelas, 2)
+            SET @Usado = @Usado + @ValorParcela
+            SET @Parcela = @Parcela + 1
+            INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, Comentario, CondicaoPgto, Informado, Portador, Troco,
+                OperadorAlt, DataAlt, DataTransmissao)
+            VALUES (@Controle, CONVERT(DATE, GETDATE()), DATEADD(DAY, @Dias, @DataPgto), @Parcela, @Dias, @TipoContas, @ValorParcela, '', @CondicaoPgto, 0,
+                @Portador, 0, @Operador, GETDATE(), GETDATE())
+            SET @I = @I + 1
+        END
+    END
+END
+GO
+
+-- RatearAcrescimo controle: spreads the order's surcharge over its items by their totals (ValorAcrescimoRateio);
+-- the largest item takes the rounding.
+CREATE PROCEDURE RatearAcrescimo
+    @Controle FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Valor DECIMAL(18,2), @Total DECIMAL(18,2), @Soma DECIMAL(18,2)
+    SELECT @Valor = ISNULL(ValorAcrescimo, 0) FROM Movimento WHERE Controle = @Controle
+    SELECT @Total = ISNULL(SUM(TotalItem), 0) FROM MovimentoItem WHERE ItemControle = @Controle
+    IF ISNULL(@Total, 0) = 0
+        UPDATE MovimentoItem SET ValorAcrescimoRateio = 0 WHERE ItemControle = @Controle
+    ELSE
+    BEGIN
+        UPDATE MovimentoItem SET ValorAcrescimoRateio = ROUND(ISNULL(TotalItem, 0) * @Valor / @Total, 2) WHERE ItemControle = @Controle
+        SELECT @Soma = ISNULL(SUM(ValorAcrescimoRateio), 0) FROM MovimentoItem WHERE ItemControle = @Controle
+        UPDATE MovimentoItem SET ValorAcrescimoRateio = ValorAcrescimoRateio + @Valor - @Soma
+        WHERE Controle = (SELECT TOP 1 Controle FROM MovimentoItem WHERE ItemControle = @Controle ORDER BY TotalItem DESC, Item)
+    END
+END
+GO
+
+-- RatearDesconto controle: spreads the order's discount over its items by their totals (ValorDescontoRateio);
+-- the largest item takes the rounding.
+CREATE PROCEDURE RatearDesconto
+    @Controle FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Valor DECIMAL(18,2), @Total DECIMAL(18,2), @Soma DECIMAL(18,2)
+    SELECT @Valor = ISNULL(ValorDesconto, 0) FROM Movimento WHERE Controle = @Controle
+    SELECT @Total = ISNULL(SUM(TotalItem), 0) FROM MovimentoItem WHERE ItemControle = @Controle
+    IF ISNULL(@Total, 0) = 0
+        UPDATE MovimentoItem SET ValorDescontoRateio = 0 WHERE ItemControle = @Controle
+    ELSE
+    BEGIN
+        UPDATE MovimentoItem SET ValorDescontoRateio = ROUND(ISNULL(TotalItem, 0) * @Valor / @Total, 2) WHERE ItemControle = @Controle
+        SELECT @Soma = ISNULL(SUM(ValorDescontoRateio), 0) FROM MovimentoItem WHERE ItemControle = @Controle
+        UPDATE MovimentoItem SET ValorDescontoRateio = ValorDescontoRateio + @Valor - @Soma
+        WHERE Controle = (SELECT TOP 1 Controle FROM MovimentoItem WHERE ItemControle = @Controle ORDER BY TotalItem DESC, Item)
+    END
+END
+GO
+
+-- VendaXCustoGravacao controle: records on each item the product's costs in the order's branch.
+CREATE PROCEDURE VendaXCustoGravacao
+    @Controle FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Filial INT
+    SELECT @Filial = Filial FROM Movimento WHERE Controle = @Controle
+    UPDATE MovimentoItem
+    SET ValorCustoRepos = ISNULL((SELECT CustoReposicao FROM ProdutoFilial WHERE ProdutoFilial.Produto = MovimentoItem.Produto AND ProdutoFilial.Filial = @Filial), 0),
+        ValorCustoCompra = ISNULL((SELECT CustoCompra FROM ProdutoFilial WHERE ProdutoFilial.Produto = MovimentoItem.Produto AND ProdutoFilial.Filial = @Filial), 0),
+        ValorCustoMedio = ISNULL((SELECT CustoMedio FROM ProdutoFilial WHERE ProdutoFilial.Produto = MovimentoItem.Produto AND ProdutoFilial.Filial = @Filial), 0),
+        ValorCustoCompraInfo = ISNULL((SELECT CustoCompraInformado FROM ProdutoFilial WHERE ProdutoFilial.Produto = MovimentoItem.Produto AND ProdutoFilial.Filial = @Filial), 0)
+    WHERE ItemControle = @Controle
+END
+GO
+
+-- GravaTituloNoContas base, controle, prazo, @Mensagem OUTPUT, tipo, operador, terminal: the order's receivable in
+-- CRP0001 (one Titulo, numbered by the order, and one amount row per instalment in TituloParcelas; an instalment of a
+-- kind that TipoContasGeral marks as received (TipoAcao < 0) also gets its payment row). A title already written for
+-- the order is replaced. @Mensagem is '' when done.
+CREATE PROCEDURE GravaTituloNoContas
+    @Base VARCHAR(20),
+    @Controle FLOAT,
+    @Prazo INT,
+    @Mensagem NVARCHAR(4000) OUTPUT,
+    @Tipo INT = 0,
+    @Operador INT = 0,
+    @Terminal INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Titulo FLOAT, @Filial INT, @Forcli INT, @Pedido INT, @Vendedor INT, @ECF INT, @Parcelas INT, @Valor DECIMAL(18,2)
+    DECLARE @Parcela INT, @ParcelaValor DECIMAL(18,2), @DataVcto DATETIME, @TipoContas INT, @Acao INT, @Portador INT, @Linha FLOAT
+    SET @Mensagem = ''
+    SELECT @Filial = Filial, @Forcli = ISNULL(Forcli, 0), @Pedido = Pedido, @Vendedor = ISNULL(Representante, 0), @ECF = ISNULL(ECF, 0)
+    FROM Movimento WHERE Controle = @Controle
+    IF @Filial IS NULL
+    BEGIN
+        SET @Mensagem = 'Pedido ' + CONVERT(VARCHAR(20), @Controle) + ' inexistente.'
+        RETURN
+    END
+    SELECT @Parcelas = COUNT(0), @Valor = ISNULL(SUM(Valor), 0) FROM NotaSaidaParcela WHERE Controle = @Controle
+    IF @Parcelas = 0
+        RETURN
+
+    DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo IN (SELECT Controle FROM CRP0001..Titulo WHERE ControleNota = @Controle)
+    DELETE FROM CRP0001..Titulo WHERE ControleNota = @Controle
+
+    EXEC RetornaID @Titulo OUTPUT
+    INSERT INTO CRP0001..Titulo (Controle, ControleNota, Filial, Forcli, Nivel, Parcelas, RecPag, Serie, Titulo, ValorTitulo, Portador, Vendedor, Bloqueado,
+        OperadorAlt, DataAlt, DataTransmissao)
+    VALUES (@Titulo, @Controle, @Filial, @Forcli, 0, @Parcelas, 0, '', CONVERT(VARCHAR(20), @Pedido), @Valor, 0, @Vendedor, 0, @Operador, GETDATE(), GETDATE())
+
+    SET @Parcela = 0
+    WHILE 1 = 1
+    BEGIN
+        SET @TipoContas = NULL
+        SELECT TOP 1 @Parcela = Parcela, @ParcelaValor = ISNULL(Valor, 0), @DataVcto = DataVcto, @TipoContas = TipoContas, @Portador = ISNULL(Portador, 0)
+        FROM NotaSaidaParcela WHERE Controle = @Controle AND Parcela > @Parcela ORDER BY Parcela
+        IF @TipoContas IS NULL BREAK
+        SET @Acao = 1
+        SELECT @Acao = ISNULL(TipoAcao, 1) FROM TipoContasGeral WHERE Codigo = @TipoContas
+
+        EXEC RetornaID @Linha OUTPUT
+        INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, ControleNota, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem,
+            Forcli, Portador, RecPag, Titulo, Serie, Terminal, ECF, Vendedor, Situacao, OperadorAlt, DataAlt, DataTransmissao)
+        VALUES (@Linha, @Titulo, @Controle, @Parcela, @Parcelas, 1, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Filial,
+            @Forcli, @Portador, 0, CONVERT(VARCHAR(20), @Pedido), '', @Terminal, @ECF, @Vendedor, 0, @Operador, GETDATE(), GETDATE())
+        IF @Acao < 0
+        BEGIN
+            EXEC RetornaID @Linha OUTPUT
+            INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, ControleNota, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem,
+                Forcli, Portador, RecPag, Titulo, Serie, Terminal, ECF, Vendedor, Situacao, OperadorAlt, DataAlt, DataTransmissao)
+            VALUES (@Linha, @Titulo, @Controle, @Parcela, @Parcelas, @TipoContas, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Filial,
+                @Forcli, @Portador, 0, CONVERT(VARCHAR(20), @Pedido), '', @Terminal, @ECF, @Vendedor, 0, @Operador, GETDATE(), GETDATE())
+        END
+    END
+END
+GO
+
+-- TemPagamento 'CRP0001', controle, @TemPagamento OUTPUT: 1 when the order's receivable already has a payment row.
+CREATE PROCEDURE TemPagamento
+    @Base VARCHAR(20),
+    @Controle FLOAT,
+    @TemPagamento INT OUTPUT,
+    @WhereAdicional VARCHAR(MAX) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @TemPagamento = 0
+    IF EXISTS (SELECT 1 FROM CRP0001..TituloParcelas AS TituloParcelas
+               INNER JOIN CRP0001..Titulo AS Titulo ON TituloParcelas.ControleTitulo = Titulo.Controle
+               INNER JOIN CRP0001..TipoContas AS TipoContas ON TituloParcelas.Tipo = TipoContas.Codigo
+               WHERE Titulo.ControleNota = @Controle AND ISNULL(TipoContas.TipoAcao, 0) < 0)
+        SET @TemPagamento = 1
+END
+GO
+
+-- VerificaSaldoPedidoAlterado controle, tipoES, operador, @Msg OUTPUT, @Retorno OUTPUT: the stock check of a changed
+-- order (@Retorno 1 = fine; 0 with the message of the first item whose product controls stock and whose branch
+-- balance is below the item's quantity).
+CREATE PROCEDURE VerificaSaldoPedidoAlterado
+    @Controle FLOAT,
+    @TipoES INT,
+    @Operador INT,
+    @Msg VARCHAR(MAX) OUTPUT,
+    @Retorno INT OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Produto INT, @Filial INT, @Quantidade FLOAT, @Saldo FLOAT
+    SET @Msg = ''
+    SET @Retorno = 1
+    SELECT @Filial = Filial FROM Movimento WHERE Controle = @Controle
+    SET @Produto = NULL
+    SELECT TOP 1 @Produto = MovimentoItem.Produto, @Quantidade = SUM(MovimentoItem.Quantidade), @Saldo = ISNULL(MAX(ProdutoFilial.QuantidadeAtual), 0)
+    FROM MovimentoItem
+    INNER JOIN Produto ON MovimentoItem.Produto = Produto.Codigo
+    LEFT JOIN ProdutoFilial ON ProdutoFilial.Produto = MovimentoItem.Produto AND ProdutoFilial.Filial = @Filial
+    WHERE MovimentoItem.ItemControle = @Controle AND ISNULL(Produto.ControleEstoque, 0) = 1
+    GROUP BY MovimentoItem.Produto
+    HAVING SUM(MovimentoItem.Quantidade) > ISNULL(MAX(ProdutoFilial.QuantidadeAtual), 0)
+    ORDER BY MovimentoItem.Produto
+    IF @Produto IS NOT NULL
+    BEGIN
+        SET @Retorno = 0
+        SET @Msg = 'Saldo insuficiente do produto ' + CONVERT(VARCHAR(10), @Produto) + ' na filial ' + CONVERT(VARCHAR(10), @Filial)
+            + ': disponível ' + CONVERT(VARCHAR(20), @Saldo) + '. Confirma assim mesmo ?'
+    END
+END
+GO
+
+-- AlterarMovimentoItemTipoES controle, operacaoAnterior, operacaoNova: gives the order's items the fiscal operation
+-- (NaturezaItem) of the new operation type, as SetarNatureza gives it for the order's customer.
+CREATE PROCEDURE AlterarMovimentoItemTipoES
+    @Controle FLOAT,
+    @OperacaoAnterior INT,
+    @OperacaoNova INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Forcli INT, @CFOP NVARCHAR(10), @CodTipoEs NVARCHAR(10), @Alerta NVARCHAR(100)
+    SELECT @Forcli = ISNULL(Forcli, 0) FROM Movimento WHERE Controle = @Controle
+    EXEC SetarNatureza @OperacaoNova, @Forcli, @CFOP OUTPUT, @CodTipoEs OUTPUT, @Alerta OUTPUT
+    UPDATE Movimento SET Natureza = @CFOP WHERE Controle = @Controle
+    UPDATE MovimentoItem SET NaturezaItem = @CFOP WHERE ItemControle = @Controle
+END
+GO
+
+-- AjustarPrecoDosItens controle, filial, ignorarPromocao, lista: the items' unit prices again from BuscaValorUnitario
+-- (after a change of price list or promotion), totals = quantity x price less the item discount.
+CREATE PROCEDURE AjustarPrecoDosItens
+    @Controle FLOAT,
+    @Filial INT,
+    @IgnorarPromocao INT,
+    @Lista INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Item FLOAT, @Produto INT, @UN VARCHAR(10), @Quantidade FLOAT, @PrecoTabela FLOAT, @ValorUnit FLOAT, @Data DATETIME
+    SET @Data = GETDATE()
+    SET @Item = -1
+    WHILE 1 = 1
+    BEGIN
+        SET @Produto = NULL
+        SELECT TOP 1 @Item = Controle, @Produto = Produto, @UN = UN, @Quantidade = ISNULL(Quantidade, 0)
+        FROM MovimentoItem WHERE ItemControle = @Controle AND Controle > @Item ORDER BY Controle
+        IF @Produto IS NULL BREAK
+        EXEC BuscaValorUnitario @Produto, @Lista, @UN, @Data, 0, 0, 0, 0, @Filial, 0, '', '', '', @IgnorarPromocao, 0, @Quantidade, 0, 0,
+            @PrecoTabela OUTPUT, @ValorUnit OUTPUT
+        UPDATE MovimentoItem
+        SET ValorUnitario = @ValorUnit, PrecoVenda = @PrecoTabela,
+            TotalItem = ROUND(@Quantidade * @ValorUnit, 2) - ISNULL(ValorDesconto, 0)
+        WHERE Controle = @Item
+    END
+END
+GO
+
+-- VerificarRelacionamento @byControle, @byControlesVinculados OUTPUT, @byTag OUTPUT: the orders linked to this one
+-- (MovimentoVinculo, either way), as a comma list; @byTag 1 when there are any.
+CREATE PROCEDURE VerificarRelacionamento
+    @byControle FLOAT,
+    @byControlesVinculados VARCHAR(MAX) OUTPUT,
+    @byTag INT OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Vinculo FLOAT
+    SET @byControlesVinculados = ''
+    SET @byTag = 0
+    SET @Vinculo = -1
+    WHILE 1 = 1
+    BEGIN
+        SELECT @Vinculo = MIN(V) FROM (
+            SELECT ControleOrigem AS V FROM MovimentoVinculo WHERE ControleMovimento = @byControle AND ControleOrigem > @Vinculo
+            UNION ALL
+            SELECT ControleMovimento FROM MovimentoVinculo WHERE ControleOrigem = @byControle AND ControleMovimento > @Vinculo) AS X
+        IF @Vinculo IS NULL BREAK
+        SET @byControlesVinculados = @byControlesVinculados + CASE WHEN @byControlesVinculados = '' THEN '' ELSE ',' END + CONVERT(VARCHAR(30), CONVERT(BIGINT, @Vinculo))
+        SET @byTag = 1
+    END
+END
+GO
+
+-- ClienteCriaContato codigo, 'Forcli' [, sobrescrever]: the customer's phone and e-mail of the register as a contact
+-- (Contato of OrigemTabela / OrigemCodigo), unless one with that phone or e-mail exists.
+CREATE PROCEDURE ClienteCriaContato
+    @Codigo INT,
+    @Tabela VARCHAR(50),
+    @Opcao INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Nome VARCHAR(100), @Fone VARCHAR(50), @DDD VARCHAR(10), @Email VARCHAR(100), @NovoControle FLOAT
+    SELECT @Nome = ISNULL(Nome, ''), @Fone = ISNULL(Fone, ''), @DDD = ISNULL(DDD, ''), @Email = ISNULL(Email, '') FROM Forcli WHERE Codigo = @Codigo
+    IF @Nome IS NULL OR (@Fone = '' AND @Email = '') RETURN
+    IF EXISTS (SELECT 1 FROM Contato WHERE OrigemTabela = @Tabela AND OrigemCodigo = @Codigo
+               AND ((@Fone <> '' AND Fone = @Fone) OR (@Email <> '' AND Email = @Email))) RETURN
+    EXEC RetornaID @NovoControle OUTPUT
+    INSERT INTO Contato (Controle, OrigemTabela, OrigemCodigo, Contato, Classificacao, DDI, DDD, Fone, Email, DataAlt, OperadorAlt, DataTransmissao)
+    VALUES (@NovoControle, @Tabela, @Codigo, @Nome, '', '55', @DDD, @Fone, @Email, GETDATE(), 0, GETDATE())
 END
 GO

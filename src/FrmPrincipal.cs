@@ -176,6 +176,8 @@ namespace PedidoLojas.Net
 
         private void FrmPrincipal_Load(object sender, EventArgs e)
         {
+            // Under Mono the window is maximized (by the window manager, if any) only after Load: the forms opened here are sized from the screen.
+            this.Bounds = Screen.FromControl(this).WorkingArea;
             this.Controls.OfType<MdiClient>().FirstOrDefault().BackColor = Color.White;
 
             tssOperador.Text = Funcoes.glCommander.Operador.ToString() + "-" + Funcoes.glOperNome;

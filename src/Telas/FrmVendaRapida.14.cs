@@ -43,14 +43,6 @@ namespace PedidoLojas.Net.Telas
 
         #region Eventos do Formulário
 
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            // Mono raises no Activated for an MDI child whose handle was made before MdiParent
-            // was set (FrmPrincipal.AbrirAjustarFormulario reads Handle first).
-            FrmVendaRapida_Activated1(this, e);
-        }
-
         private void FrmVendaRapida_Activated1(object sender, EventArgs e)
         {
             // Activated runs on every return to the screen; the start-up work runs once, after

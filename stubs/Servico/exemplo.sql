@@ -115,18 +115,18 @@ GO
 -- search lists (FrmVendaRapida.MontaListaSQL, FrmPesquisa)
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)
 VALUES (1, 'VendaRapida', '', 'Produto', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome')
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1, 1, 1, 1, 0, 'Código', 'Produto.Codigo', 60)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (2, 1, 2, 2, 0, 'Descrição', 'Produto.Nome', 300)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (3, 1, 3, 3, 0, 'Referência', 'Produto.Referencia', 90)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (4, 1, 4, 4, 0, 'UN', 'Produto.[Unidade]', 40)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (5, 1, 5, 5, 2, 'Preço', 'Produto.[EXPrecoVenda]', 80)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (6, 1, 6, 6, 2, 'Estoque', 'Produto.QuantidadeAtual', 80)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1, 1, 1, 1, 0, 'Código', 'Produto.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (2, 1, 0, 2, 0, 'Descrição', 'Produto.Nome', 4500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (3, 1, 0, 3, 0, 'Referência', 'Produto.Referencia', 1350)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (4, 1, 0, 4, 0, 'UN', 'Produto.[Unidade]', 600)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (5, 1, 1, 5, 2, 'Preço', 'Produto.[EXPrecoVenda]', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (6, 1, 1, 6, 2, 'Estoque', 'Produto.QuantidadeAtual', 1200)
 GO
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)
 VALUES (2, 'PRODUTOS', '', 'Produto', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome')
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (7, 2, 1, 1, 0, 'Código', 'Produto.Codigo', 60)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (8, 2, 2, 2, 0, 'Descrição', 'Produto.Nome', 300)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (9, 2, 3, 3, 2, 'Preço', 'Produto.[EXPrecoVenda]', 80)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (7, 2, 1, 1, 0, 'Código', 'Produto.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (8, 2, 0, 2, 0, 'Descrição', 'Produto.Nome', 4500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (9, 2, 1, 3, 2, 'Preço', 'Produto.[EXPrecoVenda]', 1200)
 GO
 
 -- units
@@ -134,4 +134,290 @@ INSERT INTO LivUnidadeMedida (Codigo, Nome, SomenteInteiro) VALUES ('UN', 'Unida
 INSERT INTO LivUnidadeMedida (Codigo, Nome, SomenteInteiro) VALUES ('KG', 'Quilograma', 0)
 GO
 INSERT INTO Aliquota (Codigo, AliqVenda, ClassificacaoAliquota, FilialAliq, ISS, Regiao, SituacaoTributaria, Tributario) VALUES (1, 17, 'T', 1, 0, 1, '00', 'T')
+GO
+
+-- customer list (FrmListaCliente, list "Forcli")
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (11, 'Forcli', '', 'Forcli', 3, 'Forcli.Inativo = 0', '', '', 'Forcli.Nome', 'GERAL', 'Forcli.Nome', 'Forcli')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (101, 11, 1, 1, 0, 'Código', 'Forcli.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (102, 11, 2, 2, 0, 'Nome', 'Forcli.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (103, 11, 2, 3, 0, 'Razão Social', 'Forcli.RazaoSocial', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (104, 11, 2, 4, 0, 'CPF/CNPJ', 'Forcli.Documento', 2200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (105, 11, 2, 5, 0, 'Cidade', 'Forcli.Cidade', 2500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (106, 11, 2, 6, 0, 'UF', 'Forcli.UF', 600)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (107, 11, 2, 7, 0, 'Fone', 'Forcli.Fone', 1800)
+GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Rows for the customer, statement, payment and cash screens (helper "db")
+-- ----------------------------------------------------------------------------------------------
+
+-- global keys (RetornaID) start above the fixed keys of these rows
+INSERT INTO ControleID (Controle) VALUES (100000)
+GO
+
+-- settings the screens convert to numbers (an empty value would not convert)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoValeCredito', '4', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidotxtStatusConferir', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ValeCreditoBloquearValeOutraFilial', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscal', '1', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscalAlt', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoVendaCondicional', '0', GETDATE(), 1)
+GO
+
+-- payment conditions: store credit (the voucher condition above) and instalment plans for FrmParcelamento
+INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
+VALUES (4, 'Vale Credito', 0, 1, 1, 1, 5, 0, 0, 0, 0)
+INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
+VALUES (5, '3x Crediario 30/60/90', 0, 0, 3, 5, 5, 0, 0, 0, 0)
+GO
+UPDATE CondicoesPgto SET Entrada = 0, Indice = 1, Dias1 = 0, Dias2 = 0, Dias3 = 0, Dias4 = 0, Dias5 = 0, Dias6 = 0, Dias7 = 0, Dias8 = 0, Dias9 = 0, Dias10 = 0,
+    PercDias1 = 0, PercDias2 = 0, PercDias3 = 0, PercDias4 = 0, PercDias5 = 0, PercDias6 = 0, PercDias7 = 0, PercDias8 = 0, PercDias9 = 0, PercDias10 = 0,
+    PercEntrada = 0, ColocarImpostos = 0, ValorMinParcelamento = 0, TipoValorMinimo = 0, TabelaFinancBancoGE = 0, ValorTacBancoGE = 0,
+    ValorAdicionalParcela = 0, TipoContas = 2, TipoContasEntrada = 2, TipoFixoLiberado = 0
+GO
+UPDATE CondicoesPgto SET TipoContas = 1 WHERE Codigo IN (3, 5)
+UPDATE CondicoesPgto SET Dias1 = 30, PercDias1 = 100 WHERE Codigo = 3
+UPDATE CondicoesPgto SET Dias1 = 30, Dias2 = 60, Dias3 = 90, PercDias1 = 33.3333, PercDias2 = 33.3333, PercDias3 = 33.3334 WHERE Codigo = 5
+GO
+INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (1, 'VENDA', 1, 0)
+GO
+INSERT INTO GrupoProduto (Codigo, Nome, Nivel) VALUES (1, 'MERCEARIA', 1)
+GO
+
+-- the lookups of the customer screens
+INSERT INTO Convenio (Codigo, Nome, PercDesconto, Inativo) VALUES (1, 'Convenio Exemplo', 5, 0)
+INSERT INTO Situacao (Codigo, Nome) VALUES (1, 'Normal')
+INSERT INTO Situacao (Codigo, Nome) VALUES (2, 'Em cobranca')
+INSERT INTO Portador (Codigo, Nome, TipoContasPgto, TipoContasTarifa, ValorPorTitulo) VALUES (1, 'Carteira', 2, 0, 0)
+INSERT INTO Banco (Codigo, Nome) VALUES ('1', 'Banco Exemplo')
+INSERT INTO Rota (Codigo, Nome) VALUES (1, 'Centro')
+INSERT INTO GrupoForcli (Codigo, Nome) VALUES (1, 'Varejo')
+INSERT INTO Textos (Codigo, Nome, Texto) VALUES (1, 'Texto padrao da nota', 'Obrigado pela preferencia.')
+INSERT INTO UFRegiao (Estado, Regiao) VALUES ('RS', 'Sul')
+INSERT INTO UFRegiao (Estado, Regiao) VALUES ('SC', 'Sul')
+INSERT INTO UFRegiao (Estado, Regiao) VALUES ('SP', 'Sudeste')
+INSERT INTO Transportadora (Codigo, Nome, Placa, Inativo) VALUES (1, 'Transportes Exemplo', 'ABC1D23', 0)
+INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (1, 'Cliente', 1)
+INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (2, 'Fornecedor', 1)
+INSERT INTO Cidade (Codigo, Nome, UF) VALUES (4314902, 'Porto Alegre', 'RS')
+INSERT INTO Cidade (Codigo, Nome, UF) VALUES (4304606, 'Canoas', 'RS')
+INSERT INTO CEP (Codigo, Endereco, Bairro, Cidade, UF) VALUES ('90010000', 'Rua das Flores', 'Centro', 4314902, 'RS')
+INSERT INTO CEP (Codigo, Endereco, Bairro, Cidade, UF) VALUES ('90020000', 'Avenida Central', 'Centro', 4314902, 'RS')
+INSERT INTO LivPaises (Codigo, Nome) VALUES (1058, 'Brasil')
+INSERT INTO ContatoTipoCad (Codigo, Nome, Inativo) VALUES (1, 'WhatsApp', 0)
+INSERT INTO ContatoTipoCad (Codigo, Nome, Inativo) VALUES (2, 'Celular', 0)
+INSERT INTO ContatoTipoCad (Codigo, Nome, Inativo) VALUES (3, 'Comercial', 0)
+INSERT INTO OperacoesFiscais (Codigo, Nome, Inativo, TipoOperacao, CodTipoES) VALUES (5102, 'Venda de mercadoria', 0, 1, 1)
+INSERT INTO OperacoesFiscais (Codigo, Nome, Inativo, TipoOperacao, CodTipoES) VALUES (6102, 'Venda de mercadoria fora do estado', 0, 1, 1)
+GO
+
+-- contacts of customer 2
+INSERT INTO Contato (Controle, OrigemTabela, OrigemCodigo, Contato, Classificacao, DDI, DDD, Fone, Email, DataAlt, OperadorAlt)
+VALUES (90001, 'Forcli', 2, 'Maria', '', '55', '51', '999990000', 'maria@example.com', GETDATE(), 1)
+INSERT INTO ContatoTipo (Controle, ContatoControle, Tipo) VALUES (90002, 90001, 1)
+INSERT INTO Telefone (Controle, Tipo, DDD, Fone, Contato, Codigo, TabelaOrigem, DataAlt, OperadorAlt) VALUES (90003, 'Celular', '51', '999990000', 'Maria', 2, 'Forcli', GETDATE(), 1)
+INSERT INTO Email (Controle, Forcli, Tipo, Email, DataAlt, OperadorAlt) VALUES (90004, 2, '', 'maria@example.com', GETDATE(), 1)
+GO
+
+-- cash report items (FrmBoletimCaixa): Tipo names the report the item belongs to
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo) VALUES (1, 'Suprimento de caixa', 0, 0, 0, 0, 'CAIXA')
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo) VALUES (2, 'Sangria de caixa', 1, 0, 0, 0, 'CAIXA')
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo) VALUES (3, 'Despesas diversas', 1, 0, 0, 0, 'CAIXA')
+UPDATE Operador SET BoletimCaixaTipo = 'CAIXA' WHERE Codigo = 1
+GO
+
+-- receivables (CRP0001): kinds of entry (group 1 / TipoAcao 1 = amount due, group 2 / TipoAcao -1 = payment; GERAL's
+-- TipoContasGeral repeats them for the order's instalments) and two titles of customer 2,
+-- one with an overdue and a future instalment, one paid
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (1, 'DUPLICATA', 1, 0, 0, 1, 1)
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (2, 'RECEBIMENTO', 2, 0, 0, -1, 0)
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1, 0)
+GO
+INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (1, 'DUPLICATA', 1, 0, 1, 1)
+INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (2, 'RECEBIMENTO', 2, 0, 1, -1)
+INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1)
+GO
+INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Portador, Vendedor, Bloqueado, DataAlt, OperadorAlt)
+VALUES (90101, '1001', '1', 1, 2, 0, 2, 0, 200, 1, 1, 0, '2026-10-10', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, DataAlt, OperadorAlt)
+VALUES (90102, 90101, 1, 2, 1, 100, '2026-10-10', '2026-11-10', 1, 1, 2, 1, 0, '1001', '1', 1, '2026-10-10', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, DataAlt, OperadorAlt)
+VALUES (90103, 90101, 2, 2, 1, 100, '2026-10-10', '2027-01-10', 1, 1, 2, 1, 0, '1001', '1', 1, '2026-10-10', 1)
+INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Portador, Vendedor, Bloqueado, DataAlt, OperadorAlt)
+VALUES (90104, '1002', '1', 1, 2, 0, 1, 0, 50, 1, 1, 0, '2026-09-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, DataAlt, OperadorAlt)
+VALUES (90105, 90104, 1, 1, 1, 50, '2026-09-01', '2026-10-01', 1, 1, 2, 1, 0, '1002', '1', 1, '2026-09-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, Terminal, DataAlt, OperadorAlt)
+VALUES (90106, 90104, 1, 1, 2, 50, '2026-10-01', '2026-10-01', 1, 1, 2, 1, 0, '1002', '1', 1, 1, '2026-10-01', 1)
+GO
+
+-- CTB0001: a minimal chart of accounts (used only when a branch names an accounting company)
+INSERT INTO CTB0001..PlanoContas (Reduzido, Nome, SA) VALUES (1, 'CAIXA', 0)
+INSERT INTO CTB0001..PlanoContas (Reduzido, Nome, SA) VALUES (2, 'CLIENTES', 0)
+GO
+
+-- search lists of the F4 lookups (FrmPesquisa, FrmVendaRapida.MontaListaSQL): Numero = 1 marks a numeric column,
+-- Tamanho is in twips (15 a pixel), the first column titled 'Código' gives the code returned.
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (101, 'PRODUTOSPRECO', '', 'Produto', 3, 'ISNULL(Produto.Inativo, 0) = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome', 'Produto')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1001, 101, 1, 1, 0, 'Código', 'Produto.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1002, 101, 0, 2, 0, 'Descrição', 'Produto.Nome', 4500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1003, 101, 0, 3, 0, 'UN', 'Produto.[Unidade]', 600)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1004, 101, 1, 4, 2, 'Preço', 'Produto.[EXPrecoVenda]', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1005, 101, 1, 5, 2, 'Promoção', 'Produto.[EXPromocao]', 1200)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (102, 'MOVIMENTO', '', 'Movimento LEFT JOIN Forcli ON Movimento.Forcli = Forcli.Codigo', 3, '', '', '', 'Movimento.Pedido DESC', 'GERAL', 'Forcli.Nome', 'Movimento')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1006, 102, 1, 1, 0, 'Código', 'Movimento.Controle', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1007, 102, 1, 2, 0, 'Pedido', 'Movimento.Pedido', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1008, 102, 1, 3, 0, 'Nota', 'Movimento.Nota', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1009, 102, 0, 4, 0, 'Data', 'Movimento.Data', 1500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1010, 102, 0, 5, 0, 'Cliente', 'Forcli.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1011, 102, 1, 6, 2, 'Valor', 'Movimento.ValorNota', 1200)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (103, 'PedidoVendaCupom', '', 'Movimento LEFT JOIN Forcli ON Movimento.Forcli = Forcli.Codigo', 3, 'Movimento.Nivel = 7', '', '', 'Movimento.Pedido DESC', 'GERAL', 'Forcli.Nome', 'Movimento')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1012, 103, 1, 1, 0, 'Código', 'Movimento.Pedido', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1013, 103, 1, 2, 0, 'Nota', 'Movimento.Nota', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1014, 103, 0, 3, 0, 'Data', 'Movimento.Data', 1500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1015, 103, 0, 4, 0, 'Cliente', 'Forcli.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1016, 103, 1, 5, 2, 'Valor', 'Movimento.ValorNota', 1200)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (104, 'CONDICAOPGTO', '', 'CondicoesPgto', 3, 'ISNULL(CondicoesPgto.Inativo, 0) = 0', '', '', 'CondicoesPgto.Nome', 'GERAL', 'CondicoesPgto.Nome', 'CondicoesPgto')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1017, 104, 1, 1, 0, 'Código', 'CondicoesPgto.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1018, 104, 0, 2, 0, 'Nome', 'CondicoesPgto.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1019, 104, 1, 3, 0, 'Parcelas', 'CondicoesPgto.Parcelas', 900)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (105, 'CIDADE', '', 'Cidade', 3, '', '', '', 'Cidade.Nome', 'GERAL', 'Cidade.Nome', 'Cidade')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1020, 105, 1, 1, 0, 'Código', 'Cidade.Codigo', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1021, 105, 0, 2, 0, 'Nome', 'Cidade.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1022, 105, 0, 3, 0, 'UF', 'Cidade.UF', 500)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (106, 'CEP', '', 'CEP LEFT JOIN Cidade ON CEP.Cidade = Cidade.Codigo', 3, '', '', '', 'CEP.Endereco', 'GERAL', 'CEP.Endereco', 'CEP')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1023, 106, 0, 1, 0, 'Código', 'CEP.Codigo', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1024, 106, 0, 2, 0, 'Endereço', 'CEP.Endereco', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1025, 106, 0, 3, 0, 'Bairro', 'CEP.Bairro', 2000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1026, 106, 0, 4, 0, 'Cidade', 'Cidade.Nome', 2000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1027, 106, 0, 5, 0, 'UF', 'CEP.UF', 500)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (107, 'LISTAPRECO', '', 'ListaPreco', 3, '', '', '', 'ListaPreco.Nome', 'GERAL', 'ListaPreco.Nome', 'ListaPreco')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1028, 107, 1, 1, 0, 'Código', 'ListaPreco.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1029, 107, 0, 2, 0, 'Nome', 'ListaPreco.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (108, 'GRUPOPRODUTO', '', 'GrupoProduto', 3, '', '', '', 'GrupoProduto.Nome', 'GERAL', 'GrupoProduto.Nome', 'GrupoProduto')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1030, 108, 1, 1, 0, 'Código', 'GrupoProduto.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1031, 108, 0, 2, 0, 'Nome', 'GrupoProduto.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (109, 'VENDEDOR', '', 'Vendedor', 3, 'ISNULL(Vendedor.Inativo, 0) = 0', '', '', 'Vendedor.Nome', 'GERAL', 'Vendedor.Nome', 'Vendedor')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1032, 109, 1, 1, 0, 'Código', 'Vendedor.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1033, 109, 0, 2, 0, 'Nome', 'Vendedor.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (110, 'TRANSPORTADORA', '', 'Transportadora', 3, 'ISNULL(Transportadora.Inativo, 0) = 0', '', '', 'Transportadora.Nome', 'GERAL', 'Transportadora.Nome', 'Transportadora')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1034, 110, 1, 1, 0, 'Código', 'Transportadora.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1035, 110, 0, 2, 0, 'Nome', 'Transportadora.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1036, 110, 0, 3, 0, 'Placa', 'Transportadora.Placa', 1200)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (111, 'PORTADOR', '', 'Portador', 3, '', '', '', 'Portador.Nome', 'GERAL', 'Portador.Nome', 'Portador')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1037, 111, 1, 1, 0, 'Código', 'Portador.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1038, 111, 0, 2, 0, 'Nome', 'Portador.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (112, 'SITUACAO', '', 'Situacao', 3, '', '', '', 'Situacao.Nome', 'GERAL', 'Situacao.Nome', 'Situacao')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1039, 112, 1, 1, 0, 'Código', 'Situacao.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1040, 112, 0, 2, 0, 'Nome', 'Situacao.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (113, 'TIPO', '', 'TipoContas', 3, '', '', '', 'TipoContas.Nome', 'CRP0001', 'TipoContas.Nome', 'TipoContas')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1041, 113, 1, 1, 0, 'Código', 'TipoContas.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1042, 113, 0, 2, 0, 'Nome', 'TipoContas.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1043, 113, 1, 3, 0, 'Grupo', 'TipoContas.Grupo', 900)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (114, 'FILIAL', '', 'Filial', 3, 'ISNULL(Filial.Inativo, 0) = 0', '', '', 'Filial.Nome', 'CRP0001', 'Filial.Nome', 'Filial')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1044, 114, 1, 1, 0, 'Código', 'Filial.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1045, 114, 0, 2, 0, 'Nome', 'Filial.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1046, 114, 0, 3, 0, 'UF', 'Filial.UF', 500)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (115, 'NATUREZA', '', 'OperacoesFiscais', 3, 'ISNULL(OperacoesFiscais.Inativo, 0) = 0', '', '', 'OperacoesFiscais.Codigo', 'GERAL', 'OperacoesFiscais.Nome', 'OperacoesFiscais')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1047, 115, 0, 1, 0, 'Código', 'OperacoesFiscais.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1048, 115, 0, 2, 0, 'Nome', 'OperacoesFiscais.Nome', 4500)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (116, 'LivPaises', '', 'LivPaises', 3, '', '', '', 'LivPaises.Nome', 'GERAL', 'LivPaises.Nome', 'LivPaises')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1049, 116, 1, 1, 0, 'Código', 'LivPaises.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1050, 116, 0, 2, 0, 'Nome', 'LivPaises.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (117, 'GRUPOFORCLI', '', 'GrupoForcli', 3, '', '', '', 'GrupoForcli.Nome', 'GERAL', 'GrupoForcli.Nome', 'GrupoForcli')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1051, 117, 1, 1, 0, 'Código', 'GrupoForcli.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1052, 117, 0, 2, 0, 'Nome', 'GrupoForcli.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (118, 'ROTA', '', 'Rota', 3, '', '', '', 'Rota.Nome', 'GERAL', 'Rota.Nome', 'Rota')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1053, 118, 1, 1, 0, 'Código', 'Rota.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1054, 118, 0, 2, 0, 'Nome', 'Rota.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (119, 'TEXTO', '', 'Textos', 3, '', '', '', 'Textos.Nome', 'GERAL', 'Textos.Nome', 'Textos')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1055, 119, 1, 1, 0, 'Código', 'Textos.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1056, 119, 0, 2, 0, 'Nome', 'Textos.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (120, 'Convenio', '', 'Convenio', 3, 'ISNULL(Convenio.Inativo, 0) = 0', '', '', 'Convenio.Nome', 'GERAL', 'Convenio.Nome', 'Convenio')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1057, 120, 1, 1, 0, 'Código', 'Convenio.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1058, 120, 0, 2, 0, 'Nome', 'Convenio.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1059, 120, 1, 3, 2, '% Desconto', 'Convenio.PercDesconto', 1200)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (121, 'Operador', '', 'Operador', 3, 'ISNULL(Operador.Inativo, 0) = 0', '', '', 'Operador.Nome', 'GERAL', 'Operador.Nome', 'Operador')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1060, 121, 1, 1, 0, 'Código', 'Operador.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1061, 121, 0, 2, 0, 'Nome', 'Operador.Nome', 4000)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (122, 'PDVTerminal', '', 'PDVTerminal', 3, 'ISNULL(PDVTerminal.Inativo, 0) = 0', '', '', 'PDVTerminal.Nome', 'GERAL', 'PDVTerminal.Nome', 'PDVTerminal')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1062, 122, 1, 1, 0, 'Código', 'PDVTerminal.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1063, 122, 0, 2, 0, 'Nome', 'PDVTerminal.Nome', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1064, 122, 1, 3, 0, 'Filial', 'PDVTerminal.Filial', 900)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (123, 'Endereco', '', 'Endereco', 3, '', '', '', 'Endereco.Nome', 'GERAL', 'Endereco.Nome', 'Endereco')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1065, 123, 1, 1, 0, 'Código', 'Endereco.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1066, 123, 0, 2, 0, 'Nome', 'Endereco.Nome', 3000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1067, 123, 0, 3, 0, 'Endereço', 'Endereco.Endereco', 3000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1068, 123, 0, 4, 0, 'Cidade', 'Endereco.Cidade', 2000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1069, 123, 0, 5, 0, 'UF', 'Endereco.UF', 500)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (124, 'ENDERECOALTERNATIVO', '', 'Endereco', 3, '', '', '', 'Endereco.Nome', 'GERAL', 'Endereco.Nome', 'Endereco')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1070, 124, 1, 1, 0, 'Código', 'Endereco.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1071, 124, 0, 2, 0, 'Nome', 'Endereco.Nome', 3000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1072, 124, 0, 3, 0, 'Endereço', 'Endereco.Endereco', 3000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1073, 124, 0, 4, 0, 'Cidade', 'Endereco.Cidade', 2000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1074, 124, 0, 5, 0, 'UF', 'Endereco.UF', 500)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (125, 'BoletimCaixaCad', '', 'BoletimCaixaCad', 3, 'ISNULL(BoletimCaixaCad.Inativo, 0) = 0', '', '', 'BoletimCaixaCad.Descricao', 'GERAL', 'BoletimCaixaCad.Descricao', 'BoletimCaixaCad')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1075, 125, 1, 1, 0, 'Código', 'BoletimCaixaCad.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1076, 125, 0, 2, 0, 'Descrição', 'BoletimCaixaCad.Descricao', 4000)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1077, 125, 1, 3, 0, 'E/S', 'BoletimCaixaCad.ES', 600)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (126, 'PLANOCONTAS', '', 'PlanoContas', 3, 'PlanoContas.SA = 0', '', '', 'PlanoContas.Nome', 'CTB0001', 'PlanoContas.Nome', 'PlanoContas')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1078, 126, 1, 1, 0, 'Código', 'PlanoContas.Reduzido', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1079, 126, 0, 2, 0, 'Nome', 'PlanoContas.Nome', 4500)
+GO
+INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
+VALUES (127, 'HistoricoCTB', '', 'CTBHistorico', 3, '', '', '', 'CTBHistorico.Nome', 'GERAL', 'CTBHistorico.Nome', 'CTBHistorico')
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1080, 127, 1, 1, 0, 'Código', 'CTBHistorico.Codigo', 900)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1081, 127, 0, 2, 0, 'Nome', 'CTBHistorico.Nome', 4500)
 GO

@@ -1,0 +1,99 @@
+using System;
+using CentralCompumateCS.net;
+using ExtensionMethods;
+using Xunit;
+
+namespace PedidoLojas.Net.Tests
+{
+    /// <summary>
+    /// The data path every screen uses: the Recordset builders and cursor, Funcoes' service calls
+    /// and the settings read from ConfigRelatorio, against the stand-in service.
+    /// </summary>
+    [Collection("Servico")]
+    public class DadosTests
+    {
+        public DadosTests(Servidor byServidor)
+        {
+            byServidor.Preparar();
+        }
+
+        [Fact]
+        public void ConfiguracaoGravadaVoltaNasConfiguracoesDoPedido()
+        {
+            Tela.Rodar(t =>
+            {
+                Funcoes.glCommander.Operador = 1;
+                Funcoes.GravaEntradaPadrao("PedidoLojasStatusInicial", "3");
+                Funcoes.GravaEntradaPadrao("PedidoLojasValoresOutros", "1");
+                Funcoes.GravaEntradaPadrao("TesteTextoComAspas", "D'Ávila");
+                Funcoes.BuscarConfiguracoesPedidoLojas();
+            });
+            Assert.Equal("3", Funcoes.glPedidoLojasConfig.StatusInicial);
+            Assert.Equal("1", Funcoes.glPedidoLojasConfig.ValoresOutros);
+            Assert.Equal("D'Ávila", Funcoes.BuscaEntradaPadrao("TesteTextoComAspas"));
+        }
+
+        [Fact]
+        public void LinhaInseridaComControleVoltaComSeusTipos()
+        {
+            long vControle = 0;
+            var vLida = new Recordset();
+            Tela.Rodar(t =>
+            {
+                Funcoes.glCommander.Operador = 1;
+                var vRec = new Recordset();
+                vRec.Clear();
+                vRec.Add("Controle", "@Controle", false);
+                vRec.Add("CondicaoPgto", 2);
+                vRec.Add("Forcli", 1);
+                Funcoes.glCommander.AtribuirDataOperador(vRec);
+                vControle = Funcoes.ExecuteServiceID("INSERT INTO ForcliCondicaoPgto " + vRec.Insert(false).Replace("'@Controle'", "@Controle"), "GERAL", Guid.NewGuid());
+                vLida.OpenService("SELECT Controle, CondicaoPgto, Forcli, DataAlt, OperadorAlt FROM ForcliCondicaoPgto WHERE Controle = " + vControle, "ForcliCondicaoPgto", "GERAL");
+            });
+            Assert.True(vControle > 0);
+            Assert.False(vLida.EOF);
+            Assert.Equal(1, vLida.RecordCount);
+            Assert.Equal(2, vLida.Field<int>("CondicaoPgto"));
+            Assert.Equal(1, vLida.Field<int>("OperadorAlt"));
+            Assert.Equal(DateTime.Today, vLida.Field<DateTime>("DataAlt").Date);
+        }
+
+        [Fact]
+        public void ComandoQueFalhaDevolveZeroEAvisa()
+        {
+            long vControle = -1;
+            bool vExecutou = true;
+            var vTela = Tela.Rodar(t =>
+            {
+                vControle = Funcoes.ExecuteServiceID("INSERT INTO TabelaQueNaoExiste (Codigo) VALUES (1)", "GERAL", Guid.NewGuid());
+                vExecutou = Funcoes.ExecuteService("UPDATE TabelaQueNaoExiste SET Codigo = 2", "GERAL", Guid.NewGuid());
+            });
+            Assert.Equal(0, vControle);
+            Assert.False(vExecutou);
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("ExecuteServiceID falhou"));
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("ExecuteService falhou"));
+        }
+
+        [Fact]
+        public void CursorPercorreAsLinhasEFicaNaUltimaNoFim()
+        {
+            var vRec = new Recordset();
+            int vLinhas = 0;
+            Tela.Rodar(t =>
+            {
+                vRec.OpenService("SELECT Codigo, Nome FROM Produto ORDER BY Codigo", "Produto", "GERAL");
+                while (!vRec.EOF)
+                {
+                    vLinhas++;
+                    vRec.MoveNext();
+                }
+            });
+            Assert.True(vLinhas > 1);
+            Assert.Equal(vLinhas, vRec.RecordCount);
+            Assert.Equal(vLinhas - 1, vRec.AbsolutePosition);
+            vRec.MoveFirst();
+            Assert.False(vRec.EOF);
+            Assert.Equal(0, vRec.AbsolutePosition);
+        }
+    }
+}
