@@ -2464,3 +2464,269 @@ BEGIN
     VALUES (@NovoControle, @Tabela, @Codigo, @Nome, '', '55', @DDD, @Fone, @Email, GETDATE(), 0, GETDATE())
 END
 GO
+
+-- ImprimirCupomVerificar empresa, terminal, operador, controle, @Msg OUTPUT: whether the order can become a receipt:
+-- it has items, and its instalments (or payments) cover its total. @Msg '' when it can.
+CREATE PROCEDURE ImprimirCupomVerificar
+    @Empresa INT,
+    @Terminal INT,
+    @Operador INT,
+    @Ctrl FLOAT,
+    @Msg VARCHAR(MAX) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @ValorNota DECIMAL(18,2), @Parcelas DECIMAL(18,2), @Pagamentos DECIMAL(18,2)
+    SET @Msg = ''
+    SELECT @ValorNota = ISNULL(ValorNota, 0) FROM Movimento WHERE Controle = @Ctrl
+    IF @ValorNota IS NULL
+    BEGIN
+        SET @Msg = 'Pedido inexistente.'
+        RETURN
+    END
+    IF NOT EXISTS (SELECT 1 FROM MovimentoItem WHERE ItemControle = @Ctrl)
+    BEGIN
+        SET @Msg = 'Pedido sem itens.'
+        RETURN
+    END
+    SELECT @Parcelas = ISNULL(SUM(Valor), 0) FROM NotaSaidaParcela WHERE Controle = @Ctrl
+    SELECT @Pagamentos = ISNULL(SUM(ISNULL(Valor, 0) - ISNULL(Troco, 0)), 0) FROM MovimentoCondicaoPgto WHERE ItemControle = @Ctrl
+    IF @Parcelas < @ValorNota AND @Pagamentos < @ValorNota
+        SET @Msg = 'Pagamento do pedido (' + CONVERT(VARCHAR(20), CASE WHEN @Parcelas > @Pagamentos THEN @Parcelas ELSE @Pagamentos END)
+            + ') menor que o valor da nota (' + CONVERT(VARCHAR(20), @ValorNota) + ').'
+END
+GO
+
+-- ImprimirCupomGerar empresa, terminal, operador, controle, 0, 'NFCe' | 'NFe': numbers the order's document (the
+-- terminal's next NFC-e number and series; for an NF-e the branch's next number in MovimentoNFE) and queues it for
+-- the NF-e server (MovimentoNFE, Status 0).
+CREATE PROCEDURE ImprimirCupomGerar
+    @Empresa INT,
+    @Terminal INT,
+    @Operador INT,
+    @Ctrl FLOAT,
+    @Param5 INT,
+    @Modelo VARCHAR(10)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Nota INT, @Serie VARCHAR(20), @ModeloNFE VARCHAR(10), @tpEmis INT, @Ambiente INT, @Versao VARCHAR(20)
+    SELECT @Nota = ISNULL(NFCeNota, 0) + 1, @tpEmis = ISNULL(NFCeTipoEmissao, 1), @Ambiente = ISNULL(NFCeAmbiente, 2), @Versao = ISNULL(NFCeVersao, '4.00'),
+        @Serie = ISNULL(NFCeSerie, '1')
+    FROM PDVTerminal WHERE Codigo = @Terminal
+    SELECT @Serie = NFCeSerie FROM PDVTerminalFilial WHERE Terminal = @Terminal AND Filial = @Empresa AND ISNULL(NFCeSerie, '') <> ''
+    IF @Modelo = 'NFe'
+    BEGIN
+        SET @ModeloNFE = '55'
+        SET @tpEmis = 1
+        SELECT @Nota = ISNULL(MAX(NotaNFE), 0) + 1 FROM MovimentoNFE WHERE FilialNFE = @Empresa AND ModeloNFE = '55'
+    END
+    ELSE
+    BEGIN
+        SET @ModeloNFE = '65'
+        UPDATE PDVTerminal SET NFCeNota = @Nota WHERE Codigo = @Terminal
+    END
+    UPDATE Movimento
+    SET Nota = @Nota, Serie = @Serie, Especie = @Modelo, ECF = @Terminal, ECFStatus = 2, DataHoraEmissao = GETDATE(), PedidoFinalizado = 1,
+        OperadorAlt = @Operador, DataAlt = GETDATE(), DataTransmissao = GETDATE()
+    WHERE Controle = @Ctrl
+    DELETE FROM MovimentoNFE WHERE Controle = @Ctrl
+    INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, Ambiente, Versao, DataNFE,
+        Tentativa, Servico, MensagemErro, OperadorAlt, DataAlt, DataTransmissao)
+    VALUES (@Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, GETDATE(), 0, 0, '', @Operador, GETDATE(), GETDATE())
+END
+GO
+
+-- SetaNaturezaItem 'natureza', 'tributario', 'comercioIndustria', 'ncm', valorUnitario, precoPauta, percIPI, forcli,
+-- produto, @Mensagem OUTPUT, @SetaNaturezaItem OUTPUT: the item's fiscal operation; with no rule of exceptions it is
+-- the order's operation. @Mensagem '' when done.
+CREATE PROCEDURE SetaNaturezaItem
+    @NaturezaOrigem VARCHAR(20),
+    @Tributario VARCHAR(20),
+    @ComercioIndustria VARCHAR(20),
+    @NCM VARCHAR(20),
+    @ValorUnitario FLOAT,
+    @PrecoPauta FLOAT,
+    @PercIPI FLOAT,
+    @Forcli INT,
+    @Produto INT,
+    @Mensagem NVARCHAR(MAX) OUTPUT,
+    @SetaNaturezaItem NVARCHAR(50) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @Mensagem = ''
+    SET @SetaNaturezaItem = @NaturezaOrigem
+END
+GO
+
+-- VerificaDataBase 'CRP0001', filial, modulo (0 billing, 1 stock, 2 receivables, 3 accounting, 4 tax books), 'MM/dd/yyyy',
+-- comMensagem, @Msg OUTPUT: whether the date is open for changes. No module of the sample closes periods, so
+-- every date is open (@Msg '').
+CREATE PROCEDURE VerificaDataBase
+    @Base VARCHAR(20),
+    @Filial INT,
+    @Modulo INT,
+    @Data DATETIME,
+    @ComMensagem INT,
+    @Msg NVARCHAR(4000) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @Msg = ''
+END
+GO
+
+-- CalculaImposto controle: the ICMS of the order's items from their product's rate (Aliquota.AliqVenda of
+-- Produto.Aliq) on the item total less its discount share plus its surcharge share, and the order's totals.
+CREATE PROCEDURE CalculaImposto
+    @Controle FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE MovimentoItem
+    SET AliqICM = ISNULL((SELECT Aliquota.AliqVenda FROM Produto INNER JOIN Aliquota ON Produto.Aliq = Aliquota.Codigo
+                          WHERE Produto.Codigo = MovimentoItem.Produto), 0),
+        BaseICM = ISNULL(TotalItem, 0) - ISNULL(ValorDescontoRateio, 0) + ISNULL(ValorAcrescimoRateio, 0)
+    WHERE ItemControle = @Controle
+    UPDATE MovimentoItem SET ValorICM = ROUND(BaseICM * AliqICM / 100, 2) WHERE ItemControle = @Controle
+    UPDATE Movimento
+    SET ValorICMS = ISNULL((SELECT SUM(ValorICM) FROM MovimentoItem WHERE ItemControle = @Controle), 0)
+    WHERE Controle = @Controle
+END
+GO
+
+-- GravarValeCredito filial, forcli, terminal, caixa, valor, controleNota, operador, 'valesUtilizados', @NumValeGerado OUTPUT:
+-- a store-credit voucher (ValeTroco) of the value, numbered after the last one.
+CREATE PROCEDURE GravarValeCredito
+    @Filial INT,
+    @Forcli INT,
+    @Terminal INT,
+    @Caixa INT,
+    @Valor DECIMAL(24,10),
+    @ControleNotaEmissao FLOAT,
+    @OperadorEmissao INT,
+    @ValesUtilizados VARCHAR(MAX),
+    @NumValeGerado BIGINT OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @NumValeGerado = 0
+    IF ISNULL(@Valor, 0) <= 0 RETURN
+    SELECT @NumValeGerado = ISNULL(MAX(NumVale), 0) + 1 FROM ValeTroco
+    INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, CtrlMov, ControleNotaEmissao, Data, Valor, ValorUtilizado, Troco, DevolvidoEmDinheiro,
+        GeradoPor, OperadorEmissao, FilialRetorno, Obs, OperadorAlt, DataAlt, DataTransmissao)
+    VALUES (@NumValeGerado, @Filial, @Forcli, @Terminal, @Caixa, @ControleNotaEmissao, @ControleNotaEmissao, GETDATE(), ROUND(@Valor, 2), 0, 0, 0,
+        '0', @OperadorEmissao, 0, CASE WHEN ISNULL(@ValesUtilizados, '') = '' THEN '' ELSE 'Vales utilizados: ' + @ValesUtilizados END,
+        @OperadorEmissao, GETDATE(), GETDATE())
+END
+GO
+
+-- GerarTextoImpValeCredito numVale, @TextoImpressao OUTPUT: the text printed on a store-credit voucher.
+CREATE PROCEDURE GerarTextoImpValeCredito
+    @NumVale BIGINT,
+    @TextoImpressao NVARCHAR(4000) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @TextoImpressao = ''
+    SELECT @TextoImpressao = 'VALE CREDITO No ' + CONVERT(VARCHAR(20), ValeTroco.NumVale) + CHAR(13) + CHAR(10)
+        + 'Cliente: ' + CONVERT(VARCHAR(20), ISNULL(ValeTroco.Forcli, 0)) + ' ' + ISNULL(Forcli.Nome, '') + CHAR(13) + CHAR(10)
+        + 'Data: ' + CONVERT(VARCHAR(10), ValeTroco.Data, 103) + CHAR(13) + CHAR(10)
+        + 'Valor: ' + CONVERT(VARCHAR(20), ValeTroco.Valor)
+    FROM ValeTroco LEFT JOIN Forcli ON ValeTroco.Forcli = Forcli.Codigo
+    WHERE ValeTroco.NumVale = @NumVale
+END
+GO
+
+-- GerarTextoImpValeCreditoNFCe numVale, @TextoImpressao OUTPUT: the same text for the NFC-e receipt.
+CREATE PROCEDURE GerarTextoImpValeCreditoNFCe
+    @NumVale BIGINT,
+    @TextoImpressao NVARCHAR(4000) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GerarTextoImpValeCredito @NumVale, @TextoImpressao OUTPUT
+END
+GO
+
+-- the NF-e server's service status per branch (NFCe.VerificarCertificadoVencido reads the certificate expiry from it)
+CREATE TABLE NFEStatusServico (
+    Controle FLOAT,
+    Filial INT,
+    cStat INT,
+    xMotivo VARCHAR(255),
+    CertificadoNotAfter VARCHAR(30),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- the text templates that FrmVendaRapida prints (TransformaTexto); the sample has none
+CREATE TABLE ImpressaoRTF (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
+    TextoRTF VARCHAR(MAX),
+    Origem VARCHAR(100),
+    ComandoFrom VARCHAR(MAX),
+    ComandoWHERE VARCHAR(MAX),
+    CharTag VARCHAR(10),
+    CamposRemoverLinha VARCHAR(MAX),
+    ParametrosJson VARCHAR(MAX),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- the printouts kept per document (FrmImpCupom), the images of printed templates (FrmVendaRapida), the card
+-- transactions paid per instalment (FrmLiquidar) and the files attached to a record (frmArquivoAnexo)
+CREATE TABLE Impressao (
+    Controle VARCHAR(50) NOT NULL PRIMARY KEY,
+    ControleNota VARCHAR(50),
+    Sequencia INT,
+    ConteudoTipo VARCHAR(20),
+    Conteudo VARCHAR(MAX),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE ImpressaoRTFImagem (
+    ChaveTag VARCHAR(200),
+    Conteudo VARCHAR(MAX),
+    TerminalID VARCHAR(50),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE TEFTransacaoTituloParcelas (
+    ControlePgto FLOAT,
+    TEFTransacaoControle FLOAT,
+    TituloParcelasControle FLOAT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE Arquivo (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Origem VARCHAR(50),
+    Chave VARCHAR(200),
+    Item INT,
+    Tipo INT,
+    Arquivo VARCHAR(500),
+    Descricao VARCHAR(500),
+    Obs VARCHAR(MAX),
+    Classificacao VARCHAR(100),
+    ClassificacaoOBS VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO

@@ -195,9 +195,15 @@ namespace TextBox.Net
             }
             else
             {
+                // As ProcuraCadastroLocal: an unknown code goes back to the default value and the
+                // box is selected for a new one.
                 Existe = false;
                 if (txtNome != null)
                     txtNome.Text = "R E G I S T R O   I N E X I S T E N T E !";
+                SetaPadrao();
+                if (Enabled && Visible)
+                    Focus();
+                SelecionaTexto();
             }
         }
 
