@@ -54,7 +54,6 @@ CREATE TABLE Titulo (
     Serie VARCHAR(100),
     Titulo VARCHAR(100),
     ValorTitulo DECIMAL(18,2),
-    Portador INT,
     Vendedor INT,
     DataAlt DATETIME,
     OperadorAlt INT,
@@ -79,31 +78,21 @@ CREATE TABLE TituloParcelas (
     Terminal INT,
     Tipo INT,
     Valor DECIMAL(18,2),
-    Bloqueado INT,
     Campo VARCHAR(100),
     CentroIntegracao INT,
     ChaveOrigem FLOAT,
     CodHistoricoCTB INT,
     ControleAux FLOAT,
-    ControleNota FLOAT,
     ControleOrigemParcela FLOAT,
     ControlePgto FLOAT,
     DataCompetencia DATETIME,
     DataContabil DATETIME,
-    Filial INT,
-    Forcli INT,
-    Parcelas INT,
     Pix INT,
     ProtocoloBanco VARCHAR(100),
-    RecPag INT,
-    Serie VARCHAR(100),
     Situacao INT,
     TEFTransacaoControle FLOAT,
-    Titulo VARCHAR(100),
     TituloParcelasControle FLOAT,
     Troco DECIMAL(18,2),
-    ValorTitulo DECIMAL(18,2),
-    Vendedor INT,
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
@@ -155,7 +144,9 @@ CREATE TABLE ExtratoCC (
     APagar DECIMAL(18,2),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Portador INT,
+    Situacao INT
 )
 GO
 
@@ -210,5 +201,96 @@ BEGIN
     SELECT '3', COUNT(0), ISNULL(SUM(Valor - Pago), 0) FROM #Parcelas WHERE Valor > Pago AND DataVcto < CONVERT(DATE, GETDATE())
 
     DROP TABLE #Parcelas
+END
+GO
+
+-- VerificaLimiteDescontoLiquidacao operador, idTerminal, totalLiquidar, opcao, @Aprovado OUTPUT, @PercDesconto OUTPUT:
+-- the discount the settlement gives on the marked instalments of the statement (ExtratoCC of the screen), as a
+-- percentage of their balance; @Aprovado 1 when it exceeds the operator's limit (Operador.DescontoMaximoLiquidacao).
+CREATE PROCEDURE VerificaLimiteDescontoLiquidacao
+    @Operador INT,
+    @IDTerminal FLOAT,
+    @TotalLiquidar DECIMAL(18,2),
+    @Opcao INT,
+    @Aprovado INT OUTPUT,
+    @PercDesconto MONEY OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Saldo DECIMAL(18,2), @Limite DECIMAL(18,2)
+    SET @Aprovado = 0
+    SET @PercDesconto = 0
+    SELECT @Saldo = ISNULL(SUM(SaldoParcela), 0) FROM ExtratoCC WHERE IDTerminal = @IDTerminal AND (PgtoComJuro <> 0 OR PgtoSemJuro <> 0)
+    IF ISNULL(@Saldo, 0) <= 0 OR @TotalLiquidar >= @Saldo RETURN
+    SET @PercDesconto = ROUND((@Saldo - @TotalLiquidar) * 100.0 / @Saldo, 2)
+    SELECT @Limite = ISNULL(DescontoMaximoLiquidacao, 0) FROM GERAL..Operador WHERE Codigo = @Operador
+    IF @PercDesconto > ISNULL(@Limite, 0)
+        SET @Aprovado = 1
+END
+GO
+
+-- Liquidar terminal, filialOrigem, filial, idTerminal, totalPago, totalLiquidar, trocoJuro, valorTroco, 'nsus', 'autoNumeros':
+-- settles the instalments marked in the screen's statement rows (ExtratoCC, by due date) with the payments typed
+-- (LiquidacaoTemp of the same screen): each instalment gets a payment row (TituloParcelas of the first payment's
+-- kind and bearer) of the amount to pay (APagar when set, else the balance with or without the late interest, as
+-- marked), preceded by an interest row (TipoContas 3) when the interest is paid; payments stop at the total paid.
+-- The typed payments are then cleared.
+CREATE PROCEDURE Liquidar
+    @Terminal INT,
+    @FilialOrigem INT,
+    @Filial INT,
+    @IDTerminal FLOAT,
+    @TotalPago DECIMAL(18,2),
+    @TotalLiquidar DECIMAL(18,2),
+    @TrocoJuro INT,
+    @ValorTroco DECIMAL(18,2),
+    @TEFNSUs VARCHAR(MAX),
+    @AutoNumeros VARCHAR(MAX)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Tipo INT, @Portador INT, @Situacao INT, @Comentario VARCHAR(100), @Resta DECIMAL(18,2)
+    DECLARE @Auto INT, @ControleTitulo FLOAT, @Parcela INT, @Valor DECIMAL(18,2), @Juro DECIMAL(18,2), @ComJuro INT, @Linha FLOAT
+
+    SELECT TOP 1 @Tipo = Tipo, @Portador = ISNULL(Portador, 0), @Situacao = ISNULL(Situacao, 0), @Comentario = ISNULL(Comentario, '')
+    FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal ORDER BY AutoNumero
+    IF @Tipo IS NULL SET @Tipo = 2
+    SET @Resta = CASE WHEN ISNULL(@TotalPago, 0) > 0 THEN @TotalPago ELSE @TotalLiquidar END
+    IF ISNULL(@ValorTroco, 0) > 0 SET @Resta = @Resta - @ValorTroco
+
+    SET @Auto = -1
+    WHILE @Resta > 0
+    BEGIN
+        SET @ControleTitulo = NULL
+        SELECT TOP 1 @Auto = AutoNumero, @ControleTitulo = ControleTitulo, @Parcela = Parcela, @Juro = ISNULL(JuroAtraso, 0),
+            @ComJuro = CASE WHEN PgtoComJuro <> 0 THEN 1 ELSE 0 END,
+            @Valor = CASE WHEN ISNULL(APagar, 0) > 0 THEN APagar WHEN PgtoComJuro <> 0 THEN SaldoParcela ELSE SaldoParcela - ISNULL(JuroAtraso, 0) END
+        FROM ExtratoCC
+        WHERE IDTerminal = @IDTerminal AND (PgtoComJuro <> 0 OR PgtoSemJuro <> 0) AND AutoNumero > @Auto
+        ORDER BY AutoNumero
+        IF @ControleTitulo IS NULL BREAK
+        IF @Valor > @Resta SET @Valor = @Resta
+        IF @Valor <= 0 CONTINUE
+
+        IF @ComJuro = 1 AND @Juro > 0
+        BEGIN
+            EXEC GERAL..RetornaID @Linha OUTPUT
+            INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Comentario,
+                Terminal, DataAlt, DataTransmissao)
+            SELECT @Linha, @ControleTitulo, @Parcela, 3, @Juro, CONVERT(DATE, GETDATE()), MIN(DataVcto), @FilialOrigem, @Portador, @Situacao, 'Juros',
+                @Terminal, GETDATE(), GETDATE()
+            FROM TituloParcelas WHERE ControleTitulo = @ControleTitulo AND Parcela = @Parcela
+        END
+
+        EXEC GERAL..RetornaID @Linha OUTPUT
+        INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Comentario,
+            Terminal, DataAlt, DataTransmissao)
+        SELECT @Linha, @ControleTitulo, @Parcela, @Tipo, @Valor, CONVERT(DATE, GETDATE()), MIN(DataVcto), @FilialOrigem, @Portador, @Situacao, @Comentario,
+            @Terminal, GETDATE(), GETDATE()
+        FROM TituloParcelas WHERE ControleTitulo = @ControleTitulo AND Parcela = @Parcela
+        SET @Resta = @Resta - @Valor
+    END
+
+    DELETE FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal
 END
 GO

@@ -243,7 +243,9 @@ CREATE TABLE CondicoesPgto (
     TabelaFinancBancoGE SMALLINT,
     ValorTacBancoGE DECIMAL(18,2),
     ValorAdicionalParcela DECIMAL(18,2),
-    TipoFixoLiberado INT
+    TipoFixoLiberado INT,
+    NaoPermitirDesconto INT,
+    ParcelamentoAutomatico INT
 )
 GO
 
@@ -610,7 +612,6 @@ CREATE TABLE Movimento (
     ValorIPI DECIMAL(18,2),
     ValorIR DECIMAL(18,2),
     ValorPago DECIMAL(18,2),
-    Valor DECIMAL(18,2),
     ValorUtilizado DECIMAL(18,2),
     Troco DECIMAL(18,2),
     DataAlt DATETIME,
@@ -672,7 +673,6 @@ CREATE TABLE MovimentoItem (
     ValorCustoCompraInfo DECIMAL(18,2),
     ValorCustoMedio DECIMAL(18,2),
     ValorCustoRepos DECIMAL(18,2),
-    Observacao VARCHAR(MAX),
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
@@ -965,7 +965,6 @@ CREATE TABLE MovimentoItemAux (
     Observacao2 VARCHAR(100),
     PlacaTransp VARCHAR(100),
     PrecoVenda DECIMAL(18,2),
-    Produto INT,
     Qtd DECIMAL(18,4),
     TotalItem DECIMAL(18,2),
     Transportadora INT,
@@ -1163,6 +1162,7 @@ GO
 
 CREATE TABLE ProdutoUnidade (
     Produto INT,
+    PlataformaQtdMultiplo INT,
     UN VARCHAR(100),
     Quantidade DECIMAL(18,4),
     PrecoVenda DECIMAL(18,2),
@@ -1486,7 +1486,8 @@ CREATE TABLE Portador (
     ValorPorTitulo DECIMAL(18,2),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Banco INT
 )
 GO
 
@@ -1974,7 +1975,8 @@ BEGIN
         SUM(CASE WHEN TipoContas.TipoAcao < 0 THEN TituloParcelas.Valor ELSE 0 END) AS Pago,
         MAX(CASE WHEN TipoContas.TipoAcao < 0 THEN TituloParcelas.Data END) AS DataPgto,
         MIN(CASE WHEN TipoContas.Grupo = 1 THEN TituloParcelas.Tipo END) AS Tipo,
-        MAX(TituloParcelas.Portador) AS Portador
+        MAX(TituloParcelas.Portador) AS Portador,
+        MAX(TituloParcelas.Situacao) AS Situacao
     INTO #Parcelas
     FROM CRP0001..Titulo AS Titulo
     INNER JOIN CRP0001..TituloParcelas AS TituloParcelas ON Titulo.Controle = TituloParcelas.ControleTitulo
@@ -1987,7 +1989,7 @@ BEGIN
     INSERT INTO CRP0001..ExtratoCC (IDTerminal, Controle, ControleTitulo, ControleTituloParcelas, Forcli, NomeForcli, Filial, FilialOrigem,
         Data, Titulo, Serie, Parcela, Parc, Tipo, NomeTipo, DataVcto, Valor, DataPgto, TipoPgto, ValorPago, Saldo, SaldoParcela,
         JuroAtraso, Juro, Desconto, SaldoFinal, DiasAtraso, Protestado, Comentario, NomePortador, NomeSituacao, NomeVendedor,
-        FormaPgtoNome, NomeProduto, Cor, PgtoComJuro, PgtoSemJuro, APagar, DataAlt, DataTransmissao)
+        FormaPgtoNome, NomeProduto, Cor, PgtoComJuro, PgtoSemJuro, APagar, Portador, Situacao, DataAlt, DataTransmissao)
     SELECT @IDTerminal, P.ControleTitulo, P.ControleTitulo, P.ControleParcela, Titulo.Forcli, @NomeForcli, Titulo.Filial, Titulo.Filial,
         P.Data, Titulo.Titulo, ISNULL(Titulo.Serie, ''), P.Parcela,
         CONVERT(VARCHAR(10), P.Parcela) + '/' + CONVERT(VARCHAR(10), ISNULL(Titulo.Parcelas, 1)),
@@ -1995,13 +1997,14 @@ BEGIN
         P.Pago, P.Valor - P.Pago, P.Valor - P.Pago,
         0, 0, 0, P.Valor - P.Pago,
         CASE WHEN P.Valor > P.Pago AND P.DataVcto < @Hoje THEN DATEDIFF(DAY, P.DataVcto, @Hoje) ELSE 0 END,
-        0, '', ISNULL(Portador.Nome, ''), '', ISNULL(Vendedor.Nome, ''), '', '',
+        0, '', ISNULL(Portador.Nome, ''), ISNULL(Situacao.Nome, ''), ISNULL(Vendedor.Nome, ''), '', '',
         CASE WHEN P.Valor <= P.Pago THEN '0' WHEN P.DataVcto < @Hoje THEN '3' ELSE '2' END,
-        0, 0, 0, GETDATE(), GETDATE()
+        0, 0, 0, P.Portador, P.Situacao, GETDATE(), GETDATE()
     FROM #Parcelas AS P
     INNER JOIN CRP0001..Titulo AS Titulo ON P.ControleTitulo = Titulo.Controle
     LEFT JOIN CRP0001..TipoContas AS TipoContas ON P.Tipo = TipoContas.Codigo
     LEFT JOIN Portador ON P.Portador = Portador.Codigo
+    LEFT JOIN Situacao ON P.Situacao = Situacao.Codigo
     LEFT JOIN Vendedor ON Titulo.Vendedor = Vendedor.Codigo
     WHERE (@SomenteAberto = 1 AND P.Valor > P.Pago)
         OR (@SomenteAberto <> 1 AND (P.Data BETWEEN @DataI AND @DataF OR P.Valor > P.Pago))
@@ -2290,9 +2293,9 @@ BEGIN
     DELETE FROM CRP0001..Titulo WHERE ControleNota = @Controle
 
     EXEC RetornaID @Titulo OUTPUT
-    INSERT INTO CRP0001..Titulo (Controle, ControleNota, Filial, Forcli, Nivel, Parcelas, RecPag, Serie, Titulo, ValorTitulo, Portador, Vendedor, Bloqueado,
+    INSERT INTO CRP0001..Titulo (Controle, ControleNota, Filial, Forcli, Nivel, Parcelas, RecPag, Serie, Titulo, ValorTitulo, Vendedor, Bloqueado,
         OperadorAlt, DataAlt, DataTransmissao)
-    VALUES (@Titulo, @Controle, @Filial, @Forcli, 0, @Parcelas, 0, '', CONVERT(VARCHAR(20), @Pedido), @Valor, 0, @Vendedor, 0, @Operador, GETDATE(), GETDATE())
+    VALUES (@Titulo, @Controle, @Filial, @Forcli, 0, @Parcelas, 0, '', CONVERT(VARCHAR(20), @Pedido), @Valor, @Vendedor, 0, @Operador, GETDATE(), GETDATE())
 
     SET @Parcela = 0
     WHILE 1 = 1
@@ -2305,17 +2308,17 @@ BEGIN
         SELECT @Acao = ISNULL(TipoAcao, 1) FROM TipoContasGeral WHERE Codigo = @TipoContas
 
         EXEC RetornaID @Linha OUTPUT
-        INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, ControleNota, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem,
-            Forcli, Portador, RecPag, Titulo, Serie, Terminal, ECF, Vendedor, Situacao, OperadorAlt, DataAlt, DataTransmissao)
-        VALUES (@Linha, @Titulo, @Controle, @Parcela, @Parcelas, 1, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Filial,
-            @Forcli, @Portador, 0, CONVERT(VARCHAR(20), @Pedido), '', @Terminal, @ECF, @Vendedor, 0, @Operador, GETDATE(), GETDATE())
+        INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Terminal, ECF,
+            Situacao, OperadorAlt, DataAlt, DataTransmissao)
+        VALUES (@Linha, @Titulo, @Parcela, 1, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Portador, @Terminal, @ECF,
+            0, @Operador, GETDATE(), GETDATE())
         IF @Acao < 0
         BEGIN
             EXEC RetornaID @Linha OUTPUT
-            INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, ControleNota, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem,
-                Forcli, Portador, RecPag, Titulo, Serie, Terminal, ECF, Vendedor, Situacao, OperadorAlt, DataAlt, DataTransmissao)
-            VALUES (@Linha, @Titulo, @Controle, @Parcela, @Parcelas, @TipoContas, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Filial,
-                @Forcli, @Portador, 0, CONVERT(VARCHAR(20), @Pedido), '', @Terminal, @ECF, @Vendedor, 0, @Operador, GETDATE(), GETDATE())
+            INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Terminal, ECF,
+                Situacao, OperadorAlt, DataAlt, DataTransmissao)
+            VALUES (@Linha, @Titulo, @Parcela, @TipoContas, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Portador, @Terminal, @ECF,
+                0, @Operador, GETDATE(), GETDATE())
         END
     END
 END
@@ -2728,5 +2731,242 @@ CREATE TABLE Arquivo (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
+)
+GO
+
+-- Field validation rules of the screens (Program.ValidarCampos.ValidarCamposSP): per form and stage, the
+-- action ('Avisar' or 'Bloquear'), its message and the operators who may authorize a block.
+CREATE TABLE ValidacaoCadastro (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Formulario VARCHAR(100),
+    Etapa INT,
+    AcaoRetorno VARCHAR(20),
+    Mensagem VARCHAR(MAX),
+    OperadoresAutorizar VARCHAR(MAX),
+    Inativo INT
+)
+GO
+
+-- The results of one validation call, keyed by the call's Chave.
+CREATE TABLE ValidacaoCadastroMov (
+    Chave VARCHAR(50),
+    ControleCad FLOAT,
+    ControleOrigem VARCHAR(50),
+    Operador INT,
+    NovoAlteracao VARCHAR(5),
+    AcaoRetorno VARCHAR(20),
+    Mensagem VARCHAR(MAX),
+    AutorizadoPor VARCHAR(100),
+    Data DATETIME
+)
+GO
+
+-- ValidaCampos chave, controleOrigem, etapa, operador, formulario, novoAlteracao, campos, valores: records,
+-- under the call's chave, each active rule of the form for the stage with its action and message.
+CREATE PROCEDURE ValidaCampos
+    @Chave VARCHAR(50),
+    @ControleOrigem VARCHAR(50),
+    @Etapa INT,
+    @Operador INT,
+    @Formulario VARCHAR(100),
+    @NovoAlteracao VARCHAR(5),
+    @Campos VARCHAR(8000),
+    @Valores VARCHAR(8000)
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO ValidacaoCadastroMov (Chave, ControleCad, ControleOrigem, Operador, NovoAlteracao, AcaoRetorno, Mensagem, AutorizadoPor, Data)
+    SELECT @Chave, Controle, @ControleOrigem, @Operador, @NovoAlteracao, AcaoRetorno, Mensagem, '', GETDATE()
+    FROM ValidacaoCadastro
+    WHERE Formulario = @Formulario AND Etapa = @Etapa AND ISNULL(Inativo, 0) = 0
+END
+GO
+
+-- StatusPedidoValidacao controle, status, '', @Msg OUTPUT: whether the order may move to the status; '' when it may
+-- (an order with no items may not be finished).
+CREATE PROCEDURE StatusPedidoValidacao
+    @Controle FLOAT,
+    @Status INT,
+    @Origem VARCHAR(100),
+    @Msg VARCHAR(100) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @Msg = ''
+    IF NOT EXISTS (SELECT 1 FROM MovimentoItem WHERE ItemControle = @Controle)
+        SET @Msg = 'Pedido sem itens.'
+END
+GO
+
+-- TemEstoque controle, tipoES, verificar, emitirComNegativo, @TemEstoque OUTPUT, @QtdeEstoqueItem OUTPUT,
+-- @ItensEstoqueNegativo OUTPUT: @TemEstoque 0 when some item of a product that controls stock exceeds the branch's
+-- balance (the list names them, @QtdeEstoqueItem the first one's balance); 1 otherwise, or when emitting with a
+-- negative stock is allowed (emitirComNegativo = 1).
+CREATE PROCEDURE TemEstoque
+    @Controle FLOAT,
+    @TipoES INT,
+    @Verificar INT,
+    @EmitirComNegativo INT,
+    @TemEstoque INT OUTPUT,
+    @QtdeEstoqueItem INT OUTPUT,
+    @ItensEstoqueNegativo VARCHAR(4000) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Filial INT, @Produto INT, @Saldo FLOAT
+    SET @TemEstoque = 1
+    SET @QtdeEstoqueItem = 0
+    SET @ItensEstoqueNegativo = ''
+    IF @EmitirComNegativo = 1 RETURN
+    SELECT @Filial = Filial FROM Movimento WHERE Controle = @Controle
+    SET @Produto = -1
+    WHILE 1 = 1
+    BEGIN
+        SELECT @Produto = MIN(MovimentoItem.Produto)
+        FROM MovimentoItem
+        INNER JOIN Produto ON MovimentoItem.Produto = Produto.Codigo
+        LEFT JOIN ProdutoFilial ON ProdutoFilial.Produto = MovimentoItem.Produto AND ProdutoFilial.Filial = @Filial
+        WHERE MovimentoItem.ItemControle = @Controle AND ISNULL(Produto.ControleEstoque, 0) = 1 AND MovimentoItem.Produto > @Produto
+            AND MovimentoItem.Quantidade > ISNULL(ProdutoFilial.QuantidadeAtual, 0)
+        IF @Produto IS NULL BREAK
+        SELECT @Saldo = ISNULL(QuantidadeAtual, 0) FROM ProdutoFilial WHERE Produto = @Produto AND Filial = @Filial
+        IF @TemEstoque = 1 SET @QtdeEstoqueItem = ISNULL(@Saldo, 0)
+        SET @TemEstoque = 0
+        SET @ItensEstoqueNegativo = @ItensEstoqueNegativo + CASE WHEN @ItensEstoqueNegativo = '' THEN '' ELSE ', ' END + CONVERT(VARCHAR(20), @Produto)
+    END
+END
+GO
+
+-- the order's extra print settings (FrmImpCupom)
+CREATE TABLE MovimentoAux (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    IgnorarComplItemNaNota VARCHAR(10),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- the card authorisers' CNPJ for the NFC-e (TEFNovo) and the banks' PIX agreements (ConvenioBanco, TEFNovo)
+CREATE TABLE TEFAutorizadoraCNPJ (
+    CodigoAutorizadora VARCHAR(20) NOT NULL PRIMARY KEY,
+    CNPJ VARCHAR(20),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+CREATE TABLE ConvenioBanco (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Banco INT,
+    Tipo INT,
+    Inativo INT,
+    Filial INT,
+    CertificadoBase64 VARCHAR(MAX),
+    CertificadoSenha VARCHAR(100),
+    ChaveMaster VARCHAR(200),
+    CobOnlineChave3 VARCHAR(200),
+    CobOnlineChave5 VARCHAR(200),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- ConsultaValorDevolucao controle: the value returned from an order, the total of the return moves
+-- (Especie 'DEV') made from it (MovimentoVinculo.ControleOrigem); 0 when nothing was returned.
+CREATE FUNCTION ConsultaValorDevolucao (@Controle FLOAT)
+RETURNS TABLE
+AS
+RETURN (
+    SELECT ISNULL(SUM(Movimento.ValorNota), 0) AS ValorDevolvido
+    FROM MovimentoVinculo
+    INNER JOIN Movimento ON MovimentoVinculo.ControleMovimento = Movimento.Controle
+    WHERE MovimentoVinculo.ControleOrigem = @Controle AND Movimento.Especie = 'DEV'
+)
+GO
+
+-- GerarCompEntrega controle: the delivery slip printed after the NFC-e when the sale is delivered (one row, Texto):
+-- order, customer and address, and the items.
+CREATE PROCEDURE GerarCompEntrega
+    @Controle FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Texto VARCHAR(MAX), @Item FLOAT, @Linha VARCHAR(300)
+    SET @Texto = ''
+    SELECT @Texto = 'COMPROVANTE DE ENTREGA' + CHAR(13) + CHAR(10)
+        + 'Pedido: ' + CONVERT(VARCHAR(20), ISNULL(Movimento.Pedido, 0)) + '  Data: ' + CONVERT(VARCHAR(10), Movimento.Data, 103) + CHAR(13) + CHAR(10)
+        + 'Cliente: ' + ISNULL(Forcli.Nome, '') + CHAR(13) + CHAR(10)
+        + 'Endereco: ' + ISNULL(Forcli.Endereco, '') + ', ' + ISNULL(Forcli.NumeroEndereco, '') + ' - ' + ISNULL(Forcli.Bairro, '') + ' - '
+        + ISNULL(Forcli.Cidade, '') + '/' + ISNULL(Forcli.UF, '') + CHAR(13) + CHAR(10)
+        + 'Fone: ' + ISNULL(Forcli.Fone, '') + CHAR(13) + CHAR(10)
+    FROM Movimento LEFT JOIN Forcli ON Movimento.Forcli = Forcli.Codigo
+    WHERE Movimento.Controle = @Controle
+    SET @Item = -1
+    WHILE 1 = 1
+    BEGIN
+        SET @Linha = NULL
+        SELECT TOP 1 @Item = Controle, @Linha = CONVERT(VARCHAR(20), ISNULL(Quantidade, 0)) + ' ' + ISNULL(UN, '') + ' ' + ISNULL(Descricao, '')
+        FROM MovimentoItem WHERE ItemControle = @Controle AND Controle > @Item ORDER BY Controle
+        IF @Linha IS NULL BREAK
+        SET @Texto = @Texto + @Linha + CHAR(13) + CHAR(10)
+    END
+    SET @Texto = @Texto + CHAR(13) + CHAR(10) + 'Recebido por: ______________________________'
+    SELECT @Texto AS Texto
+END
+GO
+
+-- FiltroListaPreco(data, filial, cliente, convenio, vendedor, 'cfop', 'uf', 'cidade', condicaoPgto): the price lists
+-- that may be used for an order with these data; the sample has no restricting rule, so every list.
+CREATE FUNCTION FiltroListaPreco (
+    @Data DATETIME,
+    @Filial INT,
+    @Cliente INT,
+    @Convenio INT,
+    @Vendedor INT,
+    @CFOP VARCHAR(10),
+    @UF VARCHAR(2),
+    @Cidade VARCHAR(100),
+    @CondicaoPgto INT
+)
+RETURNS TABLE
+AS
+RETURN (SELECT Codigo AS CodigoLista, ISNULL(TabelaPromocional, 0) AS TabelaPromocional FROM ListaPreco)
+GO
+
+-- TabelaListaPreco(lista, data, produto, ignorarPromocao): the prices of a price list per product and unit (all products
+-- when produto = 0). The sample's lists hold no prices of their own: a list sells at the product's price, or at its
+-- promotional price while valid unless ignorarPromocao.
+CREATE FUNCTION TabelaListaPreco (
+    @Lista INT,
+    @Data DATETIME,
+    @Produto INT,
+    @IgnorarPromocao INT
+)
+RETURNS TABLE
+AS
+RETURN (
+    SELECT Produto.Codigo AS Produto,
+        CONVERT(VARCHAR(20), @Lista) + '|' + CONVERT(VARCHAR(20), Produto.Codigo) + '|' + ISNULL(Produto.Unidade, '') AS Chave,
+        CASE WHEN ISNULL(@IgnorarPromocao, 0) = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data
+             THEN Produto.EXPromocao ELSE ISNULL(Produto.EXPrecoVenda, 0) END AS Preco,
+        Produto.Unidade AS UN,
+        Produto.EXDataValidade AS FimValidade,
+        @Lista AS ListaOrigem
+    FROM Produto
+    WHERE @Produto = 0 OR Produto.Codigo = @Produto)
+GO
+
+-- FiltroListaPreco data, filial, cliente, convenio, vendedor, cfop, uf, cidade, condicaoPgto: the price lists
+-- (CodigoLista, TabelaPromocional) an order with these data may use. The sample data restricts no list to a
+-- customer, seller, branch, region or payment condition, so every list is returned.
+CREATE FUNCTION FiltroListaPreco (@Data DATETIME, @Filial INT, @Cliente INT, @Convenio INT, @Vendedor INT, @CFOP VARCHAR(10), @UF VARCHAR(2), @Cidade VARCHAR(10), @CondicaoPgto INT)
+RETURNS TABLE
+AS
+RETURN (
+    SELECT ListaPreco.Codigo AS CodigoLista, ISNULL(ListaPreco.TabelaPromocional, 0) AS TabelaPromocional
+    FROM ListaPreco
 )
 GO

@@ -159,6 +159,8 @@ namespace PedidoLojas.Net
 				else
 				{
 					if (fFrmManut != null) fFrmManut.pbRespSenha = true; else fFrmPrincipal.pbRespSenha = true;
+					// Ends ShowDialog: a modal form that is only hidden leaves the other windows disabled under Mono.
+					DialogResult = DialogResult.OK;
 
 				}
 

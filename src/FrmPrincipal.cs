@@ -1030,7 +1030,8 @@ namespace PedidoLojas.Net
         // Método chamado para fechar o aplicativo
         private void Sair()
         {
-            FecharAplicacao();
+            // Closing the window asks first (FormClosing) and then ends the program (FormClosed); under Mono a question asked inside Application.Exit is not shown and the program stays running.
+            Close();
         }
         // Método para fechar todos os formulários abertos
         private void FecharAplicacao()
@@ -1081,7 +1082,7 @@ namespace PedidoLojas.Net
         {
             if (e.KeyCode == Keys.Escape)
                 if (this.MdiChildren.Length == 0)
-                    FecharAplicacao();
+                    Sair();
 
             if (e.KeyCode == Keys.F4)
             {

@@ -105,6 +105,9 @@ namespace PedidoLojas.Net
                     return vDecimal;
                 if (double.TryParse(vTexto, NumberStyles.Any, fCultura, out double vDouble))
                     return (decimal)vDouble;
+                // Como no VB, "True" e "False" viram -1 e 0.
+                if (bool.TryParse(vTexto, out bool vTextoBool))
+                    return vTextoBool ? -1m : 0m;
                 throw new InvalidCastException("A conversão da cadeia de caracteres \"" + vTexto + "\" no tipo '" + byTipo + "' não é válida.");
             }
             if (byValor is DateTime)

@@ -232,7 +232,7 @@ namespace ExtensionMethods
                 else
                     return default;
             else
-                return (T)Convert.ChangeType(tbl.DataTable.Rows[tbl.AbsolutePosition][Column], typeof(T));
+                return (T)Convert.ChangeType(tbl.DataTable.Rows[tbl.AbsolutePosition][Column], Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
         }
 
         public static T Field<T>(this CentralCompumateCS.net.Recordset tbl, int Column)

@@ -112,6 +112,8 @@ namespace PedidoLojas.Net.Telas
         {
             if (byControle < 0) return;
             FrmPrincipal vPrincipal = this.MdiParent as FrmPrincipal;
+            // The main window keeps one order screen; the one open is closed so the order picked shows.
+            if (vPrincipal != null) vPrincipal.FecharTelaEspecifica("FrmVendaRapida");
             FrmVendaRapida vFrm = new FrmVendaRapida { pbFrmPrincpal = vPrincipal };
             if (byControle > 0) vFrm.pbCtrlMovimento = byControle;
             vFrm.FormBorderStyle = FormBorderStyle.None;

@@ -483,8 +483,11 @@ namespace Servico
                 case "COMMIT":
                 case "ROLLBACK":
                 case "GO":
-                case "USE":
                 case "WAITFOR":
+                    return;
+                case "USE":
+                    // the database stays main; its tables are reached by their plain names once attached
+                    if (t.Count > 1 && fSessao.Bancos.Conhecido(t[1].Valor.Trim('[', ']'))) fSessao.Anexar(t[1].Valor.Trim('[', ']'));
                     return;
                 case "BEGIN":   // BEGIN TRAN
                     return;

@@ -252,7 +252,11 @@ namespace Servico
                 {
                     case "ISNULL":
                         r.Add(P("IFNULL"));
-                        r.AddRange(Envolver(vArgs.Select((x, n) => Arg(n)).ToList()));
+                        var vIsNull = vArgs.Select((x, n) => Arg(n)).ToList();
+                        // SQL Server reads '' as the date 1900-01-01 when the first argument is a date column
+                        if (vIsNull.Count == 2 && ColunaData(t, vArgs[0].Item2 - 1) && vIsNull[1].Count == 1 && vIsNull[1][0].Tipo == TipoToken.Texto && vIsNull[1][0].Valor == "")
+                            vIsNull[1] = new List<Token> { new Token(TipoToken.Texto, "1900-01-01 00:00:00") };
+                        r.AddRange(Envolver(vIsNull));
                         i = f;
                         continue;
                     case "GETDATE":

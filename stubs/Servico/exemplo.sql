@@ -99,6 +99,10 @@ GO
 INSERT INTO ProdutoFilial (Produto, Filial, QuantidadeAtual, PrecoVenda, Promocao, DataValidade, EstoqueMinimo)
 SELECT Codigo, 1, QuantidadeAtual, EXPrecoVenda, EXPromocao, EXDataValidade, 0 FROM Produto
 GO
+-- each product is sold in its own unit (frmVendaRapidaItem.CarregarUnidade)
+INSERT INTO ProdutoUnidade (Produto, UN, Quantidade, PrecoVenda, Inativo, SugerirNaVenda)
+SELECT Codigo, Unidade, 1, EXPrecoVenda, 0, 1 FROM Produto
+GO
 
 -- customers
 INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Endereco, NumeroEndereco, Bairro, Cidade, CodigoCidade, UF, CEP,
@@ -157,12 +161,31 @@ INSERT INTO ControleID (Controle) VALUES (100000)
 GO
 
 -- settings the screens convert to numbers (an empty value would not convert)
-INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoValeCredito', '4', GETDATE(), 1)
+-- CondPgtoValeCredito names the store-credit condition (4 'Vale Credito' below); it stays 0 because with a condition set
+-- FrmFinalizarVenda.AtualizarGrid lists the vouchers with FOR XML PATH, which the stand-in service does not run.
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoValeCredito', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidotxtStatusConferir', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ValeCreditoBloquearValeOutraFilial', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscal', '1', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscalAlt', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoVendaCondicional', '0', GETDATE(), 1)
+-- the cash report's switches (FrmBoletimCaixa reads them as numbers), all off
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaECFObrigatorio', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaCaixaUnificadoTodasFiliais', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('PedidoLojasOutraFilial', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaECF0', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaBloquearAlteracoesEmDiasAnteriores', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaPermitirFilialZero', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaBuscarPorFilialTitulo', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimDataGerar', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaNaoIncluirECFZero', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaNaoConsiderarTitulosDeOutrasFiliais', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixachkConferirMovtoTitulo', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaImprimirRazaoSocial', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaBuscarCaixaConformeTerminalECF', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaMostrarDataAlt', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaSepararLancamentosParcela', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaInserirCodigoConferencia', '0', GETDATE(), 1)
 GO
 
 -- payment conditions: store credit (the voucher condition above) and instalment plans for FrmParcelamento
@@ -174,7 +197,7 @@ GO
 UPDATE CondicoesPgto SET Entrada = 0, Indice = 1, Dias1 = 0, Dias2 = 0, Dias3 = 0, Dias4 = 0, Dias5 = 0, Dias6 = 0, Dias7 = 0, Dias8 = 0, Dias9 = 0, Dias10 = 0,
     PercDias1 = 0, PercDias2 = 0, PercDias3 = 0, PercDias4 = 0, PercDias5 = 0, PercDias6 = 0, PercDias7 = 0, PercDias8 = 0, PercDias9 = 0, PercDias10 = 0,
     PercEntrada = 0, ColocarImpostos = 0, ValorMinParcelamento = 0, TipoValorMinimo = 0, TabelaFinancBancoGE = 0, ValorTacBancoGE = 0,
-    ValorAdicionalParcela = 0, TipoContas = 2, TipoContasEntrada = 2, TipoFixoLiberado = 0
+    ValorAdicionalParcela = 0, TipoContas = 2, TipoContasEntrada = 2, TipoFixoLiberado = 0, NaoPermitirDesconto = 0, ParcelamentoAutomatico = 0
 GO
 UPDATE CondicoesPgto SET TipoContas = 1 WHERE Codigo IN (3, 5)
 UPDATE CondicoesPgto SET Dias1 = 30, PercDias1 = 100 WHERE Codigo = 3
@@ -238,18 +261,18 @@ INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplic
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (2, 'RECEBIMENTO', 2, 0, 1, -1)
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1)
 GO
-INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Portador, Vendedor, Bloqueado, DataAlt, OperadorAlt)
-VALUES (90101, '1001', '1', 1, 2, 0, 2, 0, 200, 1, 1, 0, '2026-10-10', 1)
-INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, DataAlt, OperadorAlt)
-VALUES (90102, 90101, 1, 2, 1, 100, '2026-10-10', '2026-11-10', 1, 1, 2, 1, 0, '1001', '1', 1, '2026-10-10', 1)
-INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, DataAlt, OperadorAlt)
-VALUES (90103, 90101, 2, 2, 1, 100, '2026-10-10', '2027-01-10', 1, 1, 2, 1, 0, '1001', '1', 1, '2026-10-10', 1)
-INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Portador, Vendedor, Bloqueado, DataAlt, OperadorAlt)
-VALUES (90104, '1002', '1', 1, 2, 0, 1, 0, 50, 1, 1, 0, '2026-09-01', 1)
-INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, DataAlt, OperadorAlt)
-VALUES (90105, 90104, 1, 1, 1, 50, '2026-09-01', '2026-10-01', 1, 1, 2, 1, 0, '1002', '1', 1, '2026-09-01', 1)
-INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Parcelas, Tipo, Valor, Data, DataVcto, Filial, FilialOrigem, Forcli, Portador, RecPag, Titulo, Serie, Situacao, Terminal, DataAlt, OperadorAlt)
-VALUES (90106, 90104, 1, 1, 2, 50, '2026-10-01', '2026-10-01', 1, 1, 2, 1, 0, '1002', '1', 1, 1, '2026-10-01', 1)
+INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)
+VALUES (90101, '1001', '1', 1, 2, 0, 2, 0, 200, 1, 0, '2026-10-10', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)
+VALUES (90102, 90101, 1, 1, 100, '2026-10-10', '2026-11-10', 1, 1, 1, '2026-10-10', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)
+VALUES (90103, 90101, 2, 1, 100, '2026-10-10', '2027-01-10', 1, 1, 1, '2026-10-10', 1)
+INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)
+VALUES (90104, '1002', '1', 1, 2, 0, 1, 0, 50, 1, 0, '2026-09-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)
+VALUES (90105, 90104, 1, 1, 50, '2026-09-01', '2026-10-01', 1, 1, 1, '2026-09-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal, DataAlt, OperadorAlt)
+VALUES (90106, 90104, 1, 2, 50, '2026-10-01', '2026-10-01', 1, 1, 1, 1, '2026-10-01', 1)
 GO
 
 -- CTB0001: a minimal chart of accounts (used only when a branch names an accounting company)

@@ -47,6 +47,7 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(1234.56m, Funcoes.CDec("1.234,56"));
             Assert.Equal(0m, Funcoes.CDec(""));
             Assert.Equal(0, Funcoes.CInt(DBNull.Value));
+            Assert.Equal(-1, Funcoes.CInt(true.ToString()));
             Assert.Equal(new DateTime(2026, 3, 7), Funcoes.CDate("07/03/2026"));
             Assert.Equal("123456", Funcoes.SoNumeros("R$ 1.234,56"));
             Assert.Equal("1234,56", Funcoes.SoNumeros("R$ 1.234,56", "", true));

@@ -97,6 +97,45 @@ namespace PedidoLojas.Net.Tests
             Assert.True((bool)Tela.Chamar(vFrm, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", byTela.Mensagens));
             return vFrm;
         }
+        /// <summary>
+        /// Answers the first dialog of type T as a user would. The answer runs from the dialog's own
+        /// message loop, not inside the timer that found it, so the message boxes it raises are
+        /// answered too; a dialog still open after the answer is closed.
+        /// </summary>
+        private sealed class Resposta<T> where T : Form
+        {
+            private readonly Action<T> fAcao;
+            private Form fForm;
+            private bool fFeito;
+            public Exception Erro;
+            public bool Atendeu => fForm != null;
+
+            public Resposta(Action<T> byAcao) { fAcao = byAcao; }
+
+            public bool Responder(Form byForm)
+            {
+                if (!(byForm is T vForm) || (fForm != null && fForm != byForm))
+                    return false;
+                if (fForm == null)
+                {
+                    fForm = byForm;
+                    byForm.BeginInvoke(new Action(() =>
+                    {
+                        try { fAcao(vForm); }
+                        catch (Exception ex) { Erro = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex; }
+                        fFeito = true;
+                    }));
+                }
+                return !fFeito;
+            }
+
+            public void Verificar()
+            {
+                Assert.True(Atendeu, typeof(T).Name + " não abriu");
+                if (Erro != null)
+                    throw new Exception("Erro ao responder " + typeof(T).Name + ": " + Erro.Message, Erro);
+            }
+        }
         #endregion
 
         #region Troco
@@ -105,24 +144,23 @@ namespace PedidoLojas.Net.Tests
         {
             Funcoes.glTroco = -1;
             string vTrocoNaTela = "";
+            var vResposta = new Resposta<FrmTroco>(f =>
+            {
+                var vRecebido = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtRecebido");
+                vRecebido.Text = "80,00";
+                Tela.Chamar(f, "CmdOK_Click", null, EventArgs.Empty);
+                vRecebido.Text = "150,00";
+                vTrocoNaTela = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtTroco").Text;
+                Tela.Chamar(f, "CmdOK_Click", null, EventArgs.Empty);
+            });
             var vTela = Tela.Rodar(t =>
             {
                 var vCupom = new FrmImpCupom();
                 Tela.Campo<TextBox.Net.TextBoxEx>(vCupom, "txtTroco").Text = "100,00";
                 Tela.Chamar(vCupom, "TelaTroco");
                 vCupom.Dispose();
-            }, byForm =>
-            {
-                if (!(byForm is FrmTroco))
-                    return false;
-                var vRecebido = Tela.Campo<TextBox.Net.TextBoxEx>(byForm, "txtRecebido");
-                vRecebido.Text = "80,00";
-                Tela.Chamar(byForm, "CmdOK_Click", null, EventArgs.Empty);
-                vRecebido.Text = "150,00";
-                vTrocoNaTela = Tela.Campo<TextBox.Net.TextBoxEx>(byForm, "txtTroco").Text;
-                Tela.Chamar(byForm, "CmdOK_Click", null, EventArgs.Empty);
-                return true;
-            });
+            }, vResposta.Responder);
+            vResposta.Verificar();
             Assert.Contains("Valor recebido menor que o valor a pagar !", vTela.Mensagens);
             Assert.Equal("50,00", vTrocoNaTela);
             Assert.Equal(50d, Funcoes.glTroco);
@@ -136,7 +174,7 @@ namespace PedidoLojas.Net.Tests
             double vControle = CriarPedido(1, 123.45m, 1, out int vPedido);
             int vLinhasDoPedido = -1, vLinhasOutroCliente = -1;
             string vTotal = "";
-            double vAberto = -1;
+            string vPedidoNaTela = "";
             Tela.Rodar(t =>
             {
                 var vPrincipal = AbrirPrincipal(t);
@@ -151,7 +189,7 @@ namespace PedidoLojas.Net.Tests
                 Application.DoEvents();
                 var vPedidoAberto = vPrincipal.MdiChildren.OfType<FrmVendaRapida>().LastOrDefault();
                 if (vPedidoAberto != null)
-                    vAberto = vPedidoAberto.pbCtrlMovimento;
+                    vPedidoNaTela = Tela.Campo<TextBox.Net.TextBoxEx>(vPedidoAberto, "txtPedido").Text;
 
                 Tela.Campo<TextBox.Net.TextBoxEx>(vLista, "txtCliente").Text = "2";
                 Tela.Chamar(vLista, "CmdPesquisar_Click", null, EventArgs.Empty);
@@ -160,7 +198,7 @@ namespace PedidoLojas.Net.Tests
             });
             Assert.Equal(1, vLinhasDoPedido);
             Assert.Equal("Pedidos: 1   Total: 123,45", vTotal);
-            Assert.Equal(vControle, vAberto);
+            Assert.Equal(vPedido.ToString(), vPedidoNaTela);
             Assert.Equal(0, vLinhasOutroCliente);
         }
         #endregion
@@ -171,24 +209,126 @@ namespace PedidoLojas.Net.Tests
         {
             double vControle = CriarPedido(1, 50m, 1, out _);
             string vOfertados = "";
+            var vResposta = new Resposta<FrmStatusPedido>(f =>
+            {
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                vOfertados = string.Join(",", vGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Codigo"].Value.ToString()).OrderBy(c => c));
+                vGrid.CurrentCell = vGrid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Codigo"].Value.ToString() == "2").Cells["Nome"];
+                Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty);
+            });
             var vTela = Tela.Rodar(t =>
             {
                 var vPedido = AbrirPedido(t, vControle);
                 Tela.Chamar(vPedido, "CmdStatusPedido_Click", null, EventArgs.Empty);
-            }, byForm =>
-            {
-                if (!(byForm is FrmStatusPedido))
-                    return false;
-                var vGrid = Tela.Campo<DataGridView>(byForm, "fGrid");
-                vOfertados = string.Join(",", vGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Codigo"].Value.ToString()).OrderBy(c => c));
-                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Codigo"].Value.ToString() == "2");
-                vGrid.CurrentCell = vLinha.Cells["Nome"];
-                Tela.Chamar(byForm, "CmdConfirmar_Click", null, EventArgs.Empty);
-                return true;
-            });
+            }, vResposta.Responder);
+            vResposta.Verificar();
             Assert.Equal("2,3", vOfertados);
             Assert.Contains("Alterar status do pedido para Finalizado ?", vTela.Mensagens);
             Assert.Equal(2, Ler<int>("SELECT StatusPedido FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "StatusPedido"));
+        }
+        #endregion
+
+        #region Extrato C.C.
+        [Fact]
+        public void ExtratoCCDoMenuListaAsParcelasEmAbertoDoClienteEMarcaTodasParaLiquidar()
+        {
+            string vTitulos = "", vTotal = "";
+            decimal vSaldo = -1;
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPrincipal = AbrirPrincipal(t);
+                var vExtrato = AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
+                Tela.Campo<TextBox.Net.TextBoxEx>(vExtrato, "txtForcli").Text = "2";
+                Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                var vGrid = Tela.Campo<DataGridView>(vExtrato, "fGrid");
+                var vLinhas = vGrid.Rows.Cast<DataGridViewRow>().ToList();
+                vTitulos = string.Join(",", vLinhas.Select(r => r.Cells["Titulo"].Value + "-" + r.Cells["Parcela"].Value).OrderBy(x => x));
+                vSaldo = vLinhas.Sum(r => Funcoes.CDec(r.Cells["Valor"].Value));
+                Tela.Chamar(vExtrato, "MarcarTodos");
+                vTotal = Tela.Campo<Label>(vExtrato, "lblTotalLiquidar").Text;
+                vPrincipal.Dispose();
+            });
+            // Sample customer 2: title 1001 with two open instalments of 100, title 1002 paid.
+            Assert.Equal("1001-1,1001-2", vTitulos);
+            Assert.Equal(200m, vSaldo);
+            Assert.True(Funcoes.CDec(vTotal) >= 200m, vTotal + " | " + string.Join(" | ", vTela.Mensagens));
+        }
+        #endregion
+
+        #region Consulta SEFAZ / Receita
+        [Fact]
+        public void ConsultaSEFAZDaListaDeClientesGravaOPedidoECadastraOClienteDaRespostaAbrindoSeuCadastro()
+        {
+            string vCNPJ = "11.444.777/0001-61";
+            Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM CRP0001..Filial WHERE Codigo = @Codigo)" +
+                " INSERT INTO CRP0001..Filial (Codigo, Nome, UF, Inativo, UsarNFE, UsarCTE) VALUES (@Codigo, 'Filial NF-e', 'SP', 0, 1, 0)", "GERAL", Guid.NewGuid());
+            double vConsulta = 0;
+            int vAberto = -1;
+            var vResposta = new Resposta<FrmConsultaSEFAZReceita>(f =>
+            {
+                Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 2;
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtDocumento").Text = vCNPJ;
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtUF").Text = "SP";
+                Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
+                vConsulta = Tela.Campo<double>(f, "fCtrlForcliConsulta");
+                // The registry server answers the request.
+                Funcoes.ExecuteService("DECLARE @Consulta FLOAT = " + vConsulta.ToString(CultureInfo.InvariantCulture) + ";" +
+                    " INSERT INTO ForcliConsultaCadastroRetorno (Controle, ControleConsulta, xNome, xFant, xLgr, nro, xBairro, CEP, xMun, UF, IE, CNAE, DBaixa)" +
+                    " VALUES (@Consulta, @Consulta, 'Comercio Consultado Ltda', 'Loja Consultada', 'Rua A', '10', 'Centro', '01001000', 'Sao Paulo', 'SP', '111222333', '4711302', GETDATE())",
+                    "GERAL", Guid.NewGuid());
+                Tela.Chamar(f, "CmdCadastrarCliente_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPrincipal = AbrirPrincipal(t);
+                var vLista = AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
+                Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                var vCadastro = vPrincipal.MdiChildren.OfType<Tabelas.FrmClienteBeta>().LastOrDefault();
+                if (vCadastro != null)
+                    vAberto = vCadastro.pbCodigo;
+                vPrincipal.Dispose();
+            }, vResposta.Responder);
+            vResposta.Verificar();
+            Assert.True(vConsulta > 0, string.Join(" | ", vTela.Mensagens));
+            string vWhere = " WHERE Controle = " + vConsulta.ToString(CultureInfo.InvariantCulture);
+            Assert.Equal(vCNPJ, Ler<string>("SELECT CNPJ FROM ForcliConsultaCadastro" + vWhere, "CNPJ"));
+            Assert.Equal("SP", Ler<string>("SELECT UF FROM ForcliConsultaCadastro" + vWhere, "UF"));
+            Assert.Equal(2, Ler<int>("SELECT Filial FROM ForcliConsultaCadastro" + vWhere, "Filial"));
+            int vCodigo = Ler<int>("SELECT Codigo FROM Forcli WHERE Documento = '" + vCNPJ + "'", "Codigo");
+            Assert.Equal("Loja Consultada", Ler<string>("SELECT Nome FROM Forcli WHERE Codigo = " + vCodigo, "Nome"));
+            Assert.Equal(vCodigo, vAberto);
+        }
+
+        [Fact]
+        public void ConsultaSEFAZRecusaUFSemServicoEDocumentoVazioSemGravarPedido()
+        {
+            int vAntes = Ler<int>("SELECT COUNT(*) AS Qtde FROM ForcliConsultaCadastro", "Qtde");
+            var vResposta = new Resposta<FrmConsultaSEFAZReceita>(f =>
+            {
+                var vDocumento = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtDocumento");
+                var vUF = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtUF");
+                Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 2;
+                vDocumento.Text = vDocumento.Mascara;
+                Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
+                vDocumento.Text = "11.444.777/0001-61";
+                vUF.Text = "AM";
+                Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                Entrar();
+                Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM CRP0001..Filial WHERE Codigo = @Codigo)" +
+                    " INSERT INTO CRP0001..Filial (Codigo, Nome, UF, Inativo, UsarNFE, UsarCTE) VALUES (@Codigo, 'Filial NF-e', 'SP', 0, 1, 0)", "GERAL", Guid.NewGuid());
+                var vLista = new FrmListaCliente { pbNomeLista = "Forcli" };
+                Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
+                vLista.Dispose();
+            }, vResposta.Responder);
+            vResposta.Verificar();
+            Assert.Contains("Informe somente o CNPJ/CPF ou a Inscrição Estadual !", vTela.Mensagens);
+            Assert.Contains("Consulta não disponível para a UF AM", vTela.Mensagens);
+            Assert.Equal(vAntes, Ler<int>("SELECT COUNT(*) AS Qtde FROM ForcliConsultaCadastro", "Qtde"));
         }
         #endregion
     }
