@@ -606,7 +606,7 @@ CREATE TABLE Movimento (
     ValorVale DECIMAL(18,2),
     ValorDevolucao DECIMAL(18,2),
     ValorConvenio DECIMAL(18,2),
-    ValorJuroFinanceiro DECIMAL(18,2),
+    ValorJuroFinanceiro DECIMAL(18,2) DEFAULT 0,
     ValorICMS DECIMAL(18,2),
     ValorICMSSubst DECIMAL(18,2),
     ValorIPI DECIMAL(18,2),
@@ -1723,6 +1723,13 @@ CREATE TABLE ForcliConsultaCadastroRetorno (
     IE VARCHAR(20),
     CNAE VARCHAR(20),
     DBaixa DATETIME,
+    CNPJ VARCHAR(20),
+    cSit INT,
+    indCredNFe VARCHAR(5),
+    indCredCTe VARCHAR(5),
+    xRegApur VARCHAR(100),
+    dIniAtiv VARCHAR(20),
+    dUltSit VARCHAR(20),
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
@@ -2072,21 +2079,6 @@ GO
 ALTER TABLE ListaPesquisa ADD Tabela VARCHAR(100)
 GO
 
--- TabelaListaPreco lista, data, produto, ignorarPromocao: the product's price rows (one per unit) for a price
--- list on a date. The product's sale price and unit make the row of the list ('Lista'); a promotion price
--- still valid on the date (EXPromocao up to EXDataValidade) replaces it ('Promocao') unless ignorarPromocao is 1.
-CREATE FUNCTION TabelaListaPreco (@ListaPreco INT, @Data DATETIME, @Produto INT, @IgnorarPromocao INT)
-RETURNS TABLE
-AS
-RETURN (
-    SELECT CONVERT(VARCHAR(20), Produto.Codigo) + '-' + Produto.Unidade AS Chave, Produto.Codigo AS Produto, Produto.Unidade AS Un,
-           CASE WHEN @IgnorarPromocao = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data THEN Produto.EXPromocao ELSE Produto.EXPrecoVenda END AS Preco,
-           CASE WHEN @IgnorarPromocao = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data THEN Produto.EXDataValidade ELSE NULL END AS FimValidade,
-           CASE WHEN @IgnorarPromocao = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data THEN 'Promocao' ELSE 'Lista' END AS ListaOrigem
-    FROM Produto
-    WHERE Produto.Codigo = @Produto
-)
-GO
 
 -- ----------------------------------------------------------------------------------------------
 -- Procedures of finishing an order (FrmFinalizarVenda, FrmVendaRapida, FrmParcEditar), in their plainest form
@@ -2959,14 +2951,10 @@ RETURN (
     WHERE @Produto = 0 OR Produto.Codigo = @Produto)
 GO
 
--- FiltroListaPreco data, filial, cliente, convenio, vendedor, cfop, uf, cidade, condicaoPgto: the price lists
--- (CodigoLista, TabelaPromocional) an order with these data may use. The sample data restricts no list to a
--- customer, seller, branch, region or payment condition, so every list is returned.
-CREATE FUNCTION FiltroListaPreco (@Data DATETIME, @Filial INT, @Cliente INT, @Convenio INT, @Vendedor INT, @CFOP VARCHAR(10), @UF VARCHAR(2), @Cidade VARCHAR(10), @CondicaoPgto INT)
-RETURNS TABLE
-AS
-RETURN (
-    SELECT ListaPreco.Codigo AS CodigoLista, ISNULL(ListaPreco.TabelaPromocional, 0) AS TabelaPromocional
-    FROM ListaPreco
+
+-- Orders that came from the handheld (PDA): the order's control and the PDA's own order number (FrmImpCupom).
+CREATE TABLE PedidoPocketPC (
+    Controle FLOAT,
+    Pedido INT
 )
 GO

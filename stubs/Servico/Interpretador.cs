@@ -715,6 +715,8 @@ namespace Servico
         // ------------------------------------------------------------------ EXEC
         void Exec(List<Token> t, int i)
         {
+            // EXEC p ... WITH RECOMPILE: the option asks for a new plan, nothing to do here
+            if (t.Count > i + 1 && t[t.Count - 1].E("RECOMPILE") && t[t.Count - 2].E("WITH")) t = t.GetRange(0, t.Count - 2);
             // EXEC ('...' + @x) / EXEC (@sql)
             if (i < t.Count && t[i].S("("))
             {
@@ -945,8 +947,200 @@ namespace Servico
             t = SubstituirTabelasVar(t);
             fSessao.AnexarCitados(t);
             t = fSessao.Bancos.Catalogo(fSessao, t);
+            t = Aplicar(t);
             t = Funcoes(t);
             return t;
+        }
+
+        // ------------------------------------------------------------------ OUTER / CROSS APPLY
+        static readonly HashSet<string> PalavrasJuncao = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "WHERE","INNER","LEFT","RIGHT","FULL","JOIN","ON","GROUP","ORDER","CROSS","OUTER","UNION","HAVING","WITH","FOR","SELECT"
+        };
+
+        /// <summary>FROM ... OUTER|CROSS APPLY (SELECT ...) [AS] X: SQLite has no lateral join. The applied query is run
+        /// once per distinct value of the outer columns it names (over the FROM clause before it), into a temp table
+        /// keyed by those values, which is then joined: LEFT JOIN (OUTER) / JOIN (CROSS) X ON the keys. Naming no outer
+        /// column, it is a plain join ON 1.</summary>
+        List<Token> Aplicar(List<Token> t)
+        {
+            if (!t.Any(x => x.E("APPLY"))) return t;
+            t = new List<Token>(t);
+            for (int a = 0; a + 1 < t.Count; a++)
+            {
+                if (!((t[a].E("OUTER") || t[a].E("CROSS")) && t[a + 1].E("APPLY"))) continue;
+                bool vExterna = t[a].E("OUTER");
+                // the FROM clause before it, at the same depth
+                int vFrom = -1, d = 0;
+                for (int j = a - 1; j >= 0; j--)
+                {
+                    if (t[j].S(")")) d++;
+                    else if (t[j].S("(")) { if (d == 0) break; d--; }
+                    else if (d == 0 && t[j].E("FROM")) { vFrom = j; break; }
+                }
+                if (vFrom < 0) throw new ErroSql("Incorrect syntax near 'APPLY'.");
+                int vIniFrom = vFrom + 1;
+                if (vIniFrom < a && t[vIniFrom].S("*")) vIniFrom++;
+                var vExterno = t.GetRange(vIniFrom, a - vIniFrom);
+                // the applied query: (SELECT ...) or a table function F(args)
+                int p = a + 2, vFimSub;
+                List<Token> vSub;
+                if (t[p].S("("))
+                {
+                    vFimSub = Reescrita.Fecha(t, p);
+                    vSub = t.GetRange(p + 1, vFimSub - p - 1);
+                }
+                else
+                {
+                    int q = p;
+                    while (q < t.Count && !t[q].S("(")) q++;
+                    vFimSub = Reescrita.Fecha(t, q);
+                    vSub = Lexico.Ler("SELECT * FROM");
+                    vSub.AddRange(t.GetRange(p, vFimSub - p + 1));
+                }
+                int vPosAlias = vFimSub + 1;
+                if (vPosAlias < t.Count && t[vPosAlias].E("AS")) vPosAlias++;
+                var vAlias = t[vPosAlias];
+                // outer columns named in it: Q.Col where Q is a name of the outer FROM clause and not of its own
+                var vNomesFora = new HashSet<string>(vExterno.Where(x => x.Tipo == TipoToken.Palavra).Select(x => x.Valor.Trim('[', ']')), StringComparer.OrdinalIgnoreCase);
+                var vNomesDentro = NomesDefinidos(vSub);
+                var vRefs = new List<List<Token>>();
+                var vSubVar = new List<Token>();
+                for (int j = 0; j < vSub.Count; j++)
+                {
+                    if (j + 2 < vSub.Count && vSub[j].Tipo == TipoToken.Palavra && vSub[j + 1].S(".") && vSub[j + 2].Tipo == TipoToken.Palavra
+                        && !(j > 0 && vSub[j - 1].S(".")) && !(j + 3 < vSub.Count && (vSub[j + 3].S(".") || vSub[j + 3].S("(")))
+                        && vNomesFora.Contains(vSub[j].Valor.Trim('[', ']')) && !vNomesDentro.Contains(vSub[j].Valor.Trim('[', ']')))
+                    {
+                        string vChave = (vSub[j].Valor.Trim('[', ']') + "." + vSub[j + 2].Valor.Trim('[', ']')).ToUpperInvariant();
+                        int n = vRefs.FindIndex(x => (x[0].Valor.Trim('[', ']') + "." + x[2].Valor.Trim('[', ']')).ToUpperInvariant() == vChave);
+                        if (n < 0) { n = vRefs.Count; vRefs.Add(vSub.GetRange(j, 3)); }
+                        vSubVar.Add(new Token(TipoToken.Variavel, "@_ap" + n));
+                        j += 2;
+                        continue;
+                    }
+                    vSubVar.Add(vSub[j]);
+                }
+                var vNovo = Lexico.Ler(vExterna ? "LEFT JOIN" : "INNER JOIN");
+                if (vRefs.Count == 0)
+                {
+                    vNovo.Add(new Token(TipoToken.Simbolo, "("));
+                    vNovo.AddRange(vSub);
+                    vNovo.Add(new Token(TipoToken.Simbolo, ")"));
+                    vNovo.AddRange(Lexico.Ler("AS"));
+                    vNovo.Add(vAlias);
+                    vNovo.AddRange(Lexico.Ler("ON 1 = 1"));
+                }
+                else
+                {
+                    // the distinct outer values
+                    var vDistintos = Lexico.Ler("SELECT DISTINCT");
+                    for (int n = 0; n < vRefs.Count; n++)
+                    {
+                        if (n > 0) vDistintos.Add(new Token(TipoToken.Simbolo, ","));
+                        vDistintos.AddRange(vRefs[n]);
+                    }
+                    vDistintos.Add(new Token(TipoToken.Palavra, "FROM"));
+                    vDistintos.AddRange(vExterno);
+                    var vValores = Consultar(vDistintos, false);
+                    // the applied query once per value, into one table keyed _apk0, _apk1...
+                    var vSubInt = new Interpretador(fSessao);
+                    foreach (var kv in fVars) vSubInt.fVars[kv.Key] = kv.Value;
+                    for (int n = 0; n < vRefs.Count; n++) vSubInt.fVars["@_ap" + n] = new Variavel();
+                    var vResultados = new List<(DataRow, DataTable)>();
+                    foreach (DataRow vLinha in vValores.Rows)
+                    {
+                        for (int n = 0; n < vRefs.Count; n++) vSubInt.fVars["@_ap" + n] = new Variavel { Valor = Converter(vLinha[n], "", 0) };
+                        vResultados.Add((vLinha, vSubInt.Consultar(vSubVar, false)));
+                    }
+                    if (vResultados.Count == 0) vResultados.Add((null, vSubInt.Consultar(vSubVar, false)));
+                    // the columns' types from a run that gave rows
+                    var vColunas = vResultados.Select(x => x.Item2).FirstOrDefault(x => x.Rows.Count > 0) ?? vResultados[0].Item2;
+                    string vTemp = fSessao.NovoNomeTemp();
+                    var vCriar = new System.Text.StringBuilder("CREATE TEMP TABLE \"#" + vTemp + "\" (");
+                    for (int n = 0; n < vRefs.Count; n++) vCriar.Append("_apk" + n + ", ");
+                    for (int n = 0; n < vColunas.Columns.Count; n++)
+                        vCriar.Append((n > 0 ? ", " : "") + "[" + vColunas.Columns[n].ColumnName + "] " + TipoSqlite(vColunas.Columns[n].DataType));
+                    vCriar.Append(")");
+                    using (var cmd = fSessao.Conexao.CreateCommand())
+                    {
+                        cmd.CommandText = vCriar.ToString();
+                        cmd.ExecuteNonQuery();
+                    }
+                    int vTotal = vRefs.Count + vColunas.Columns.Count;
+                    string vInserir = "INSERT INTO \"#" + vTemp + "\" VALUES (" + string.Join(", ", Enumerable.Range(0, vTotal).Select(n => "@v" + n)) + ")";
+                    foreach (var (vLinha, vDados) in vResultados)
+                        foreach (DataRow r in vDados.Rows)
+                            using (var cmd = fSessao.Conexao.CreateCommand())
+                            {
+                                cmd.CommandText = vInserir;
+                                for (int n = 0; n < vTotal; n++)
+                                {
+                                    object v = n < vRefs.Count ? vLinha[n] : r[n - vRefs.Count];
+                                    cmd.Parameters.Add(new SqliteParameter("@v" + n, Converter(v, "", 0) ?? DBNull.Value));
+                                }
+                                cmd.ExecuteNonQuery();
+                            }
+                    vNovo.Add(new Token(TipoToken.Palavra, "#" + vTemp));
+                    vNovo.AddRange(Lexico.Ler("AS"));
+                    vNovo.Add(vAlias);
+                    vNovo.Add(new Token(TipoToken.Palavra, "ON"));
+                    for (int n = 0; n < vRefs.Count; n++)
+                    {
+                        if (n > 0) vNovo.Add(new Token(TipoToken.Palavra, "AND"));
+                        vNovo.Add(vAlias);
+                        vNovo.Add(new Token(TipoToken.Simbolo, "."));
+                        vNovo.Add(new Token(TipoToken.Palavra, "_apk" + n));
+                        vNovo.Add(new Token(TipoToken.Palavra, "IS"));
+                        vNovo.AddRange(vRefs[n]);
+                    }
+                }
+                t.RemoveRange(a, vPosAlias + 1 - a);
+                t.InsertRange(a, vNovo);
+                a += vNovo.Count - 1;
+            }
+            return t;
+        }
+
+        static string TipoSqlite(Type byTipo)
+        {
+            if (byTipo == typeof(int) || byTipo == typeof(short) || byTipo == typeof(byte)) return "INT";
+            if (byTipo == typeof(long)) return "BIGINT";
+            if (byTipo == typeof(decimal)) return "DECIMAL";
+            if (byTipo == typeof(double) || byTipo == typeof(float)) return "FLOAT";
+            if (byTipo == typeof(DateTime)) return "DATETIME";
+            if (byTipo == typeof(byte[])) return "BLOB";
+            if (byTipo == typeof(bool)) return "BIT";
+            return "TEXT";
+        }
+
+        /// <summary>The table names and aliases a query defines after FROM / JOIN.</summary>
+        static HashSet<string> NomesDefinidos(List<Token> s)
+        {
+            var r = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            for (int j = 0; j + 1 < s.Count; j++)
+            {
+                if (!(s[j].E("FROM") || s[j].E("JOIN"))) continue;
+                int k = j + 1;
+                if (s[k].S("("))
+                    k = Reescrita.Fecha(s, k) + 1;
+                else
+                {
+                    // [db.][dbo.]name, db..name
+                    while (k + 1 < s.Count && s[k + 1].S("."))
+                    {
+                        k++;
+                        while (k + 1 < s.Count && s[k].S(".") && s[k + 1].S(".")) k++;
+                        k++;
+                    }
+                    if (k < s.Count) r.Add(s[k].Valor.Trim('[', ']'));
+                    k++;
+                    if (k < s.Count && s[k].S("(")) k = Reescrita.Fecha(s, k) + 1;
+                }
+                if (k < s.Count && s[k].E("AS")) k++;
+                if (k < s.Count && s[k].Tipo == TipoToken.Palavra && !PalavrasJuncao.Contains(s[k].Valor)) r.Add(s[k].Valor.Trim('[', ']'));
+            }
+            return r;
         }
 
         // ------------------------------------------------------------------ functions of db/*.sql

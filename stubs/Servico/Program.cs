@@ -4,7 +4,8 @@
 // The data folder (default: dados/ beside the exe) holds one SQLite file per database; a missing one is
 // created from db/<NAME>.sql, and a new GERAL is loaded with stubs/Servico/exemplo.sql. Delete the folder
 // to start again from the scripts.
-// Serves http://127.0.0.1:<porta>/Servico.svc (BasicHttpBinding) until stopped.
+// Serves http://127.0.0.1:<porta>/Servico.svc (BasicHttpBinding) until stopped; meanwhile the server-side workers
+// (Trabalhos.cs: NF-e server, document server, registry look-up) answer the rows the program queues.
 using System;
 using System.IO;
 using System.ServiceModel;
@@ -73,6 +74,7 @@ namespace Servico
             vLimites.MaxConcurrentSessions = 10000;
             vLimites.MaxConcurrentInstances = 10000;
             vHost.Open();
+            Trabalhos.Iniciar(vBancos);
             Console.WriteLine("Servico: ouvindo em " + vUrl + " (dados em " + Path.GetFullPath(vDados) + ")");
             var vFim = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; vFim.Set(); };

@@ -94,6 +94,7 @@ namespace Servico
         public List<Token> Preparar(List<Token> byTokens)
         {
             var t = Nomes(byTokens);
+            t = XmlPath(t);
             t = Funcoes(t);
             Top(t);
             AliasIgual(t);
@@ -182,6 +183,12 @@ namespace Servico
                     i = f;
                     continue;
                 }
+                // COLLATE Latin1_General_CI_AI / SQL_Latin1_...: SQL Server's collations; text already compares without case
+                if (k.E("COLLATE") && i + 1 < byTokens.Count && (byTokens[i + 1].Valor.StartsWith("Latin1_", StringComparison.OrdinalIgnoreCase) || byTokens[i + 1].Valor.StartsWith("SQL_", StringComparison.OrdinalIgnoreCase)))
+                {
+                    i++;
+                    continue;
+                }
                 // FROM* (the grid's paging marker)
                 if (k.S("*") && t.Count > 0 && t[t.Count - 1].E("FROM") && i + 1 < byTokens.Count && byTokens[i + 1].Tipo == TipoToken.Palavra)
                     continue;
@@ -226,6 +233,50 @@ namespace Servico
                     continue;
                 }
                 t.Add(k);
+            }
+            return t;
+        }
+
+        // ------------------------------------------------------------------ FOR XML PATH('')
+        /// <summary>(SELECT expr [AS [text()]] FROM ... [ORDER BY ...] FOR XML PATH('') [, TYPE])[.value('.[1]', 'type')],
+        /// the idiom that joins the rows' texts, -> (SELECT group_concat(_x, '') FROM (SELECT expr AS _x FROM ... ORDER BY ...)).</summary>
+        static List<Token> XmlPath(List<Token> t)
+        {
+            for (int vVolta = 0; vVolta < 20; vVolta++)
+            {
+                int x = -1;
+                for (int i = 0; i + 5 < t.Count; i++)
+                    if (t[i].E("FOR") && t[i + 1].E("XML") && t[i + 2].E("PATH") && t[i + 3].S("(")) { x = i; break; }
+                if (x < 0) return t;
+                // the parenthesis the subquery opens
+                int d = 0, vAbre = -1;
+                for (int j = x - 1; j >= 0; j--)
+                {
+                    if (t[j].S(")")) d++;
+                    else if (t[j].S("(")) { if (d == 0) { vAbre = j; break; } d--; }
+                }
+                if (vAbre < 0 || !t[vAbre + 1].E("SELECT")) return t;
+                int vFecha = Fecha(t, vAbre);
+                int vFim = vFecha;
+                // .value('.[1]', 'VARCHAR(MAX)') after it
+                if (vFim + 3 < t.Count && t[vFim + 1].S(".") && t[vFim + 2].E("value") && t[vFim + 3].S("("))
+                    vFim = Fecha(t, vFim + 3);
+                var vItens = ItensSelect(t, vAbre + 1, out int vFimLista);
+                var vExpr = new List<Token>();
+                foreach (var (a, b) in vItens)
+                {
+                    int e = b;
+                    if (b - a >= 3 && t[b - 2].E("AS")) e = b - 2;
+                    if (vExpr.Count > 0) vExpr.Add(Sb("+"));
+                    vExpr.AddRange(Sub(t, a, e));
+                }
+                var r = Lexico.Ler("( SELECT group_concat ( _x , '' ) FROM ( SELECT");
+                r.AddRange(vExpr);
+                r.AddRange(Lexico.Ler("AS _x"));
+                r.AddRange(Sub(t, vFimLista, x));
+                r.Add(Sb(")"));
+                r.Add(Sb(")"));
+                t = Sub(t, 0, vAbre).Concat(r).Concat(Sub(t, vFim + 1, t.Count)).ToList();
             }
             return t;
         }

@@ -16,7 +16,7 @@ namespace Servico
     public class ServicoSql : IServico
     {
         readonly Bancos fBancos;
-        static readonly object fTrava = new object();
+        internal static readonly object fTrava = new object();
 
         public ServicoSql(Bancos byBancos) { fBancos = byBancos; }
 

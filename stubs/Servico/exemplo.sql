@@ -161,9 +161,8 @@ INSERT INTO ControleID (Controle) VALUES (100000)
 GO
 
 -- settings the screens convert to numbers (an empty value would not convert)
--- CondPgtoValeCredito names the store-credit condition (4 'Vale Credito' below); it stays 0 because with a condition set
--- FrmFinalizarVenda.AtualizarGrid lists the vouchers with FOR XML PATH, which the stand-in service does not run.
-INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoValeCredito', '0', GETDATE(), 1)
+-- CondPgtoValeCredito names the store-credit condition (4 'Vale Credito' below)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoValeCredito', '4', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidotxtStatusConferir', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ValeCreditoBloquearValeOutraFilial', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscal', '1', GETDATE(), 1)
@@ -301,7 +300,9 @@ INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, D
 GO
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
 VALUES (103, 'PedidoVendaCupom', '', 'Movimento LEFT JOIN Forcli ON Movimento.Forcli = Forcli.Codigo', 3, 'Movimento.Nivel = 7', '', '', 'Movimento.Pedido DESC', 'GERAL', 'Forcli.Nome', 'Movimento')
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1012, 103, 1, 1, 0, 'Código', 'Movimento.Pedido', 900)
+-- the order screen's F4 takes the chosen Movimento.Controle (FrmVendaRapida, txtPedido)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1012, 103, 1, 1, 0, 'Código', 'Movimento.Controle', 0)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1090, 103, 1, 1, 0, 'Pedido', 'Movimento.Pedido', 900)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1013, 103, 1, 2, 0, 'Nota', 'Movimento.Nota', 900)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1014, 103, 0, 3, 0, 'Data', 'Movimento.Data', 1500)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1015, 103, 0, 4, 0, 'Cliente', 'Forcli.Nome', 4000)

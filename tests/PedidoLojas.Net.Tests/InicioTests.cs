@@ -119,13 +119,24 @@ namespace PedidoLojas.Net.Tests
                 vPedidoAberto = vPedido != null;
                 vAbertas = string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name));
                 if (vPedido != null)
-                    vProdutos = Tela.Campo<DataGridView>(vPedido, "fGridLista").Rows.Count;
+                {
+                    // The idle list is empty until the operator types in the search box.
+                    Tela.Campo<TextBox.Net.TextBoxEx>(vPedido, "txtFiltro").Text = "arroz";
+                    var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridLista");
+                    var vLimite = DateTime.Now.AddSeconds(10);
+                    while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    vProdutos = vGrid.Rows.Count;
+                }
                 vPrincipal.Dispose();
             });
             Assert.Equal("1-Operador Exemplo", vOperador);
             Assert.Contains(Funcoes.glTblEmp.Field<string>("Nome"), vTitulo);
             Assert.True(vPedidoAberto, vAbertas);
-            Assert.True(vProdutos > 0);
+            Assert.Equal(1, vProdutos);
         }
     }
 }

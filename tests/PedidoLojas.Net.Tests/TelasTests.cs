@@ -55,12 +55,28 @@ namespace PedidoLojas.Net.Tests
             return vControle;
         }
 
+        /// <summary>Reads one value back from the stand-in (on a screen thread, where a failing query only shows its message).</summary>
         private static T Ler<T>(string bySQL, string byCampo, string byBase = "GERAL")
         {
-            var vTbl = new Recordset();
-            vTbl.OpenService(bySQL, "T", byBase);
-            Assert.False(vTbl.EOF, bySQL);
-            return vTbl.Field<T>(byCampo);
+            T vValor = default(T);
+            bool vAchou = false;
+            var vTela = Tela.Rodar(t =>
+            {
+                var vTbl = new Recordset();
+                vTbl.OpenService(bySQL, "T", byBase);
+                vAchou = !vTbl.EOF;
+                if (vAchou)
+                    vValor = vTbl.Field<T>(byCampo);
+            });
+            Assert.True(vAchou, bySQL + " " + string.Join(" | ", vTela.Mensagens));
+            return vValor;
+        }
+
+        /// <summary>A second branch that uses NF-e, the one the SEFAZ look-up offers.</summary>
+        private static void CriarFilialNFe()
+        {
+            Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM CRP0001..Filial WHERE Codigo = @Codigo)" +
+                " INSERT INTO CRP0001..Filial (Codigo, Nome, UF, Inativo, UsarNFE, UsarCTE) VALUES (@Codigo, 'Filial NF-e', 'SP', 0, 1, 0)", "GERAL", Guid.NewGuid());
         }
 
         private static FrmPrincipal AbrirPrincipal(Tela byTela)
@@ -171,12 +187,14 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void ListaDePedidosDoMenuMostraOPedidoDoPeriodoFiltraPorClienteEAbreONaTelaDoPedido()
         {
-            double vControle = CriarPedido(1, 123.45m, 1, out int vPedido);
+            double vControle = 0;
+            int vPedido = 0;
             int vLinhasDoPedido = -1, vLinhasOutroCliente = -1;
             string vTotal = "";
             string vPedidoNaTela = "";
             Tela.Rodar(t =>
             {
+                vControle = CriarPedido(1, 123.45m, 1, out vPedido);
                 var vPrincipal = AbrirPrincipal(t);
                 var vLista = AbrirDoMenu<FrmListaPedido>(t, vPrincipal, "FrmPedidoLojas");
                 var vGrid = Tela.Campo<DataGridView>(vLista, "fGrid");
@@ -207,7 +225,7 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void StatusEscolhidoNaTelaDoPedidoEGravadoNoMovimento()
         {
-            double vControle = CriarPedido(1, 50m, 1, out _);
+            double vControle = 0;
             string vOfertados = "";
             var vResposta = new Resposta<FrmStatusPedido>(f =>
             {
@@ -218,6 +236,7 @@ namespace PedidoLojas.Net.Tests
             });
             var vTela = Tela.Rodar(t =>
             {
+                vControle = CriarPedido(1, 50m, 1, out _);
                 var vPedido = AbrirPedido(t, vControle);
                 Tela.Chamar(vPedido, "CmdStatusPedido_Click", null, EventArgs.Empty);
             }, vResposta.Responder);
@@ -261,8 +280,6 @@ namespace PedidoLojas.Net.Tests
         public void ConsultaSEFAZDaListaDeClientesGravaOPedidoECadastraOClienteDaRespostaAbrindoSeuCadastro()
         {
             string vCNPJ = "11.444.777/0001-61";
-            Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM CRP0001..Filial WHERE Codigo = @Codigo)" +
-                " INSERT INTO CRP0001..Filial (Codigo, Nome, UF, Inativo, UsarNFE, UsarCTE) VALUES (@Codigo, 'Filial NF-e', 'SP', 0, 1, 0)", "GERAL", Guid.NewGuid());
             double vConsulta = 0;
             int vAberto = -1;
             var vResposta = new Resposta<FrmConsultaSEFAZReceita>(f =>
@@ -281,6 +298,7 @@ namespace PedidoLojas.Net.Tests
             });
             var vTela = Tela.Rodar(t =>
             {
+                CriarFilialNFe();
                 var vPrincipal = AbrirPrincipal(t);
                 var vLista = AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
                 Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
@@ -319,8 +337,7 @@ namespace PedidoLojas.Net.Tests
             var vTela = Tela.Rodar(t =>
             {
                 Entrar();
-                Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM CRP0001..Filial WHERE Codigo = @Codigo)" +
-                    " INSERT INTO CRP0001..Filial (Codigo, Nome, UF, Inativo, UsarNFE, UsarCTE) VALUES (@Codigo, 'Filial NF-e', 'SP', 0, 1, 0)", "GERAL", Guid.NewGuid());
+                CriarFilialNFe();
                 var vLista = new FrmListaCliente { pbNomeLista = "Forcli" };
                 Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
                 vLista.Dispose();
