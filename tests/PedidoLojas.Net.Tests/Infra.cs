@@ -98,6 +98,7 @@ namespace PedidoLojas.Net.Tests
         public readonly List<string> Mensagens = new List<string>();
         public Func<Form, bool> Responder = byForm => false;
         private readonly HashSet<Form> fIgnorar = new HashSet<Form>();
+        private readonly HashSet<Form> fVistos = new HashSet<Form>();
 
         public static Tela Rodar(Action<Tela> byCorpo, Func<Form, bool> byResponder = null)
         {
@@ -117,7 +118,10 @@ namespace PedidoLojas.Net.Tests
                 finally
                 {
                     vTimer.Stop();
-                    foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList())
+                    // Every window seen is disposed here, on its own thread: one left to the
+                    // finalizer (a dialog the program closes without disposing) makes Mono's
+                    // finalizer lay out its owner and fail when the test domain unloads.
+                    foreach (Form vForm in Application.OpenForms.Cast<Form>().Concat(vTela.fVistos).Distinct().ToList())
                         try { vForm.Dispose(); } catch (Exception) { }
                 }
             });
@@ -131,12 +135,17 @@ namespace PedidoLojas.Net.Tests
         }
 
         /// <summary>Forms that the test shows itself and that must stay open.</summary>
-        public void Manter(Form byForm) => fIgnorar.Add(byForm);
+        public void Manter(Form byForm)
+        {
+            fIgnorar.Add(byForm);
+            fVistos.Add(byForm);
+        }
 
         private void Atender()
         {
             foreach (Form vForm in Application.OpenForms.Cast<Form>().ToList())
             {
+                fVistos.Add(vForm);
                 try
                 {
                     if (fIgnorar.Contains(vForm) || vForm.IsDisposed || !vForm.Visible || !vForm.Modal)

@@ -24,6 +24,7 @@ namespace PedidoLojas.Net.Tests
         private static FrmLogin Entrar(Tela byTela, string byOperador, string bySenha, out bool byEntrou)
         {
             var vLogin = new FrmLogin();
+            byTela.Manter(vLogin);
             Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtOperador").Text = byOperador;
             Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtSenha").Text = bySenha;
             byEntrou = (bool)Tela.Chamar(vLogin, "Login");

@@ -23,6 +23,7 @@ namespace PedidoLojas.Net.Tests
         internal static FrmVendaRapida AbrirPedido(Tela byTela)
         {
             var vLogin = new FrmLogin();
+            byTela.Manter(vLogin);
             Tela.Campo<TextBoxEx>(vLogin, "txtOperador").Text = "1";
             Tela.Campo<TextBoxEx>(vLogin, "txtSenha").Text = "1234";
             Assert.True((bool)Tela.Chamar(vLogin, "Login"));
