@@ -361,19 +361,6 @@ namespace TextBox.Net
                 PedidoLojas.Net.Funcoes.ProcuraCadastroGeral(this);
                 return;
             }
-            if (e.KeyCode == Keys.Return && SimularEnter && !Multiline && !e.Handled)
-            {
-                base.OnKeyDown(e);
-                // The form's own Enter handling may have moved the focus already.
-                if (Focused)
-                {
-                    Form vForm = FindForm();
-                    if (vForm != null)
-                        vForm.SelectNextControl(this, true, true, true, true);
-                }
-                e.SuppressKeyPress = true;
-                return;
-            }
             if (e.KeyCode == Keys.Delete && UsaMascara && !ReadOnly)
             {
                 Text = Mascara;
@@ -387,6 +374,19 @@ namespace TextBox.Net
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
+            if (e.KeyChar == (char)13 && SimularEnter && !Multiline)
+            {
+                // The form's own KeyPress (Enter = 13) runs first and may have moved the focus
+                // already; otherwise Enter goes to the next field.
+                if (!e.Handled && Focused)
+                {
+                    Form vForm = FindForm();
+                    if (vForm != null)
+                        vForm.SelectNextControl(this, true, true, true, true);
+                }
+                e.Handled = true;
+                return;
+            }
             if (e.Handled || ReadOnly)
                 return;
             char c = e.KeyChar;
