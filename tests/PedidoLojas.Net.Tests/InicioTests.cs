@@ -108,12 +108,16 @@ namespace PedidoLojas.Net.Tests
             string vAbertas = "";
             Tela.Rodar(t =>
             {
-                Entrar(t, "1", "1234", out bool vEntrou);
-                Assert.True(vEntrou);
-                var vPrincipal = new FrmPrincipal();
-                t.Manter(vPrincipal);
-                vPrincipal.Show();
+                // The operator types the code and the password and presses Enter.
+                var vLogin = new FrmLogin();
+                t.Manter(vLogin);
+                Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtOperador").Text = "1";
+                var vSenha = Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtSenha");
+                vSenha.Text = "1234";
+                Tela.Chamar(vSenha, "OnKeyPress", new KeyPressEventArgs((char)13));
                 Application.DoEvents();
+                var vPrincipal = Application.OpenForms.OfType<FrmPrincipal>().Single();
+                t.Manter(vPrincipal);
                 vOperador = Tela.Campo<ToolStripStatusLabel>(vPrincipal, "tssOperador").Text;
                 vTitulo = vPrincipal.Text;
                 var vPedido = vPrincipal.MdiChildren.OfType<FrmVendaRapida>().FirstOrDefault();
