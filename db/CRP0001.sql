@@ -24,7 +24,9 @@ CREATE TABLE Filial (
     OperadorAlt INT,
     DataTransmissao DATETIME,
     Enquadramento INT,
-    EmpresaCTB INT
+    EmpresaCTB INT,
+    UsarNFE INT,
+    UsarCTE INT
 )
 GO
 

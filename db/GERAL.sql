@@ -387,6 +387,7 @@ GO
 
 CREATE TABLE Forcli (
     Codigo INT NOT NULL PRIMARY KEY,
+    CodigoCNAE VARCHAR(20),
     RamoAtividade INT,
     Nome VARCHAR(100),
     RazaoSocial VARCHAR(100),
@@ -534,9 +535,9 @@ CREATE TABLE Movimento (
     Filial INT,
     FilialInclusao INT,
     Pedido INT,
-    Nota INT,
+    Nota INT DEFAULT 0,
     Serie VARCHAR(20),
-    Especie VARCHAR(20),
+    Especie VARCHAR(20) DEFAULT '',
     Nivel INT,
     TipoES INT,
     TipoOperacaoCod INT,
@@ -568,11 +569,11 @@ CREATE TABLE Movimento (
     IndicadorPresenca INT,
     Intermediador INT,
     Autorizado INT,
-    Impresso INT,
+    Impresso INT DEFAULT 0,
     LiberadoEst INT,
-    PedidoFinalizado INT,
+    PedidoFinalizado INT DEFAULT 0,
     ECF INT,
-    ECFStatus INT,
+    ECFStatus INT DEFAULT 0,
     DocumentoECF VARCHAR(20),
     Duplicata VARCHAR(20),
     Embarque VARCHAR(20),
@@ -604,8 +605,8 @@ CREATE TABLE Movimento (
     ValorSeguro DECIMAL(18,2),
     ValorServicos DECIMAL(18,2),
     ValorVale DECIMAL(18,2),
-    ValorDevolucao DECIMAL(18,2),
-    ValorConvenio DECIMAL(18,2),
+    ValorDevolucao DECIMAL(18,2) DEFAULT 0,
+    ValorConvenio DECIMAL(18,2) DEFAULT 0,
     ValorJuroFinanceiro DECIMAL(18,2) DEFAULT 0,
     ValorICMS DECIMAL(18,2),
     ValorICMSSubst DECIMAL(18,2),
@@ -1549,7 +1550,7 @@ GO
 
 CREATE TABLE UFRegiao (
     Estado VARCHAR(2) NOT NULL PRIMARY KEY,
-    Regiao VARCHAR(20),
+    Regiao INT,
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
@@ -1682,7 +1683,7 @@ CREATE TABLE Email (
 GO
 
 CREATE TABLE ForcliConsultaCadastro (
-    Controle FLOAT NOT NULL PRIMARY KEY,
+    Controle INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Filial INT,
     Status INT,
     DataSolicitacao DATETIME,

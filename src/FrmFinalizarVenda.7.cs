@@ -12,6 +12,14 @@ namespace PedidoLojas.Net
             AtivarTela();
         }
 
+        private void FGrid_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            // Under Mono AutoResizeRows keeps the default row height, lower than the grid's large
+            // row font, and a cell whose text does not fit its height is drawn empty.
+            int vAltura = fGrid.RowsDefaultCellStyle.Font.Height + 8;
+            if (fGrid.Rows[e.RowIndex].Height < vAltura) fGrid.Rows[e.RowIndex].Height = vAltura;
+        }
+
         /// <summary>
         /// Loads the order (fTblMov) and its item summary (fTblActive) and fills the screen. It
         /// runs once per opening: fAtivo is set at the end, and clearing it (Restaurar Padrão)
@@ -20,6 +28,8 @@ namespace PedidoLojas.Net
         private void AtivarTela()
         {
             if (fAtivo) return;
+            fGrid.RowPrePaint -= FGrid_RowPrePaint;
+            fGrid.RowPrePaint += FGrid_RowPrePaint;
             fCarregandoValores = true;
 
             #region Pedido

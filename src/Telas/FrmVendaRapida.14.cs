@@ -51,10 +51,18 @@ namespace PedidoLojas.Net.Telas
 
             fBarraProduto = "";
             AtivarModoConsulta();
+            // An order passed in pbCtrlMovimento (FrmListaPedido "Abrir Pedido") is loaded once
+            // the screen is clean.
+            double vCtrlInicial = fCtrlMovimento;
             LimparCampos();
             TrocarTituloTab();
             if (fSelectGrid != "") AtualizarGrid(fSelectGrid);
             fAtivo = true;
+            if (vCtrlInicial != 0)
+            {
+                fCtrlMovimento = vCtrlInicial;
+                LostFocusPedido();
+            }
 
             // The scale is started only for terminals set to use it (VerificarBalanca reads
             // glTermUsarBalancaPDV).
@@ -413,6 +421,11 @@ namespace PedidoLojas.Net.Telas
                     pbTipo = fTipo
                 };
                 vFrmFinalizarVenda.ShowDialog();
+
+                // A finalized order is marked as such (the coupon screen lists only those), unless
+                // the setting "Não Gravar Pedido Finalizado" is on.
+                if (fFinalizou && Funcoes.glVendaRapidaConfig.NaoGravarPedidoFinalizado != "1")
+                    Funcoes.ExecuteServiceID("DECLARE @Controle FLOAT = " + Convert.ToInt64(fCtrlMovimento).ToString() + "; UPDATE Movimento SET PedidoFinalizado = 1 WHERE Controle = @Controle", "GERAL", Guid.NewGuid());
 
                 AtualizarDadosPedido();
                 if (!fFinalizou)

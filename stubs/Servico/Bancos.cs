@@ -25,6 +25,7 @@ namespace Servico
 
         public HashSet<string> ColunasTexto = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public HashSet<string> ColunasData = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public HashSet<string> ColunasNumero = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public Bancos(string byPastaDados, string byPastaScripts, string byExemplo)
         {
@@ -144,9 +145,14 @@ namespace Servico
                 }
                 catch { }
             }
+            // Columns that are numbers (not dates) in every table that has them.
+            var vSoNumero = new HashSet<string>(vNumero, StringComparer.OrdinalIgnoreCase);
+            vSoNumero.ExceptWith(vData);
+            vSoNumero.ExceptWith(vTexto);
             vTexto.ExceptWith(vNumero);
             ColunasTexto = vTexto;
             ColunasData = vData;
+            ColunasNumero = vSoNumero;
         }
 
         static List<(string, string, string)> Colunas(SqliteConnection c, string bySchema)

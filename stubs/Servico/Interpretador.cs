@@ -392,6 +392,7 @@ namespace Servico
             {
                 ColunasTexto = bySessao.Bancos.ColunasTexto,
                 ColunasData = bySessao.Bancos.ColunasData,
+                ColunasNumero = bySessao.Bancos.ColunasNumero,
                 Bancos = bySessao.Bancos.Nomes,
                 BancoPrincipal = bySessao.BancoPrincipal,
                 VariavelTexto = v => fVars.TryGetValue(v, out var x) && Reescrita.TipoEhTexto(x.Tipo)

@@ -20,6 +20,7 @@ namespace Servico
 
         /// <summary>Column names declared as dates: a date literal compared with or stored in one is made ISO.</summary>
         public HashSet<string> ColunasData = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public HashSet<string> ColunasNumero = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public HashSet<string> Bancos = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
@@ -307,6 +308,10 @@ namespace Servico
                         // SQL Server reads '' as the date 1900-01-01 when the first argument is a date column
                         if (vIsNull.Count == 2 && ColunaData(t, vArgs[0].Item2 - 1) && vIsNull[1].Count == 1 && vIsNull[1][0].Tipo == TipoToken.Texto && vIsNull[1][0].Valor == "")
                             vIsNull[1] = new List<Token> { new Token(TipoToken.Texto, "1900-01-01 00:00:00") };
+                        // ... and as the number 0 when it is a number column
+                        else if (vIsNull.Count == 2 && vArgs[0].Item2 - 1 >= 0 && t[vArgs[0].Item2 - 1].Tipo == TipoToken.Palavra && ColunasNumero.Contains(t[vArgs[0].Item2 - 1].Valor.Trim('[', ']'))
+                                 && vIsNull[1].Count == 1 && vIsNull[1][0].Tipo == TipoToken.Texto && vIsNull[1][0].Valor == "")
+                            vIsNull[1] = new List<Token> { new Token(TipoToken.Numero, "0") };
                         r.AddRange(Envolver(vIsNull));
                         i = f;
                         continue;

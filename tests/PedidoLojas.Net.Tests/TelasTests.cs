@@ -35,12 +35,14 @@ namespace PedidoLojas.Net.Tests
             vLogin.Dispose();
         }
 
-        /// <summary>A finished order (level 7) of the sample branch, written as the program writes SQL.</summary>
-        private static double CriarPedido(int byCliente, decimal byValor, int byStatus, out int byPedido)
+        /// <summary>An order (level 7) of the sample branch with one item, paid in cash, written as the program writes SQL.</summary>
+        private static double CriarPedido(int byCliente, decimal byValor, int byStatus, out int byPedido, int byFinalizado = 1)
         {
             int vSeq = System.Threading.Interlocked.Increment(ref fProximo);
-            double vControle = 8800000 + (DateTime.Now.Ticks % 100000) * 10 + vSeq;
-            byPedido = 70000 + (int)(vControle % 20000);
+            // Each run starts from new data; numbers ten apart leave room for the item's key and for
+            // the next order number the program takes (the largest plus one).
+            double vControle = 8800000 + vSeq * 10;
+            byPedido = 70000 + vSeq * 10;
             Funcoes.ExecuteService(
                 "DECLARE @Controle FLOAT = " + vControle.ToString(CultureInfo.InvariantCulture) + ";" +
                 " DECLARE @Pedido INT = " + byPedido.ToString() + ";" +
@@ -50,7 +52,10 @@ namespace PedidoLojas.Net.Tests
                 " DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
                 " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido," +
                 " PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
-                " VALUES (@Controle, 1, @Pedido, 0, 7, 1, @Cliente, 1, 1, @Status, @Data, @Data, 1, @Valor, @Valor, 0, 0, 0, 0, 0, 0, 0, '')",
+                " VALUES (@Controle, 1, @Pedido, 0, 7, 1, @Cliente, 1, 1, @Status, @Data, @Data, " + byFinalizado.ToString() + ", @Valor, @Valor, 0, 0, 0, 0, 0, 0, 0, '')" +
+                " UPDATE Movimento SET FormaPgto = 1, ListaDePreco = 1, Representante = 1 WHERE Controle = @Controle" +
+                " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem)" +
+                " VALUES (@Controle + 1, @Controle, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 1, @Valor, @Valor, @Valor, 0)",
                 "GERAL", Guid.NewGuid());
             return vControle;
         }
@@ -86,6 +91,9 @@ namespace PedidoLojas.Net.Tests
             byTela.Manter(vPrincipal);
             vPrincipal.Show();
             Application.DoEvents();
+            // Xvfb has no window manager to activate the window, which is when it names itself glPrincipal.
+            if (Funcoes.glPrincipal != vPrincipal)
+                Tela.Chamar(vPrincipal, "FrmPrincipal_Activated", vPrincipal, EventArgs.Empty);
             return vPrincipal;
         }
 
@@ -101,18 +109,18 @@ namespace PedidoLojas.Net.Tests
             return vForm;
         }
 
-        /// <summary>The order screen with one order loaded, as the order list opens it.</summary>
+        /// <summary>The order screen the main window opens at start, with one order loaded into it.</summary>
         private static FrmVendaRapida AbrirPedido(Tela byTela, double byControle)
         {
-            Entrar();
-            var vFrm = new FrmVendaRapida();
+            var vPrincipal = AbrirPrincipal(byTela);
+            var vFrm = vPrincipal.MdiChildren.OfType<FrmVendaRapida>().FirstOrDefault();
+            Assert.NotNull(vFrm);
             byTela.Manter(vFrm);
-            vFrm.Show();
-            Application.DoEvents();
             vFrm.pbCtrlMovimento = byControle;
             Assert.True((bool)Tela.Chamar(vFrm, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", byTela.Mensagens));
             return vFrm;
         }
+
         /// <summary>
         /// Answers the first dialog of type T as a user would. The answer runs from the dialog's own
         /// message loop, not inside the timer that found it, so the message boxes it raises are
@@ -145,9 +153,9 @@ namespace PedidoLojas.Net.Tests
                 return !fFeito;
             }
 
-            public void Verificar()
+            public void Verificar(Tela byTela)
             {
-                Assert.True(Atendeu, typeof(T).Name + " não abriu");
+                Assert.True(Atendeu, typeof(T).Name + " não abriu. Mensagens: " + string.Join(" | ", byTela.Mensagens));
                 if (Erro != null)
                     throw new Exception("Erro ao responder " + typeof(T).Name + ": " + Erro.Message, Erro);
             }
@@ -176,7 +184,7 @@ namespace PedidoLojas.Net.Tests
                 Tela.Chamar(vCupom, "TelaTroco");
                 vCupom.Dispose();
             }, vResposta.Responder);
-            vResposta.Verificar();
+            vResposta.Verificar(vTela);
             Assert.Contains("Valor recebido menor que o valor a pagar !", vTela.Mensagens);
             Assert.Equal("50,00", vTrocoNaTela);
             Assert.Equal(50d, Funcoes.glTroco);
@@ -240,8 +248,11 @@ namespace PedidoLojas.Net.Tests
                 var vPedido = AbrirPedido(t, vControle);
                 Tela.Chamar(vPedido, "CmdStatusPedido_Click", null, EventArgs.Empty);
             }, vResposta.Responder);
-            vResposta.Verificar();
-            Assert.Equal("2,3", vOfertados);
+            vResposta.Verificar(vTela);
+            // Every status but the order's own (1) is offered.
+            Assert.DoesNotContain("1", vOfertados.Split(','));
+            Assert.Contains("2", vOfertados.Split(','));
+            Assert.Contains("3", vOfertados.Split(','));
             Assert.Contains("Alterar status do pedido para Finalizado ?", vTela.Mensagens);
             Assert.Equal(2, Ler<int>("SELECT StatusPedido FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "StatusPedido"));
         }
@@ -279,9 +290,10 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void ConsultaSEFAZDaListaDeClientesGravaOPedidoECadastraOClienteDaRespostaAbrindoSeuCadastro()
         {
-            string vCNPJ = "11.444.777/0001-61";
+            string vCNPJ = "45.723.174/0001-10";
             double vConsulta = 0;
             int vAberto = -1;
+            string vNomeNaTela = "";
             var vResposta = new Resposta<FrmConsultaSEFAZReceita>(f =>
             {
                 Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 2;
@@ -305,18 +317,23 @@ namespace PedidoLojas.Net.Tests
                 Application.DoEvents();
                 var vCadastro = vPrincipal.MdiChildren.OfType<Tabelas.FrmClienteBeta>().LastOrDefault();
                 if (vCadastro != null)
+                {
                     vAberto = vCadastro.pbCodigo;
+                    vNomeNaTela = Tela.Campo<TextBox.Net.TextBoxEx>(vCadastro, "txtNome").Text;
+                }
                 vPrincipal.Dispose();
             }, vResposta.Responder);
-            vResposta.Verificar();
+            vResposta.Verificar(vTela);
             Assert.True(vConsulta > 0, string.Join(" | ", vTela.Mensagens));
             string vWhere = " WHERE Controle = " + vConsulta.ToString(CultureInfo.InvariantCulture);
             Assert.Equal(vCNPJ, Ler<string>("SELECT CNPJ FROM ForcliConsultaCadastro" + vWhere, "CNPJ"));
             Assert.Equal("SP", Ler<string>("SELECT UF FROM ForcliConsultaCadastro" + vWhere, "UF"));
             Assert.Equal(2, Ler<int>("SELECT Filial FROM ForcliConsultaCadastro" + vWhere, "Filial"));
             int vCodigo = Ler<int>("SELECT Codigo FROM Forcli WHERE Documento = '" + vCNPJ + "'", "Codigo");
-            Assert.Equal("Loja Consultada", Ler<string>("SELECT Nome FROM Forcli WHERE Codigo = " + vCodigo, "Nome"));
+            Assert.Equal("Loja Consultada", Ler<string>("SELECT Nome FROM Forcli WHERE Documento = '" + vCNPJ + "'", "Nome"));
+            Assert.Equal(1, Ler<int>("SELECT COUNT(*) AS Qtde FROM Forcli WHERE Codigo = " + vCodigo, "Qtde"));
             Assert.Equal(vCodigo, vAberto);
+            Assert.Equal("Loja Consultada", vNomeNaTela);
         }
 
         [Fact]
@@ -342,10 +359,114 @@ namespace PedidoLojas.Net.Tests
                 Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
                 vLista.Dispose();
             }, vResposta.Responder);
-            vResposta.Verificar();
+            vResposta.Verificar(vTela);
             Assert.Contains("Informe somente o CNPJ/CPF ou a Inscrição Estadual !", vTela.Mensagens);
             Assert.Contains("Consulta não disponível para a UF AM", vTela.Mensagens);
             Assert.Equal(vAntes, Ler<int>("SELECT COUNT(*) AS Qtde FROM ForcliConsultaCadastro", "Qtde"));
+        }
+        #endregion
+
+
+        #region Dados do cliente
+        [Fact]
+        public void DadosDoClienteDaTelaDoPedidoMostramOCadastroDoClienteDoPedido()
+        {
+            string vNome = "", vEndereco = "", vCidade = "", vLimite = "";
+            var vResposta = new Resposta<FrmDadosCliente>(f =>
+            {
+                vNome = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtNome").Text;
+                vEndereco = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtEndereco").Text;
+                vCidade = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtCidade").Text;
+                vLimite = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtLimiteCredito").Text;
+                Tela.Chamar(f, "CmdFechar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = AbrirPedido(t, CriarPedido(3, 10m, 1, out _));
+                Tela.Chamar(vPedido, "CmdDadosCliente_Click", null, EventArgs.Empty);
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal("COMERCIAL EXEMPLO", vNome);
+            Assert.Equal("Avenida Central, 1000", vEndereco);
+            Assert.Equal("Porto Alegre - RS", vCidade);
+            Assert.Equal("5.000,00", vLimite);
+        }
+        #endregion
+
+        #region Copiar pedido
+        [Fact]
+        public void CopiarPedidoCriaNovoPedidoComClienteEItensSemFinalizacaoEOCarregaNaTela()
+        {
+            double vOrigem = 0, vNovo = 0;
+            int vPedidoOrigem = 0;
+            string vPedidoNaTela = "";
+            var vResposta = new Resposta<FrmCopiarPedido>(f => Tela.Chamar(f, "CmdCopiar_Click", null, EventArgs.Empty));
+            var vTela = Tela.Rodar(t =>
+            {
+                vOrigem = CriarPedido(3, 24.90m, 2, out vPedidoOrigem);
+                var vPedido = AbrirPedido(t, vOrigem);
+                Tela.Chamar(vPedido, "NovoPedidoMesmoDados");
+                vNovo = vPedido.pbCtrlMovimento;
+                vPedidoNaTela = Tela.Campo<TextBox.Net.TextBoxEx>(vPedido, "txtPedido").Text;
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.NotEqual(vOrigem, vNovo);
+            string vWhere = " FROM Movimento WHERE Controle = " + vNovo.ToString(CultureInfo.InvariantCulture);
+            Assert.Equal(3, Ler<int>("SELECT Forcli" + vWhere, "Forcli"));
+            Assert.Equal(0, Ler<int>("SELECT PedidoFinalizado" + vWhere, "PedidoFinalizado"));
+            int vPedidoNovo = Ler<int>("SELECT Pedido" + vWhere, "Pedido");
+            Assert.NotEqual(vPedidoOrigem, vPedidoNovo);
+            Assert.Equal(vPedidoNovo.ToString(), vPedidoNaTela);
+            Assert.Equal(1, Ler<int>("SELECT COUNT(*) AS Qtde FROM MovimentoItem WHERE Produto = 1 AND ItemControle = " + vNovo.ToString(CultureInfo.InvariantCulture), "Qtde"));
+        }
+        #endregion
+
+        #region Finalização do pedido
+        [Fact]
+        public void FinalizarNaTelaDoPedidoAbreAFinalizacaoEMarcaOPedidoFinalizado()
+        {
+            double vControle = 0;
+            bool vFinalizou = false;
+            var vResposta = new Resposta<FrmFinalizarVenda>(f =>
+            {
+                // The screen loads the order when it is activated (Xvfb has no window manager to activate it).
+                if (!Tela.Campo<bool>(f, "fAtivo"))
+                    Tela.Chamar(f, "FrmFinalizarVenda_Activated", f, EventArgs.Empty);
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtFormaPgto").Text = "1";
+                Tela.Chamar(f, "CmdAdd_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdFinalizar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                vControle = CriarPedido(1, 24.90m, 1, out _, 0);
+                var vPedido = AbrirPedido(t, vControle);
+                Tela.Chamar(vPedido, "FinalizarClick");
+                vFinalizou = vPedido.pbFinalizou;
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.True(vFinalizou, string.Join(" | ", vTela.Mensagens));
+            Assert.Equal(1, Ler<int>("SELECT PedidoFinalizado FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "PedidoFinalizado"));
+        }
+        #endregion
+
+        #region Devolução
+        [Fact]
+        public void DevolucaoDoMenuRecusaPedidosComLetrasEClienteNaoNumerico()
+        {
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPrincipal = AbrirPrincipal(t);
+                var vDevolucao = AbrirDoMenu<FrmDevolucao>(t, vPrincipal, "frmDevolucao");
+                var vPedido = Tela.Campo<TextBox.Net.TextBoxEx>(vDevolucao, "txtPedido");
+                vPedido.Text = "12;DROP";
+                Tela.Chamar(vDevolucao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                vPedido.Text = "1";
+                Tela.Campo<TextBox.Net.TextBoxEx>(vDevolucao, "txtForcli").Text = "1 OR 1=1";
+                Tela.Chamar(vDevolucao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                vPrincipal.Dispose();
+            });
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("Erro nas informações de pedidos!"));
+            Assert.Contains("Informe apenas números nos campos de cliente, ECF e chave da venda.", vTela.Mensagens);
         }
         #endregion
     }
