@@ -695,7 +695,7 @@ CREATE TABLE MovimentoCondicaoPgto (
     InformadoCP INT,
     CodigoCartao INT,
     NSU VARCHAR(20),
-    CNPJInstituicaoPagamento VARCHAR(20),
+    CNPJInstituicaoPagamento VARCHAR(20) DEFAULT '',
     PercAcrescimo DECIMAL(18,4),
     PercDesconto DECIMAL(18,4),
     PercJuro DECIMAL(18,4),
@@ -2659,9 +2659,10 @@ CREATE TABLE NFEStatusServico (
 )
 GO
 
--- the text templates that FrmVendaRapida prints (TransformaTexto); the sample has none
+-- the text templates that FrmVendaRapida prints (TransformaTexto)
 CREATE TABLE ImpressaoRTF (
     Codigo INT NOT NULL PRIMARY KEY,
+    Controle UNIQUEIDENTIFIER,
     Nome VARCHAR(100),
     TextoRTF VARCHAR(MAX),
     Origem VARCHAR(100),
@@ -2674,6 +2675,38 @@ CREATE TABLE ImpressaoRTF (
     OperadorAlt INT,
     DataTransmissao DATETIME
 )
+GO
+
+-- TransformaTexto texto, origem, from, where, tag, @Retorno OUTPUT, campos, json: the template with each field named
+-- between two tags (#Movimento.Pedido#) replaced by its value in the row that FROM ... WHERE ... selects.
+CREATE PROCEDURE TransformaTexto
+    @Texto NVARCHAR(MAX),
+    @Origem VARCHAR(100),
+    @ComandoFrom VARCHAR(MAX),
+    @ComandoWhere VARCHAR(MAX),
+    @CharTag VARCHAR(10),
+    @Retorno NVARCHAR(MAX) OUTPUT,
+    @CamposRemover VARCHAR(MAX) = '',
+    @ParametrosJson VARCHAR(MAX) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Ini INT, @Fim INT, @Campo NVARCHAR(200), @Valor NVARCHAR(MAX), @Sql NVARCHAR(MAX)
+    SET @Retorno = @Texto
+    SET @Ini = CHARINDEX(@CharTag, @Retorno)
+    WHILE @Ini > 0
+    BEGIN
+        SET @Fim = CHARINDEX(@CharTag, @Retorno, @Ini + 1)
+        IF @Fim = 0 BREAK
+        SET @Campo = SUBSTRING(@Retorno, @Ini + 1, @Fim - @Ini - 1)
+        SET @Valor = NULL
+        SET @Sql = N'SELECT @Valor = CONVERT(NVARCHAR(MAX), ' + @Campo + N') FROM ' + @ComandoFrom + N' WHERE ' + @ComandoWhere
+        EXEC sp_executesql @Sql, N'@Valor NVARCHAR(MAX) OUTPUT', @Valor OUTPUT
+        SET @Valor = ISNULL(@Valor, '')
+        SET @Retorno = SUBSTRING(@Retorno, 1, @Ini - 1) + @Valor + SUBSTRING(@Retorno, @Fim + 1, LEN(@Retorno))
+        SET @Ini = CHARINDEX(@CharTag, @Retorno, @Ini + LEN(@Valor))
+    END
+END
 GO
 
 -- the printouts kept per document (FrmImpCupom), the images of printed templates (FrmVendaRapida), the card

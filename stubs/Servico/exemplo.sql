@@ -450,3 +450,11 @@ VALUES (127, 'HistoricoCTB', '', 'CTBHistorico', 3, '', '', '', 'CTBHistorico.No
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1080, 127, 1, 1, 0, 'Código', 'CTBHistorico.Codigo', 900)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1081, 127, 0, 2, 0, 'Nome', 'CTBHistorico.Nome', 4500)
 GO
+
+-- the order printout of "Visualizar" (FrmVendaRapida.PDFPedido_Generico), filled by TransformaTexto
+INSERT INTO ImpressaoRTF (Codigo, Controle, Nome, TextoRTF, Origem, ComandoFrom, ComandoWHERE, CharTag, CamposRemoverLinha, ParametrosJson, DataAlt, OperadorAlt)
+VALUES (1, '6f1c2a40-0000-4000-8000-000000000001', 'PEDIDO SMART',
+'{\rtf1\ansi\deff0 {\b PEDIDO #Movimento.Pedido#}\par Data: #Movimento.DataPedido#\par Cliente: #Movimento.Forcli# - #Forcli.Nome#\par Vendedor: #Vendedor.Nome#\par Forma de pagamento: #CondicoesPgto.Nome#\par Valor dos produtos: #Movimento.ValorProdutos#\par Desconto: #Movimento.ValorDesconto#\par Total: #Movimento.ValorNota#\par}',
+'Movimento', 'Movimento LEFT JOIN Forcli ON Forcli.Codigo = Movimento.Forcli LEFT JOIN Vendedor ON Vendedor.Codigo = Movimento.Representante LEFT JOIN CondicoesPgto ON CondicoesPgto.Codigo = Movimento.FormaPgto',
+'Movimento.Controle = <CHAVE>', '#', '', '{}', GETDATE(), 1)
+GO
