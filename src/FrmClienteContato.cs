@@ -776,7 +776,7 @@ namespace PedidoLojas.Net
 				fSQL.Clear();
 				fSQL.Add("Fone", stFone.Substring(0, Strings.Len(stFone) > 100 ? 100 : stFone.Length), false);
 				Funcoes.glCommander.AtribuirDataOperador(fSQL);
-				Funcoes.ExecuteService("UPDATE "+ fTabelaOrigem + fSQL.Update(false) +" WHERE Codigo = "+ iCodigo, "GERAL", Guid.NewGuid());
+				Funcoes.ExecuteService("UPDATE "+ fTabelaOrigem + " " + fSQL.Update(false) +" WHERE Codigo = "+ iCodigo, "GERAL", Guid.NewGuid());
 
 				if(fTabelaOrigem != "FOLHA..Candidato")
 				{
@@ -784,7 +784,7 @@ namespace PedidoLojas.Net
 					fSQL.Clear();
 					fSQL.Add("Fax", stFone.Substring(0, Strings.Len(stFone) > 100 ? 100 : stFone.Length), false);
 					Funcoes.glCommander.AtribuirDataOperador(fSQL);
-					Funcoes.ExecuteService("UPDATE "+ fTabelaOrigem + fSQL.Update(false) + " WHERE Codigo = "+ iCodigo, "GERAL", Guid.NewGuid());
+					Funcoes.ExecuteService("UPDATE "+ fTabelaOrigem + " " + fSQL.Update(false) + " WHERE Codigo = "+ iCodigo, "GERAL", Guid.NewGuid());
 				}
 			}
 		}

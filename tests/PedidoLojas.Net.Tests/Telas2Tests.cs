@@ -1,0 +1,435 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CentralCompumateCS.net;
+using PedidoLojas.Net.Telas;
+using TextBox.Net;
+using Xunit;
+
+namespace PedidoLojas.Net.Tests
+{
+    /// <summary>
+    /// More dialogs of the program, each opened from the screen that opens it and answered as a
+    /// user would, against the stand-in service and its sample data.
+    /// </summary>
+    [Collection("Servico")]
+    public class Telas2Tests
+    {
+        public Telas2Tests(Servidor byServidor)
+        {
+            byServidor.Preparar();
+        }
+
+        private static void Entrar()
+        {
+            var vLogin = new FrmLogin();
+            Tela.Campo<TextBoxEx>(vLogin, "txtOperador").Text = "1";
+            Tela.Campo<TextBoxEx>(vLogin, "txtSenha").Text = "1234";
+            Assert.True((bool)Tela.Chamar(vLogin, "Login"));
+            vLogin.Dispose();
+        }
+
+        /// <summary>Answers the first dialog of type T once, from the dialog's own message loop; keeps its error.</summary>
+        private sealed class Resposta<T> where T : Form
+        {
+            private readonly Action<T> fAcao;
+            private Form fForm;
+            private bool fFeito;
+            public Exception Erro;
+            public bool Atendeu => fForm != null;
+
+            public Resposta(Action<T> byAcao) { fAcao = byAcao; }
+
+            public bool Responder(Form byForm)
+            {
+                if (!(byForm is T vForm) || (fForm != null && fForm != byForm))
+                    return false;
+                if (fForm == null)
+                {
+                    fForm = byForm;
+                    byForm.BeginInvoke(new Action(() =>
+                    {
+                        try { fAcao(vForm); }
+                        catch (Exception ex) { Erro = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex; }
+                        fFeito = true;
+                    }));
+                }
+                return !fFeito;
+            }
+
+            public void Verificar(Tela byTela)
+            {
+                Assert.True(Atendeu, typeof(T).Name + " não abriu. Mensagens: " + string.Join(" | ", byTela.Mensagens));
+                if (Erro != null)
+                    throw new Exception("Erro ao responder " + typeof(T).Name + ": " + Erro, Erro);
+            }
+        }
+
+        [Fact]
+        public void IncluirNosContatosDoClienteGravaOContatoDigitado()
+        {
+            string vNome = "TESTE CONTATO " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            int vContatos = -1;
+            string vFone = "";
+            var vResposta = new Resposta<FrmContato>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtContato").Text = vNome;
+                Tela.Campo<TextBoxEx>(f, "txtDDD").Text = "11";
+                Tela.Campo<TextBoxEx>(f, "txtFone").Text = "99998888";
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                PedidoTests.AbrirPedido(t);
+                var vFrm = new FrmClienteContato { pbTabelaOrigem = "Forcli", pbCodigo = 2, pbTipo = "N", pbCodigoPais = 0 };
+                t.Manter(vFrm);
+                vFrm.Show();
+                Application.DoEvents();
+                Tela.Chamar(vFrm, "CmdIncluir_Click", null, EventArgs.Empty);
+                var r = new Recordset();
+                r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; SELECT COUNT(*) AS Qtd FROM Contato WHERE Contato = @Contato AND OrigemCodigo = 2", "T", "GERAL");
+                vContatos = Convert.ToInt32(r.Field<object>("Qtd"));
+                r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; SELECT Fone FROM Contato WHERE Contato = @Contato", "T", "GERAL");
+                if (!r.EOF)
+                    vFone = r.Field<string>("Fone");
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal(1, vContatos);
+            Assert.Equal("99998888", vFone);
+        }
+            [Fact]
+        public void AutorizadoresDaSenhaGravamOPedidoAoOperadorEscolhido()
+        {
+            string vChave = "CHAVE-" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            string vSolicitado = "", vResposta0 = "", vCodigo = "";
+            var vResposta = new Resposta<FrmSenhaAutorizadores>(f =>
+            {
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nome"].Value) == "GERENTE AUTORIZADOR");
+                vGrid.CurrentCell = vLinha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Tela.Chamar(f, "CmdSolicitar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                Entrar();
+                Funcoes.ExecuteService("DECLARE @Operador INT = 901; DECLARE @Codigo VARCHAR(100) = '77';" +
+                    " IF NOT EXISTS (SELECT 1 FROM Operador WHERE Codigo = @Operador)" +
+                    " INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, DescontoMaximo) VALUES (@Operador, 'GERENTE AUTORIZADOR', '9', 0, 0, '', 0);" +
+                    " IF NOT EXISTS (SELECT 1 FROM OperadorAutorizacao WHERE Operador = @Operador AND CodigoAutorizacao = @Codigo)" +
+                    " INSERT INTO OperadorAutorizacao (CodigoAutorizacao, NomeAutorizacao, Operador, Valor) VALUES (@Codigo, 'TESTE', @Operador, 1)", "GERAL", Guid.NewGuid());
+                var vSenha = new FrmSenha { pbCodigoAutorizacao = "77", pbChave = vChave };
+                t.Manter(vSenha);
+                Tela.Chamar(vSenha, "CmdAutorizar_Click", null, EventArgs.Empty);
+                Tela.Campo<System.Windows.Forms.Timer>(vSenha, "timer1").Stop();
+                var r = new Recordset();
+                r.OpenService("DECLARE @Chave VARCHAR(100) = '" + vChave + "'; SELECT OperadorSolicitado, Resposta, CodigoAutorizacao FROM OperadorAutorizacaoMov WHERE ChaveAutorizacao = @Chave", "T", "GERAL");
+                if (!r.EOF)
+                {
+                    vSolicitado = Convert.ToString(r.Field<object>("OperadorSolicitado"));
+                    vResposta0 = Convert.ToString(r.Field<object>("Resposta"));
+                    vCodigo = Convert.ToString(r.Field<object>("CodigoAutorizacao"));
+                }
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Contains("Solicitação enviada para GERENTE AUTORIZADOR.", vTela.Mensagens);
+            Assert.Equal("901", vSolicitado);
+            Assert.Equal("0", vResposta0);
+            Assert.Equal("77", vCodigo);
+        }
+            [Fact]
+        public void PedidosNaoFinalizadosListaOPedidoAbertoEAbreOEscolhido()
+        {
+            const double cControle = 9100000;
+            double vEscolhido = 0;
+            bool vRecarregou = false;
+            var vResposta = new Resposta<FrmInconsistencia>(f =>
+            {
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToDouble(r.Cells["Controle"].Value) == cControle);
+                vGrid.CurrentCell = vLinha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Tela.Chamar(f, "CmdAbrir_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = PedidoTests.AbrirPedido(t);
+                Funcoes.ExecuteService(
+                    "DECLARE @Controle FLOAT = 9100000; DECLARE @Pedido INT = 91000;" +
+                    " DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                    " DECLARE @DataAlt DATETIME = " + Funcoes.DataPesquisa(DateTime.Now.AddHours(-3)) + ";" +
+                    " IF NOT EXISTS (SELECT 1 FROM Movimento WHERE Controle = @Controle)" +
+                    " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, DataAlt," +
+                    " PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie, FormaPgto, ListaDePreco, Representante)" +
+                    " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 1, 0, 2, 1, 1, 1, @Data, @Data, @DataAlt, 0, 10, 10, 0, 0, 0, 0, 0, 0, 0, '', 1, 1, 1)",
+                    "GERAL", Guid.NewGuid());
+                vRecarregou = (bool)Tela.Chamar(vPedido, "VerificarInconsistencias", (byte)1);
+                vEscolhido = vPedido.pbCtrlInconsistencia;
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal(cControle, vEscolhido);
+            Assert.True(vRecarregou);
+        }
+            private static void CriarPedido(double byControle, int byPedido, int byFinalizado)
+        {
+            Funcoes.ExecuteService(
+                "DECLARE @Controle FLOAT = " + byControle.ToString(System.Globalization.CultureInfo.InvariantCulture) + "; DECLARE @Pedido INT = " + byPedido.ToString() + ";" +
+                " DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                " DECLARE @DataAlt DATETIME = " + Funcoes.DataPesquisa(DateTime.Now.AddHours(-3)) + ";" +
+                " IF NOT EXISTS (SELECT 1 FROM Movimento WHERE Controle = @Controle)" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, DataAlt," +
+                " PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie, FormaPgto, ListaDePreco, Representante)" +
+                " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 1, 0, 2, 1, 1, 1, @Data, @Data, @DataAlt, " + byFinalizado.ToString() + ", 10, 10, 0, 0, 0, 0, 0, 0, 0, '', 1, 1, 1)",
+                "GERAL", Guid.NewGuid());
+        }
+
+        [Fact]
+        public void VinculadoDoPedidoListaOsPedidosLigadosECarregaOEscolhido()
+        {
+            int vLinhas = -1;
+            double vVinculado = 0;
+            var vResposta = new Resposta<FrmVinculados>(f =>
+            {
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                vLinhas = vGrid.RowCount;
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToDouble(r.Cells["Controle"].Value) == 9100020);
+                vGrid.CurrentCell = vLinha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Tela.Chamar(f, "CmdAbrir_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = PedidoTests.AbrirPedido(t);
+                CriarPedido(9100010, 91001, 1);
+                CriarPedido(9100020, 91002, 1);
+                // As VerificarRelacionamento leaves it when the loaded order has linked orders.
+                typeof(FrmVendaRapida).GetField("fControlesVinculados", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(vPedido, "9100010,9100020");
+                Tela.Chamar(vPedido, "CmdVinculado_Click", null, EventArgs.Empty);
+                vVinculado = vPedido.pbControleVinculado;
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal(2, vLinhas);
+            Assert.Equal(9100020d, vVinculado);
+        }
+            [Fact]
+        public void CondicaoDeConvenioNoPedidoPedeOConvenioEOGravaNoPedido()
+        {
+            int vConvenioNaTela = -1;
+            string vGravado = "";
+            var vResposta = new Resposta<FrmConvenio>(f =>
+            {
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nome"].Value) == "CONVENIO TESTE");
+                vGrid.CurrentCell = vLinha.Cells["Nome"];
+                Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = PedidoTests.AbrirPedido(t);
+                CriarPedido(9100030, 91003, 0);
+                Funcoes.ExecuteService("DECLARE @Condicao INT = 55; DECLARE @Convenio INT = 7;" +
+                    " IF NOT EXISTS (SELECT 1 FROM CondicoesPgto WHERE Codigo = @Condicao)" +
+                    " INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)" +
+                    " VALUES (@Condicao, 'Convenio', 0, 1, 1, 5, 1, 1, 0, 0, 0);" +
+                    " IF NOT EXISTS (SELECT 1 FROM Convenio WHERE Codigo = @Convenio)" +
+                    " INSERT INTO Convenio (Codigo, Nome, PercDesconto, Inativo) VALUES (@Convenio, 'CONVENIO TESTE', 0, 0)", "GERAL", Guid.NewGuid());
+                vPedido.pbCtrlMovimento = 9100030;
+                var vForma = Tela.Campo<TextBoxEx>(vPedido, "txtFormaPgto");
+                vForma.Text = "55";
+                vForma.ProcuraCadastro();
+                typeof(FrmVendaRapida).GetField("fTecla", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(vPedido, Keys.Return);
+                Tela.Chamar(vPedido, "TxtFormaPgto_LostFocus", vForma, EventArgs.Empty);
+                vConvenioNaTela = vPedido.pbConvenio;
+                var r = new Recordset();
+                r.OpenService("DECLARE @Controle FLOAT = 9100030; SELECT Convenio FROM Movimento WHERE Controle = @Controle", "T", "GERAL");
+                vGravado = Convert.ToString(r.Field<object>("Convenio"));
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal(7, vConvenioNaTela);
+            Assert.Equal("7", vGravado);
+        }
+            [Fact]
+        public void ContingenciaDoStatusDaNFCeReenviaAsNotasComErroDoTerminal()
+        {
+            string vTpEmis = "", vStatus = "", vJustificativa = "";
+            const string cJustificativa = "SEFAZ FORA DO AR NO TESTE";
+            var vResposta = new Resposta<FrmNFCeContingencia>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtJustificativa").Text = cJustificativa;
+                Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                Entrar();
+                CriarPedido(9100040, 91004, 1);
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100040; DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + ";" +
+                    " UPDATE Movimento SET Terminal = @Terminal, Especie = '65' WHERE Controle = @Controle;" +
+                    " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Controle)" +
+                    " INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, MensagemErro) VALUES (@Controle, '65', 2, 0, 1, 1, '1', 91004, 'Rejeicao')",
+                    "GERAL", Guid.NewGuid());
+                var vStatusNFCe = new FrmStatusNFCe { pbControle = 9100040 };
+                t.Manter(vStatusNFCe);
+                Tela.Chamar(vStatusNFCe, "ProcessaEvento", Keys.T);
+                var r = new Recordset();
+                r.OpenService("DECLARE @Controle FLOAT = 9100040; SELECT TpEmis, Status, JustificativaContingencia FROM MovimentoNFE WHERE Controle = @Controle", "T", "GERAL");
+                vTpEmis = Convert.ToString(r.Field<object>("TpEmis"));
+                vStatus = Convert.ToString(r.Field<object>("Status"));
+                vJustificativa = Convert.ToString(r.Field<object>("JustificativaContingencia"));
+            }, byForm =>
+            {
+                var vTexto = byForm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (vTexto != null && Convert.ToString(vTexto.GetValue(byForm)).StartsWith("Confirma a emissão em CONTINGÊNCIA"))
+                {
+                    byForm.DialogResult = DialogResult.Yes;
+                    return true;
+                }
+                return vResposta.Responder(byForm);
+            });
+            vResposta.Verificar(vTela);
+            Assert.Contains("NFC-e enviadas para emissão em contingência.", vTela.Mensagens);
+            Assert.Equal("9", vTpEmis);
+            Assert.Equal("0", vStatus);
+            Assert.Equal(cJustificativa, vJustificativa);
+        }
+            [Fact]
+        public void NFCeAutorizadaPerguntaOModoDeImpressaoEFicaComOEscolhido()
+        {
+            int vModo = -1;
+            string vStatusNaTela = "";
+            var vResposta = new Resposta<FrmNFCeImpressaoModo>(f => Tela.Chamar(f, "CmdBalcao_Click", null, EventArgs.Empty));
+            int vAntes = Funcoes.glTermTipoImpressaoNFCe;
+            try
+            {
+                var vTela = Tela.Rodar(t =>
+                {
+                    Entrar();
+                    CriarPedido(9100050, 91005, 1);
+                    Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100050;" +
+                        " UPDATE Movimento SET Especie = '65' WHERE Controle = @Controle;" +
+                        " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Controle)" +
+                        " INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, MensagemErro, Chave, Versao) VALUES (@Controle, '65', 3, 0, 1, 1, '1', 91005, '', '', '4.00')",
+                        "GERAL", Guid.NewGuid());
+                    Funcoes.glTermTipoImpressaoNFCe = 3;
+                    var vStatusNFCe = new FrmStatusNFCe { pbControle = 9100050, pbFecharAutomaticamente = true };
+                    t.Manter(vStatusNFCe);
+                    Tela.Chamar(vStatusNFCe, "AtualizaStatus");
+                    vModo = Funcoes.glNFCeTipoImpressao;
+                    vStatusNaTela = Tela.Campo<Control>(vStatusNFCe, "txtStatus").Text;
+                }, vResposta.Responder);
+                vResposta.Verificar(vTela);
+            }
+            finally
+            {
+                Funcoes.glTermTipoImpressaoNFCe = vAntes;
+            }
+            Assert.Equal(0, vModo);
+            Assert.Equal("Autorizado o uso da NFC-e.", vStatusNaTela);
+        }
+            [Fact]
+        public void NotasComProblemaDaManutencaoDaNFCeListaANotaPendente()
+        {
+            string vSituacao = "";
+            bool vListouAutorizada = true;
+            var vResposta = new Resposta<frmNotasComProblema>(f =>
+            {
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToDouble(r.Cells["Controle"].Value) == 9100060);
+                vSituacao = vLinha == null ? "(não listou)" : Convert.ToString(vLinha.Cells["Situacao"].Value);
+                vListouAutorizada = vGrid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToDouble(r.Cells["Controle"].Value) == 9100070);
+                f.Close();
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                Entrar();
+                CriarPedido(9100060, 91006, 1);
+                CriarPedido(9100070, 91007, 1);
+                Funcoes.ExecuteService("DECLARE @Pendente FLOAT = 9100060; DECLARE @Autorizada FLOAT = 9100070;" +
+                    " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Pendente)" +
+                    " INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, MensagemErro) VALUES (@Pendente, '65', 5, 0, 1, 1, '1', 91006, '');" +
+                    " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Autorizada)" +
+                    " INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, MensagemErro) VALUES (@Autorizada, '65', 3, 0, 1, 1, '1', 91007, '')",
+                    "GERAL", Guid.NewGuid());
+                var vManutencao = new FrmManutencaoNFCe();
+                t.Manter(vManutencao);
+                Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Notas com problema")));
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal("Retorno Pendente", vSituacao);
+            Assert.False(vListouAutorizada);
+        }
+            [Fact]
+        public void DigitacaoDeChequeDaParcelaGravaOChequeDoCliente()
+        {
+            string vValor = "", vForcli = "", vCheque = "", vEmitente = "";
+            var vResposta = new Resposta<FrmChequeDigitacao>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtBanco").Text = "1";
+                Tela.Campo<TextBoxEx>(f, "txtAgencia").Text = "1234";
+                Tela.Campo<TextBoxEx>(f, "txtConta").Text = "56789";
+                Tela.Campo<TextBoxEx>(f, "txtCheque").Text = "100";
+                Tela.Campo<TextBoxEx>(f, "txtEmitente").Text = "MARIA DA SILVA";
+                Tela.Campo<TextBoxEx>(f, "txtValor").Text = "150,00";
+                Tela.Chamar(f, "CmdIncluir_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                PedidoTests.AbrirPedido(t);
+                Funcoes.ExecuteService("DECLARE @Titulo FLOAT = 9200000; DECLARE @Parcela FLOAT = 9200001; DECLARE @Vcto DATETIME = " + Funcoes.DataPesquisa(DateTime.Now.AddDays(30)) + ";" +
+                    " IF NOT EXISTS (SELECT 1 FROM Titulo WHERE Controle = @Titulo)" +
+                    " INSERT INTO Titulo (Controle, ControleNota, Filial, Forcli, Nivel, Parcelas, RecPag, Serie, Titulo, ValorTitulo) VALUES (@Titulo, 0, 1, 2, 7, 1, 1, 'P', '920000', 150);" +
+                    " IF NOT EXISTS (SELECT 1 FROM TituloParcelas WHERE Controle = @Parcela)" +
+                    " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, DataVcto, Tipo, Valor) VALUES (@Parcela, @Titulo, 1, @Vcto, 1, 150)",
+                    "CRP0001", Guid.NewGuid());
+                Funcoes.VerificarChequeDigitacao(9200000, 1, 9200001);
+                var r = new Recordset();
+                r.OpenService("DECLARE @Parcela FLOAT = 9200001; SELECT Valor, Forcli, Cheque, Emitente FROM Cheques WHERE ControleExterno = @Parcela", "T", "GERAL");
+                if (!r.EOF)
+                {
+                    vValor = Convert.ToDecimal(r.Field<object>("Valor")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                    vForcli = Convert.ToString(r.Field<object>("Forcli"));
+                    vCheque = Convert.ToString(r.Field<object>("Cheque"));
+                    vEmitente = Convert.ToString(r.Field<object>("Emitente"));
+                }
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal("150.00", vValor);
+            Assert.Equal("2", vForcli);
+            Assert.Equal("100", vCheque);
+            Assert.Equal("MARIA DA SILVA", vEmitente);
+        }
+            [Fact]
+        public void DadosDoPIXNaFinalizacaoGravamONSUDoPagamento()
+        {
+            string vNSU = "", vCNPJ = "";
+            var vResposta = new Resposta<FrmDadosPIXDep>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtNSU").Text = "NSU123456";
+                Tela.Campo<TextBoxEx>(f, "txtCNPJ").Text = "12.345.678/0001-90";
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                PedidoTests.AbrirPedido(t);
+                CriarPedido(9100080, 91008, 0);
+                Funcoes.ExecuteService("DECLARE @Condicao INT = 56; DECLARE @Controle FLOAT = 9100081; DECLARE @Mov FLOAT = 9100080;" +
+                    " IF NOT EXISTS (SELECT 1 FROM CondicoesPgto WHERE Codigo = @Condicao)" +
+                    " INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)" +
+                    " VALUES (@Condicao, 'PIX', 0, 1, 1, 10, 17, 1, 0, 0, 0);" +
+                    " IF NOT EXISTS (SELECT 1 FROM MovimentoCondicaoPgto WHERE Controle = @Controle)" +
+                    " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas, CodigoCartao, NSU, CNPJInstituicaoPagamento, ValorAcrescimo, ValorDesconto)" +
+                    " VALUES (@Controle, @Mov, @Condicao, 10, 0, 1, 0, '', '', 0, 0)", "GERAL", Guid.NewGuid());
+                var vFinalizar = new FrmFinalizarVenda { pbCtrlMov = 9100080 };
+                t.Manter(vFinalizar);
+                Tela.Chamar(vFinalizar, "AtualizarGrid");
+                var vGrid = Tela.Campo<DataGridView>(vFinalizar, "fGrid");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToDouble(r.Cells["Controle"].Value) == 9100081);
+                Tela.Chamar(vFinalizar, "FGrid_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(5, vLinha.Index));
+                var r2 = new Recordset();
+                r2.OpenService("DECLARE @Controle FLOAT = 9100081; SELECT NSU, CNPJInstituicaoPagamento FROM MovimentoCondicaoPgto WHERE Controle = @Controle", "T", "GERAL");
+                vNSU = Convert.ToString(r2.Field<object>("NSU"));
+                vCNPJ = Convert.ToString(r2.Field<object>("CNPJInstituicaoPagamento"));
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal("NSU123456", vNSU);
+            Assert.Equal("12345678000190", vCNPJ);
+        }
+    }
+}
