@@ -194,7 +194,7 @@ namespace ExtensionMethods
         /// = ?", "123" gives "= 123" and "AB'C" gives "= 'AB''C'". In "LIKE '?%'" the result is
         /// "LIKE 'AB''C%'". An empty value becomes ''.
         /// </summary>
-        private static string MontaSqlPesquisa(string sql, string valor)
+        internal static string MontaSqlPesquisa(string sql, string valor)
         {
             if (string.IsNullOrEmpty(sql))
                 return sql;

@@ -215,7 +215,7 @@ namespace TextBox.Net
             Recordset vTabela = new Recordset();
             string vCodigo = (Text ?? "").Trim();
             if (vCodigo != "" && vCodigo != "0" && vCodigo != Mascara)
-                AbrirTabela(vTabela, MontaSql(Sql, vCodigo));
+                AbrirTabela(vTabela, MyExtensions.MontaSqlPesquisa(Sql, vCodigo));
             fTabela = vTabela;
             fTabelaCodigo = vCodigo;
         }
@@ -242,34 +242,6 @@ namespace TextBox.Net
                 MessageBox.Show("OpenService falhou: " + ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 byTabela.EOF = true;
             }
-        }
-
-        /// <summary>
-        /// Each '?' becomes the code with its quotes doubled: bare when it is all digits or sits
-        /// inside quotes already, else quoted.
-        /// </summary>
-        private static string MontaSql(string bySql, string byValor)
-        {
-            string vLiteral = (byValor ?? "").Replace("'", "''");
-            bool vNumerico = vLiteral.Length > 0;
-            foreach (char c in vLiteral)
-            {
-                if (c < '0' || c > '9') { vNumerico = false; break; }
-            }
-            var vSql = new StringBuilder();
-            bool vDentroDeTexto = false;
-            foreach (char c in bySql)
-            {
-                if (c == '\'')
-                    vDentroDeTexto = !vDentroDeTexto;
-                if (c != '?')
-                    vSql.Append(c);
-                else if (vDentroDeTexto || vNumerico)
-                    vSql.Append(vLiteral);
-                else
-                    vSql.Append('\'').Append(vLiteral).Append('\'');
-            }
-            return vSql.ToString();
         }
         #endregion
 

@@ -184,5 +184,55 @@ namespace PedidoLojas.Net.Tests
             }
             throw new MissingFieldException(byObjeto.GetType().Name, byNome);
         }
+
+        /// <summary>Logs in as the sample operator through FrmLogin's own Login.</summary>
+        public static void Entrar()
+        {
+            var vLogin = new FrmLogin();
+            Campo<TextBox.Net.TextBoxEx>(vLogin, "txtOperador").Text = "1";
+            Campo<TextBox.Net.TextBoxEx>(vLogin, "txtSenha").Text = "1234";
+            Assert.True((bool)Chamar(vLogin, "Login"));
+            vLogin.Dispose();
+        }
+
+        /// <summary>
+        /// Answers the first dialog of type T as a user would. The answer runs from the dialog's own
+        /// message loop, not inside the timer that found it, so the message boxes it raises are
+        /// answered too; a dialog still open after the answer is closed.
+        /// </summary>
+        public sealed class Resposta<T> where T : Form
+        {
+            private readonly Action<T> fAcao;
+            private Form fForm;
+            private bool fFeito;
+            public Exception Erro;
+            public bool Atendeu => fForm != null;
+
+            public Resposta(Action<T> byAcao) { fAcao = byAcao; }
+
+            public bool Responder(Form byForm)
+            {
+                if (!(byForm is T vForm) || (fForm != null && fForm != byForm))
+                    return false;
+                if (fForm == null)
+                {
+                    fForm = byForm;
+                    byForm.BeginInvoke(new Action(() =>
+                    {
+                        try { fAcao(vForm); }
+                        catch (Exception ex) { Erro = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex; }
+                        fFeito = true;
+                    }));
+                }
+                return !fFeito;
+            }
+
+            public void Verificar(Tela byTela)
+            {
+                Assert.True(Atendeu, typeof(T).Name + " não abriu. Mensagens: " + string.Join(" | ", byTela.Mensagens));
+                if (Erro != null)
+                    throw new Exception("Erro ao responder " + typeof(T).Name + ": " + Erro.Message, Erro);
+            }
+        }
     }
 }

@@ -22,11 +22,7 @@ namespace PedidoLojas.Net.Tests
         /// <summary>Logs in as the sample operator and opens the main window with its order screen.</summary>
         internal static FrmVendaRapida AbrirPedido(Tela byTela)
         {
-            var vLogin = new FrmLogin();
-            byTela.Manter(vLogin);
-            Tela.Campo<TextBoxEx>(vLogin, "txtOperador").Text = "1";
-            Tela.Campo<TextBoxEx>(vLogin, "txtSenha").Text = "1234";
-            Assert.True((bool)Tela.Chamar(vLogin, "Login"));
+            Tela.Entrar();
             var vPrincipal = new FrmPrincipal();
             byTela.Manter(vPrincipal);
             vPrincipal.Show();

@@ -20,50 +20,6 @@ namespace PedidoLojas.Net.Tests
             byServidor.Preparar();
         }
 
-        private static void Entrar()
-        {
-            var vLogin = new FrmLogin();
-            Tela.Campo<TextBoxEx>(vLogin, "txtOperador").Text = "1";
-            Tela.Campo<TextBoxEx>(vLogin, "txtSenha").Text = "1234";
-            Assert.True((bool)Tela.Chamar(vLogin, "Login"));
-            vLogin.Dispose();
-        }
-
-        /// <summary>Answers the first dialog of type T once, from the dialog's own message loop; keeps its error.</summary>
-        private sealed class Resposta<T> where T : Form
-        {
-            private readonly Action<T> fAcao;
-            private Form fForm;
-            private bool fFeito;
-            public Exception Erro;
-            public bool Atendeu => fForm != null;
-
-            public Resposta(Action<T> byAcao) { fAcao = byAcao; }
-
-            public bool Responder(Form byForm)
-            {
-                if (!(byForm is T vForm) || (fForm != null && fForm != byForm))
-                    return false;
-                if (fForm == null)
-                {
-                    fForm = byForm;
-                    byForm.BeginInvoke(new Action(() =>
-                    {
-                        try { fAcao(vForm); }
-                        catch (Exception ex) { Erro = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex; }
-                        fFeito = true;
-                    }));
-                }
-                return !fFeito;
-            }
-
-            public void Verificar(Tela byTela)
-            {
-                Assert.True(Atendeu, typeof(T).Name + " não abriu. Mensagens: " + string.Join(" | ", byTela.Mensagens));
-                if (Erro != null)
-                    throw new Exception("Erro ao responder " + typeof(T).Name + ": " + Erro, Erro);
-            }
-        }
 
         [Fact]
         public void IncluirNosContatosDoClienteGravaOContatoDigitado()
@@ -71,7 +27,7 @@ namespace PedidoLojas.Net.Tests
             string vNome = "TESTE CONTATO " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             int vContatos = -1;
             string vFone = "";
-            var vResposta = new Resposta<FrmContato>(f =>
+            var vResposta = new Tela.Resposta<FrmContato>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtContato").Text = vNome;
                 Tela.Campo<TextBoxEx>(f, "txtDDD").Text = "11";
@@ -102,7 +58,7 @@ namespace PedidoLojas.Net.Tests
         {
             string vChave = "CHAVE-" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             string vSolicitado = "", vResposta0 = "", vCodigo = "";
-            var vResposta = new Resposta<FrmSenhaAutorizadores>(f =>
+            var vResposta = new Tela.Resposta<FrmSenhaAutorizadores>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
                 var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nome"].Value) == "GERENTE AUTORIZADOR");
@@ -111,7 +67,7 @@ namespace PedidoLojas.Net.Tests
             });
             var vTela = Tela.Rodar(t =>
             {
-                Entrar();
+                Tela.Entrar();
                 Funcoes.ExecuteService("DECLARE @Operador INT = 901; DECLARE @Codigo VARCHAR(100) = '77';" +
                     " IF NOT EXISTS (SELECT 1 FROM Operador WHERE Codigo = @Operador)" +
                     " INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, DescontoMaximo) VALUES (@Operador, 'GERENTE AUTORIZADOR', '9', 0, 0, '', 0);" +
@@ -142,7 +98,7 @@ namespace PedidoLojas.Net.Tests
             const double cControle = 9100000;
             double vEscolhido = 0;
             bool vRecarregou = false;
-            var vResposta = new Resposta<FrmInconsistencia>(f =>
+            var vResposta = new Tela.Resposta<FrmInconsistencia>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
                 var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToDouble(r.Cells["Controle"].Value) == cControle);
@@ -186,7 +142,7 @@ namespace PedidoLojas.Net.Tests
         {
             int vLinhas = -1;
             double vVinculado = 0;
-            var vResposta = new Resposta<FrmVinculados>(f =>
+            var vResposta = new Tela.Resposta<FrmVinculados>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
                 vLinhas = vGrid.RowCount;
@@ -214,7 +170,7 @@ namespace PedidoLojas.Net.Tests
         {
             int vConvenioNaTela = -1;
             string vGravado = "";
-            var vResposta = new Resposta<FrmConvenio>(f =>
+            var vResposta = new Tela.Resposta<FrmConvenio>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
                 var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nome"].Value) == "CONVENIO TESTE");
@@ -251,14 +207,14 @@ namespace PedidoLojas.Net.Tests
         {
             string vTpEmis = "", vStatus = "", vJustificativa = "";
             const string cJustificativa = "SEFAZ FORA DO AR NO TESTE";
-            var vResposta = new Resposta<FrmNFCeContingencia>(f =>
+            var vResposta = new Tela.Resposta<FrmNFCeContingencia>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtJustificativa").Text = cJustificativa;
                 Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty);
             });
             var vTela = Tela.Rodar(t =>
             {
-                Entrar();
+                Tela.Entrar();
                 CriarPedido(9100040, 91004, 1);
                 Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100040; DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + ";" +
                     " UPDATE Movimento SET Terminal = @Terminal, Especie = '65' WHERE Controle = @Controle;" +
@@ -294,13 +250,13 @@ namespace PedidoLojas.Net.Tests
         {
             int vModo = -1;
             string vStatusNaTela = "";
-            var vResposta = new Resposta<FrmNFCeImpressaoModo>(f => Tela.Chamar(f, "CmdBalcao_Click", null, EventArgs.Empty));
+            var vResposta = new Tela.Resposta<FrmNFCeImpressaoModo>(f => Tela.Chamar(f, "CmdBalcao_Click", null, EventArgs.Empty));
             int vAntes = Funcoes.glTermTipoImpressaoNFCe;
             try
             {
                 var vTela = Tela.Rodar(t =>
                 {
-                    Entrar();
+                    Tela.Entrar();
                     CriarPedido(9100050, 91005, 1);
                     Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100050;" +
                         " UPDATE Movimento SET Especie = '65' WHERE Controle = @Controle;" +
@@ -328,7 +284,7 @@ namespace PedidoLojas.Net.Tests
         {
             string vSituacao = "";
             bool vListouAutorizada = true;
-            var vResposta = new Resposta<frmNotasComProblema>(f =>
+            var vResposta = new Tela.Resposta<frmNotasComProblema>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
                 var vLinha = vGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToDouble(r.Cells["Controle"].Value) == 9100060);
@@ -338,7 +294,7 @@ namespace PedidoLojas.Net.Tests
             });
             var vTela = Tela.Rodar(t =>
             {
-                Entrar();
+                Tela.Entrar();
                 CriarPedido(9100060, 91006, 1);
                 CriarPedido(9100070, 91007, 1);
                 Funcoes.ExecuteService("DECLARE @Pendente FLOAT = 9100060; DECLARE @Autorizada FLOAT = 9100070;" +
@@ -359,7 +315,7 @@ namespace PedidoLojas.Net.Tests
         public void DigitacaoDeChequeDaParcelaGravaOChequeDoCliente()
         {
             string vValor = "", vForcli = "", vCheque = "", vEmitente = "";
-            var vResposta = new Resposta<FrmChequeDigitacao>(f =>
+            var vResposta = new Tela.Resposta<FrmChequeDigitacao>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtBanco").Text = "1";
                 Tela.Campo<TextBoxEx>(f, "txtAgencia").Text = "1234";
@@ -399,7 +355,7 @@ namespace PedidoLojas.Net.Tests
         public void DadosDoPIXNaFinalizacaoGravamONSUDoPagamento()
         {
             string vNSU = "", vCNPJ = "";
-            var vResposta = new Resposta<FrmDadosPIXDep>(f =>
+            var vResposta = new Tela.Resposta<FrmDadosPIXDep>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtNSU").Text = "NSU123456";
                 Tela.Campo<TextBoxEx>(f, "txtCNPJ").Text = "12.345.678/0001-90";

@@ -26,15 +26,6 @@ namespace PedidoLojas.Net.Tests
         }
 
         #region Apoio
-        private static void Entrar()
-        {
-            var vLogin = new FrmLogin();
-            Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtOperador").Text = "1";
-            Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtSenha").Text = "1234";
-            Assert.True((bool)Tela.Chamar(vLogin, "Login"));
-            vLogin.Dispose();
-        }
-
         /// <summary>An order (level 7) of the sample branch with one item, paid in cash, written as the program writes SQL.</summary>
         private static double CriarPedido(int byCliente, decimal byValor, int byStatus, out int byPedido, int byFinalizado = 1)
         {
@@ -86,7 +77,7 @@ namespace PedidoLojas.Net.Tests
 
         private static FrmPrincipal AbrirPrincipal(Tela byTela)
         {
-            Entrar();
+            Tela.Entrar();
             var vPrincipal = new FrmPrincipal();
             byTela.Manter(vPrincipal);
             vPrincipal.Show();
@@ -121,45 +112,6 @@ namespace PedidoLojas.Net.Tests
             return vFrm;
         }
 
-        /// <summary>
-        /// Answers the first dialog of type T as a user would. The answer runs from the dialog's own
-        /// message loop, not inside the timer that found it, so the message boxes it raises are
-        /// answered too; a dialog still open after the answer is closed.
-        /// </summary>
-        private sealed class Resposta<T> where T : Form
-        {
-            private readonly Action<T> fAcao;
-            private Form fForm;
-            private bool fFeito;
-            public Exception Erro;
-            public bool Atendeu => fForm != null;
-
-            public Resposta(Action<T> byAcao) { fAcao = byAcao; }
-
-            public bool Responder(Form byForm)
-            {
-                if (!(byForm is T vForm) || (fForm != null && fForm != byForm))
-                    return false;
-                if (fForm == null)
-                {
-                    fForm = byForm;
-                    byForm.BeginInvoke(new Action(() =>
-                    {
-                        try { fAcao(vForm); }
-                        catch (Exception ex) { Erro = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex; }
-                        fFeito = true;
-                    }));
-                }
-                return !fFeito;
-            }
-
-            public void Verificar(Tela byTela)
-            {
-                Assert.True(Atendeu, typeof(T).Name + " não abriu. Mensagens: " + string.Join(" | ", byTela.Mensagens));
-                if (Erro != null)
-                    throw new Exception("Erro ao responder " + typeof(T).Name + ": " + Erro.Message, Erro);
-            }
-        }
         #endregion
 
         #region Troco
@@ -168,7 +120,7 @@ namespace PedidoLojas.Net.Tests
         {
             Funcoes.glTroco = -1;
             string vTrocoNaTela = "";
-            var vResposta = new Resposta<FrmTroco>(f =>
+            var vResposta = new Tela.Resposta<FrmTroco>(f =>
             {
                 var vRecebido = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtRecebido");
                 vRecebido.Text = "80,00";
@@ -235,7 +187,7 @@ namespace PedidoLojas.Net.Tests
         {
             double vControle = 0;
             string vOfertados = "";
-            var vResposta = new Resposta<FrmStatusPedido>(f =>
+            var vResposta = new Tela.Resposta<FrmStatusPedido>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
                 vOfertados = string.Join(",", vGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Codigo"].Value.ToString()).OrderBy(c => c));
@@ -294,7 +246,7 @@ namespace PedidoLojas.Net.Tests
             double vConsulta = 0;
             int vAberto = -1;
             string vNomeNaTela = "";
-            var vResposta = new Resposta<FrmConsultaSEFAZReceita>(f =>
+            var vResposta = new Tela.Resposta<FrmConsultaSEFAZReceita>(f =>
             {
                 Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 2;
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtDocumento").Text = vCNPJ;
@@ -340,7 +292,7 @@ namespace PedidoLojas.Net.Tests
         public void ConsultaSEFAZRecusaUFSemServicoEDocumentoVazioSemGravarPedido()
         {
             int vAntes = Ler<int>("SELECT COUNT(*) AS Qtde FROM ForcliConsultaCadastro", "Qtde");
-            var vResposta = new Resposta<FrmConsultaSEFAZReceita>(f =>
+            var vResposta = new Tela.Resposta<FrmConsultaSEFAZReceita>(f =>
             {
                 var vDocumento = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtDocumento");
                 var vUF = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtUF");
@@ -353,7 +305,7 @@ namespace PedidoLojas.Net.Tests
             });
             var vTela = Tela.Rodar(t =>
             {
-                Entrar();
+                Tela.Entrar();
                 CriarFilialNFe();
                 var vLista = new FrmListaCliente { pbNomeLista = "Forcli" };
                 Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
@@ -372,7 +324,7 @@ namespace PedidoLojas.Net.Tests
         public void DadosDoClienteDaTelaDoPedidoMostramOCadastroDoClienteDoPedido()
         {
             string vNome = "", vEndereco = "", vCidade = "", vLimite = "";
-            var vResposta = new Resposta<FrmDadosCliente>(f =>
+            var vResposta = new Tela.Resposta<FrmDadosCliente>(f =>
             {
                 vNome = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtNome").Text;
                 vEndereco = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtEndereco").Text;
@@ -400,7 +352,7 @@ namespace PedidoLojas.Net.Tests
             double vOrigem = 0, vNovo = 0;
             int vPedidoOrigem = 0;
             string vPedidoNaTela = "";
-            var vResposta = new Resposta<FrmCopiarPedido>(f => Tela.Chamar(f, "CmdCopiar_Click", null, EventArgs.Empty));
+            var vResposta = new Tela.Resposta<FrmCopiarPedido>(f => Tela.Chamar(f, "CmdCopiar_Click", null, EventArgs.Empty));
             var vTela = Tela.Rodar(t =>
             {
                 vOrigem = CriarPedido(3, 24.90m, 2, out vPedidoOrigem);
@@ -427,7 +379,7 @@ namespace PedidoLojas.Net.Tests
         {
             double vControle = 0;
             bool vFinalizou = false;
-            var vResposta = new Resposta<FrmFinalizarVenda>(f =>
+            var vResposta = new Tela.Resposta<FrmFinalizarVenda>(f =>
             {
                 // The screen loads the order when it is activated (Xvfb has no window manager to activate it).
                 if (!Tela.Campo<bool>(f, "fAtivo"))
