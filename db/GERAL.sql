@@ -108,7 +108,9 @@ CREATE TABLE CRPEmpresa (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
-    ContaJuroR INT
+    ContaJuroR INT,
+    ContaJuroP INT,
+    ContaCliente INT
 )
 GO
 
@@ -796,7 +798,9 @@ CREATE TABLE Cartao (
     TipoContas INT,
     Forcli INT,
     Inativo INT,
-    TipoCartaoDebCre INT
+    TipoCartaoDebCre INT,
+    TipoTarifa INT,
+    Taxa DECIMAL(18,4)
 )
 GO
 
@@ -1188,7 +1192,34 @@ CREATE TABLE TipoContasGeral (
     OperadorAlt INT,
     DataTransmissao DATETIME,
     SomaDuplicata INT,
-    TipoAcao INT
+    TipoAcao INT,
+    Inativo INT DEFAULT 0
+)
+GO
+
+-- The settlement kinds an operator may use (none listed: any kind), FrmLiquidar.
+CREATE TABLE OperadorTipoContas (
+    CodOperador INT NOT NULL,
+    TipoContas INT NOT NULL
+)
+GO
+
+-- The settlement kinds (TipoPgto) that may settle an instalment kind (TipoDupl), FrmLiquidar.
+CREATE TABLE TipoContasAssociacao (
+    TipoPgto INT NOT NULL,
+    TipoDupl INT NOT NULL
+)
+GO
+
+-- Bank accounts and PIX keys of a customer (Tabela 'FORCLI', Chave = its code), FrmLiquidar.
+CREATE TABLE BancoConta (
+    Controle INT NOT NULL PRIMARY KEY,
+    Tabela VARCHAR(20),
+    Chave INT,
+    Banco VARCHAR(20),
+    Agencia VARCHAR(20),
+    Conta VARCHAR(20),
+    ChavePix VARCHAR(100)
 )
 GO
 
@@ -2985,6 +3016,19 @@ RETURN (
     WHERE @Produto = 0 OR Produto.Codigo = @Produto)
 GO
 
+-- ObterTipoCartaoDebCre formaPgto: the card type (TipoCartaoDebCre) of a card payment condition (IndiceFormaPgto 8),
+-- -2 when no active operator (Cartao) takes that type, NULL when the condition is not a card.
+CREATE FUNCTION ObterTipoCartaoDebCre (@FormaPgto INT)
+RETURNS INT
+AS
+BEGIN
+    DECLARE @Tipo INT
+    SELECT @Tipo = ISNULL(TipoCartaoDebCre, 0) FROM CondicoesPgto WHERE Codigo = @FormaPgto AND IndiceFormaPgto = 8
+    IF @Tipo IS NOT NULL AND NOT EXISTS (SELECT 1 FROM Cartao WHERE ISNULL(Inativo, 0) = 0 AND (@Tipo = 0 OR ISNULL(TipoCartaoDebCre, 0) = 0 OR TipoCartaoDebCre = @Tipo))
+        SET @Tipo = -2
+    RETURN @Tipo
+END
+GO
 
 -- Orders that came from the handheld (PDA): the order's control and the PDA's own order number (FrmImpCupom).
 CREATE TABLE PedidoPocketPC (

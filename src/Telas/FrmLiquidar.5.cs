@@ -421,6 +421,7 @@ namespace PedidoLojas.Net.Telas
             fTbl.OpenService($"SELECT DISTINCT Forcli AS Forcli FROM {fTemp} WHERE APagar > 0", fTemp, "TEMPORARIO");
             if (fTbl.RecordCount == 1)
             {
+                string vForcli = fTbl.Field<string>("Forcli");
                 fTbl.OpenService($"SELECT Grupo FROM TipoContas WHERE Codigo = {Funcoes.CInt(txtTipo.Text)}", "TipoContas", "CRP0001");
                 if (!fTbl.EOF)
                 {
@@ -431,7 +432,7 @@ namespace PedidoLojas.Net.Telas
                     // group 2 finds no bank rows, the visibility stays as it was.
                     if (fTbl.Field<int>("Grupo") == 2)
                     {
-                        fTbl.OpenService($"SELECT BancoConta.Controle, ChavePix, Agencia, Conta, Nome FROM BancoConta LEFT JOIN Banco ON Banco.Codigo = BancoConta.Banco WHERE Tabela = 'FORCLI' AND Chave = {fTbl.Field<string>("Grupo")}", "BancoConta", "GERAL");
+                        fTbl.OpenService($"SELECT BancoConta.Controle, ChavePix, Agencia, Conta, Nome FROM BancoConta LEFT JOIN Banco ON Banco.Codigo = BancoConta.Banco WHERE Tabela = 'FORCLI' AND Chave = {vForcli}", "BancoConta", "GERAL");
                         if (!fTbl.EOF)
                         {
                             while (!fTbl.EOF)
