@@ -1045,7 +1045,7 @@ CREATE TABLE MovimentoNFE (
     FilialNFE INT,
     MensagemErro VARCHAR(MAX),
     ModeloNFE VARCHAR(100),
-    MotivoCancelar VARCHAR(100),
+    MotivoCancelar VARCHAR(255),
     NFSeCodigoVerificacao VARCHAR(100),
     NotaNFE INT,
     Protocolo VARCHAR(100),

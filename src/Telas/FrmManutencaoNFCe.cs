@@ -455,7 +455,10 @@ namespace PedidoLojas.Net.Telas
 
         private void FGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            fGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            // Only a pending edit is committed: Mono's CommitEdit writes the current cell again and
+            // raises this event once more, so an unconditional commit recursed until the stack ran out.
+            if (fGrid.IsCurrentCellDirty)
+                fGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
             double Soma = 0;
             int Count = 0;
             for (int i = 0; i < fGrid.RowCount; i++)
