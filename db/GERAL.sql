@@ -1231,7 +1231,8 @@ CREATE TABLE TipoES (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
-    PrecoSugestao INT
+    PrecoSugestao INT,
+    Nome VARCHAR(100)
 )
 GO
 
@@ -3034,5 +3035,47 @@ GO
 CREATE TABLE PedidoPocketPC (
     Controle FLOAT,
     Pedido INT
+)
+GO
+
+-- Emissao: the automatic discount or surcharge of a payment condition when an order is finished (FrmFinalizarVenda)
+-- DescontoAcrescimoItem(cliente, vendedor, produto, grupo, condicaoPgto, 'uf'): the discount and surcharge percentages
+-- (Desconto, Acrescimo) of the rule of DescontoVendedor that fits the sale, chosen as Funcoes.DescontoAcrescimoItem
+-- chooses it: a rule is a candidate when one of the given data names it (all rules when none is given); each criterion
+-- the rule sets (customer, seller, UF, product, the customer's document type and rural producer flag, product group by
+-- level, payment condition) must match; a rule of a product category fits only that category; the first by priority,
+-- then the most specific. No row when no rule fits.
+CREATE FUNCTION DescontoAcrescimoItem (
+    @Cliente INT,
+    @Vendedor INT,
+    @Produto FLOAT,
+    @Grupo INT,
+    @CondicaoPgto INT,
+    @UF VARCHAR(2)
+)
+RETURNS TABLE
+AS
+RETURN (
+    SELECT TOP 1 DescontoVendedor.Controle, ISNULL(DescontoVendedor.Desconto, 0) AS Desconto, ISNULL(DescontoVendedor.Acrescimo, 0) AS Acrescimo
+    FROM DescontoVendedor
+    LEFT JOIN GrupoProduto ON DescontoVendedor.Grupo = GrupoProduto.Codigo
+    LEFT JOIN GrupoProduto AS GrupoVenda ON GrupoVenda.Codigo = @Grupo
+    LEFT JOIN Forcli ON Forcli.Codigo = @Cliente
+    LEFT JOIN Produto ON Produto.Codigo = @Produto
+    WHERE ((@Cliente > 0 AND DescontoVendedor.Cliente = @Cliente) OR (@Vendedor > 0 AND DescontoVendedor.Vendedor = @Vendedor)
+           OR (@Produto > 0 AND DescontoVendedor.Produto = @Produto) OR (@Grupo > 0 AND DescontoVendedor.Grupo = @Grupo)
+           OR (@CondicaoPgto > 0 AND DescontoVendedor.CondicaoPgto = @CondicaoPgto) OR (@UF <> '' AND DescontoVendedor.UF = @UF)
+           OR (@Cliente <= 0 AND @Vendedor <= 0 AND @Produto <= 0 AND @Grupo <= 0 AND @CondicaoPgto <= 0 AND @UF = ''))
+      AND (ISNULL(DescontoVendedor.Cliente, 0) <= 0 OR DescontoVendedor.Cliente = @Cliente)
+      AND (ISNULL(DescontoVendedor.Vendedor, 0) <= 0 OR DescontoVendedor.Vendedor = @Vendedor)
+      AND (ISNULL(DescontoVendedor.UF, '') = '' OR DescontoVendedor.UF = @UF)
+      AND (ISNULL(DescontoVendedor.Produto, 0) <= 0 OR DescontoVendedor.Produto = @Produto)
+      AND (ISNULL(DescontoVendedor.TipoDocumento, 0) <= 0 OR DescontoVendedor.TipoDocumento = ISNULL(Forcli.TipoDocumento, 0))
+      AND (ISNULL(DescontoVendedor.ProdutorRural, '') = '' OR DescontoVendedor.ProdutorRural = CASE WHEN Forcli.ProdutorRural = 1 THEN 'Sim' ELSE 'Não' END)
+      AND (ISNULL(DescontoVendedor.Grupo, 0) <= 0 OR (GrupoVenda.Nivel >= GrupoProduto.Nivel AND GrupoVenda.Nivel <= GrupoProduto.Nivel * 10000 + 9999))
+      AND (ISNULL(DescontoVendedor.CondicaoPgto, 0) <= 0 OR DescontoVendedor.CondicaoPgto = @CondicaoPgto)
+      AND (ISNULL(Produto.Categoria, 0) <= 0 OR DescontoVendedor.CategoriaProduto IN (-1, Produto.Categoria))
+    ORDER BY DescontoVendedor.Prioridade, DescontoVendedor.Cliente DESC, DescontoVendedor.Vendedor DESC, DescontoVendedor.UF DESC,
+        DescontoVendedor.Produto DESC, DescontoVendedor.Grupo DESC, DescontoVendedor.CondicaoPgto DESC
 )
 GO

@@ -1,0 +1,177 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using CentralCompumateCS.net;
+using PedidoLojas.Net.Telas;
+using TextBox.Net;
+using Xunit;
+
+namespace PedidoLojas.Net.Tests
+{
+    /// <summary>
+    /// The NFC-e of a finalized order, issued from the coupon screen that F9 opens on the order
+    /// screen, up to the NF-e server's answer; and the discount rule of a payment condition that
+    /// finishing the order applies (DescontoAcrescimoItem).
+    /// </summary>
+    [Collection("Servico")]
+    public class EmissaoNFCeTests
+    {
+        public EmissaoNFCeTests(Servidor byServidor)
+        {
+            byServidor.Preparar();
+        }
+
+        [Fact]
+        public void F9NoPedidoFinalizadoEmiteANFCeQueOServidorAutoriza()
+        {
+            const double cControle = 9134010;
+            int vStatus = -1, vNotaNFE = -2, vNota = -3, vNumerador = -4;
+            string vPago = "";
+            var vCupom = new Tela.Resposta<FrmImpCupom>(f =>
+            {
+                if (!Tela.Campo<bool>(f, "fAtivo"))
+                    Tela.Chamar(f, "FrmImpCupom_Activated", f, EventArgs.Empty);
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToDouble(r.Cells["Controle"].Value) == cControle);
+                vGrid.CurrentCell = vLinha.Cells["Pedido"];
+                Tela.Chamar(f, "FGrid_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(vLinha.Cells["Pedido"].ColumnIndex, vLinha.Index));
+                f.Close();
+            });
+            var vTroco = new Tela.Resposta<FrmTroco>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtRecebido").Text = "50,00";
+                Tela.Chamar(f, "CmdOK_Click", null, EventArgs.Empty);
+            });
+            var vDados = new Tela.Resposta<FrmImpCupomDados>(f =>
+            {
+                if (!Tela.Campo<bool>(f, "fAtivo"))
+                    Tela.Chamar(f, "FrmImpCupomDados_Activated", f, EventArgs.Empty);
+                // The contract grants no NFC-e module, so Gerar refuses; the test goes on behind that
+                // check with what Gerar leaves for an NFC-e without CPF: the order's species and the go-ahead.
+                Tela.Chamar(f, "CmdGerar_Click", null, EventArgs.Empty);
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9134010; UPDATE Movimento SET Especie = 65, DocumentoECF = '' WHERE Controle = @Controle", "GERAL", Guid.NewGuid());
+                Funcoes.glImprimirCupom = true;
+                f.Close();
+            });
+            string vAntes = Funcoes.glPedidoLojasConfig.SolicitarValorRecebidoCupom;
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    var vPedido = PedidoTests.AbrirPedido(t);
+                    Funcoes.glPedidoLojasConfig.SolicitarValorRecebidoCupom = "1";
+                    // A finalized order of 39,90 paid in cash, and the branch's CSC token.
+                    Funcoes.ExecuteService(
+                        "DECLARE @Controle FLOAT = 9134010; DECLARE @Pedido INT = 91340; DECLARE @Valor DECIMAL(18,2) = 39.90;" +
+                        " DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + "; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                        " IF NOT EXISTS (SELECT 1 FROM Movimento WHERE Controle = @Controle) BEGIN" +
+                        " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido," +
+                        " PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie, FormaPgto, ListaDePreco, Representante)" +
+                        " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 1, 0, 0, 2, 1, @Terminal, 2, @Data, @Data, 1, @Valor, @Valor, 0, 0, 0, 0, 0, 0, 1, '', 1, 1, 1)" +
+                        " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem)" +
+                        " VALUES (@Controle + 1, @Controle, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 1, @Valor, @Valor, @Valor, 0)" +
+                        " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, 1, @Valor, 0, 1) END" +
+                        " DECLARE @Token VARCHAR(100) = 'CSC-EXEMPLO';" +
+                        " UPDATE CRP0001..Filial SET NFCeToken = @Token, NFCeQRCodeVersao = '2' WHERE Codigo = 1",
+                        "GERAL", Guid.NewGuid());
+                    vPedido.pbCtrlMovimento = cControle;
+                    Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
+                    Tela.Chamar(vPedido, "CupomClick");
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Controle FLOAT = 9134010; SELECT MovimentoNFE.Status, MovimentoNFE.NotaNFE, Movimento.Nota, MovimentoCondicaoPgto.Valor, MovimentoCondicaoPgto.Troco," +
+                        " (SELECT NFCeNota FROM PDVTerminal WHERE Codigo = Movimento.ECF) AS Numerador" +
+                        " FROM MovimentoNFE INNER JOIN Movimento ON Movimento.Controle = MovimentoNFE.Controle" +
+                        " INNER JOIN MovimentoCondicaoPgto ON MovimentoCondicaoPgto.ItemControle = Movimento.Controle WHERE MovimentoNFE.Controle = @Controle", "T", "GERAL");
+                    if (!r.EOF)
+                    {
+                        vStatus = r.Field<int>("Status");
+                        vNotaNFE = r.Field<int>("NotaNFE");
+                        vNota = r.Field<int>("Nota");
+                        vNumerador = r.Field<int>("Numerador");
+                        vPago = r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + " " + r.Field<decimal>("Troco").ToString("0.00", CultureInfo.InvariantCulture);
+                    }
+                }, f => vCupom.Responder(f) || vTroco.Responder(f) || vDados.Responder(f));
+            }
+            finally
+            {
+                Funcoes.glPedidoLojasConfig.SolicitarValorRecebidoCupom = vAntes;
+                Funcoes.ExecuteService("UPDATE CRP0001..Filial SET NFCeToken = '', NFCeQRCodeVersao = '' WHERE Codigo = 1", "GERAL", Guid.NewGuid());
+            }
+            vCupom.Verificar(vTela);
+            vTroco.Verificar(vTela);
+            vDados.Verificar(vTela);
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("Módulo [26-NFC-e] não está Ativo no contrato"));
+            Assert.Equal(3, vStatus);
+            // The order takes the terminal's next NFC-e number, and the note the server authorised has it.
+            Assert.Equal(vNumerador, vNota);
+            Assert.Equal(vNota, vNotaNFE);
+            // The cash line holds what was received and the change (50,00 for 39,90).
+            Assert.Equal("50.00 10.10", vPago);
+        }
+
+        [Fact]
+        public void RegraDeDescontoDaFormaPgtoNaFinalizacaoDescontaOTotalERateiaNosItens()
+        {
+            const double cControle = 9134020;
+            string vPedidoLido = "", vItens = "";
+            var vFinalizar = new Tela.Resposta<FrmFinalizarVenda>(f =>
+            {
+                if (!Tela.Campo<bool>(f, "fAtivo"))
+                    Tela.Chamar(f, "FrmFinalizarVenda_Activated", f, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(f, "txtFormaPgto").Text = "1";
+                Tela.Chamar(f, "CmdAdd_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdFinalizar_Click", null, EventArgs.Empty);
+            });
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    var vPedido = PedidoTests.AbrirPedido(t);
+                    // An order of 60 + 40 not yet finished, and a rule giving 5% off in cash, used on the order's total.
+                    Funcoes.ExecuteService(
+                        "DECLARE @Controle FLOAT = 9134020; DECLARE @Pedido INT = 91342; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                        " DECLARE @CondicaoPgto INT = 1; DECLARE @Desconto FLOAT = 5;" +
+                        " IF NOT EXISTS (SELECT 1 FROM Movimento WHERE Controle = @Controle) BEGIN" +
+                        " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado," +
+                        " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie, FormaPgto, ListaDePreco, Representante)" +
+                        " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 1, 2, 1, 1, 1, @Data, @Data, 0, 100, 100, 0, 0, 0, 0, 0, 0, 0, '', 1, 1, 1)" +
+                        " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem)" +
+                        " VALUES (@Controle + 1, @Controle, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 2, 30, 30, 60, 0)" +
+                        " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem)" +
+                        " VALUES (@Controle + 2, @Controle, 2, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 1, 40, 40, 40, 0)" +
+                        " INSERT INTO DescontoVendedor (Controle, Prioridade, Cliente, Vendedor, Produto, Grupo, CondicaoPgto, UF, TipoDocumento, ProdutorRural, CategoriaProduto, Desconto, Acrescimo)" +
+                        " VALUES (@Controle + 3, 1, 0, 0, 0, 0, @CondicaoPgto, '', 0, '', -1, @Desconto, 0) END" +
+                        " DECLARE @Chave VARCHAR(100) = 'DescontoItemUtilizarDescAcre_Item0_Total1'; DELETE FROM ConfigRelatorio WHERE Chave = @Chave;" +
+                        " INSERT INTO ConfigRelatorio (Chave, Dado) VALUES (@Chave, '1')",
+                        "GERAL", Guid.NewGuid());
+                    vPedido.pbCtrlMovimento = cControle;
+                    Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
+                    Tela.Chamar(vPedido, "FinalizarClick");
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Controle FLOAT = 9134020; SELECT PedidoFinalizado, ValorDesconto, ValorNota," +
+                        " (SELECT SUM(Valor) FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle) AS Pago FROM Movimento WHERE Controle = @Controle", "T", "GERAL");
+                    vPedidoLido = r.Field<int>("PedidoFinalizado") + " " + r.Field<decimal>("ValorDesconto").ToString("0.00", CultureInfo.InvariantCulture) + " " +
+                        r.Field<decimal>("ValorNota").ToString("0.00", CultureInfo.InvariantCulture) + " " + r.Field<decimal>("Pago").ToString("0.00", CultureInfo.InvariantCulture);
+                    r.OpenService("DECLARE @Controle FLOAT = 9134020; SELECT ValorDescontoRateio FROM MovimentoItem WHERE ItemControle = @Controle ORDER BY Item", "T", "GERAL");
+                    for (; !r.EOF; r.MoveNext())
+                        vItens += r.Field<decimal>("ValorDescontoRateio").ToString("0.00", CultureInfo.InvariantCulture) + " ";
+                }, vFinalizar.Responder);
+            }
+            finally
+            {
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9134023; DECLARE @Chave VARCHAR(100) = 'DescontoItemUtilizarDescAcre_Item0_Total1';" +
+                    " DELETE FROM DescontoVendedor WHERE Controle = @Controle; DELETE FROM ConfigRelatorio WHERE Chave = @Chave", "GERAL", Guid.NewGuid());
+                Funcoes.BuscarConfiguracoesGERAL();
+            }
+            vFinalizar.Verificar(vTela);
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
+            // 5% of 100,00 comes off the total and the cash payment, and is spread on the items by their totals.
+            Assert.Equal("1 5.00 95.00 95.00", vPedidoLido);
+            Assert.Equal("3.00 2.00 ", vItens);
+        }
+    }
+}
