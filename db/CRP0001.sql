@@ -296,3 +296,78 @@ BEGIN
     DELETE FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal
 END
 GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Fragmentar: the open receivables a return settles (FrmFragmentar, "Gerar" tab of a return)
+-- ----------------------------------------------------------------------------------------------
+
+-- CalcularValoresTitulosEmAberto 'chave', cliente, filial, valorTotal, 'tabelaTemp', @ValorNoPedido OUTPUT,
+-- @ValorOutrosPedido OUTPUT: lists in the screen's work table (TEMPORARIO..IDn: Tipo, TipoTexto, ControleTitulo, Titulo,
+-- DataVcto, Parcela, Saldo) the customer's open instalments (receivables, balance = the rows' values times their
+-- kind's TipoAcao, of the branch when given; card kinds left out): Tipo 1 those of the orders whose items are being
+-- returned (GERAL..MovimentoDesmembrar of the key), Tipo 2 those of the customer's other orders not already in an open
+-- bank remittance. Each kind is taken by due date and instalment until the return's total is used up (the last one
+-- only in part); the outputs are the totals listed of each kind. Earlier rows of kinds 1 and 2 are replaced.
+CREATE PROCEDURE CalcularValoresTitulosEmAberto
+    @ChaveOrigem VARCHAR(50),
+    @Cliente INT,
+    @Filial INT,
+    @ValorTotal DECIMAL(24,10),
+    @NomeTabelaTemp VARCHAR(30),
+    @ValorNoPedido DECIMAL(24,10) OUTPUT,
+    @ValorOutrosPedido DECIMAL(24,10) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Parcelas TABLE (Seq INT IDENTITY(1,1), Tipo INT, ControleTitulo FLOAT, Titulo VARCHAR(100), DataVcto DATETIME, Parcela INT, Saldo DECIMAL(18,2))
+    DECLARE @Seq INT, @Tipo INT, @ControleTitulo FLOAT, @Titulo VARCHAR(100), @DataVcto DATETIME, @Parcela INT, @Saldo DECIMAL(18,2),
+        @Resta DECIMAL(24,10), @TipoAnterior INT, @Sql NVARCHAR(MAX)
+    SET @ValorNoPedido = 0
+    SET @ValorOutrosPedido = 0
+    SET @Sql = N'DELETE FROM ' + @NomeTabelaTemp + N' WHERE Tipo IN (1, 2)'
+    EXEC sp_executesql @Sql
+
+    INSERT INTO @Parcelas (Tipo, ControleTitulo, Titulo, DataVcto, Parcela, Saldo)
+    SELECT CASE WHEN Titulo.ControleNota IN (SELECT MI.ItemControle FROM GERAL..MovimentoDesmembrar AS MD
+                INNER JOIN GERAL..MovimentoItem AS MI ON MD.ControleDoItem = MI.Controle WHERE MD.ChaveOrigem = @ChaveOrigem) THEN 1 ELSE 2 END,
+        TituloParcelas.ControleTitulo, Titulo.Titulo, MAX(TituloParcelas.DataVcto), TituloParcelas.Parcela,
+        SUM(TituloParcelas.Valor * TipoContas.TipoAcao)
+    FROM Titulo
+    INNER JOIN TituloParcelas ON Titulo.Controle = TituloParcelas.ControleTitulo
+    INNER JOIN TipoContas ON TituloParcelas.Tipo = TipoContas.Codigo
+    WHERE Titulo.RecPag = 0 AND Titulo.Forcli = @Cliente AND (@Filial IS NULL OR Titulo.Filial = @Filial)
+    AND TituloParcelas.Tipo NOT IN (SELECT TipoContas FROM GERAL..Cartao)
+    GROUP BY Titulo.ControleNota, TituloParcelas.ControleTitulo, Titulo.Titulo, TituloParcelas.Parcela
+    HAVING SUM(TituloParcelas.Valor * TipoContas.TipoAcao) > 0
+    ORDER BY 1, 4, 5
+
+    -- other orders' instalments already in an open bank remittance cannot settle this return
+    DELETE FROM @Parcelas WHERE Tipo = 2 AND ControleTitulo IN (SELECT TituloParcelas.ControleTitulo FROM TituloParcelas
+        INNER JOIN GERAL..MovtoBancoTitulos AS MovtoBancoTitulos ON MovtoBancoTitulos.ControleParcela = TituloParcelas.Controle
+        INNER JOIN GERAL..MovtoBanco AS MovtoBanco ON MovtoBancoTitulos.Codigo = MovtoBanco.Codigo
+        WHERE MovtoBanco.Situacao <> 4 AND MovtoBanco.Situacao <> 7)
+
+    SET @Seq = 0
+    SET @TipoAnterior = 0
+    WHILE 1 = 1
+    BEGIN
+        SET @Tipo = NULL
+        SELECT TOP 1 @Seq = Seq, @Tipo = Tipo, @ControleTitulo = ControleTitulo, @Titulo = Titulo, @DataVcto = DataVcto, @Parcela = Parcela, @Saldo = Saldo
+        FROM @Parcelas WHERE Seq > @Seq ORDER BY Seq
+        IF @Tipo IS NULL BREAK
+        IF @Tipo <> @TipoAnterior
+        BEGIN
+            SET @Resta = @ValorTotal
+            SET @TipoAnterior = @Tipo
+        END
+        IF @Resta <= 0 CONTINUE
+        IF @Saldo > @Resta SET @Saldo = @Resta
+        SET @Resta = @Resta - @Saldo
+        IF @Tipo = 1 SET @ValorNoPedido = @ValorNoPedido + @Saldo ELSE SET @ValorOutrosPedido = @ValorOutrosPedido + @Saldo
+        SET @Sql = N'INSERT INTO ' + @NomeTabelaTemp + N' (Tipo, TipoTexto, ControleTitulo, Titulo, DataVcto, Parcela, Saldo)'
+            + N' VALUES (@Tipo, CASE WHEN @Tipo = 1 THEN ''Valor Aberto ref. ao Pedido'' ELSE ''Valor Aberto outros Pedidos'' END, @ControleTitulo, @Titulo, @DataVcto, @Parcela, @Saldo)'
+        EXEC sp_executesql @Sql, N'@Tipo INT, @ControleTitulo FLOAT, @Titulo VARCHAR(100), @DataVcto DATETIME, @Parcela INT, @Saldo DECIMAL(18,2)',
+            @Tipo, @ControleTitulo, @Titulo, @DataVcto, @Parcela, @Saldo
+    END
+END
+GO

@@ -7,7 +7,10 @@ CREATE TABLE FidelizacaoConfig (
     Pontos DECIMAL(18,4),
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    StatusPedido INT,
+    StatusPedidoExclui VARCHAR(100),
+    Valor DECIMAL(18,2)
 )
 GO
 
@@ -36,5 +39,13 @@ GO
 -- operators with a web dashboard (FrmPrincipal.AbrirDashBoard); no rows: the sample operator has none
 CREATE TABLE PainelDashBoardUsuarios (
     Operador INT
+)
+GO
+
+-- Fragmentar: repair orders opened from a return (ControleOrigemOS = the return's move), deleted with it
+-- (FrmFragmentarExcluir).
+CREATE TABLE OSAssistencia (
+    NumSerie VARCHAR(100),
+    ControleOrigemOS FLOAT
 )
 GO

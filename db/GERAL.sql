@@ -621,7 +621,8 @@ CREATE TABLE Movimento (
     OperadorAlt INT,
     DataTransmissao DATETIME,
     Comprovantes VARCHAR(100),
-    VolumeQtd INT
+    VolumeQtd INT,
+    NIntegracao FLOAT
 )
 GO
 
@@ -1117,7 +1118,8 @@ CREATE TABLE OperacoesFiscais (
     CalcICMSFrete INT,
     CalcICMSAcrescimo INT,
     CalcICMSSeguro INT,
-    CalcICMSOutros INT
+    CalcICMSOutros INT,
+    NaturezaDestino VARCHAR(20)
 )
 GO
 
@@ -3035,4 +3037,298 @@ CREATE TABLE PedidoPocketPC (
     Controle FLOAT,
     Pedido INT
 )
+GO
+
+-- ----------------------------------------------------------------------------------------------
+-- Fragmentar: return, split, future delivery and conditional of an order (FrmFragmentar, FrmFragmentarExcluir)
+-- ----------------------------------------------------------------------------------------------
+
+-- The items of the orders being split or returned, one set per screen (ChaveOrigem = the screen's key): filled by
+-- DesmembrarPedidoConsultar, QtdeNova typed in the screen, read by DesmembraPedido.
+CREATE TABLE MovimentoDesmembrar (
+    ChaveOrigem VARCHAR(50),
+    ControleDoItem FLOAT,
+    Produto INT,
+    Qtde DECIMAL(18,4),
+    QtdeNova DECIMAL(18,4),
+    QtdeDisponivel DECIMAL(18,4),
+    QtdeRelacionado DECIMAL(18,4),
+    PedidoRelacionado VARCHAR(100),
+    NotaRelacionado VARCHAR(100),
+    ValorUnitario DECIMAL(18,4),
+    Obs VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- The data typed in the "Gerar" tab of a return, one row per field (Campo: Data, Filial, FormaPgto, Vendedor, Cliente,
+-- Natureza, Texto, ValorFrete, ValorSeguro, ValorOutros, ValorDesconto, ValorAcrescimo), as the screen shows it.
+CREATE TABLE MovimentoDesmembrarGerar (
+    ChaveOrigem VARCHAR(50),
+    Campo VARCHAR(50),
+    Valor VARCHAR(100)
+)
+GO
+
+-- The documents an invoice refers to: ItemControle = the referring move, ControleOrigem = the move referred to.
+CREATE TABLE MovimentoNFRef (
+    Controle FLOAT,
+    ItemControle FLOAT,
+    ControleOrigem FLOAT
+)
+GO
+
+-- Product kits: the components of a product (FrmFragmentarExcluir takes back the components of a returned kit).
+CREATE TABLE ProdutoComposicao (
+    Produto INT,
+    ProdutoComposicao INT,
+    Quantidade DECIMAL(18,4)
+)
+GO
+
+-- DesmembrarPedidoConsultar 'chave', 'tipo', terminal, dataI, dataF, forcli, controle: puts under the screen's key the
+-- items of the order (controle), or with no order those of the customer's orders of the period, that can be returned
+-- (tipo DEVOLUCAO), split (DESMEMBRAR), delivered (ENTREGA FUTURA) or returned/sold (CONDICIONAL): quantity, unit value
+-- (the item total over the quantity), the branch's stock and the quantity already taken by the moves made from the
+-- item (MovimentoItemVinculo: returns for DEVOLUCAO, the other moves for DESMEMBRAR and ENTREGA FUTURA, all for
+-- CONDICIONAL), with the last such move's order and invoice numbers. Returns themselves are never listed.
+CREATE PROCEDURE DesmembrarPedidoConsultar
+    @ChaveOrigem VARCHAR(50),
+    @Tipo VARCHAR(30),
+    @Terminal INT,
+    @DataI DATETIME,
+    @DataF DATETIME,
+    @Forcli INT,
+    @Controle FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO MovimentoDesmembrar (ChaveOrigem, ControleDoItem, Produto, Qtde, QtdeNova, QtdeDisponivel, QtdeRelacionado, PedidoRelacionado,
+        NotaRelacionado, ValorUnitario, DataAlt)
+    SELECT @ChaveOrigem, MI.Controle, MI.Produto,
+        CASE WHEN ISNULL(MI.QuantidadeCaixa, 0) > 0 THEN MI.QuantidadeCaixa ELSE MI.Quantidade END,
+        0,
+        ISNULL((SELECT PF.QuantidadeAtual FROM ProdutoFilial AS PF WHERE PF.Produto = MI.Produto AND PF.Filial = M.Filial),
+            ISNULL((SELECT P.QuantidadeAtual FROM Produto AS P WHERE P.Codigo = MI.Produto), 0)),
+        ISNULL((SELECT SUM(MIV.Quantidade) FROM MovimentoItemVinculo AS MIV
+            INNER JOIN MovimentoItem AS MI2 ON MIV.ControleDoItem = MI2.Controle
+            INNER JOIN Movimento AS M2 ON MI2.ItemControle = M2.Controle
+            WHERE MIV.ControleDoItemOrigem = MI.Controle
+            AND (@Tipo = 'CONDICIONAL' OR (@Tipo = 'DEVOLUCAO' AND ISNULL(M2.Especie, '') = 'DEV') OR (@Tipo <> 'DEVOLUCAO' AND ISNULL(M2.Especie, '') <> 'DEV'))), 0),
+        ISNULL((SELECT 'P' + CONVERT(VARCHAR(20), MAX(M2.Pedido)) FROM MovimentoItemVinculo AS MIV
+            INNER JOIN MovimentoItem AS MI2 ON MIV.ControleDoItem = MI2.Controle
+            INNER JOIN Movimento AS M2 ON MI2.ItemControle = M2.Controle
+            WHERE MIV.ControleDoItemOrigem = MI.Controle
+            AND (@Tipo = 'CONDICIONAL' OR (@Tipo = 'DEVOLUCAO' AND ISNULL(M2.Especie, '') = 'DEV') OR (@Tipo <> 'DEVOLUCAO' AND ISNULL(M2.Especie, '') <> 'DEV'))), ''),
+        ISNULL((SELECT ' NF' + CONVERT(VARCHAR(20), MAX(M2.Nota)) FROM MovimentoItemVinculo AS MIV
+            INNER JOIN MovimentoItem AS MI2 ON MIV.ControleDoItem = MI2.Controle
+            INNER JOIN Movimento AS M2 ON MI2.ItemControle = M2.Controle
+            WHERE MIV.ControleDoItemOrigem = MI.Controle AND ISNULL(M2.Nota, 0) > 0
+            AND (@Tipo = 'CONDICIONAL' OR (@Tipo = 'DEVOLUCAO' AND ISNULL(M2.Especie, '') = 'DEV') OR (@Tipo <> 'DEVOLUCAO' AND ISNULL(M2.Especie, '') <> 'DEV'))), ''),
+        CASE WHEN ISNULL(MI.QuantidadeCaixa, 0) > 0 THEN MI.TotalItem / MI.QuantidadeCaixa
+             WHEN ISNULL(MI.Quantidade, 0) > 0 THEN MI.TotalItem / MI.Quantidade ELSE MI.ValorUnitario END,
+        GETDATE()
+    FROM MovimentoItem AS MI
+    INNER JOIN Movimento AS M ON MI.ItemControle = M.Controle
+    WHERE ISNULL(M.Especie, '') <> 'DEV'
+    AND ((ISNULL(@Controle, 0) <> 0 AND M.Controle = @Controle)
+        OR (ISNULL(@Controle, 0) = 0 AND M.Forcli = @Forcli AND M.Nivel = 7
+            AND (@DataI IS NULL OR M.Data >= @DataI) AND (@DataF IS NULL OR M.Data < DATEADD(DAY, 1, @DataF))))
+END
+GO
+
+-- DesmembraPedido @ControleNovo OUTPUT, @Mensagem OUTPUT, 'chave', 'tipo', cliente, 'natureza', operador, 'REMOVER', 0,
+-- vincular, semFreteOutrosSeguro, 0, 0, finalidade, condicionalVendido: makes the new move of the items given a QtdeNova
+-- under the screen's key. DEVOLUCAO and a CONDICIONAL that came back (condicionalVendido 0) make a return (Especie
+-- 'DEV', Origem 9); DESMEMBRAR, ENTREGA FUTURA and a sold CONDICIONAL a new order like the first order of the items.
+-- The header comes from that order, replaced by what the "Gerar" tab recorded (MovimentoDesmembrarGerar) and by the
+-- customer and fiscal operation given; the new order takes the next number of its branch and the operation's initial
+-- status. Each item keeps its unit value and points at its original item (ControleOrigemItem, MovimentoItemVinculo).
+-- Freight, insurance and other costs follow the share of the products taken, unless semFreteOutrosSeguro. The moves
+-- are linked (MovimentoVinculo) for returns, conditionals and when vincular = 1. REMOVER takes the quantities out of
+-- the original items (an item left with nothing is dropped) and out of the original's totals.
+-- @Mensagem is '' when done.
+CREATE PROCEDURE DesmembraPedido
+    @ControleNovo FLOAT OUTPUT,
+    @Mensagem VARCHAR(8000) OUTPUT,
+    @ChaveOrigem VARCHAR(50),
+    @Tipo VARCHAR(50),
+    @Cliente FLOAT,
+    @Natureza VARCHAR(10),
+    @Operador INT,
+    @Remover VARCHAR(7),
+    @Param7 INT,
+    @Vincular INT,
+    @SemFreteOutrosSeguro INT,
+    @Param10 INT,
+    @Param11 INT,
+    @Finalidade INT,
+    @CondicionalVendido INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Origem FLOAT, @Devolucao INT, @Filial INT, @Forcli INT, @Pedido INT, @Vendedor INT, @FormaPgto INT, @TipoCondPgto INT,
+        @Lista INT, @TipoOperacao INT, @TipoES INT, @Status INT, @Especie VARCHAR(20), @OrigemMov INT, @Convenio INT, @Data DATETIME,
+        @Frete DECIMAL(18,2), @Seguro DECIMAL(18,2), @Outros DECIMAL(18,2), @Desconto DECIMAL(18,2), @Acrescimo DECIMAL(18,2),
+        @ProdutosOrigem DECIMAL(18,2), @Produtos DECIMAL(18,2), @Fator DECIMAL(24,10), @Texto INT, @Valor VARCHAR(100),
+        @Item FLOAT, @ItemNovo FLOAT, @Seq INT, @Qtde DECIMAL(18,4), @Unitario DECIMAL(18,4), @Linha FLOAT, @Mov FLOAT, @PedidoOrigem INT
+    SET @Mensagem = ''
+    SET @ControleNovo = 0
+
+    SET @Origem = NULL
+    SELECT TOP 1 @Origem = MI.ItemControle FROM MovimentoDesmembrar AS MD INNER JOIN MovimentoItem AS MI ON MD.ControleDoItem = MI.Controle
+    WHERE MD.ChaveOrigem = @ChaveOrigem AND MD.QtdeNova > 0 ORDER BY MI.ItemControle
+    IF @Origem IS NULL
+    BEGIN
+        SET @Mensagem = 'Informe as Novas Quantidades na coluna Qtde Nova !'
+        RETURN
+    END
+    SET @Devolucao = 0
+    IF @Tipo = 'DEVOLUCAO' OR (@Tipo = 'CONDICIONAL' AND ISNULL(@CondicionalVendido, 0) = 0)
+        SET @Devolucao = 1
+
+    SELECT @Filial = Filial, @Forcli = ISNULL(Forcli, 0), @Vendedor = ISNULL(Representante, 0), @FormaPgto = ISNULL(FormaPgto, 0),
+        @TipoCondPgto = ISNULL(TipoCondPgto, 0), @Lista = ISNULL(ListaDePreco, 0), @TipoOperacao = ISNULL(TipoOperacaoCod, 0),
+        @TipoES = ISNULL(TipoES, 0), @Status = ISNULL(StatusPedido, 0), @Especie = ISNULL(Especie, ''), @OrigemMov = ISNULL(Origem, 0),
+        @Convenio = ISNULL(Convenio, 0), @Frete = ISNULL(ValorFrete, 0), @Seguro = ISNULL(ValorSeguro, 0), @Outros = ISNULL(ValorOutros, 0),
+        @ProdutosOrigem = ISNULL(ValorProdutos, 0)
+    FROM Movimento WHERE Controle = @Origem
+    SET @Data = CONVERT(DATE, GETDATE())
+    SET @Desconto = 0
+    SET @Acrescimo = 0
+    SET @Texto = 0
+    IF ISNULL(@Cliente, 0) <> 0 SET @Forcli = @Cliente
+    SELECT @TipoES = CodTipoES FROM OperacoesFiscais WHERE Codigo = @Natureza AND ISNULL(CodTipoES, 0) <> 0
+    SELECT @Status = StatusPedidoInicial FROM TipoOperacao WHERE Codigo = @TipoOperacao AND ISNULL(StatusPedidoInicial, 0) <> 0
+
+    SELECT @Produtos = ISNULL(SUM(ROUND(QtdeNova * ValorUnitario, 2)), 0) FROM MovimentoDesmembrar WHERE ChaveOrigem = @ChaveOrigem AND QtdeNova > 0
+        AND ControleDoItem IS NOT NULL
+    SET @Fator = 0
+    IF ISNULL(@SemFreteOutrosSeguro, 0) = 0 AND @ProdutosOrigem > 0
+        SET @Fator = @Produtos / @ProdutosOrigem
+    IF @Fator > 1 SET @Fator = 1
+    SET @Frete = ROUND(@Frete * @Fator, 2)
+    SET @Seguro = ROUND(@Seguro * @Fator, 2)
+    SET @Outros = ROUND(@Outros * @Fator, 2)
+
+    -- what the "Gerar" tab recorded (numbers as the screen shows them, 1.234,56)
+    SET @Valor = NULL
+    SELECT @Valor = Valor FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'Data'
+    IF @Valor IS NOT NULL SET @Data = CONVERT(DATETIME, @Valor)
+    SELECT @Filial = CONVERT(INT, Valor) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'Filial'
+    SELECT @FormaPgto = CONVERT(INT, Valor) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'FormaPgto'
+    SELECT @Vendedor = CONVERT(INT, Valor) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'Vendedor'
+    SELECT @Forcli = CONVERT(INT, Valor) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'Cliente'
+    SELECT @Natureza = Valor FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'Natureza'
+    SELECT @Texto = CONVERT(INT, Valor) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'Texto'
+    SELECT @Frete = CONVERT(DECIMAL(18,2), REPLACE(REPLACE(Valor, '.', ''), ',', '.')) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'ValorFrete'
+    SELECT @Seguro = CONVERT(DECIMAL(18,2), REPLACE(REPLACE(Valor, '.', ''), ',', '.')) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'ValorSeguro'
+    SELECT @Outros = CONVERT(DECIMAL(18,2), REPLACE(REPLACE(Valor, '.', ''), ',', '.')) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'ValorOutros'
+    SELECT @Desconto = CONVERT(DECIMAL(18,2), REPLACE(REPLACE(Valor, '.', ''), ',', '.')) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'ValorDesconto'
+    SELECT @Acrescimo = CONVERT(DECIMAL(18,2), REPLACE(REPLACE(Valor, '.', ''), ',', '.')) FROM MovimentoDesmembrarGerar WHERE ChaveOrigem = @ChaveOrigem AND Campo = 'ValorAcrescimo'
+    SELECT @TipoES = CodTipoES FROM OperacoesFiscais WHERE Codigo = @Natureza AND ISNULL(CodTipoES, 0) <> 0
+
+    IF NOT EXISTS (SELECT 1 FROM OperacoesFiscais WHERE Codigo = @Natureza)
+    BEGIN
+        SET @Mensagem = 'Natureza ' + ISNULL(@Natureza, '') + ' não Encontrada. Processo Cancelado.'
+        RETURN
+    END
+    IF @Devolucao = 1
+    BEGIN
+        SET @Especie = 'DEV'
+        SET @OrigemMov = 9
+    END
+
+    DECLARE @Origens TABLE (ControleOrigem FLOAT)
+    INSERT INTO @Origens (ControleOrigem)
+    SELECT DISTINCT MI.ItemControle FROM MovimentoDesmembrar AS MD INNER JOIN MovimentoItem AS MI ON MD.ControleDoItem = MI.Controle
+    WHERE MD.ChaveOrigem = @ChaveOrigem AND MD.QtdeNova > 0
+    SELECT @PedidoOrigem = Pedido FROM Movimento WHERE Controle = @Origem
+
+    EXEC PegaNumeroNovo @Pedido OUTPUT, @Filial, 7
+    EXEC RetornaID @ControleNovo OUTPUT
+    INSERT INTO Movimento (Controle, Filial, FilialInclusao, Pedido, Nota, Serie, Especie, Nivel, TipoES, TipoOperacaoCod, Natureza, Forcli, Operador,
+        Terminal, Representante, Convenio, StatusPedido, Data, DataPedido, FormaPgto, TipoCondPgto, Parcelas, ListaDePreco, Origem, Finalidade,
+        Impresso, PedidoFinalizado, ControleOrigem, ValorProdutos, ValorFrete, ValorSeguro, ValorOutros, ValorDesconto, ValorAcrescimo, ValorNota,
+        ValorVale, ValorDevolucao, ValorPago, Observacao1, OperadorAlt, DataAlt, DataTransmissao)
+    VALUES (@ControleNovo, @Filial, @Filial, @Pedido, 0, '', @Especie, 7, @TipoES, @TipoOperacao, @Natureza, @Forcli, @Operador,
+        0, @Vendedor, @Convenio, @Status, @Data, @Data, @FormaPgto, @TipoCondPgto, 0, @Lista, @OrigemMov, @Finalidade,
+        0, 0, @Origem, @Produtos, @Frete, @Seguro, @Outros, @Desconto, @Acrescimo, @Produtos + @Frete + @Seguro + @Outros + @Acrescimo - @Desconto,
+        0, 0, 0, @Tipo + ' ref. Pedido ' + CONVERT(VARCHAR(20), @PedidoOrigem), @Operador, GETDATE(), GETDATE())
+
+    SET @Seq = 0
+    SET @Item = -1
+    WHILE 1 = 1
+    BEGIN
+        SET @Qtde = NULL
+        SELECT TOP 1 @Item = ControleDoItem, @Qtde = QtdeNova, @Unitario = ValorUnitario FROM MovimentoDesmembrar
+        WHERE ChaveOrigem = @ChaveOrigem AND QtdeNova > 0 AND ControleDoItem > @Item ORDER BY ControleDoItem
+        IF @Qtde IS NULL BREAK
+        SET @Seq = @Seq + 1
+        EXEC RetornaID @ItemNovo OUTPUT
+        INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem,
+            NaturezaItem, NCM, CodAliq, Tipo, ECFStatusItem, ControleOrigemItem, OperadorAlt, DataAlt, DataTransmissao)
+        SELECT @ItemNovo, @ControleNovo, @Seq, Produto, Descricao, UN, @Qtde, @Unitario, PrecoVenda, ROUND(@Qtde * @Unitario, 2),
+            @Natureza, NCM, CodAliq, @TipoES, 0, Controle, @Operador, GETDATE(), GETDATE()
+        FROM MovimentoItem WHERE Controle = @Item
+        EXEC RetornaID @Linha OUTPUT
+        INSERT INTO MovimentoItemVinculo (Controle, ControleDoItem, ControleDoItemOrigem, Quantidade, OperadorAlt, DataAlt, DataTransmissao)
+        VALUES (@Linha, @ItemNovo, @Item, @Qtde, @Operador, GETDATE(), GETDATE())
+        IF @Remover = 'REMOVER'
+        BEGIN
+            UPDATE MovimentoItem SET Quantidade = Quantidade - @Qtde, TotalItem = ROUND((Quantidade - @Qtde) * @Unitario, 2),
+                OperadorAlt = @Operador, DataAlt = GETDATE() WHERE Controle = @Item
+            DELETE FROM MovimentoItem WHERE Controle = @Item AND Quantidade <= 0
+        END
+    END
+
+    -- the orders the items came from: linked to the new move, and with REMOVER their totals follow their items
+    SET @Mov = -1
+    WHILE 1 = 1
+    BEGIN
+        SET @Origem = NULL
+        SELECT @Origem = MIN(ControleOrigem) FROM @Origens WHERE ControleOrigem > @Mov
+        IF @Origem IS NULL BREAK
+        SET @Mov = @Origem
+        IF @Devolucao = 1 OR @Tipo = 'CONDICIONAL' OR ISNULL(@Vincular, 0) = 1
+        BEGIN
+            EXEC RetornaID @Linha OUTPUT
+            INSERT INTO MovimentoVinculo (Controle, ControleMovimento, ControleOrigem, OperadorAlt, DataAlt, DataTransmissao)
+            VALUES (@Linha, @ControleNovo, @Origem, @Operador, GETDATE(), GETDATE())
+        END
+        IF @Remover = 'REMOVER'
+        BEGIN
+            UPDATE Movimento SET ValorProdutos = (SELECT ISNULL(SUM(TotalItem), 0) FROM MovimentoItem WHERE ItemControle = @Origem),
+                ValorFrete = ISNULL(ValorFrete, 0) - @Frete, ValorSeguro = ISNULL(ValorSeguro, 0) - @Seguro, ValorOutros = ISNULL(ValorOutros, 0) - @Outros,
+                OperadorAlt = @Operador, DataAlt = GETDATE()
+            WHERE Controle = @Origem
+            UPDATE Movimento SET ValorNota = ISNULL(ValorProdutos, 0) + ISNULL(ValorFrete, 0) + ISNULL(ValorSeguro, 0) + ISNULL(ValorOutros, 0)
+                + ISNULL(ValorAcrescimo, 0) - ISNULL(ValorDesconto, 0)
+            WHERE Controle = @Origem
+        END
+    END
+
+    IF ISNULL(@Texto, 0) <> 0
+    BEGIN
+        EXEC RetornaID @Linha OUTPUT
+        INSERT INTO MovimentoTexto (Controle, ItemControle, TipoOBS, CodTexto, Texto, OrigemDoTexto, Informado, OperadorAlt, DataAlt, DataTransmissao)
+        SELECT @Linha, @ControleNovo, 0, Codigo, Texto, 'Desmembrar', 0, @Operador, GETDATE(), GETDATE() FROM Textos WHERE Codigo = @Texto
+    END
+END
+GO
+
+-- AjustaPedidoFilial filial, nivel, pedido: gives the branch back an order number freed by a deletion
+-- (FrmFragmentarExcluir, with NotaSaidaNovoModoPegaNumero). PegaNumeroNovo takes the largest number of the branch
+-- plus one, so a deleted last number is taken again and there is no counter to adjust.
+CREATE PROCEDURE AjustaPedidoFilial
+    @Filial INT,
+    @Nivel INT,
+    @Pedido INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    RETURN
+END
 GO

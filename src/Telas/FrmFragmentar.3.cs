@@ -647,7 +647,9 @@ namespace PedidoLojas.Net.Telas
                   // 'ADICIONA TEXTO OBSERVAÇÃO NA NFE SOBRE O VALE -------------------
                   if (!string.IsNullOrEmpty(fAvisoAoCliente))
                   {
-                      fAvisoAoCliente = fAvisoAoCliente.Trim();
+                      // Only spaces are trimmed (as VB's Trim), so the cut below drops the last line break and
+                      // not the last character of the notice (the voucher's number).
+                      fAvisoAoCliente = fAvisoAoCliente.Trim(' ');
                       fAvisoAoCliente = fAvisoAoCliente.Substring(0, fAvisoAoCliente.Length - 1);
 
                       wRecordset.Clear();

@@ -449,8 +449,9 @@ namespace PedidoLojas.Net.Telas
             fGrid.Columns.Add("ControleDoItem", "ControleDoItem");
             fGrid.Columns["ControleDoItem"].ReadOnly = true;
             fGrid.Columns["ControleDoItem"].DataPropertyName = "ControleDoItem";
-            // Width 0 hides the column while keeping the item control readable from each row.
-            fGrid.Columns["ControleDoItem"].Width = 0;
+            // Hidden while keeping the item control readable from each row (a width below the
+            // column's MinimumWidth, such as 0, throws).
+            fGrid.Columns["ControleDoItem"].Visible = false;
 
             // Pedido
             fGrid.Columns.Add("Pedido", "Pedido");

@@ -144,6 +144,8 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL = "";
                     fCmdSQL += string.Format("EXEC Exclusao 'CRP0001', 'TituloParcelas', 'WHERE ControleAux > 0 AND ControleAux = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'ValeTroco', 'WHERE ControleNotaEmissao > 0 AND ControleNotaEmissao = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
+                    // The item links are found through the items, so they go before the items.
+                    fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'MovimentoItemVinculo', 'WHERE ControleDoItem IN (SELECT Controle FROM MovimentoItem WHERE ItemControle = {0})', {1}, 1;", vControle, Funcoes.glOperCodigo);
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'MovimentoItem', 'WHERE ItemControle = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'Movimento', 'WHERE Controle = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);  
                     fCmdSQL += string.Format("EXEC Exclusao 'CRP0001', 'Titulo', 'WHERE ControleNota > 0 AND ControleNota = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
@@ -151,7 +153,6 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL += string.Format("EXEC Exclusao 'DIVERSOS', 'OSAssistencia', 'WHERE ControleOrigemOS = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'Movimento', 'WHERE ControleOrigem = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);            
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'MovimentoVinculo', 'WHERE ControleMovimento = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
-                    fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'MovimentoItemVinculo', 'WHERE ControleDoItem IN (SELECT Controle FROM MovimentoItem WHERE ItemControle = {0})', {1}, 1;", vControle, Funcoes.glOperCodigo);
                     try
                     {
                         Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
@@ -303,7 +304,7 @@ namespace PedidoLojas.Net.Telas
 
             fGrid.Columns.Add("Controle", "Controle");
             fGrid.Columns["Controle"].DataPropertyName = "Controle";
-            fGrid.Columns["Controle"].Width = 0;
+            fGrid.Columns["Controle"].Visible = false;
 
             fGrid.Columns.Add("Finalidade", "Finalidade");
             fGrid.Columns["Finalidade"].DataPropertyName = "Finalidade";
