@@ -232,11 +232,14 @@ END
 GO
 
 -- Liquidar terminal, filialOrigem, filial, idTerminal, totalPago, totalLiquidar, trocoJuro, valorTroco, 'nsus', 'autoNumeros':
--- settles the instalments marked in the screen's statement rows (ExtratoCC, by due date) with the payments typed
--- (LiquidacaoTemp of the same screen): each instalment gets a payment row (TituloParcelas of the first payment's
--- kind and bearer) of the amount to pay (APagar when set, else the balance with or without the late interest, as
--- marked), preceded by an interest row (TipoContas 3) when the interest is paid; payments stop at the total paid.
--- The typed payments are then cleared.
+-- settles the instalments marked in the screen's statement rows (ExtratoCC, oldest due date first) with the payments
+-- typed (LiquidacaoTemp of the same screen, in the order typed): each instalment gets the amount to pay (APagar when
+-- set, else the balance with or without the late interest, as marked), preceded by an interest row (TipoContas 3)
+-- when the interest is paid, as payment rows of TituloParcelas of each typed payment's kind, date, bearer and
+-- situation, until the total paid is used. valorTroco is what the screen shows under the totals: the part missing
+-- when less is paid, the excess when more is paid, which is change (trocoJuro 0) or interest on the first instalment
+-- (trocoJuro 1). The payment receipts go to ComprovanteTemp for the screen to print: one per instalment, or one for
+-- all when ConfigRelatorio TerminalPDVUnicoComprovanteParcelasLiquidadas is not 0. The typed payments are then cleared.
 CREATE PROCEDURE Liquidar
     @Terminal INT,
     @FilialOrigem INT,
@@ -251,48 +254,118 @@ CREATE PROCEDURE Liquidar
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Tipo INT, @Portador INT, @Situacao INT, @Comentario VARCHAR(100), @Resta DECIMAL(18,2)
-    DECLARE @Auto INT, @ControleTitulo FLOAT, @Parcela INT, @Valor DECIMAL(18,2), @Juro DECIMAL(18,2), @ComJuro INT, @Linha FLOAT
+    DECLARE @Resta DECIMAL(18,2), @Excesso DECIMAL(18,2), @Linha FLOAT, @Parte DECIMAL(18,2), @Pago DECIMAL(18,2)
+    DECLARE @ControleTitulo FLOAT, @Parcela INT, @Valor DECIMAL(18,2), @Juro DECIMAL(18,2), @ComJuro INT
+    DECLARE @Titulo VARCHAR(100), @FilialTitulo INT, @Vcto DATETIME, @Forcli INT, @Nome VARCHAR(100)
+    DECLARE @Pgto INT, @PgtoResta DECIMAL(18,2), @Tipo INT, @DataPgto DATETIME, @Portador INT, @Situacao INT, @Comentario VARCHAR(100), @Debito INT, @Credito INT
+    DECLARE @NL VARCHAR(2), @Cabecalho VARCHAR(MAX), @Texto VARCHAR(MAX), @Unico VARCHAR(100), @TotalRecibo DECIMAL(18,2)
 
-    SELECT TOP 1 @Tipo = Tipo, @Portador = ISNULL(Portador, 0), @Situacao = ISNULL(Situacao, 0), @Comentario = ISNULL(Comentario, '')
-    FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal ORDER BY AutoNumero
-    IF @Tipo IS NULL SET @Tipo = 2
-    SET @Resta = CASE WHEN ISNULL(@TotalPago, 0) > 0 THEN @TotalPago ELSE @TotalLiquidar END
-    IF ISNULL(@ValorTroco, 0) > 0 SET @Resta = @Resta - @ValorTroco
+    SET @Excesso = 0
+    IF ISNULL(@TotalPago, 0) > ISNULL(@TotalLiquidar, 0) SET @Excesso = @TotalPago - @TotalLiquidar
+    SET @Resta = ISNULL(@TotalPago, 0)
+    IF @TrocoJuro = 0 SET @Resta = @Resta - @Excesso
+    SELECT @Unico = Dado FROM GERAL..ConfigRelatorio WHERE Chave = 'TerminalPDVUnicoComprovanteParcelasLiquidadas'
+    SET @NL = CHAR(13) + CHAR(10)
+    SET @Texto = ''
+    SET @TotalRecibo = 0
+    SET @Pgto = -1
+    SET @PgtoResta = 0
 
-    SET @Auto = -1
-    WHILE @Resta > 0
-    BEGIN
-        SET @ControleTitulo = NULL
-        SELECT TOP 1 @Auto = AutoNumero, @ControleTitulo = ControleTitulo, @Parcela = Parcela, @Juro = ISNULL(JuroAtraso, 0),
-            @ComJuro = CASE WHEN PgtoComJuro <> 0 THEN 1 ELSE 0 END,
-            @Valor = CASE WHEN ISNULL(APagar, 0) > 0 THEN APagar WHEN PgtoComJuro <> 0 THEN SaldoParcela ELSE SaldoParcela - ISNULL(JuroAtraso, 0) END
+    DECLARE cParcelas CURSOR FOR
+        SELECT ControleTitulo, Parcela, ISNULL(JuroAtraso, 0), CASE WHEN PgtoComJuro <> 0 THEN 1 ELSE 0 END,
+            CASE WHEN ISNULL(APagar, 0) > 0 THEN APagar WHEN PgtoComJuro <> 0 THEN SaldoParcela ELSE SaldoParcela - ISNULL(JuroAtraso, 0) END,
+            Titulo, Filial, DataVcto, Forcli, NomeForcli
         FROM ExtratoCC
-        WHERE IDTerminal = @IDTerminal AND (PgtoComJuro <> 0 OR PgtoSemJuro <> 0) AND AutoNumero > @Auto
-        ORDER BY AutoNumero
-        IF @ControleTitulo IS NULL BREAK
-        IF @Valor > @Resta SET @Valor = @Resta
-        IF @Valor <= 0 CONTINUE
-
-        IF @ComJuro = 1 AND @Juro > 0
+        WHERE IDTerminal = @IDTerminal AND (PgtoComJuro <> 0 OR PgtoSemJuro <> 0)
+        ORDER BY DataVcto, AutoNumero
+    OPEN cParcelas
+    FETCH NEXT FROM cParcelas INTO @ControleTitulo, @Parcela, @Juro, @ComJuro, @Valor, @Titulo, @FilialTitulo, @Vcto, @Forcli, @Nome
+    WHILE @@FETCH_STATUS = 0 AND @Resta > 0
+    BEGIN
+        IF @Valor > 0
         BEGIN
-            EXEC GERAL..RetornaID @Linha OUTPUT
-            INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Comentario,
-                Terminal, DataAlt, DataTransmissao)
-            SELECT @Linha, @ControleTitulo, @Parcela, 3, @Juro, CONVERT(DATE, GETDATE()), MIN(DataVcto), @FilialOrigem, @Portador, @Situacao, 'Juros',
-                @Terminal, GETDATE(), GETDATE()
-            FROM TituloParcelas WHERE ControleTitulo = @ControleTitulo AND Parcela = @Parcela
-        END
+            IF @ComJuro = 0 SET @Juro = 0
+            IF @TrocoJuro = 1 AND @Excesso > 0
+            BEGIN
+                SET @Juro = @Juro + @Excesso
+                SET @Valor = @Valor + @Excesso
+                SET @Excesso = 0
+            END
+            IF @Valor > @Resta SET @Valor = @Resta
+            IF @Juro > 0
+            BEGIN
+                EXEC GERAL..RetornaID @Linha OUTPUT
+                INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Comentario,
+                    Terminal, DataAlt, DataTransmissao)
+                SELECT @Linha, @ControleTitulo, @Parcela, 3, @Juro, CONVERT(DATE, GETDATE()), MIN(DataVcto), @FilialOrigem, MAX(Portador), MAX(Situacao), 'Juros',
+                    @Terminal, GETDATE(), GETDATE()
+                FROM TituloParcelas WHERE ControleTitulo = @ControleTitulo AND Parcela = @Parcela
+            END
 
-        EXEC GERAL..RetornaID @Linha OUTPUT
-        INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Comentario,
-            Terminal, DataAlt, DataTransmissao)
-        SELECT @Linha, @ControleTitulo, @Parcela, @Tipo, @Valor, CONVERT(DATE, GETDATE()), MIN(DataVcto), @FilialOrigem, @Portador, @Situacao, @Comentario,
-            @Terminal, GETDATE(), GETDATE()
-        FROM TituloParcelas WHERE ControleTitulo = @ControleTitulo AND Parcela = @Parcela
-        SET @Resta = @Resta - @Valor
+            SET @Pago = 0
+            WHILE @Pago < @Valor
+            BEGIN
+                IF @PgtoResta <= 0
+                BEGIN
+                    SET @Tipo = NULL
+                    SELECT TOP 1 @Pgto = AutoNumero, @Tipo = Tipo, @PgtoResta = Valor, @DataPgto = ISNULL(DataPgto, CONVERT(DATE, GETDATE())),
+                        @Portador = ISNULL(Portador, 0), @Situacao = ISNULL(Situacao, 0), @Comentario = ISNULL(Comentario, ''), @Debito = Debito, @Credito = Credito
+                    FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal AND AutoNumero > @Pgto ORDER BY AutoNumero
+                    IF @Tipo IS NULL BREAK
+                END
+                SET @Parte = @Valor - @Pago
+                IF @Parte > @PgtoResta SET @Parte = @PgtoResta
+                EXEC GERAL..RetornaID @Linha OUTPUT
+                INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Comentario,
+                    Debito, Credito, Terminal, DataAlt, DataTransmissao)
+                SELECT @Linha, @ControleTitulo, @Parcela, @Tipo, @Parte, @DataPgto, MIN(DataVcto), @FilialOrigem, @Portador, @Situacao, @Comentario,
+                    @Debito, @Credito, @Terminal, GETDATE(), GETDATE()
+                FROM TituloParcelas WHERE ControleTitulo = @ControleTitulo AND Parcela = @Parcela
+                SET @Pago = @Pago + @Parte
+                SET @PgtoResta = @PgtoResta - @Parte
+            END
+            SET @Resta = @Resta - @Pago
+
+            IF @Pago > 0
+            BEGIN
+                SET @Cabecalho = '  *** P A G A M E N T O   D E   T I T U L O ***' + @NL + REPLICATE('-', 48) + @NL
+                    + 'Cliente...: ' + CONVERT(VARCHAR(20), @Forcli) + ' - ' + ISNULL(@Nome, '') + @NL
+                IF ISNULL(@Unico, '') = '0' SET @Texto = ''
+                SET @Texto = @Texto + REPLICATE('-', 48) + @NL
+                    + 'Titulo.....: ' + ISNULL(@Titulo, '') + '/' + CONVERT(VARCHAR(10), @Parcela) + '    Filial: ' + CONVERT(VARCHAR(10), @FilialTitulo) + @NL
+                    + 'Data Vcto..: ' + CONVERT(VARCHAR(10), @Vcto, 103) + @NL
+                    + 'Data Pgto..: ' + CONVERT(VARCHAR(10), @DataPgto, 103) + @NL
+                IF @Juro > 0 SET @Texto = @Texto + 'R$ Juros......: ' + REPLACE(FORMAT(@Juro, '0.00'), '.', ',') + '(+)' + @NL
+                SET @Texto = @Texto + 'R$ Pago.......: ' + REPLACE(FORMAT(@Pago, '0.00'), '.', ',') + @NL
+                SET @TotalRecibo = @TotalRecibo + @Pago
+                IF ISNULL(@Unico, '') = '0'
+                    INSERT INTO ComprovanteTemp (IDTerminal, DataTransacao, Texto) VALUES (@IDTerminal, GETDATE(), @Cabecalho + @Texto)
+            END
+            IF @Tipo IS NULL BREAK
+        END
+        FETCH NEXT FROM cParcelas INTO @ControleTitulo, @Parcela, @Juro, @ComJuro, @Valor, @Titulo, @FilialTitulo, @Vcto, @Forcli, @Nome
     END
+    CLOSE cParcelas
+    DEALLOCATE cParcelas
+
+    IF ISNULL(@Unico, '') <> '0' AND @TotalRecibo > 0
+        INSERT INTO ComprovanteTemp (IDTerminal, DataTransacao, Texto)
+        VALUES (@IDTerminal, GETDATE(), @Cabecalho + @Texto + REPLICATE('-', 48) + @NL + 'R$ Total Pago.: ' + REPLACE(FORMAT(@TotalRecibo, '0.00'), '.', ',') + @NL)
 
     DELETE FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal
 END
+GO
+
+-- Liquidacao: the settlement's receipts (procedure Liquidar writes them, FrmLiquidacao prints and deletes them), per screen.
+CREATE TABLE ComprovanteTemp (
+    IDTerminal FLOAT,
+    DataTransacao DATETIME,
+    Texto VARCHAR(MAX)
+)
+GO
+
+-- GrupoTipo: the groups of the kinds of entry (TipoContas.Grupo); the debt acknowledgement term (FrmLiquidar) joins it.
+CREATE TABLE GrupoTipo (
+    Codigo INT NOT NULL PRIMARY KEY
+)
 GO

@@ -247,7 +247,9 @@ CREATE TABLE CondicoesPgto (
     ValorAdicionalParcela DECIMAL(18,2),
     TipoFixoLiberado INT,
     NaoPermitirDesconto INT,
-    ParcelamentoAutomatico INT
+    ParcelamentoAutomatico INT,
+    TipoContasTarifaCartao INT,
+    PercTarifaCartao DECIMAL(18,4)
 )
 GO
 
@@ -3035,4 +3037,108 @@ CREATE TABLE PedidoPocketPC (
     Controle FLOAT,
     Pedido INT
 )
+GO
+
+-- Liquidacao: the accounting accounts of customers and suppliers (settlement with accounting, FrmLiquidar).
+-- ForcliCTB: a customer's or supplier's own account per kind (Tipo 1 customer, 4 supplier, 5 expense) and branch
+-- (Filial 0 = every branch); read by Funcoes.BuscarContaForcli and by the function BuscaContaForcli.
+CREATE TABLE ForcliCTB (
+    Forcli INT,
+    Tipo INT,
+    Filial INT,
+    Conta INT
+)
+GO
+
+-- BuscaContaForcli tipo, forcli, filial: the account of that kind of the customer or supplier for the branch (its row
+-- for the branch, else the one for every branch), 0 when none.
+CREATE FUNCTION BuscaContaForcli (@Tipo INT, @Forcli INT, @Filial INT)
+RETURNS INT
+AS
+BEGIN
+    DECLARE @Conta INT
+    SET @Conta = 0
+    SELECT TOP 1 @Conta = ISNULL(Conta, 0) FROM ForcliCTB
+    WHERE Tipo = @Tipo AND Forcli = @Forcli AND (ISNULL(Filial, 0) = @Filial OR ISNULL(Filial, 0) = 0)
+    ORDER BY CASE WHEN ISNULL(Filial, 0) = @Filial THEN 0 ELSE 1 END
+    RETURN @Conta
+END
+GO
+
+-- Integracao: the accounting integration rules of the receivables and payables (Base 2 receivable, 3 payable), per
+-- kind of title (TipoTitulo) and bearer (Portador 0 = any); IntegracaoItem holds a rule's account and its counterpart.
+-- FrmLiquidar suggests the settlement's accounts from them.
+CREATE TABLE Integracao (
+    Controle FLOAT,
+    Codigo INT,
+    Base INT,
+    TipoTitulo INT,
+    Portador INT,
+    SqlWhere VARCHAR(MAX),
+    DiretoDoContas INT,
+    Inativo INT
+)
+GO
+
+CREATE TABLE IntegracaoItem (
+    ControleIntegracao FLOAT,
+    Conta INT,
+    ContaContraPartida INT
+)
+GO
+
+-- GravaTituloClienteFaturamento base, operador, terminal, controle, forcli, tipoContas, tipoPgto, tipoTarifa, taxa, valor,
+-- opcao, usarData, 'ddMMaaaa', cartao: a payment (the TituloParcelas row controle, or the title controle) received through a
+-- third party (the card operator or the payment condition's billing customer) becomes that party's receivable: a title
+-- of one instalment of kind tipoContas for forcli, of the value, due on the date given (usarData 1) or on the payment's
+-- date, linked to the payment (ControleOrigemParcela), less the party's fee (kind tipoTarifa, taxa % of the value).
+CREATE PROCEDURE GravaTituloClienteFaturamento
+    @Base VARCHAR(20),
+    @Operador INT,
+    @Terminal INT,
+    @Controle FLOAT,
+    @Forcli INT,
+    @TipoContas INT,
+    @TipoPgto INT,
+    @TipoTarifa INT,
+    @Taxa DECIMAL(18,4),
+    @Valor DECIMAL(18,2),
+    @Opcao INT,
+    @UsarData INT,
+    @Data VARCHAR(30),
+    @Cartao INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Titulo FLOAT, @Linha FLOAT, @Filial INT, @Numero VARCHAR(100), @Serie VARCHAR(100), @DataPgto DATETIME, @Vcto DATETIME, @Tarifa DECIMAL(18,2)
+    SELECT @Filial = Titulo.Filial, @Numero = Titulo.Titulo, @Serie = Titulo.Serie, @DataPgto = TituloParcelas.Data
+    FROM CRP0001..TituloParcelas AS TituloParcelas INNER JOIN CRP0001..Titulo AS Titulo ON TituloParcelas.ControleTitulo = Titulo.Controle
+    WHERE TituloParcelas.Controle = @Controle
+    IF @Filial IS NULL
+        SELECT @Filial = Filial, @Numero = Titulo, @Serie = Serie FROM CRP0001..Titulo WHERE Controle = @Controle
+    IF @Filial IS NULL OR ISNULL(@Forcli, 0) = 0 OR ISNULL(@Valor, 0) = 0
+        RETURN
+    SET @DataPgto = ISNULL(@DataPgto, CONVERT(DATE, GETDATE()))
+    SET @Vcto = @DataPgto
+    IF @UsarData = 1 AND LEN(@Data) >= 8
+        SET @Vcto = CONVERT(DATETIME, SUBSTRING(@Data, 5, 4) + '-' + SUBSTRING(@Data, 3, 2) + '-' + LEFT(@Data, 2))
+
+    EXEC RetornaID @Titulo OUTPUT
+    INSERT INTO CRP0001..Titulo (Controle, ControleNota, Filial, Forcli, Nivel, Parcelas, RecPag, Serie, Titulo, ValorTitulo, Vendedor, Bloqueado,
+        OperadorAlt, DataAlt, DataTransmissao)
+    VALUES (@Titulo, 0, @Filial, @Forcli, 0, 1, 0, @Serie, @Numero, @Valor, 0, 0, @Operador, GETDATE(), GETDATE())
+    EXEC RetornaID @Linha OUTPUT
+    INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal,
+        ControleOrigemParcela, CodigoOperadoraCartao, OperadorAlt, DataAlt, DataTransmissao)
+    VALUES (@Linha, @Titulo, 1, @TipoContas, @Valor, @DataPgto, @Vcto, @Filial, 0, 0, @Terminal, @Controle, @Cartao, @Operador, GETDATE(), GETDATE())
+
+    SET @Tarifa = ROUND(@Valor * ISNULL(@Taxa, 0) / 100.0, 2)
+    IF ISNULL(@TipoTarifa, 0) > 0 AND @Tarifa > 0
+    BEGIN
+        EXEC RetornaID @Linha OUTPUT
+        INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal,
+            ControleOrigemParcela, CodigoOperadoraCartao, Comentario, OperadorAlt, DataAlt, DataTransmissao)
+        VALUES (@Linha, @Titulo, 1, @TipoTarifa, @Tarifa, @DataPgto, @Vcto, @Filial, 0, 0, @Terminal, @Controle, @Cartao, 'Tarifa', @Operador, GETDATE(), GETDATE())
+    END
+END
 GO

@@ -186,7 +186,7 @@ namespace Servico
         {
             bool vTem = false;
             for (int i = 0; i < t.Count; i++)
-                if (t[i].E("INFORMATION_SCHEMA") || (t[i].E("sys") && i + 1 < t.Count && t[i + 1].S(".")) || (t[i].E("OBJECT_ID") && i + 1 < t.Count && t[i + 1].S("(")))
+                if (t[i].E("INFORMATION_SCHEMA") || t[i].E("SysObjects") || (t[i].E("sys") && i + 1 < t.Count && t[i + 1].S(".")) || (t[i].E("OBJECT_ID") && i + 1 < t.Count && t[i + 1].S("(")))
                 { vTem = true; break; }
             if (!vTem) return t;
             var r = new List<Token>();
@@ -221,6 +221,17 @@ namespace Servico
                     }
                     r.AddRange(Lexico.Ler(vSql));
                     i += 2;
+                    continue;
+                }
+                // the old catalog view [DB.]dbo.SysObjects, answered as sys.objects
+                if (k.E("SysObjects"))
+                {
+                    string vBanco = bySessao.BancoPrincipal;
+                    if (r.Count >= 2 && r[r.Count - 1].S(".") && (r[r.Count - 2].E("dbo") || r[r.Count - 2].S("."))) r.RemoveAt(r.Count - 1);
+                    if (r.Count >= 1 && r[r.Count - 1].E("dbo")) r.RemoveAt(r.Count - 1);
+                    if (r.Count >= 2 && r[r.Count - 1].S(".") && Conhecido(r[r.Count - 2].Valor)) { vBanco = NomeBanco(r[r.Count - 2].Valor); r.RemoveRange(r.Count - 2, 2); }
+                    vBancos.Add(vBanco);
+                    r.AddRange(Lexico.Ler("(SELECT name, object_id AS id, type AS xtype, type, create_date AS crdate FROM temp.cat_objetos WHERE banco = '" + vBanco + "')"));
                     continue;
                 }
                 if (k.E("OBJECT_ID") && i + 1 < t.Count && t[i + 1].S("("))

@@ -1,0 +1,179 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using CentralCompumateCS.net;
+using PedidoLojas.Net.Telas;
+using TextBox.Net;
+using Xunit;
+
+namespace PedidoLojas.Net.Tests
+{
+    /// <summary>
+    /// Settling a customer's instalment from the statement: the liquidation screen takes the payment,
+    /// runs the settlement (EXEC Liquidar), which pays the instalment, and prints its receipt.
+    /// </summary>
+    [Collection("Servico")]
+    public class LiquidacaoTests
+    {
+        public LiquidacaoTests(Servidor byServidor)
+        {
+            byServidor.Preparar();
+        }
+
+        [Fact]
+        public void LiquidacaoDoExtratoPagaAParcelaGravaORecebimentoEImprimeOComprovante()
+        {
+            // The non-fiscal printer is `lp`: a stand-in keeps what is sent to it.
+            string vImpressos = Path.Combine(Path.GetTempPath(), "lp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(vImpressos);
+            File.WriteAllText(Path.Combine(vImpressos, "lp"), "#!/bin/sh\nfor a; do f=$a; done; cp \"$f\" \"" + vImpressos + "/impresso-$$.pdf\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(vImpressos, "lp") + "\"").WaitForExit();
+            string vPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", vImpressos + ":" + vPath);
+            string vTotais = "", vPagamentos = "";
+            var vItem = new Tela.Resposta<FrmLiquidacaoItem>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "2";
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f => Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty));
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    // Customer 2: a title of its own with one instalment of 80,00 falling due next month.
+                    Funcoes.ExecuteService("DECLARE @Titulo FLOAT = 9130101; DECLARE @Parcela FLOAT = 9130102;" +
+                        " DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + "; DECLARE @Vcto DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(30)) + ";" +
+                        " INSERT INTO Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt) VALUES (@Titulo, '91301', '1', 1, 2, 0, 1, 0, 80, 1, 0, @Hoje, 1);" +
+                        " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt) VALUES (@Parcela, @Titulo, 1, 1, 80, @Hoje, @Vcto, 1, 1, 1, @Hoje, 1)",
+                        "CRP0001", Guid.NewGuid());
+                    var vPedido = PedidoTests.AbrirPedido(t);
+                    Tela.Campo<TextBoxEx>(vPedido, "txtCliente").Text = "2";
+                    Tela.Chamar(vPedido, "CmdFinanceiro_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    var vExtrato = Application.OpenForms.OfType<FrmExtratoCliente>().Last();
+                    t.Manter(vExtrato);
+                    Func<string> vAVencerPago = () => Tela.Campo<TextBoxEx>(vExtrato, "txtVal2").Text + " " + Tela.Campo<TextBoxEx>(vExtrato, "txtVal0").Text;
+                    vTotais = vAVencerPago();
+                    // One copy of the payment receipt.
+                    Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = false;
+                    Tela.Campo<TextBoxEx>(vExtrato, "txtVias").Text = "1";
+                    var vGrid = Tela.Campo<DataGridView>(vExtrato, "fGrid");
+                    var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Titulo"].Value) == "91301");
+                    vLinha.Cells["PgtoComJuro"].Value = true;
+                    Tela.Chamar(vExtrato, "FGrid_CellContentClick", vGrid, new DataGridViewCellEventArgs(vGrid.Columns["PgtoComJuro"].Index, vLinha.Index));
+                    Tela.Chamar(vExtrato, "CmdLiquidar_Click", null, EventArgs.Empty);
+                    // The statement is read again when the liquidation screen closes.
+                    vTotais += " -> " + vAVencerPago();
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Titulo FLOAT = 9130101; SELECT Tipo, Valor FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo <> 1", "T", "CRP0001");
+                    for (; !r.EOF; r.MoveNext()) vPagamentos += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + ";";
+                }, f => vItem.Responder(f)
+                    || (f is FrmLiquidacao && (!vItem.Atendeu || Application.OpenForms.OfType<FrmLiquidacaoItem>().Any(x => x.Visible) || vLiquidacao.Responder(f))));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", vPath);
+                Funcoes.ExecuteService("DECLARE @Titulo FLOAT = 9130101; DELETE FROM TituloParcelas WHERE ControleTitulo = @Titulo; DELETE FROM Titulo WHERE Controle = @Titulo", "CRP0001", Guid.NewGuid());
+            }
+            vItem.Verificar(vTela);
+            vLiquidacao.Verificar(vTela);
+            Assert.Empty(vTela.Mensagens);
+            // The instalment is paid by one RECEBIMENTO of 80,00: it leaves "a vencer" for "pago".
+            Assert.Equal("2 80,00;", vPagamentos);
+            Assert.Equal("180,00 50,00 -> 100,00 130,00", vTotais);
+            // One receipt printed, naming the title and the amount.
+            var vPdfs = Directory.GetFiles(vImpressos, "*.pdf");
+            Assert.Single(vPdfs);
+            string vTexto = TextoDoPdf(vPdfs[0]);
+            Directory.Delete(vImpressos, true);
+            Assert.Contains("P A G A M E N T O   D E   T I T U L O", vTexto);
+            Assert.Contains("Titulo.....: 91301/1", vTexto);
+            Assert.Contains("R$ Pago.......: 80,00", vTexto);
+        }
+
+        [Fact]
+        public void LiquidacaoAvancadaComContabilidadeGravaORecebimentoComAsContasEFaturaAoConvenio()
+        {
+            string vPagamento = "", vContas = "", vFatura = "";
+            var vLiquidar = new Tela.Resposta<FrmLiquidar>(f =>
+            {
+                Application.DoEvents(); // the screen suggests the accounts when it is first activated
+                vContas = Tela.Campo<TextBoxEx>(f, "txtContaD").Text + "/" + Tela.Campo<TextBoxEx>(f, "txtContaC").Text;
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "9131";
+                Tela.Chamar(f, "TxtTipo_LostFocus", null, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(f, "txtContaD").Text = "1";
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    // Company 1 keeps its accounts in CTB0001; customer 91311 owes one instalment of 60,00 and pays it with
+                    // kind 9131 (CONVENIO), linked to a payment condition billed to customer 91312 at a fee of 5% (kind 9132).
+                    Funcoes.ExecuteService("DECLARE @Forcli INT = 91311; DECLARE @Titulo FLOAT = 9131101; DECLARE @Parcela FLOAT = 9131102;" +
+                        " DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + "; DECLARE @Vcto DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(30)) + ";" +
+                        " UPDATE CRPEmpresa SET EmpresaCTB = 1 WHERE Codigo = 1; UPDATE CRP0001..Filial SET EmpresaCTB = 1 WHERE Codigo = 1;" +
+                        " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
+                        " VALUES (@Forcli, 'CLIENTE CONTABIL', 'CLIENTE CONTABIL', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
+                        " INSERT INTO ForcliCTB (Forcli, Tipo, Filial, Conta) VALUES (@Forcli, 1, 0, 2);" +
+                        " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
+                        " VALUES (91312, 'CONVENIO', 'CONVENIO', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
+                        " INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoContasClienteParaFaturamento, TipoContasTarifaCartao, PercTarifaCartao)" +
+                        " VALUES (9131, 'Convenio', 0, 1, 1, 5, 99, 1, 91312, 1, 9132, 5);" +
+                        " INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (9131, 'CONVENIO', 2, 9131, 1, -1);" +
+                        " INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (9131, 'CONVENIO', 2, 0, 0, -1, 0);" +
+                        " INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (9132, 'TARIFA', 2, 0, 0, -1, 0);" +
+                        " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
+                        " VALUES (@Titulo, 91311, '1', 1, @Forcli, 0, 1, 0, 60, 1, 0, @Hoje, 1);" +
+                        " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
+                        " VALUES (@Parcela, @Titulo, 1, 1, 60, @Hoje, @Vcto, 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
+                    var vPrincipal = (FrmPrincipal)Tela.Chamar(typeof(TelasTests), "AbrirPrincipal", t);
+                    var vBotao = new Namtuk.MyCommandButtonNET { Tag = new FrmPrincipal.ModuloFormulario { FormCS = "FrmExtratoCliente", Modulo = "ESTOQUE" } };
+                    Tela.Chamar(vPrincipal, "BtSubMenu_Click", vBotao, EventArgs.Empty);
+                    Application.DoEvents();
+                    var vExtrato = vPrincipal.MdiChildren.OfType<FrmExtratoCliente>().Last();
+                    t.Manter(vExtrato);
+                    Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91311";
+                    Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                    Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                    Tela.Chamar(vExtrato, "MarcarTodos");
+                    Tela.Chamar(vExtrato, "FMenuLiquidar_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Liquidação Avançada")));
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Titulo FLOAT = 9131101; SELECT Tipo, Valor, Debito, Credito FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo <> 1", "T", "CRP0001");
+                    for (; !r.EOF; r.MoveNext()) vPagamento += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + " " + r.Field<int>("Debito") + "/" + r.Field<int>("Credito") + ";";
+                    r.OpenService("DECLARE @Forcli INT = 91312; SELECT Tipo, Valor FROM Titulo INNER JOIN TituloParcelas ON Titulo.Controle = TituloParcelas.ControleTitulo WHERE Forcli = @Forcli ORDER BY Tipo", "T", "CRP0001");
+                    for (; !r.EOF; r.MoveNext()) vFatura += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + ";";
+                    vPrincipal.Dispose();
+                }, f => vLiquidar.Responder(f));
+            }
+            finally
+            {
+                Funcoes.ExecuteService("UPDATE CRPEmpresa SET EmpresaCTB = 0 WHERE Codigo = 1; UPDATE CRP0001..Filial SET EmpresaCTB = NULL WHERE Codigo = 1", "GERAL", Guid.NewGuid());
+            }
+            vLiquidar.Verificar(vTela);
+            Assert.Empty(vTela.Mensagens);
+            // The credit account is the customer's own (ForcliCTB); the debit is the one typed (1 CAIXA).
+            Assert.Equal("0/2", vContas);
+            Assert.Equal("9131 60,00 1/2;", vPagamento);
+            // The agreement's customer now owes the 60,00 (kind 1), less its 5% fee.
+            Assert.Equal("1 60,00;9132 3,00;", vFatura);
+        }
+
+        /// <summary>The text lines of the receipt PDF (its one content stream, deflated).</summary>
+        private static string TextoDoPdf(string byArquivo)
+        {
+            string vPdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(byArquivo));
+            int vInicio = vPdf.IndexOf("stream", StringComparison.Ordinal) + "stream\n".Length + 2;
+            var vDados = Encoding.GetEncoding(28591).GetBytes(vPdf.Substring(vInicio, vPdf.IndexOf("endstream", StringComparison.Ordinal) - vInicio));
+            using (var vLeitor = new StreamReader(new DeflateStream(new MemoryStream(vDados), CompressionMode.Decompress), Encoding.GetEncoding(28591)))
+                return string.Join("\n", Regex.Matches(vLeitor.ReadToEnd(), @"\((.*)\)\s*Tj").Cast<Match>().Select(m => m.Groups[1].Value));
+        }
+    }
+}
