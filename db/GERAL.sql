@@ -802,8 +802,8 @@ CREATE TABLE Cartao (
     Forcli INT,
     Inativo INT,
     TipoCartaoDebCre INT,
-    TipoTarifa INT,
-    Taxa DECIMAL(18,4)
+    TipoTarifa INT DEFAULT 0,
+    Taxa DECIMAL(18,4) DEFAULT 0
 )
 GO
 

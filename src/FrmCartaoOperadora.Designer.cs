@@ -17,6 +17,8 @@ namespace PedidoLojas.Net
         {
             this.lblCondicao = new System.Windows.Forms.Label();
             this.lblData = new System.Windows.Forms.Label();
+            this.lblParcelas = new System.Windows.Forms.Label();
+            this.txtParcelas = new global::TextBox.Net.TextBoxEx();
             this.ucGrid1 = new global::PedidoLojas.Net.UserControls.UcGrid();
             this.cmdConfirmar = new global::Namtuk.MyCommandButtonNET();
             this.cmdFechar = new global::Namtuk.MyCommandButtonNET();
@@ -45,6 +47,31 @@ namespace PedidoLojas.Net
             this.lblData.Size = new System.Drawing.Size(80, 15);
             this.lblData.TabIndex = 1;
             this.lblData.Text = "";
+            // 
+            // lblParcelas
+            // 
+            this.lblParcelas.AutoSize = true;
+            this.lblParcelas.BackColor = System.Drawing.Color.Transparent;
+            this.lblParcelas.ForeColor = System.Drawing.Color.White;
+            this.lblParcelas.Location = new System.Drawing.Point(250, 32);
+            this.lblParcelas.Name = "lblParcelas";
+            this.lblParcelas.Size = new System.Drawing.Size(52, 15);
+            this.lblParcelas.TabIndex = 5;
+            this.lblParcelas.Text = "Parcelas";
+            // 
+            // txtParcelas
+            // 
+            this.txtParcelas.BackColor = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.txtParcelas.ForeColor = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.txtParcelas.Location = new System.Drawing.Point(310, 28);
+            this.txtParcelas.MaxLength = 2;
+            this.txtParcelas.Name = "txtParcelas";
+            this.txtParcelas.Size = new System.Drawing.Size(55, 23);
+            this.txtParcelas.TabIndex = 6;
+            this.txtParcelas.Text = "1";
+            this.txtParcelas.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtParcelas.TipoCampo = global::TextBox.Net.TextBoxEx.TipoCampoConstants.Inteiro;
+            this.txtParcelas.ValorPadrao = "1";
             // 
             // ucGrid1
             // 
@@ -99,6 +126,8 @@ namespace PedidoLojas.Net
             this.Controls.Add(this.cmdFechar);
             this.Controls.Add(this.cmdConfirmar);
             this.Controls.Add(this.ucGrid1);
+            this.Controls.Add(this.txtParcelas);
+            this.Controls.Add(this.lblParcelas);
             this.Controls.Add(this.lblData);
             this.Controls.Add(this.lblCondicao);
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -116,6 +145,8 @@ namespace PedidoLojas.Net
 
         private System.Windows.Forms.Label lblCondicao;
         private System.Windows.Forms.Label lblData;
+        private System.Windows.Forms.Label lblParcelas;
+        private global::TextBox.Net.TextBoxEx txtParcelas;
         internal global::PedidoLojas.Net.UserControls.UcGrid ucGrid1;
         internal global::Namtuk.MyCommandButtonNET cmdConfirmar;
         internal global::Namtuk.MyCommandButtonNET cmdFechar;

@@ -87,6 +87,9 @@ namespace PedidoLojas.Net
                 lblData.Text = (fPagto == 1 ? "Pagamento" : "Entrada") + " em " + fDataPgto.ToString("dd/MM/yyyy");
             else
                 lblData.Text = "";
+            // The number of card instalments is asked only when the card pays the instalments being settled.
+            lblParcelas.Visible = fFrmLiquidar != null && fPagto == 1;
+            txtParcelas.Visible = lblParcelas.Visible;
 
             MontarGrid();
 
@@ -135,14 +138,25 @@ namespace PedidoLojas.Net
 
         #region Funções
         /// <summary>
-        /// The chosen operator goes back to whichever screen opened the dialog.
+        /// The chosen operator goes back to whichever screen opened the dialog; the settlement also
+        /// gets the number of card instalments and the date of each.
         /// </summary>
         private void Confirmar()
         {
             if (fGrid.RowCount == 0 || fGrid.CurrentRow == null) return;
             int vCartao = Funcoes.CInt(fGrid.CurrentRow.Cells["Codigo"].Value.ToString());
             if (fFrmFinalizarVenda != null) fFrmFinalizarVenda.pbCartaoOperadora = vCartao;
-            if (fFrmLiquidar != null) fFrmLiquidar.pbCartaoOperadora = vCartao;
+            if (fFrmLiquidar != null)
+            {
+                fFrmLiquidar.pbCartaoOperadora = vCartao;
+                // The card's instalments fall month by month after the payment date.
+                int vParcelas = Math.Max(1, Funcoes.CInt(txtParcelas.Text));
+                string[] vDatas = new string[vParcelas];
+                for (int i = 0; i < vParcelas; i++)
+                    vDatas[i] = fDataPgto.AddMonths(i + 1).ToString("dd/MM/yyyy");
+                fFrmLiquidar.pbNumParcCartao = vParcelas;
+                fFrmLiquidar.pbVetDataCartao = vDatas;
+            }
             this.Close();
         }
 

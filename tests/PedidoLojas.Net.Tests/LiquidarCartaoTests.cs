@@ -24,12 +24,14 @@ namespace PedidoLojas.Net.Tests
         public void LiquidacaoAvancadaComTipoCartaoPedeAOperadoraEAGravaNoPagamento()
         {
             string vOfertadas = "", vOperadora = "", vComentario = "";
+            var vFaturado = new System.Collections.Generic.List<string>();
             var vCartao = new Tela.Resposta<FrmCartaoOperadora>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
                 vOfertadas = string.Join(",", vGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nome"].Value));
                 var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Nome"].Value) == "OPERADORA CREDITO TESTE");
                 vGrid.CurrentCell = vLinha.Cells["Nome"];
+                Tela.Campo<TextBoxEx>(f, "txtParcelas").Text = "2";
                 Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty);
             });
             var vLiquidar = new Tela.Resposta<FrmLiquidar>(f =>
@@ -48,7 +50,7 @@ namespace PedidoLojas.Net.Tests
                     " VALUES (@Tipo, 'Cartao Credito', 0, 1, 1, 8, 3, 1, 0, 1, 1);" +
                     " INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (@Tipo, 'CARTAO CREDITO', 2, @Tipo, 1, -1);" +
                     " INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (@Tipo, 'CARTAO CREDITO', 2, 0, 0, -1, 0);" +
-                    " INSERT INTO Cartao (Codigo, Nome, Inativo, TipoCartaoDebCre) VALUES (9121, 'OPERADORA CREDITO TESTE', 0, 1);" +
+                    " INSERT INTO Cartao (Codigo, Nome, Inativo, TipoCartaoDebCre, Forcli, TipoContas) VALUES (9121, 'OPERADORA CREDITO TESTE', 0, 1, 1, @Tipo);" +
                     " INSERT INTO Cartao (Codigo, Nome, Inativo, TipoCartaoDebCre) VALUES (9122, 'OPERADORA DEBITO TESTE', 0, 2);" +
                     " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
                     " VALUES (@Titulo, 9120, '1', 1, @Forcli, 0, 1, 0, 80, 1, 0, @Hoje, 1);" +
@@ -72,6 +74,14 @@ namespace PedidoLojas.Net.Tests
                     vOperadora = Convert.ToString(r.Field<object>("CodigoOperadoraCartao"));
                     vComentario = r.Field<string>("Comentario");
                 }
+                // The operator bills customer 1: one receivable per card instalment, a month apart.
+                r.OpenService("DECLARE @Cartao INT = 9121; SELECT TituloParcelas.Valor, TituloParcelas.DataVcto FROM TituloParcelas INNER JOIN Titulo ON Titulo.Controle = TituloParcelas.ControleTitulo" +
+                    " WHERE Titulo.Forcli = 1 AND TituloParcelas.CodigoOperadoraCartao = @Cartao ORDER BY TituloParcelas.DataVcto", "T", "CRP0001");
+                while (!r.EOF)
+                {
+                    vFaturado.Add(r.Field<decimal>("Valor").ToString("N2") + " " + r.Field<DateTime>("DataVcto").ToString("dd/MM/yyyy"));
+                    r.MoveNext();
+                }
                 vPrincipal.Dispose();
             }, f => vLiquidar.Responder(f) || vCartao.Responder(f));
             vLiquidar.Verificar(vTela);
@@ -80,6 +90,7 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("OPERADORA CREDITO TESTE", vOfertadas);
             Assert.Equal("9121", vOperadora);
             Assert.Contains("OPERADORA CREDITO TESTE", vComentario);
+            Assert.Equal(new[] { "40,00 " + DateTime.Today.AddMonths(1).ToString("dd/MM/yyyy"), "40,00 " + DateTime.Today.AddMonths(2).ToString("dd/MM/yyyy") }, vFaturado);
         }
     }
 }
