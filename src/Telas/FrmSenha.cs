@@ -240,13 +240,13 @@ namespace PedidoLojas.Net.Telas
             fGrid.Columns.Add("Controle", "Controle");
             fGrid.Columns["Controle"].ReadOnly = true;
             fGrid.Columns["Controle"].DataPropertyName = "Controle";
-            fGrid.Columns["Controle"].Width = 0;
+            fGrid.Columns["Controle"].Visible = false;
 
             fGrid.Columns.Add("CodResposta", "CodResposta");
             fGrid.Columns["CodResposta"].ReadOnly = true;
             fGrid.Columns["CodResposta"].DataPropertyName = "CodResposta";
             fGrid.Columns["CodResposta"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            fGrid.Columns["CodResposta"].Width = 0;
+            fGrid.Columns["CodResposta"].Visible = false;
 
             fGrid.Columns.Add("Situacao", "Situacao");
             fGrid.Columns["Situacao"].ReadOnly = true;

@@ -58,6 +58,7 @@ namespace PedidoLojas.Net.Tests
         {
             string vChave = "CHAVE-" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             string vSolicitado = "", vResposta0 = "", vCodigo = "";
+            bool vPronta = false;
             var vResposta = new Tela.Resposta<FrmSenhaAutorizadores>(f =>
             {
                 var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
@@ -75,6 +76,9 @@ namespace PedidoLojas.Net.Tests
                     " INSERT INTO OperadorAutorizacao (CodigoAutorizacao, NomeAutorizacao, Operador, Valor) VALUES (@Codigo, 'TESTE', @Operador, 1)", "GERAL", Guid.NewGuid());
                 var vSenha = new FrmSenha { pbCodigoAutorizacao = "77", pbChave = vChave };
                 t.Manter(vSenha);
+                vSenha.Show();
+                Application.DoEvents();
+                vPronta = Tela.Campo<Namtuk.MyCommandButtonNET>(vSenha, "cmdAutorizar").Visible;
                 Tela.Chamar(vSenha, "CmdAutorizar_Click", null, EventArgs.Empty);
                 Tela.Campo<System.Windows.Forms.Timer>(vSenha, "timer1").Stop();
                 var r = new Recordset();
@@ -87,6 +91,8 @@ namespace PedidoLojas.Net.Tests
                 }
             }, vResposta.Responder);
             vResposta.Verificar(vTela);
+            // Opening with an authorization code builds the request grid and offers "Autorizar".
+            Assert.True(vPronta);
             Assert.Contains("Solicitação enviada para GERENTE AUTORIZADOR.", vTela.Mensagens);
             Assert.Equal("901", vSolicitado);
             Assert.Equal("0", vResposta0);
