@@ -3481,3 +3481,62 @@ BEGIN
     END
 END
 GO
+
+-- TEF: the Smart POS requests, the per-branch TEF settings of a terminal and the coupon of a TEF transaction.
+-- TEFSmartPDVPOS: a payment sent to the Smart POS (FrmTEFSmartPOS); the POS app answers by recording the transaction in
+-- TEFTransacao and writing its Controle in TEFTransacaoControle (0, or 999999999 for a receivable, while pending).
+CREATE TABLE TEFSmartPDVPOS (
+    Controle VARCHAR(50) NOT NULL PRIMARY KEY,
+    TEFTransacaoControle FLOAT,
+    DataHora DATETIME,
+    Terminal INT,
+    TerminalSequencia INT,
+    CondicaoPgto INT,
+    Valor DECIMAL(18,2),
+    Origem INT,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- PDVTerminalTEF: a terminal's dedicated TEF settings for a branch other than its own (TEFNovo.TEFNovoCarrega).
+CREATE TABLE PDVTerminalTEF (
+    Terminal INT,
+    Filial INT,
+    TEFDedicado INT,
+    TEFDiscado INT,
+    TEFBanrisul INT,
+    TEFSicredi INT,
+    TEFDedicadoIP VARCHAR(100),
+    TEFDedicadoPorta INT,
+    TEFDedicadoCodigoEmpresa VARCHAR(100),
+    TEFDedicadoIdentificacaoTerminal VARCHAR(100),
+    TEFCNPJAutomacao VARCHAR(100),
+    TEFAdmUsuario VARCHAR(100),
+    TEFAdmSenha VARCHAR(100)
+)
+GO
+
+-- GerarCupomTEFTransacao controleTEF, @Retorno OUTPUT: the fiscal coupon of a TEF transaction (TEFNovo.Imprimir, after
+-- each transaction is printed). A payment of a sale (its origin a MovimentoCondicaoPgto, or a Smart POS request) is
+-- covered by the sale's own NFC-e: 'ERRO: TEF NORMAL', which the caller passes over in silence. A transaction not on
+-- record gives an 'Erro:' the caller shows. Any other transaction (a bill payment or top-up sold as a product) gives
+-- '' (no coupon): no such transaction is recorded here (TEFNovo.GravarTransacao writes only those with an origin).
+CREATE PROCEDURE GerarCupomTEFTransacao
+    @ControleTEF FLOAT,
+    @Retorno VARCHAR(100) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @Retorno = ''
+    IF NOT EXISTS (SELECT 1 FROM TEFTransacao WHERE Controle = @ControleTEF)
+    BEGIN
+        SET @Retorno = 'Erro: transação TEF não encontrada.'
+        RETURN
+    END
+    IF EXISTS (SELECT 1 FROM TEFTransacao INNER JOIN MovimentoCondicaoPgto ON MovimentoCondicaoPgto.Controle = TEFTransacao.ControleOrigem WHERE TEFTransacao.Controle = @ControleTEF)
+        OR EXISTS (SELECT 1 FROM TEFTransacao INNER JOIN TEFSmartPDVPOS ON TEFSmartPDVPOS.Controle = TEFTransacao.ControleOrigem WHERE TEFTransacao.Controle = @ControleTEF)
+        SET @Retorno = 'ERRO: TEF NORMAL'
+END
+GO
