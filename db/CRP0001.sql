@@ -239,7 +239,9 @@ GO
 -- situation, until the total paid is used. valorTroco is what the screen shows under the totals: the part missing
 -- when less is paid, the excess when more is paid, which is change (trocoJuro 0) or interest on the first instalment
 -- (trocoJuro 1). The payment receipts go to ComprovanteTemp for the screen to print: one per instalment, or one for
--- all when ConfigRelatorio TerminalPDVUnicoComprovanteParcelasLiquidadas is not 0. The typed payments are then cleared.
+-- all when ConfigRelatorio TerminalPDVUnicoComprovanteParcelasLiquidadas is not 0. A payment of a line paid through TEF
+-- (autoNumeros: the lines, nsus: their transactions, in the same order) is linked to its transaction
+-- (TEFTransacaoTituloParcelas). The typed payments are then cleared.
 CREATE PROCEDURE Liquidar
     @Terminal INT,
     @FilialOrigem INT,
@@ -259,6 +261,7 @@ BEGIN
     DECLARE @Titulo VARCHAR(100), @FilialTitulo INT, @Vcto DATETIME, @Forcli INT, @Nome VARCHAR(100)
     DECLARE @Pgto INT, @PgtoResta DECIMAL(18,2), @Tipo INT, @DataPgto DATETIME, @Portador INT, @Situacao INT, @Comentario VARCHAR(100), @Debito INT, @Credito INT
     DECLARE @NL VARCHAR(2), @Cabecalho VARCHAR(MAX), @Texto VARCHAR(MAX), @Unico VARCHAR(100), @TotalRecibo DECIMAL(18,2)
+    DECLARE @Lista VARCHAR(MAX), @Nsus VARCHAR(MAX), @Nsu VARCHAR(50)
 
     SET @Excesso = 0
     IF ISNULL(@TotalPago, 0) > ISNULL(@TotalLiquidar, 0) SET @Excesso = @TotalPago - @TotalLiquidar
@@ -321,6 +324,20 @@ BEGIN
                 SELECT @Linha, @ControleTitulo, @Parcela, @Tipo, @Parte, @DataPgto, MIN(DataVcto), @FilialOrigem, @Portador, @Situacao, @Comentario,
                     @Debito, @Credito, @Terminal, GETDATE(), GETDATE()
                 FROM TituloParcelas WHERE ControleTitulo = @ControleTitulo AND Parcela = @Parcela
+                -- A line paid through TEF: its transaction (the NSU at the line's place in the lists) is linked to the payment.
+                SET @Lista = ISNULL(@AutoNumeros, '') + ','
+                SET @Nsus = ISNULL(@TEFNSUs, '') + ','
+                SET @Nsu = NULL
+                WHILE @Nsu IS NULL AND CHARINDEX(',', @Lista) > 1
+                BEGIN
+                    IF LEFT(@Lista, CHARINDEX(',', @Lista) - 1) = CONVERT(VARCHAR(20), @Pgto)
+                        SET @Nsu = LEFT(@Nsus, CHARINDEX(',', @Nsus) - 1)
+                    SET @Lista = SUBSTRING(@Lista, CHARINDEX(',', @Lista) + 1, LEN(@Lista))
+                    SET @Nsus = SUBSTRING(@Nsus, CHARINDEX(',', @Nsus) + 1, LEN(@Nsus))
+                END
+                IF @Nsu IS NOT NULL
+                    INSERT INTO GERAL..TEFTransacaoTituloParcelas (TEFTransacaoControle, TituloParcelasControle, DataAlt, DataTransmissao)
+                    VALUES (@Nsu, @Linha, GETDATE(), GETDATE())
                 SET @Pago = @Pago + @Parte
                 SET @PgtoResta = @PgtoResta - @Parte
             END

@@ -28,7 +28,7 @@ namespace PedidoLojas.Net.Tests
         public void CartaoNaLiquidacaoVaiParaASmartPOSELiquidaComATransacaoDaPOS()
         {
             bool vPOSAbriu = false;
-            string vPedidoPOS = "", vParcela = "";
+            string vPedidoPOS = "", vParcela = "", vTransacaoPaga = "";
             var vItem = new Tela.Resposta<FrmLiquidacaoItem>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "914";
@@ -69,9 +69,14 @@ namespace PedidoLojas.Net.Tests
                     vLido.OpenService("DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + "; SELECT Controle FROM TEFSmartPDVPOS WHERE Terminal = @Terminal AND Origem = 1", "T", "GERAL");
                     if (!vLido.EOF)
                         vPedidoPOS = vLido.Field<string>("Controle");
-                    vLido.OpenService("DECLARE @Titulo FLOAT = 9140201; SELECT Tipo, Valor FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo = 914", "T", "CRP0001");
+                    vLido.OpenService("DECLARE @Titulo FLOAT = 9140201; SELECT TituloParcelas.Tipo, TituloParcelas.Valor, TEFTransacaoTituloParcelas.TEFTransacaoControle FROM TituloParcelas" +
+                        " LEFT JOIN GERAL..TEFTransacaoTituloParcelas AS TEFTransacaoTituloParcelas ON TEFTransacaoTituloParcelas.TituloParcelasControle = TituloParcelas.Controle" +
+                        " WHERE TituloParcelas.ControleTitulo = @Titulo AND TituloParcelas.Tipo = 914", "T", "CRP0001");
                     if (!vLido.EOF)
+                    {
                         vParcela = vLido.Field<string>("Tipo") + " " + vLido.Field<decimal>("Valor").ToString("N2");
+                        vTransacaoPaga = vLido.Field<string>("TEFTransacaoControle");
+                    }
                 }, f =>
                 {
                     var vTexto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -95,12 +100,14 @@ namespace PedidoLojas.Net.Tests
             Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
             Assert.True(vPOSAbriu, "FrmTEFSmartPOS não abriu. Mensagens: " + string.Join(" | ", vTela.Mensagens));
             var vPedido = new Recordset();
-            vPedido.OpenService("DECLARE @Pedido VARCHAR(50) = '" + vPedidoPOS + "'; SELECT TEFSmartPDVPOS.Terminal, TEFSmartPDVPOS.CondicaoPgto, TEFSmartPDVPOS.Valor, TEFSmartPDVPOS.Origem, TEFTransacao.Valor AS ValorTransacao" +
+            vPedido.OpenService("DECLARE @Pedido VARCHAR(50) = '" + vPedidoPOS + "'; SELECT TEFSmartPDVPOS.Terminal, TEFSmartPDVPOS.CondicaoPgto, TEFSmartPDVPOS.Valor, TEFSmartPDVPOS.Origem, TEFTransacao.Valor AS ValorTransacao, TEFTransacao.Controle AS Transacao" +
                 " FROM TEFSmartPDVPOS INNER JOIN TEFTransacao ON TEFTransacao.Controle = TEFSmartPDVPOS.TEFTransacaoControle WHERE TEFSmartPDVPOS.Controle = @Pedido", "T", "GERAL");
             Assert.False(vPedido.EOF, "Nenhum pedido chegou à POS.");
             Assert.Equal("1 914 80.00 1 80.00", vPedido.Field<string>("Terminal") + " " + vPedido.Field<string>("CondicaoPgto") + " " +
                 vPedido.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + " " + vPedido.Field<string>("Origem") + " " + vPedido.Field<decimal>("ValorTransacao").ToString("0.00", CultureInfo.InvariantCulture));
             Assert.Equal("914 80,00", vParcela);
+            // The instalment's payment is linked to the POS transaction.
+            Assert.Equal(vPedido.Field<string>("Transacao"), vTransacaoPaga);
         }
 
         [Fact]
