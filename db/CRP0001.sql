@@ -26,7 +26,8 @@ CREATE TABLE Filial (
     Enquadramento INT,
     EmpresaCTB INT,
     UsarNFE INT,
-    UsarCTE INT
+    UsarCTE INT,
+    HorarioVerao INT
 )
 GO
 

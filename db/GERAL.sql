@@ -29,7 +29,8 @@ CREATE TABLE Operador (
     OperadorAlt INT,
     DataTransmissao DATETIME,
     EstoqueFilialVer INT,
-    BoletimCaixaTipo VARCHAR(50)
+    BoletimCaixaTipo VARCHAR(50),
+    Gerente INT
 )
 GO
 
@@ -85,7 +86,8 @@ CREATE TABLE PDVTerminal (
     PortaSerialBalancaControleFluxoSelfCheckout INT,
     DataAlt DATETIME,
     OperadorAlt INT,
-    DataTransmissao DATETIME
+    DataTransmissao DATETIME,
+    Agrupado INT
 )
 GO
 
@@ -472,7 +474,8 @@ CREATE TABLE Forcli (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
-    NaoCobrarJuros INT
+    NaoCobrarJuros INT,
+    Data DATETIME
 )
 GO
 
@@ -621,7 +624,9 @@ CREATE TABLE Movimento (
     OperadorAlt INT,
     DataTransmissao DATETIME,
     Comprovantes VARCHAR(100),
-    VolumeQtd INT
+    VolumeQtd INT,
+    [DataBase] DATETIME,
+    NIntegracao INT
 )
 GO
 
@@ -3035,4 +3040,209 @@ CREATE TABLE PedidoPocketPC (
     Controle FLOAT,
     Pedido INT
 )
+GO
+
+-- Telas: the order screen's product search, price lists, similar products, lot/serial of an item, NF-e cancelling,
+-- GTIN look-ups and NF-e correction letters.
+
+-- Alternative codes of a product (other suppliers' codes, old codes): the order screen's search by a number that is
+-- neither a product code nor a barcode lists the products whose alternative code or its note hold the number.
+CREATE TABLE CodigoAlternativo (
+    Produto INT,
+    Codigo VARCHAR(50),
+    Obs VARCHAR(100)
+)
+GO
+
+-- The products of a price list (ItemControle = ListaPreco.Controle) and their validity; the order screen's
+-- "Em Promoção" list shows the products of a promotional list valid today.
+CREATE TABLE ListaPrecoItem (
+    ItemControle FLOAT,
+    Produto INT,
+    InicioValidade DATETIME,
+    FimValidade DATETIME
+)
+GO
+
+-- The price lists (Codigo) a promotional list (ItemControle = ListaPreco.Controle) applies to; Tabela names the
+-- table of ItemControle ('GERAL..ListaPreco').
+CREATE TABLE ListaPrecoValidacao (
+    ItemControle FLOAT,
+    Tabela VARCHAR(100),
+    Codigo INT
+)
+GO
+
+-- Colours/finishes of the products (Produto.Cor), shown by the similar products dialog.
+CREATE TABLE CorAcabamento (
+    Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100)
+)
+GO
+
+-- GTIN look-ups asked from the NFC-e maintenance (frmConsultaGTIN): the program writes the GTIN (Status 0, waiting);
+-- the look-up server answers with Status 3 (done) and the product's description, NCM and CEST, or 2 (error) and
+-- its message.
+CREATE TABLE ConsultaGTIN (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Filial INT,
+    GTIN VARCHAR(20),
+    Status INT DEFAULT 0,
+    xProd VARCHAR(200),
+    NCM VARCHAR(20),
+    CEST VARCHAR(20),
+    MensagemConsulta VARCHAR(MAX),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- The NCM codes of the tax books' register.
+CREATE TABLE LivNCM (
+    NCM VARCHAR(20),
+    Nome VARCHAR(100),
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- Correction letters (CC-e) of the NF-e: one event per sequence of the note's key, StatusEvento 3/4 when registered;
+-- the NF-e server writes them.
+CREATE TABLE MovimentoCCE (
+    ChaveEvento VARCHAR(100),
+    SequenciaEvento INT,
+    StatusEvento INT
+)
+GO
+
+-- Reminders left for follow-up (CriarLembreteGenericoDeVerdade): who left it, where from and the record it is about.
+CREATE TABLE Lembrete (
+    Controle FLOAT NOT NULL PRIMARY KEY,
+    Destinatarios VARCHAR(MAX),
+    Operador INT,
+    Origem VARCHAR(50),
+    [Base] VARCHAR(20),
+    Modulo VARCHAR(50),
+    Tabela VARCHAR(100),
+    Campo VARCHAR(100),
+    ControleOrigem FLOAT,
+    Situacao VARCHAR(20),
+    Texto VARCHAR(MAX),
+    Data DATETIME,
+    DataAlt DATETIME,
+    OperadorAlt INT,
+    DataTransmissao DATETIME
+)
+GO
+
+-- GravaMovtoTerceirosNumeroSerie 'serie', produto, 'data', controleAux: a serial number that leaves on an order is
+-- taken off the third party's stock it came in under (config VendaRapidachkAjusteTerceirosNumeroSerie). The serial's
+-- last entry up to the date under a third-party stock kind (TipoES.Terceiros = 1, Acao > 0) gets, on its own
+-- movement, a return item of the third-party kind of the opposite action, for the quantity of the order's lot row
+-- controleAux (MovimentoItemAux) and linked to it by ControleOrigemItem (FrmLoteSerieSaida deletes it by that link
+-- before it records the lots again). Nothing is written when the serial has no such entry.
+CREATE PROCEDURE GravaMovtoTerceirosNumeroSerie
+    @Serie VARCHAR(100),
+    @Produto INT,
+    @Data DATETIME,
+    @ControleAux FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @ItemEntrada FLOAT, @Movimento FLOAT, @AcaoEntrada INT, @TipoRetorno INT, @Item INT, @NovoControle FLOAT
+    DECLARE @Quantidade DECIMAL(18,4), @Operador INT
+    SELECT TOP 1 @ItemEntrada = MovimentoItem.Controle, @Movimento = MovimentoItem.ItemControle, @AcaoEntrada = TipoES.Acao
+    FROM MovimentoItemAux
+    INNER JOIN MovimentoItem ON MovimentoItem.Controle = MovimentoItemAux.ControleDoItem
+    INNER JOIN Movimento ON Movimento.Controle = MovimentoItem.ItemControle
+    INNER JOIN TipoES ON TipoES.Codigo = MovimentoItem.Tipo
+    WHERE MovimentoItem.Produto = @Produto AND MovimentoItemAux.LoteNumero = @Serie AND MovimentoItemAux.Tipo = 10
+      AND ISNULL(TipoES.Terceiros, 0) = 1 AND TipoES.Acao > 0 AND Movimento.Data <= @Data
+    ORDER BY Movimento.Data DESC, MovimentoItem.Controle DESC
+    IF @ItemEntrada IS NULL RETURN
+    SELECT TOP 1 @TipoRetorno = Codigo FROM TipoES WHERE ISNULL(Terceiros, 0) = 1 AND Acao = -@AcaoEntrada ORDER BY Codigo
+    IF @TipoRetorno IS NULL RETURN
+    SELECT @Quantidade = ISNULL(Quantidade, 1), @Operador = OperadorAlt FROM MovimentoItemAux WHERE Controle = @ControleAux
+    IF @Quantidade IS NULL SET @Quantidade = 1
+    SELECT @Item = ISNULL(MAX(Item), 0) + 1 FROM MovimentoItem WHERE ItemControle = @Movimento
+    EXEC RetornaID @NovoControle OUTPUT
+    INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo, NumeroSerie, ControleOrigemItem,
+        DataAlt, OperadorAlt, DataTransmissao)
+    SELECT @NovoControle, @Movimento, @Item, Produto, Descricao, UN, @Quantidade, @TipoRetorno, @Serie, @ControleAux,
+        GETDATE(), @Operador, GETDATE()
+    FROM MovimentoItem WHERE Controle = @ItemEntrada
+END
+GO
+
+-- EstaNosLivros controle, @Mensagem OUTPUT: RETURN 1 when the order's note is already recorded in the tax books. The
+-- books are written by the tax-book module (the LIVnnnn databases), which the sample has not: no note is in them,
+-- so it returns 0 with @Mensagem ''.
+CREATE PROCEDURE EstaNosLivros
+    @Controle FLOAT,
+    @Mensagem VARCHAR(MAX) OUTPUT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SET @Mensagem = ''
+    RETURN 0
+END
+GO
+
+-- CancelarNota 'CRP0001', operador, terminal, controle, 0, @Mensagem OUTPUT, 1: whether the order's note may be
+-- cancelled as it stands (FrmErroDigitacao, before it asks the NF-e server to cancel through
+-- MovimentoNFE.StatusCancelar). RETURN 1 with @Mensagem naming what holds the note (the accounting integration,
+-- the tax books, a payment of its receivable in the base named): the operator then needs a supervisor's password.
+-- RETURN 0 with @Mensagem '' when nothing does. The program's call (last argument 1) only checks: nothing is changed.
+CREATE PROCEDURE CancelarNota
+    @Base VARCHAR(20),
+    @Operador INT,
+    @Terminal INT,
+    @Controle FLOAT,
+    @Opcao INT,
+    @Mensagem NVARCHAR(4000) OUTPUT,
+    @SoVerificar INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @NosLivros INT, @MsgLivros VARCHAR(MAX), @TemPagamento INT
+    SET @Mensagem = ''
+    IF EXISTS (SELECT 1 FROM Movimento WHERE Controle = @Controle AND ISNULL(NIntegracao, 0) > 0)
+        SET @Mensagem = @Mensagem + 'NF está na CONTABILIDADE. '
+    EXEC @NosLivros = EstaNosLivros @Controle, @MsgLivros OUTPUT
+    IF ISNULL(@NosLivros, 0) > 0
+        SET @Mensagem = @Mensagem + 'NF está no LIVRO FISCAL. '
+    EXEC TemPagamento @Base, @Controle, @TemPagamento OUTPUT
+    IF ISNULL(@TemPagamento, 0) > 0
+        SET @Mensagem = @Mensagem + 'NF tem PAGAMENTO NO FINANCEIRO. '
+    IF @Mensagem <> '' RETURN 1
+    RETURN 0
+END
+GO
+
+-- CriarLembreteGenericoDeVerdade 'destinatarios', operador, 'origem', 'base', 'modulo', 'tabela', 'campo', controle,
+-- 'situacao', 'texto': leaves a reminder about one record (base..tabela where campo = controle), e.g. the NF-e
+-- cancelled with the supervisor's permission (FrmErroDigitacao).
+CREATE PROCEDURE CriarLembreteGenericoDeVerdade
+    @Destinatarios VARCHAR(MAX),
+    @Operador INT,
+    @Origem VARCHAR(50),
+    @Base VARCHAR(20),
+    @Modulo VARCHAR(50),
+    @Tabela VARCHAR(100),
+    @Campo VARCHAR(100),
+    @ControleOrigem FLOAT,
+    @Situacao VARCHAR(20),
+    @Texto VARCHAR(MAX)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @NovoControle FLOAT
+    EXEC RetornaID @NovoControle OUTPUT
+    INSERT INTO Lembrete (Controle, Destinatarios, Operador, Origem, [Base], Modulo, Tabela, Campo, ControleOrigem, Situacao, Texto, Data,
+        DataAlt, OperadorAlt, DataTransmissao)
+    VALUES (@NovoControle, @Destinatarios, @Operador, @Origem, @Base, @Modulo, @Tabela, @Campo, @ControleOrigem, @Situacao, @Texto, GETDATE(),
+        GETDATE(), @Operador, GETDATE())
+END
 GO

@@ -289,12 +289,11 @@ namespace PedidoLojas.Net.Telas
             if (fTblDados.Field<int>("VendaRapidachkAjusteTerceirosNumeroSerie") == 1)
             {
                 fTbl.OpenService("SELECT Controle FROM MovimentoItemAux WHERE Tipo = 10 AND ControleDoitem = " + fTblDados.Field<string>("ControleItem"), "MovimentoItemAux", "GERAL");
-                do
+                while (!fTbl.EOF)
                 {
                     Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'MovimentoItem', ' WHERE ControleOrigemItem > 0 and ControleOrigemItem = " + fTbl.Field<string>("Controle") + "', " + Funcoes.glOperCodigo + ", 1", "GERAL", Guid.NewGuid());
                     fTbl.MoveNext();
                 }
-                while (!fTbl.EOF);
             }
 
             Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'MovimentoItemAux', ' WHERE Tipo = 10 AND ControleDoItem = " + fTblDados.Field<string>("ControleItem") + "', " + Funcoes.glOperCodigo + ", 1", "GERAL", Guid.NewGuid());
@@ -1420,7 +1419,7 @@ namespace PedidoLojas.Net.Telas
             fGrid.Columns.Add("Controle", "Controle");
             fGrid.Columns["Controle"].ReadOnly = true;
             fGrid.Columns["Controle"].DataPropertyName = "Controle";
-            fGrid.Columns["Controle"].Width = 0;
+            fGrid.Columns["Controle"].Visible = false;
 
             fGrid.Columns.Add("Produto", "Produto");
             fGrid.Columns["Produto"].ReadOnly = true;

@@ -135,7 +135,12 @@ namespace Servico
                 else if (t[i].S(")")) d--;
                 else if (d == 0 && t[i].E("FROM")) { vFrom = i; break; }
             }
-            if (vFrom < 0 || vFrom + 3 >= t.Count || !t[vFrom + 1].Valor.Equals(vAlvo, StringComparison.OrdinalIgnoreCase)) return;
+            if (vFrom < 0 || vFrom + 3 >= t.Count) return;
+            if (!t[vFrom + 1].Valor.Equals(vAlvo, StringComparison.OrdinalIgnoreCase))
+            {
+                AtualizarAliasComJuncao(t, vFrom);
+                return;
+            }
             int j = vFrom + 2;
             if (t[j].E("INNER")) j++;
             if (!t[j].E("JOIN")) return;
@@ -163,6 +168,62 @@ namespace Servico
                 r.Add(P("AND"));
                 r.Add(Sb("("));
                 r.AddRange(vResto);
+                r.Add(Sb(")"));
+            }
+            t.Clear();
+            t.AddRange(r);
+        }
+
+        /// <summary>UPDATE a SET ... FROM T [AS] a [INNER] JOIN U ON c [joins] [WHERE w] -> UPDATE T AS a SET ... FROM U [joins]
+        /// WHERE (c) AND (w): the target named by its alias (SQLite's UPDATE ... FROM leaves the target out of FROM).</summary>
+        static void AtualizarAliasComJuncao(List<Token> t, int vFrom)
+        {
+            int a = vFrom + 1;
+            while (a < t.Count && !(t[a].Valor.Equals(t[1].Valor, StringComparison.OrdinalIgnoreCase) && (a + 1 == t.Count || t[a + 1].E("INNER") || t[a + 1].E("JOIN") || t[a + 1].E("WHERE")))) a++;
+            if (a >= t.Count || a == vFrom + 1) return;
+            var vAlvo = t.GetRange(vFrom + 1, a - vFrom - 1).Where(x => !x.E("AS")).ToList();
+            if (a + 1 == t.Count || t[a + 1].E("WHERE"))
+            {
+                // no join: UPDATE a SET ... FROM T [AS] a [WHERE w] -> UPDATE T AS a SET ... [WHERE w]
+                var q = new List<Token> { t[0] };
+                q.AddRange(vAlvo);
+                q.Add(P("AS"));
+                q.AddRange(t.GetRange(1, vFrom - 1));
+                q.AddRange(t.GetRange(a + 1, t.Count - a - 1));
+                t.Clear();
+                t.AddRange(q);
+                return;
+            }
+            int j = a + 1;
+            if (t[j].E("INNER")) j++;
+            if (!t[j].E("JOIN")) return;
+            int vOn = -1, vFim = t.Count, vWhere = -1, d = 0;
+            for (int i = j + 1; i < t.Count; i++)
+            {
+                if (t[i].S("(")) d++;
+                else if (t[i].S(")")) d--;
+                else if (d == 0 && t[i].E("ON") && vOn < 0) vOn = i;
+                else if (d == 0 && vOn > 0 && vFim == t.Count && (t[i].E("INNER") || t[i].E("LEFT") || t[i].E("JOIN"))) vFim = i;
+                else if (d == 0 && t[i].E("WHERE")) { vWhere = i; break; }
+            }
+            if (vOn < 0) return;
+            if (vWhere >= 0 && vFim > vWhere) vFim = vWhere;
+            var r = new List<Token> { t[0] };
+            r.AddRange(vAlvo);
+            r.Add(P("AS"));
+            r.Add(t[1]);
+            r.AddRange(t.GetRange(2, vFrom - 1));
+            r.AddRange(t.GetRange(j + 1, vOn - j - 1));
+            r.AddRange(t.GetRange(vFim, (vWhere < 0 ? t.Count : vWhere) - vFim));
+            r.Add(P("WHERE"));
+            r.Add(Sb("("));
+            r.AddRange(t.GetRange(vOn + 1, vFim - vOn - 1));
+            r.Add(Sb(")"));
+            if (vWhere >= 0)
+            {
+                r.Add(P("AND"));
+                r.Add(Sb("("));
+                r.AddRange(t.GetRange(vWhere + 1, t.Count - vWhere - 1));
                 r.Add(Sb(")"));
             }
             t.Clear();
