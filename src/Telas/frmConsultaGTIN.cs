@@ -610,7 +610,7 @@ namespace PedidoLojas.Net.Telas
             ucGrid.Columns.Add("Controle", "Controle");
             ucGrid.Columns["Controle"].ReadOnly = true;
             ucGrid.Columns["Controle"].DataPropertyName = "Controle";
-            ucGrid.Columns["Controle"].Width = 0;
+            ucGrid.Columns["Controle"].Width = ucGrid.Columns["Controle"].MinimumWidth;
             ucGrid.Columns["Controle"].Visible = true;
             ucGrid.Columns["Controle"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             ucGrid.Columns["Controle"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;

@@ -317,6 +317,43 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("Retorno Pendente", vSituacao);
             Assert.False(vListouAutorizada);
         }
+
+        [Fact]
+        public void ConsultarGTINDaManutencaoDaNFCePedeOGTINDigitadoEOListaAguardando()
+        {
+            const string cGTIN = "7891000100103";
+            string vNaTela = "", vGravado = "";
+            var vResposta = new Tela.Resposta<frmConsultaGTIN>(f =>
+            {
+                Tela.Chamar(f, "ConsultarGTIN", cGTIN);
+                var vLinha = Tela.Campo<DataGridView>(f, "ucGrid").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["GTIN"].Value) == cGTIN);
+                vNaTela = vLinha == null ? "(não listou)" : Convert.ToString(vLinha.Cells["StatusNome"].Value);
+                f.Close();
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                PedidoTests.AbrirPedido(t);
+                CriarPedido(9100090, 91009, 1);
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100090; DECLARE @Nota INT = 91009; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                    " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Controle)" +
+                    " INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, DataNFE, MensagemErro)" +
+                    " VALUES (@Controle, @Controle, '65', 3, 0, 1, 1, '1', @Nota, " + Funcoes.glTerminalCodigo.ToString() + ", @Data, '')", "GERAL", Guid.NewGuid());
+                var vManutencao = new FrmManutencaoNFCe();
+                t.Manter(vManutencao);
+                vManutencao.Show();
+                Tela.Campo<TextBox.Net.TextBoxEx>(vManutencao, "txtNota").Text = "91009";
+                Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Consultar GTIN")));
+                var r = new Recordset();
+                r.OpenService("DECLARE @GTIN VARCHAR(20) = '" + cGTIN + "'; SELECT Filial, Status FROM ConsultaGTIN WHERE GTIN = @GTIN", "T", "GERAL");
+                if (!r.EOF)
+                    vGravado = r.Field<string>("Filial") + " " + r.Field<string>("Status");
+            }, vResposta.Responder);
+            vResposta.Verificar(vTela);
+            // The look-up waits for the SEFAZ catalogue's answer (Status 0).
+            Assert.Equal("1 0", vGravado);
+            Assert.Equal("AGUARDANDO", vNaTela);
+        }
             [Fact]
         public void DigitacaoDeChequeDaParcelaGravaOChequeDoCliente()
         {
