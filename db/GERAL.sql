@@ -476,8 +476,7 @@ CREATE TABLE Forcli (
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
-    NaoCobrarJuros INT,
-    Data DATETIME
+    NaoCobrarJuros INT
 )
 GO
 

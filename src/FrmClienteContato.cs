@@ -184,7 +184,7 @@ namespace PedidoLojas.Net
 			if(stFone != "")
 			{
 				// Atualizar o telefone se o mesmo for informado corretamente
-				Funcoes.ExecuteService("UPDATE Forcli SET Data = GETDATE(), DataTransmissao = GETDATE(), Fone = '"+ stFone.Replace("'", "''") +"' WHERE Codigo = "+ fCodigo, "GERAL", Guid.NewGuid()); 
+				Funcoes.ExecuteService("UPDATE Forcli SET DataAlt = GETDATE(), DataTransmissao = GETDATE(), Fone = '"+ stFone.Replace("'", "''") +"' WHERE Codigo = "+ fCodigo, "GERAL", Guid.NewGuid()); 
 				Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Telefone', ' WHERE Codigo = "+ fCodigo +"', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
 				Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Contato', ' WHERE OrigemCodigo = "+ fCodigo +"', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
 				Funcoes.ExecuteService("EXEC ClienteCriaContato "+ fCodigo +", 'Forcli', 1", "GERAL", Guid.NewGuid());
