@@ -71,9 +71,6 @@ namespace PedidoLojas.Net.Tests
                 " INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (92, 'RET TERCEIROS', -1, 1)" +
                 " INSERT INTO OperacoesFiscais (Codigo, Nome, Inativo, TipoOperacao, CodTipoES) VALUES (5949, 'Outra saida', 0, 0, 1)" +
                 " INSERT INTO ConfigRelatorio (Chave, Dado) VALUES ('VendaRapidachkAjusteTerceirosNumeroSerie', '1')" +
-                " INSERT INTO ConfigRelatorio (Chave, Dado) SELECT 'ProdutoPercRestoLote', '5' WHERE NOT EXISTS (SELECT 1 FROM ConfigRelatorio WHERE Chave = 'ProdutoPercRestoLote')" +
-                " INSERT INTO ConfigRelatorio (Chave, Dado) SELECT Chave, '0' FROM (SELECT 'NotaSaidaLoteSerieSoNumeros' AS Chave UNION SELECT 'EmpresaDataEntradaLotes' UNION SELECT 'ProdutoSubtrairLoteNFNaoEmitida'" +
-                " UNION SELECT 'ProdutoLotesEstoqueTerceiros' UNION SELECT 'NotaSaidaInformacoesLote' UNION SELECT 'EmpresaControlePorSerieProduto') AS C WHERE Chave NOT IN (SELECT Chave FROM ConfigRelatorio)" +
                 " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza)" +
                 " VALUES (9100410, 1, 91004, 4410, 7, 0, 2, 1, 1, 1, @Ontem, @Ontem, 1, '1949')" +
                 " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo) VALUES (9100411, 9100410, 1, 9100401, 'FURADEIRA SERIE TESTE', 'UN', 1, 91)" +
