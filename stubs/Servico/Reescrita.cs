@@ -123,7 +123,9 @@ namespace Servico
             return t;
         }
 
-        /// <summary>UPDATE T SET ... FROM T [INNER] JOIN U ON c [WHERE w] -> UPDATE T SET ... FROM U WHERE (c) AND (w).</summary>
+        /// <summary>UPDATE T SET ... FROM T [INNER] JOIN U ON c [joins] [WHERE w] -> UPDATE T SET ... FROM U [joins] WHERE (c) AND (w);
+        /// with the target named by its alias, UPDATE a SET ... FROM T [AS] a ... -> UPDATE T AS a SET ... FROM U ... (SQLite's
+        /// UPDATE ... FROM leaves the target out of FROM).</summary>
         static void AtualizarComJuncao(List<Token> t)
         {
             if (t.Count < 6 || !t[0].E("UPDATE")) return;
@@ -136,68 +138,34 @@ namespace Servico
                 else if (d == 0 && t[i].E("FROM")) { vFrom = i; break; }
             }
             if (vFrom < 0 || vFrom + 3 >= t.Count) return;
-            if (!t[vFrom + 1].Valor.Equals(vAlvo, StringComparison.OrdinalIgnoreCase))
-            {
-                AtualizarAliasComJuncao(t, vFrom);
-                return;
-            }
-            int j = vFrom + 2;
-            if (t[j].E("INNER")) j++;
-            if (!t[j].E("JOIN")) return;
-            int vOn = -1, vWhere = -1;
-            d = 0;
-            for (int i = j + 1; i < t.Count; i++)
-            {
-                if (t[i].S("(")) d++;
-                else if (t[i].S(")")) d--;
-                else if (d == 0 && t[i].E("ON") && vOn < 0) vOn = i;
-                else if (d == 0 && t[i].E("WHERE")) { vWhere = i; break; }
-            }
-            if (vOn < 0) return;
-            var vTabela = t.GetRange(j + 1, vOn - j - 1);
-            var vCond = t.GetRange(vOn + 1, (vWhere < 0 ? t.Count : vWhere) - vOn - 1);
-            var vResto = vWhere < 0 ? new List<Token>() : t.GetRange(vWhere + 1, t.Count - vWhere - 1);
-            var r = t.GetRange(0, vFrom + 1);
-            r.AddRange(vTabela);
-            r.Add(P("WHERE"));
-            r.Add(Sb("("));
-            r.AddRange(vCond);
-            r.Add(Sb(")"));
-            if (vResto.Count > 0)
-            {
-                r.Add(P("AND"));
-                r.Add(Sb("("));
-                r.AddRange(vResto);
-                r.Add(Sb(")"));
-            }
-            t.Clear();
-            t.AddRange(r);
-        }
-
-        /// <summary>UPDATE a SET ... FROM T [AS] a [INNER] JOIN U ON c [joins] [WHERE w] -> UPDATE T AS a SET ... FROM U [joins]
-        /// WHERE (c) AND (w): the target named by its alias (SQLite's UPDATE ... FROM leaves the target out of FROM).</summary>
-        static void AtualizarAliasComJuncao(List<Token> t, int vFrom)
-        {
+            // a: the last token of the target in FROM; r: the statement up to FROM
             int a = vFrom + 1;
-            while (a < t.Count && !(t[a].Valor.Equals(t[1].Valor, StringComparison.OrdinalIgnoreCase) && (a + 1 == t.Count || t[a + 1].E("INNER") || t[a + 1].E("JOIN") || t[a + 1].E("WHERE")))) a++;
-            if (a >= t.Count || a == vFrom + 1) return;
-            var vAlvo = t.GetRange(vFrom + 1, a - vFrom - 1).Where(x => !x.E("AS")).ToList();
-            if (a + 1 == t.Count || t[a + 1].E("WHERE"))
+            List<Token> r;
+            if (t[a].Valor.Equals(vAlvo, StringComparison.OrdinalIgnoreCase))
+                r = t.GetRange(0, vFrom + 1);
+            else
             {
-                // no join: UPDATE a SET ... FROM T [AS] a [WHERE w] -> UPDATE T AS a SET ... [WHERE w]
-                var q = new List<Token> { t[0] };
-                q.AddRange(vAlvo);
-                q.Add(P("AS"));
-                q.AddRange(t.GetRange(1, vFrom - 1));
-                q.AddRange(t.GetRange(a + 1, t.Count - a - 1));
-                t.Clear();
-                t.AddRange(q);
-                return;
+                while (a < t.Count && !(t[a].Valor.Equals(vAlvo, StringComparison.OrdinalIgnoreCase) && (a + 1 == t.Count || t[a + 1].E("INNER") || t[a + 1].E("JOIN") || t[a + 1].E("WHERE")))) a++;
+                if (a >= t.Count || a == vFrom + 1) return;
+                r = new List<Token> { t[0] };
+                r.AddRange(t.GetRange(vFrom + 1, a - vFrom - 1).Where(x => !x.E("AS")));
+                r.Add(P("AS"));
+                r.AddRange(t.GetRange(1, vFrom - 1));
+                if (a + 1 == t.Count || t[a + 1].E("WHERE"))
+                {
+                    // no join: UPDATE a SET ... FROM T [AS] a [WHERE w] -> UPDATE T AS a SET ... [WHERE w]
+                    r.AddRange(t.GetRange(a + 1, t.Count - a - 1));
+                    t.Clear();
+                    t.AddRange(r);
+                    return;
+                }
+                r.Add(t[vFrom]);
             }
             int j = a + 1;
             if (t[j].E("INNER")) j++;
             if (!t[j].E("JOIN")) return;
-            int vOn = -1, vFim = t.Count, vWhere = -1, d = 0;
+            int vOn = -1, vFim = t.Count, vWhere = -1;
+            d = 0;
             for (int i = j + 1; i < t.Count; i++)
             {
                 if (t[i].S("(")) d++;
@@ -208,11 +176,6 @@ namespace Servico
             }
             if (vOn < 0) return;
             if (vWhere >= 0 && vFim > vWhere) vFim = vWhere;
-            var r = new List<Token> { t[0] };
-            r.AddRange(vAlvo);
-            r.Add(P("AS"));
-            r.Add(t[1]);
-            r.AddRange(t.GetRange(2, vFrom - 1));
             r.AddRange(t.GetRange(j + 1, vOn - j - 1));
             r.AddRange(t.GetRange(vFim, (vWhere < 0 ? t.Count : vWhere) - vFim));
             r.Add(P("WHERE"));
