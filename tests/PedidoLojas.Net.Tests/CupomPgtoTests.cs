@@ -130,12 +130,8 @@ namespace PedidoLojas.Net.Tests
                     }
                 }, byForm =>
                 {
-                    var vTexto = byForm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    if (vTexto != null && Convert.ToString(vTexto.GetValue(byForm)) == "Deseja Imprimir Cupom Fiscal ?")
-                    {
-                        byForm.DialogResult = DialogResult.Yes;
+                    if (Tela.Sim(byForm, m => m == "Deseja Imprimir Cupom Fiscal ?"))
                         return true;
-                    }
                     return vFinalizar.Responder(byForm) || vResposta.Responder(byForm);
                 });
             }

@@ -251,12 +251,8 @@ namespace PedidoLojas.Net.Tests
             });
             var vTela = Tela.Rodar(t => AbrirFragmentar(AbrirPedido(t, vOrigem)), byForm =>
             {
-                var vTexto = byForm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                if (vTexto != null && Convert.ToString(vTexto.GetValue(byForm)) == "Confirma Exclusão da Movimentação ?")
-                {
-                    byForm.DialogResult = DialogResult.Yes;
+                if (Tela.Sim(byForm, m => m == "Confirma Exclusão da Movimentação ?"))
                     return true;
-                }
                 return vFragmentar.Responder(byForm) || vExcluir.Responder(byForm);
             });
             vFragmentar.Verificar(vTela);

@@ -163,6 +163,16 @@ namespace PedidoLojas.Net.Tests
             }
         }
 
+        /// <summary>Answers Yes to a message box whose text fits byTexto; false for any other form.</summary>
+        public static bool Sim(Form byForm, Func<string, bool> byTexto)
+        {
+            var vTexto = byForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (vTexto == null || !byTexto(Convert.ToString(vTexto.GetValue(byForm))))
+                return false;
+            byForm.DialogResult = DialogResult.Yes;
+            return true;
+        }
+
         /// <summary>Calls a private member of the program the way its own handlers do.</summary>
         public static object Chamar(object byObjeto, string byMetodo, params object[] byArgs)
         {

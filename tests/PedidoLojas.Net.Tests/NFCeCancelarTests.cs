@@ -61,12 +61,8 @@ namespace PedidoLojas.Net.Tests
                 vProtocolo = Convert.ToString(r.Field<object>("ProtocoloCancelar"));
             }, byForm =>
             {
-                var vTexto = byForm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                if (vTexto != null && Convert.ToString(vTexto.GetValue(byForm)).StartsWith("Confirma o CANCELAMENTO"))
-                {
-                    byForm.DialogResult = DialogResult.Yes;
+                if (Tela.Sim(byForm, m => m.StartsWith("Confirma o CANCELAMENTO")))
                     return true;
-                }
                 return vResposta.Responder(byForm);
             });
             vResposta.Verificar(vTela);

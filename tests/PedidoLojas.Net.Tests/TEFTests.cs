@@ -79,12 +79,8 @@ namespace PedidoLojas.Net.Tests
                     }
                 }, f =>
                 {
-                    var vTexto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    if (vTexto != null && Convert.ToString(vTexto.GetValue(f)).StartsWith("Deseja realizar a Transação do Cartão/Pix na POS"))
-                    {
-                        f.DialogResult = DialogResult.Yes;
+                    if (Tela.Sim(f, m => m.StartsWith("Deseja realizar a Transação do Cartão/Pix na POS")))
                         return true;
-                    }
                     // The POS window waits for the POS and closes itself.
                     if (f is FrmTEFSmartPOS)
                         return vPOSAbriu = true;

@@ -237,12 +237,8 @@ namespace PedidoLojas.Net.Tests
                 vJustificativa = Convert.ToString(r.Field<object>("JustificativaContingencia"));
             }, byForm =>
             {
-                var vTexto = byForm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                if (vTexto != null && Convert.ToString(vTexto.GetValue(byForm)).StartsWith("Confirma a emissão em CONTINGÊNCIA"))
-                {
-                    byForm.DialogResult = DialogResult.Yes;
+                if (Tela.Sim(byForm, m => m.StartsWith("Confirma a emissão em CONTINGÊNCIA")))
                     return true;
-                }
                 return vResposta.Responder(byForm);
             });
             vResposta.Verificar(vTela);
