@@ -1466,8 +1466,12 @@ BEGIN
 END
 GO
 
--- VerificaStatusPedidoAutomatico controle, status, 'origem', '', operador: moves the order to the status an
--- automatic rule gives; the sample data has no such rule, so the order keeps its status.
+-- VerificaStatusPedidoAutomatico controle, status, 'origem', '', operador: run after the order's status is set (a new
+-- order, the STATUS button) to bring what hangs on the status in line with it. No table holds rules of automatic
+-- statuses, so the status stays as given. Its receivable follows the status: a status marked NaoCriarTitulo takes the
+-- order's title away while nothing of it is paid (the STATUS button has refused such a status once a bank slip is
+-- issued, and warned when the NF is); any other status writes the title the settings ask for when the order has none
+-- (GravaTituloPedido).
 CREATE PROCEDURE VerificaStatusPedidoAutomatico
     @Controle FLOAT,
     @Status INT,
@@ -1477,7 +1481,22 @@ CREATE PROCEDURE VerificaStatusPedidoAutomatico
 AS
 BEGIN
     SET NOCOUNT ON
-    RETURN
+    DECLARE @TemPagamento INT, @Terminal INT
+    IF EXISTS (SELECT 1 FROM StatusPedido WHERE Codigo = @Status AND ISNULL(NaoCriarTitulo, 0) = 1)
+    BEGIN
+        EXEC TemPagamento 'CRP0001', @Controle, @TemPagamento OUTPUT
+        IF ISNULL(@TemPagamento, 0) = 0
+        BEGIN
+            DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo IN (SELECT Controle FROM CRP0001..Titulo WHERE ControleNota = @Controle)
+            DELETE FROM CRP0001..Titulo WHERE ControleNota = @Controle
+        END
+        RETURN
+    END
+    IF NOT EXISTS (SELECT 1 FROM CRP0001..Titulo WHERE ControleNota = @Controle)
+    BEGIN
+        SELECT @Terminal = ISNULL(Terminal, 0) FROM Movimento WHERE Controle = @Controle
+        EXEC GravaTituloPedido @Controle, @Operador, @Terminal
+    END
 END
 GO
 
@@ -2156,7 +2175,8 @@ GO
 -- Each payment splits by its condition: Parcelas instalments due Dias1..DiasN days after the payment date, each
 -- PercDias1..N % of the amount (equal parts when the percentages are not set; the last takes the rounding), of the
 -- condition's TipoContas. A condition with a down payment (Entrada) first takes PercEntrada % as an instalment of
--- TipoContasEntrada due on the payment date. Instalments the operator edited (Informado = 1) stay.
+-- TipoContasEntrada due on the payment date. Instalments the operator edited (Informado = 1) stay. The receivable
+-- is then written from the instalments as the settings ask (GravaTituloPedido).
 CREATE PROCEDURE CriarParcelamento
     @Controle FLOAT,
     @Operador INT,
@@ -2228,6 +2248,7 @@ BEGIN
             SET @I = @I + 1
         END
     END
+    EXEC GravaTituloPedido @Controle, @Operador, @Terminal
 END
 GO
 
@@ -2293,9 +2314,9 @@ END
 GO
 
 -- GravaTituloNoContas base, controle, prazo, @Mensagem OUTPUT, tipo, operador, terminal: the order's receivable in
--- CRP0001 (one Titulo, numbered by the order, and one amount row per instalment in TituloParcelas; an instalment of a
--- kind that TipoContasGeral marks as received (TipoAcao < 0) also gets its payment row). A title already written for
--- the order is replaced. @Mensagem is '' when done.
+-- CRP0001 (one Titulo, numbered by the order, and one amount row per instalment in TituloParcelas, of the instalment's
+-- kind; an instalment of a kind that TipoContasGeral marks as received (TipoAcao < 0) is due as a DUPLICATA (1) and
+-- gets its payment row of its kind). A title already written for the order is replaced. @Mensagem is '' when done.
 CREATE PROCEDURE GravaTituloNoContas
     @Base VARCHAR(20),
     @Controle FLOAT,
@@ -2342,7 +2363,7 @@ BEGIN
         EXEC RetornaID @Linha OUTPUT
         INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Terminal, ECF,
             Situacao, OperadorAlt, DataAlt, DataTransmissao)
-        VALUES (@Linha, @Titulo, @Parcela, 1, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Portador, @Terminal, @ECF,
+        VALUES (@Linha, @Titulo, @Parcela, CASE WHEN @Acao < 0 THEN 1 ELSE @TipoContas END, @ParcelaValor, CONVERT(DATE, GETDATE()), @DataVcto, @Filial, @Portador, @Terminal, @ECF,
             0, @Operador, GETDATE(), GETDATE())
         IF @Acao < 0
         BEGIN
@@ -2353,6 +2374,37 @@ BEGIN
                 0, @Operador, GETDATE(), GETDATE())
         END
     END
+END
+GO
+
+-- GravaTituloPedido controle, operador, terminal: the order's receivable as the settings ask for it, from its instalments
+-- (GravaTituloNoContas), after CriarParcelamento writes them, when ImprimirCupomGerar numbers the note and when
+-- VerificaStatusPedidoAutomatico finds none. Written with NotaSaidaGRAVAPEDCONTASRECEBER = '1' ("Gravar no Contas a
+-- Receber os Pedidos cuja NF ainda não foi Emitida") or once the order has its note, unless its operation or status
+-- says NaoCriarTitulo; an order paid at once (no instalment of a kind still due, TipoAcao > 0) only with
+-- PedidoLojasGRAVATITULOPEDIDOLOJAS = '1' ("Gravar no CONTAS A RECEBER Pedidos À Vista").
+CREATE PROCEDURE GravaTituloPedido
+    @Controle FLOAT,
+    @Operador INT,
+    @Terminal INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Nota INT, @ContasReceber VARCHAR(10), @AVista VARCHAR(10), @Mensagem NVARCHAR(4000)
+    SET @Nota = NULL
+    SELECT @Nota = ISNULL(Movimento.Nota, 0) FROM Movimento
+    LEFT JOIN TipoOperacao ON TipoOperacao.Codigo = Movimento.TipoOperacaoCod
+    LEFT JOIN StatusPedido ON StatusPedido.Codigo = Movimento.StatusPedido
+    WHERE Movimento.Controle = @Controle AND ISNULL(TipoOperacao.NaoCriarTitulo, 0) = 0 AND ISNULL(StatusPedido.NaoCriarTitulo, 0) = 0
+    IF @Nota IS NULL RETURN
+    SELECT @ContasReceber = Dado FROM ConfigRelatorio WHERE Chave = 'NotaSaidaGRAVAPEDCONTASRECEBER'
+    SELECT @AVista = Dado FROM ConfigRelatorio WHERE Chave = 'PedidoLojasGRAVATITULOPEDIDOLOJAS'
+    IF ISNULL(@ContasReceber, '0') <> '1' AND @Nota = 0 RETURN
+    IF ISNULL(@AVista, '0') <> '1' AND NOT EXISTS (SELECT 1 FROM NotaSaidaParcela
+        LEFT JOIN TipoContasGeral ON TipoContasGeral.Codigo = NotaSaidaParcela.TipoContas
+        WHERE NotaSaidaParcela.Controle = @Controle AND ISNULL(TipoContasGeral.TipoAcao, 1) > 0)
+        RETURN
+    EXEC GravaTituloNoContas 'CRP0001', @Controle, 1, @Mensagem OUTPUT, 0, @Operador, @Terminal
 END
 GO
 
@@ -2534,7 +2586,8 @@ GO
 
 -- ImprimirCupomGerar empresa, terminal, operador, controle, 0, 'NFCe' | 'NFe': numbers the order's document (the
 -- terminal's next NFC-e number and series; for an NF-e the branch's next number in MovimentoNFE) and queues it for
--- the NF-e server (MovimentoNFE, Status 0).
+-- the NF-e server (MovimentoNFE, Status 0). The order's receivable is then written again from its instalments
+-- (GravaTituloPedido), unless something of it is paid: FrmImpCupom has warned that such a title is not changed.
 CREATE PROCEDURE ImprimirCupomGerar
     @Empresa INT,
     @Terminal INT,
@@ -2545,7 +2598,7 @@ CREATE PROCEDURE ImprimirCupomGerar
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Nota INT, @Serie VARCHAR(20), @ModeloNFE VARCHAR(10), @tpEmis INT, @Ambiente INT, @Versao VARCHAR(20)
+    DECLARE @Nota INT, @Serie VARCHAR(20), @ModeloNFE VARCHAR(10), @tpEmis INT, @Ambiente INT, @Versao VARCHAR(20), @TemPagamento INT
     SELECT @Nota = ISNULL(NFCeNota, 0) + 1, @tpEmis = ISNULL(NFCeTipoEmissao, 1), @Ambiente = ISNULL(NFCeAmbiente, 2), @Versao = ISNULL(NFCeVersao, '4.00'),
         @Serie = ISNULL(NFCeSerie, '1')
     FROM PDVTerminal WHERE Codigo = @Terminal
@@ -2569,6 +2622,9 @@ BEGIN
     INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, Ambiente, Versao, DataNFE,
         Tentativa, Servico, MensagemErro, OperadorAlt, DataAlt, DataTransmissao)
     VALUES (@Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, GETDATE(), 0, 0, '', @Operador, GETDATE(), GETDATE())
+    EXEC TemPagamento 'CRP0001', @Ctrl, @TemPagamento OUTPUT
+    IF ISNULL(@TemPagamento, 0) = 0
+        EXEC GravaTituloPedido @Ctrl, @Operador, @Terminal
 END
 GO
 

@@ -27,6 +27,8 @@ GO
 INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, DescontoMaximo, ContaCorrente, Filial, NaoPermitirLiquidacaoSemJuros,
     TipoForcliPermitido, DescontoMaximoLiquidacao, NaoPermitirRenegociarValorAbaixo, NParcelasMaxReneg, Vendedor, DataAlt, OperadorAlt)
 VALUES (1, 'Operador Exemplo', '1234', 0, 1, REPLICATE('1', 50), 10, '', 1, 0, '', 10, 0, 12, 1, GETDATE(), 1)
+-- the operator may authorize himself the deletion of a return (FrmFragmentarExcluir, authorization 18)
+INSERT INTO OperadorAutorizacao (CodigoAutorizacao, NomeAutorizacao, Operador, Valor) VALUES ('18', 'Excluir Devolucao', 1, 1)
 GO
 
 -- terminal: found by ChaveRegistro = the key saved in the registry (PedidoSmart_Registro / Chave)
@@ -181,6 +183,24 @@ INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('Produto
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscal', '1', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscalAlt', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoVendaCondicional', '0', GETDATE(), 1)
+-- returns (FrmFragmentar): no account kind set aside for building contracts, estorno or cash refunds (0 = none),
+-- so a return writes off the open instalments with kind 58 and gives the rest as a store-credit voucher; freight,
+-- insurance, other costs and surcharge go back with the items; the finance option is left to the operator
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoContasContratoObra', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoContasContratoObraDevolucao', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoDevolucaoEstorno', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoDevolucaoDinheiro', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoNaoGerarValeCredito', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoNaoGerarDevolucaoFrete', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoNaoGerarDevolucaoSeguro', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoNaoGerarDevolucaoOutros', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoNaoGerarDevolucaoAcrescimo', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidochkGerarDevolucaoSobreValorTituloSemDesconto', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoOpcaoFinanceiro', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoPermiteGerarValeValorEmAberto', '0', GETDATE(), 1)
+-- an order's receivable is written as soon as its instalments are, before its NF is issued; orders paid at once get none
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('NotaSaidaGRAVAPEDCONTASRECEBER', '1', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('PedidoLojasGRAVATITULOPEDIDOLOJAS', '0', GETDATE(), 1)
 -- the cash report's switches (FrmBoletimCaixa reads them as numbers), all off
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaECFObrigatorio', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaCaixaUnificadoTodasFiliais', '0', GETDATE(), 1)
@@ -205,6 +225,10 @@ INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parc
 VALUES (4, 'Vale Credito', 0, 1, 1, 1, 5, 0, 0, 0, 0)
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
 VALUES (5, '3x Crediario 30/60/90', 0, 0, 3, 5, 5, 0, 0, 0, 0)
+INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
+VALUES (11, '3x Cheque Pre 30/60/90', 0, 0, 3, 2, 2, 0, 0, 0, 0)
+INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
+VALUES (12, '3x Boleto 30/60/90', 0, 0, 3, 2, 15, 0, 0, 0, 0)
 GO
 UPDATE CondicoesPgto SET Entrada = 0, Indice = 1, Dias1 = 0, Dias2 = 0, Dias3 = 0, Dias4 = 0, Dias5 = 0, Dias6 = 0, Dias7 = 0, Dias8 = 0, Dias9 = 0, Dias10 = 0,
     PercDias1 = 0, PercDias2 = 0, PercDias3 = 0, PercDias4 = 0, PercDias5 = 0, PercDias6 = 0, PercDias7 = 0, PercDias8 = 0, PercDias9 = 0, PercDias10 = 0,
@@ -213,9 +237,13 @@ UPDATE CondicoesPgto SET Entrada = 0, Indice = 1, Dias1 = 0, Dias2 = 0, Dias3 = 
 GO
 UPDATE CondicoesPgto SET TipoContas = 1 WHERE Codigo IN (3, 5)
 UPDATE CondicoesPgto SET Dias1 = 30, PercDias1 = 100 WHERE Codigo = 3
-UPDATE CondicoesPgto SET Dias1 = 30, Dias2 = 60, Dias3 = 90, PercDias1 = 33.3333, PercDias2 = 33.3333, PercDias3 = 33.3334 WHERE Codigo = 5
+UPDATE CondicoesPgto SET Dias1 = 30, Dias2 = 60, Dias3 = 90, PercDias1 = 33.3333, PercDias2 = 33.3333, PercDias3 = 33.3334 WHERE Codigo IN (5, 11, 12)
+-- the cheque plan asks for the cheques of its instalments, the bank-slip plan prints a slip for each
+UPDATE CondicoesPgto SET TipoContas = 11 WHERE Codigo = 11
+UPDATE CondicoesPgto SET TipoContas = 12 WHERE Codigo = 12
 GO
 INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (1, 'VENDA', 1, 0)
+INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (2, 'DEVOLUCAO', 1, 0)
 GO
 INSERT INTO GrupoProduto (Codigo, Nome, Nivel) VALUES (1, 'MERCEARIA', 1)
 GO
@@ -245,6 +273,8 @@ INSERT INTO ContatoTipoCad (Codigo, Nome, Inativo) VALUES (2, 'Celular', 0)
 INSERT INTO ContatoTipoCad (Codigo, Nome, Inativo) VALUES (3, 'Comercial', 0)
 INSERT INTO OperacoesFiscais (Codigo, Nome, Inativo, TipoOperacao, CodTipoES) VALUES (5102, 'Venda de mercadoria', 0, 1, 1)
 INSERT INTO OperacoesFiscais (Codigo, Nome, Inativo, TipoOperacao, CodTipoES) VALUES (6102, 'Venda de mercadoria fora do estado', 0, 1, 1)
+-- the return of a sale (TipoOperacao 4): the operation FrmFragmentar proposes for a return, stock back in (TipoES 2)
+INSERT INTO OperacoesFiscais (Codigo, Nome, Inativo, TipoOperacao, CodTipoES) VALUES (1202, 'Devolucao de venda', 0, 4, 2)
 GO
 
 -- contacts of customer 2
@@ -268,10 +298,17 @@ GO
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (1, 'DUPLICATA', 1, 0, 0, 1, 1)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (2, 'RECEBIMENTO', 2, 0, 0, -1, 0)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1, 0)
+-- instalments paid by post-dated cheques (their cheques are asked for), by bank slip (a slip is printed for each), and
+-- the write-off of an instalment by a return (FrmFragmentar's default kind 58)
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (11, 'CHEQUE PRE', 1, 0, 1, 1, 1)
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (12, 'BOLETO', 1, 1, 0, 1, 1)
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (58, 'DEVOLUCAO', 2, 0, 0, -1, 0)
 GO
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (1, 'DUPLICATA', 1, 0, 1, 1)
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (2, 'RECEBIMENTO', 2, 0, 1, -1)
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1)
+INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (11, 'CHEQUE PRE', 1, 0, 1, 1)
+INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (12, 'BOLETO', 1, 0, 1, 1)
 GO
 INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)
 VALUES (90101, '1001', '1', 1, 2, 0, 2, 0, 200, 1, 0, '2026-10-10', 1)

@@ -11,7 +11,8 @@ namespace PedidoLojas.Net.Tests
 {
     /// <summary>
     /// The dialogs of the fiscal receipt: the payment forms of a listed order, and the bank slips
-    /// offered after the receipt, each opened from its caller and answered as a user would.
+    /// offered after the receipt for the receivable the order's finalization made, each opened from
+    /// its caller and answered as a user would.
     /// </summary>
     [Collection("Servico")]
     public class CupomPgtoTests
@@ -78,16 +79,18 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
-        public void BoletoOferecidoDepoisDoCupomGeraUmBoletoPorParcelaNoBancoDigitado()
+        public void FinalizadoEm3BoletosTemSeuTituloEOBoletoOferecidoDepoisDoCupomGeraUmPorParcela()
         {
             const double cControle = 9100120;
             int vParcelasNaTela = -1;
             var vBoletos = new List<string>();
+            var vTitulo = new List<string>();
             var vFinalizar = new Tela.Resposta<FrmFinalizarVenda>(f =>
             {
                 if (!Tela.Campo<bool>(f, "fAtivo"))
                     Tela.Chamar(f, "FrmFinalizarVenda_Activated", f, EventArgs.Empty);
-                Tela.Campo<TextBoxEx>(f, "txtFormaPgto").Text = "1";
+                // The sample's "3x Boleto 30/60/90".
+                Tela.Campo<TextBoxEx>(f, "txtFormaPgto").Text = "12";
                 Tela.Chamar(f, "CmdAdd_Click", null, EventArgs.Empty);
                 Tela.Chamar(f, "CmdFinalizar_Click", null, EventArgs.Empty);
             });
@@ -105,24 +108,21 @@ namespace PedidoLojas.Net.Tests
                 {
                     var vPedido = PedidoTests.AbrirPedido(t);
                     CriarPedido(cControle, 91012, 3, 90m, 0);
-                    // The order's receivable: two instalments of a kind that prints a bank slip.
-                    Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100120; DECLARE @Tipo INT = 91;" +
-                        " DECLARE @Vcto1 DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(30)) + "; DECLARE @Vcto2 DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(60)) + ";" +
-                        " IF NOT EXISTS (SELECT 1 FROM TipoContas WHERE Codigo = @Tipo)" +
-                        " INSERT INTO TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (@Tipo, 'BOLETO', 1, 1, 0, 1, 1);" +
-                        " IF NOT EXISTS (SELECT 1 FROM Titulo WHERE ControleNota = @Controle) BEGIN" +
-                        " INSERT INTO Titulo (Controle, ControleNota, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado) VALUES (@Controle + 5, @Controle, '91012', '1', 1, 3, 7, 2, 0, 90, 1, 0)" +
-                        " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao) VALUES (@Controle + 6, @Controle + 5, 1, @Tipo, 40, GETDATE(), @Vcto1, 1, 1, 1)" +
-                        " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao) VALUES (@Controle + 7, @Controle + 5, 2, @Tipo, 50, GETDATE(), @Vcto2, 1, 1, 1) END",
-                        "CRP0001", Guid.NewGuid());
                     Funcoes.glVendaRapidaConfig.SolicitarImpressaoCupom = "1";
                     vPedido.pbCtrlMovimento = cControle;
                     Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
                     Tela.Chamar(vPedido, "FinalizarClick");
                     var r = new Recordset();
+                    r.OpenService("DECLARE @Controle FLOAT = 9100120; SELECT Titulo.Titulo, Titulo.Forcli, TituloParcelas.Parcela, TituloParcelas.Tipo, TituloParcelas.Valor," +
+                        " DATEDIFF(DAY, GETDATE(), TituloParcelas.DataVcto) AS Dias FROM CRP0001..Titulo AS Titulo" +
+                        " INNER JOIN CRP0001..TituloParcelas AS TituloParcelas ON TituloParcelas.ControleTitulo = Titulo.Controle WHERE Titulo.ControleNota = @Controle ORDER BY TituloParcelas.Parcela", "T", "GERAL");
+                    for (; !r.EOF; r.MoveNext())
+                        vTitulo.Add(r.Field<string>("Titulo") + " " + r.Field<int>("Forcli") + " " + r.Field<int>("Parcela") + " " + r.Field<int>("Tipo") + " " +
+                            r.Field<decimal>("Valor").ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + r.Field<int>("Dias"));
                     r.OpenService("DECLARE @Controle FLOAT = 9100120; SELECT MovtoBanco.Banco, MovtoBanco.ForCli, MovtoBanco.Valor, MovtoBanco.Situacao FROM MovtoBanco" +
                         " INNER JOIN MovtoBancoTitulos ON MovtoBancoTitulos.Codigo = MovtoBanco.Codigo" +
-                        " WHERE MovtoBancoTitulos.ControleParcela IN (@Controle + 6, @Controle + 7) ORDER BY MovtoBanco.Valor", "T", "GERAL");
+                        " INNER JOIN CRP0001..TituloParcelas AS TituloParcelas ON TituloParcelas.Controle = MovtoBancoTitulos.ControleParcela" +
+                        " INNER JOIN CRP0001..Titulo AS Titulo ON Titulo.Controle = TituloParcelas.ControleTitulo WHERE Titulo.ControleNota = @Controle ORDER BY MovtoBanco.DataVcto", "T", "GERAL");
                     while (!r.EOF)
                     {
                         vBoletos.Add(r.Field<int>("Banco") + " " + r.Field<int>("ForCli") + " " + r.Field<decimal>("Valor").ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + r.Field<int>("Situacao"));
@@ -141,9 +141,11 @@ namespace PedidoLojas.Net.Tests
             }
             vFinalizar.Verificar(vTela);
             vResposta.Verificar(vTela);
-            Assert.Equal(2, vParcelasNaTela);
-            Assert.Contains("2 boleto(s) gerado(s).", vTela.Mensagens);
-            Assert.Equal(new[] { "1 3 40.00 0", "1 3 50.00 0" }, vBoletos);
+            // Finalizing made the order's receivable: its number, its customer, three bank-slip instalments of 30 days apart.
+            Assert.Equal(new[] { "91012 3 1 12 30.00 30", "91012 3 2 12 30.00 60", "91012 3 3 12 30.00 90" }, vTitulo);
+            Assert.Equal(3, vParcelasNaTela);
+            Assert.Contains("3 boleto(s) gerado(s).", vTela.Mensagens);
+            Assert.Equal(new[] { "1 3 30.00 0", "1 3 30.00 0", "1 3 30.00 0" }, vBoletos);
         }
     }
 }

@@ -138,19 +138,10 @@ namespace PedidoLojas.Net.Tests
         /// Returns one of the three rice bags (24,90) of an order of customer 3 of which 10,00 is still open (an instalment
         /// of its receivable), through Opções ▼ "Devolver/Desmembrar Pedido": the screen opens in the return mode and
         /// searches the order; Qtde Nova 1, "Gerar" (the return operation, the open 10,00 and the credit are proposed),
-        /// "Baixar no Pedido" ticked, "Criar".
+        /// "Baixar no Pedido" ticked, "Criar". The return operation, its write-off kind and settings are the sample's.
         /// </summary>
         private static Tela Devolver(out double byOrigem)
         {
-            // the store's return operation (1202, adjustment/return kind 4, stock in), write-offs of kind 58 and credit for
-            // returns that are not building contracts
-            Funcoes.ExecuteService("DECLARE @Natureza INT = 1202; DECLARE @TipoES INT = 2; DECLARE @Baixa INT = 58;" +
-                " DECLARE @Chave1 VARCHAR(100) = 'DevolucaoPedidoTipoContasContratoObraDevolucao'; DECLARE @Chave2 VARCHAR(100) = 'DevolucaoPedidoTipoDevolucaoEstorno';" +
-                " IF NOT EXISTS (SELECT 1 FROM TipoES WHERE Codigo = @TipoES) INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (@TipoES, 'DEVOLUCAO', 1, 0)" +
-                " IF NOT EXISTS (SELECT 1 FROM OperacoesFiscais WHERE Codigo = @Natureza) INSERT INTO OperacoesFiscais (Codigo, Nome, Inativo, TipoOperacao, CodTipoES) VALUES (@Natureza, 'Devolucao de venda', 0, 4, @TipoES)" +
-                " IF NOT EXISTS (SELECT 1 FROM CRP0001..TipoContas WHERE Codigo = @Baixa) INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, TipoAcao) VALUES (@Baixa, 'DEVOLUCAO', 2, -1)" +
-                " IF NOT EXISTS (SELECT 1 FROM ConfigRelatorio WHERE Chave = @Chave1) INSERT INTO ConfigRelatorio (Chave, Dado) VALUES (@Chave1, '0')" +
-                " IF NOT EXISTS (SELECT 1 FROM ConfigRelatorio WHERE Chave = @Chave2) INSERT INTO ConfigRelatorio (Chave, Dado) VALUES (@Chave2, '0')", "GERAL", Guid.NewGuid());
             double vOrigem = CriarPedido(3);
             Funcoes.ExecuteService("DECLARE @Origem FLOAT = " + vOrigem.ToString(CultureInfo.InvariantCulture) + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
                 " INSERT INTO Titulo (Controle, ControleNota, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado) VALUES (@Origem + 5, @Origem, '1', 'P', 1, 3, 0, 1, 0, 10, 1, 0)" +
@@ -215,10 +206,6 @@ namespace PedidoLojas.Net.Tests
         public void ExcluirGeradosApagaADevolucaoComSeuValeEVinculosEMantemOPedido()
         {
             Devolver(out double vOrigem);
-            // operator 1 may authorize the deletion of returns (authorization 18) himself
-            Funcoes.ExecuteService("DECLARE @Codigo VARCHAR(10) = '18'; DECLARE @Operador INT = 1;" +
-                " IF NOT EXISTS (SELECT 1 FROM OperadorAutorizacao WHERE CodigoAutorizacao = @Codigo AND Operador = @Operador)" +
-                " INSERT INTO OperadorAutorizacao (CodigoAutorizacao, NomeAutorizacao, Operador, Valor) VALUES (@Codigo, 'Excluir Devolucao', @Operador, 1)", "GERAL", Guid.NewGuid());
             string vSQL = "DECLARE @Origem FLOAT = " + vOrigem.ToString(CultureInfo.InvariantCulture) + ";" +
                 " SELECT (SELECT COUNT(*) FROM Movimento WHERE Controle = @Origem) AS Pedido," +
                 " (SELECT COUNT(*) FROM Movimento WHERE ControleOrigem = @Origem AND Especie = 'DEV') AS Devolucao," +

@@ -351,44 +351,52 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("AGUARDANDO", vNaTela);
         }
             [Fact]
-        public void DigitacaoDeChequeDaParcelaGravaOChequeDoCliente()
+        public void InformarChequesDoPedidoEm3ChequesPedeOChequeDeCadaParcelaEGravaODigitado()
         {
-            string vValor = "", vForcli = "", vCheque = "", vEmitente = "";
+            const double cControle = 9200010;
+            var vDialogos = new System.Collections.Generic.HashSet<Form>();
+            string vCheque = "";
             var vResposta = new Tela.Resposta<FrmChequeDigitacao>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtBanco").Text = "1";
                 Tela.Campo<TextBoxEx>(f, "txtAgencia").Text = "1234";
                 Tela.Campo<TextBoxEx>(f, "txtConta").Text = "56789";
                 Tela.Campo<TextBoxEx>(f, "txtCheque").Text = "100";
-                Tela.Campo<TextBoxEx>(f, "txtEmitente").Text = "MARIA DA SILVA";
-                Tela.Campo<TextBoxEx>(f, "txtValor").Text = "150,00";
+                Tela.Campo<TextBoxEx>(f, "txtEmitente").Text = "COMERCIAL EXEMPLO";
+                Tela.Campo<TextBoxEx>(f, "txtValor").Text = "50,00";
                 Tela.Chamar(f, "CmdIncluir_Click", null, EventArgs.Empty);
             });
             var vTela = Tela.Rodar(t =>
             {
-                PedidoTests.AbrirPedido(t);
-                Funcoes.ExecuteService("DECLARE @Titulo FLOAT = 9200000; DECLARE @Parcela FLOAT = 9200001; DECLARE @Vcto DATETIME = " + Funcoes.DataPesquisa(DateTime.Now.AddDays(30)) + ";" +
-                    " IF NOT EXISTS (SELECT 1 FROM Titulo WHERE Controle = @Titulo)" +
-                    " INSERT INTO Titulo (Controle, ControleNota, Filial, Forcli, Nivel, Parcelas, RecPag, Serie, Titulo, ValorTitulo) VALUES (@Titulo, 0, 1, 2, 7, 1, 1, 'P', '920000', 150);" +
-                    " IF NOT EXISTS (SELECT 1 FROM TituloParcelas WHERE Controle = @Parcela)" +
-                    " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, DataVcto, Tipo, Valor) VALUES (@Parcela, @Titulo, 1, @Vcto, 1, 150)",
-                    "CRP0001", Guid.NewGuid());
-                Funcoes.VerificarChequeDigitacao(9200000, 1, 9200001);
+                var vPedido = PedidoTests.AbrirPedido(t);
+                // An order of customer 3 of 150,00 on the sample's "3x Cheque Pre 30/60/90", its instalments (and so its
+                // receivable) written as the order screen's save writes them.
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9200010; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                    " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido," +
+                    " PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie, FormaPgto, ListaDePreco, Representante)" +
+                    " VALUES (@Controle, 1, 92001, 0, 7, 1, 1, 0, 0, 3, 1, 1, 2, @Data, @Data, 1, 150, 150, 0, 0, 0, 0, 0, 0, 3, '', 11, 1, 1)" +
+                    " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, 11, 150, 0, 3)" +
+                    " EXEC CriarParcelamento @Controle, 1, 1, ''", "GERAL", Guid.NewGuid());
+                vPedido.pbCtrlMovimento = cControle;
+                Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
+                Tela.Chamar(vPedido, "CmdCheque_Click", null, EventArgs.Empty);
                 var r = new Recordset();
-                r.OpenService("DECLARE @Parcela FLOAT = 9200001; SELECT Valor, Forcli, Cheque, Emitente FROM Cheques WHERE ControleExterno = @Parcela", "T", "GERAL");
-                if (!r.EOF)
-                {
-                    vValor = Convert.ToDecimal(r.Field<object>("Valor")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
-                    vForcli = Convert.ToString(r.Field<object>("Forcli"));
-                    vCheque = Convert.ToString(r.Field<object>("Cheque"));
-                    vEmitente = Convert.ToString(r.Field<object>("Emitente"));
-                }
-            }, vResposta.Responder);
+                r.OpenService("DECLARE @Controle FLOAT = 9200010; SELECT TituloParcelas.Parcela, Cheques.Valor, Cheques.Forcli, Cheques.Cheque, Cheques.Emitente, Cheques.RecPag FROM Cheques" +
+                    " INNER JOIN CRP0001..TituloParcelas AS TituloParcelas ON TituloParcelas.Controle = Cheques.ControleExterno" +
+                    " INNER JOIN CRP0001..Titulo AS Titulo ON Titulo.Controle = TituloParcelas.ControleTitulo WHERE Titulo.ControleNota = @Controle", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vCheque += r.Field<string>("Parcela") + " " + Convert.ToDecimal(r.Field<object>("Valor")).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " +
+                        r.Field<string>("Forcli") + " " + r.Field<string>("Cheque") + " " + r.Field<string>("Emitente") + " " + r.Field<string>("RecPag") + ";";
+            }, f =>
+            {
+                if (f is FrmChequeDigitacao)
+                    vDialogos.Add(f);
+                return vResposta.Responder(f);
+            });
             vResposta.Verificar(vTela);
-            Assert.Equal("150.00", vValor);
-            Assert.Equal("2", vForcli);
-            Assert.Equal("100", vCheque);
-            Assert.Equal("MARIA DA SILVA", vEmitente);
+            // One cheque asked for each instalment of the order's receivable; the one typed for the first is the customer's.
+            Assert.Equal(3, vDialogos.Count);
+            Assert.Equal("1 50.00 3 100 COMERCIAL EXEMPLO 0;", vCheque);
         }
             [Fact]
         public void DadosDoPIXNaFinalizacaoGravamONSUDoPagamento()
