@@ -3581,7 +3581,8 @@ GO
 -- each transaction is printed). A payment of a sale (its origin a MovimentoCondicaoPgto, or a Smart POS request) is
 -- covered by the sale's own NFC-e: 'ERRO: TEF NORMAL', which the caller passes over in silence. A transaction not on
 -- record gives an 'Erro:' the caller shows. Any other transaction (a bill payment or top-up sold as a product) gives
--- '' (no coupon): no such transaction is recorded here (TEFNovo.GravarTransacao writes only those with an origin).
+-- '' (no coupon): no such transaction is recorded here (TEFNovo.GravarTransacao writes only those with an origin), and
+-- the TEF menu's administrative transaction (origin 0) has no coupon either.
 CREATE PROCEDURE GerarCupomTEFTransacao
     @ControleTEF FLOAT,
     @Retorno VARCHAR(100) OUTPUT

@@ -4,11 +4,14 @@
 // origin control), its NSU taken from a counter kept in a local file (appSetting "TEFNSUArquivo",
 // default TEFNSU.txt in the program folder). PIX payments get a charge computed here from the PIX
 // key and value (txid and "copia e cola" payload); no bank API is called.
+// The administrative menu (Menu) asks nothing: it puts the terminal's TEF configuration in the
+// library's form and makes an administrative transaction of it (see Menu).
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -276,12 +279,42 @@ namespace TEF
         }
 
         /// <summary>
-        /// The administrative menu of the terminal: there is no terminal here, so nothing changes
-        /// and no transaction is made.
+        /// The administrative menu of the terminal, run through without questions: its
+        /// configuration option gives the TEF server address, company code and terminal id the
+        /// form the library keeps (the address trimmed, this machine when none is set, as the
+        /// stand-in is the server; the company code as 8 digits; the terminal id as 8 characters,
+        /// "PDV" and the terminal number when none is set) and reports a change in
+        /// AlterouConfiguracoes; its communication test is an administrative transaction of no
+        /// value (origin 0, no payment) whose receipt lists that configuration.
         /// </summary>
         public void Menu()
         {
-            AlterouConfiguracoes = false;
+            string vIP = (IP ?? "").Trim();
+            if (vIP == "")
+                vIP = "127.0.0.1";
+
+            string vCodigoEmpresa = new string((CodigoEmpresa ?? "").Where(char.IsDigit).ToArray());
+            vCodigoEmpresa = vCodigoEmpresa.Length > 8 ? vCodigoEmpresa.Substring(vCodigoEmpresa.Length - 8) : vCodigoEmpresa.PadLeft(8, '0');
+
+            string vIdentificacao = (IdentificacaoTerminal ?? "").Trim().ToUpperInvariant();
+            if (vIdentificacao == "")
+                vIdentificacao = "PDV" + fTerminal.ToString("00000");
+            vIdentificacao = vIdentificacao.Length > 8 ? vIdentificacao.Substring(0, 8) : vIdentificacao.PadRight(8, '0');
+
+            AlterouConfiguracoes = vIP != IP || vCodigoEmpresa != CodigoEmpresa || vIdentificacao != IdentificacaoTerminal;
+            IP = vIP;
+            CodigoEmpresa = vCodigoEmpresa;
+            IdentificacaoTerminal = vIdentificacao;
+
+            TEFDadosTransacao vTransacao = NovaTransacao(0, "ADMINISTRATIVA", "");
+            vTransacao.pbControleOrigem = "0";
+            MontarComprovantes(vTransacao, "TESTE DE COMUNICACAO", new List<string>
+            {
+                "SERVIDOR: " + IP,
+                "EMPRESA: " + CodigoEmpresa + "  TERMINAL: " + IdentificacaoTerminal,
+                AlterouConfiguracoes ? "CONFIGURACAO ALTERADA" : "CONFIGURACAO MANTIDA"
+            });
+            fTransacoes.Add(vTransacao);
         }
         #endregion Operacoes
 

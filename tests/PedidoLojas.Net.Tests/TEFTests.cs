@@ -14,7 +14,8 @@ namespace PedidoLojas.Net.Tests
     /// (opened from the customer statement) is sent to the POS (FrmTEFSmartPOS, TEFSmartPDVPOS) and the
     /// instalment is settled once the POS (the stand-in's SmartPOS worker) has recorded the
     /// transaction. A card line of an order is paid
-    /// through TEF (the stand-in library stubs/TEF) before its NFC-e is issued.
+    /// through TEF (the stand-in library stubs/TEF) before its NFC-e is issued. The TEF menu of the order screen records
+    /// its administrative transaction and the terminal's TEF settings.
     /// </summary>
     [Collection("Servico")]
     public class TEFTests
@@ -177,6 +178,38 @@ namespace PedidoLojas.Net.Tests
             // One approved credit transaction for the card line, then the NFC-e the server authorises.
             Assert.Equal("39.90 CREDITO;", vTransacao);
             Assert.Equal(3, vStatus);
+        }
+
+        [Fact]
+        public void MenuAdministrativoDoTEFGravaSuaTransacaoEAConfiguracaoDoTerminal()
+        {
+            string vTransacao = "", vComprovante = "", vTerminal = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                // The terminal's company code typed by hand, no server address nor terminal id yet.
+                Funcoes.ExecuteService("DECLARE @Codigo VARCHAR(20) = '12-34'; DECLARE @Terminal INT = 1;" +
+                    " UPDATE PDVTerminal SET TEFDedicadoIP = '', TEFDedicadoCodigoEmpresa = @Codigo, TEFDedicadoIdentificacaoTerminal = '' WHERE Codigo = @Terminal", "GERAL", Guid.NewGuid());
+                var vPedido = PedidoTests.AbrirPedido(t);
+                Tela.Chamar(vPedido, "CmdOpcoes_Click", null, EventArgs.Empty);
+                var vMenu = Tela.Campo<ContextMenuStrip>(vPedido, "fMenuOpcoes");
+                var vItem = vMenu.Items.Cast<ToolStripItem>().First(i => i.Text == "TEF Dedicado - Administrativo");
+                vMenu.Close();
+                Tela.Chamar(vPedido, "FMenuOpcoes_ItemClicked", vMenu, new ToolStripItemClickedEventArgs(vItem));
+                var r = new Recordset();
+                r.OpenService("DECLARE @Modalidade VARCHAR(20) = 'ADMINISTRATIVA'; SELECT ControleOrigem, Valor, PrimeiraVia FROM TEFTransacao WHERE NomeModalidade = @Modalidade", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                {
+                    vTransacao += r.Field<string>("ControleOrigem") + " " + r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + ";";
+                    vComprovante = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(r.Field<string>("PrimeiraVia")));
+                }
+                r.OpenService("DECLARE @Terminal INT = 1; SELECT TEFDedicadoIP, TEFDedicadoCodigoEmpresa, TEFDedicadoIdentificacaoTerminal FROM PDVTerminal WHERE Codigo = @Terminal", "T", "GERAL");
+                vTerminal = r.Field<string>("TEFDedicadoIP") + " " + r.Field<string>("TEFDedicadoCodigoEmpresa") + " " + r.Field<string>("TEFDedicadoIdentificacaoTerminal");
+            });
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou") || m.Contains("cupom da operação TEF"));
+            // One administrative transaction without payment, its receipt showing the settings the menu wrote back.
+            Assert.Equal("0 0.00;", vTransacao);
+            Assert.Contains("EMPRESA: 00001234  TERMINAL: PDV00001", vComprovante);
+            Assert.Equal("127.0.0.1 00001234 PDV00001", vTerminal);
         }
     }
 }
