@@ -2652,8 +2652,10 @@ END
 GO
 
 -- VerificaDataBase 'CRP0001', filial, modulo (0 billing, 1 stock, 2 receivables, 3 accounting, 4 tax books), 'MM/dd/yyyy',
--- comMensagem, @Msg OUTPUT: whether the date is open for changes. No module of the sample closes periods, so
--- every date is open (@Msg '').
+-- comMensagem, @Msg OUTPUT: whether the date is open for changes (@Msg ''). The receivables of a branch begin at its
+-- DataInicialCC (CRP0001..Filial, the limit the cash bulletin also keeps): an earlier date is refused with the
+-- message, or with 'FALSE' when comMensagem is 0 (Funcoes.VerificaDataBase then refuses without showing it). The
+-- other modules keep no date of theirs in these databases, so their dates are open.
 CREATE PROCEDURE VerificaDataBase
     @Base VARCHAR(20),
     @Filial INT,
@@ -2665,6 +2667,13 @@ AS
 BEGIN
     SET NOCOUNT ON
     SET @Msg = ''
+    IF @Modulo = 2 AND EXISTS (SELECT 1 FROM CRP0001..Filial WHERE Codigo = @Filial AND DataInicialCC IS NOT NULL AND @Data < DataInicialCC)
+    BEGIN
+        IF @ComMensagem = 1
+            SET @Msg = 'Data fora do intervalo permitido para o Conta Corrente na Filial ' + CONVERT(VARCHAR(10), @Filial) + '.'
+        ELSE
+            SET @Msg = 'FALSE'
+    END
 END
 GO
 
@@ -3735,17 +3744,34 @@ BEGIN
 END
 GO
 
--- EstaNosLivros controle, @Mensagem OUTPUT: RETURN 1 when the order's note is already recorded in the tax books. The
--- books are written by the tax-book module (the LIVnnnn databases), which the sample has not: no note is in them,
--- so it returns 0 with @Mensagem ''.
+-- LIVEmpresa: the tax-book company (Codigo) of a branch; its books are the database LIVnnnn (nnnn = Codigo), kept by the
+-- tax-book module. The sample's branch keeps no books.
+CREATE TABLE LIVEmpresa (
+    Codigo INT,
+    Filial INT
+)
+GO
+
+-- EstaNosLivros controle, @Mensagem OUTPUT: RETURN 1 when the order's note is already recorded in the tax books: an item
+-- of the order has its row in MovimentoLivroProdutoXML (ControleDoItemGeral, as FrmDevolucao reads it) of the books of
+-- its branch's company (LIVEmpresa), @Mensagem naming them. RETURN 0 with @Mensagem '' otherwise, and for a branch
+-- that keeps no books.
 CREATE PROCEDURE EstaNosLivros
     @Controle FLOAT,
     @Mensagem VARCHAR(MAX) OUTPUT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @Livro INT, @Base VARCHAR(20), @Sql NVARCHAR(MAX), @Itens INT
     SET @Mensagem = ''
-    RETURN 0
+    SELECT @Livro = LIVEmpresa.Codigo FROM Movimento INNER JOIN LIVEmpresa ON LIVEmpresa.Filial = Movimento.Filial WHERE Movimento.Controle = @Controle
+    IF @Livro IS NULL RETURN 0
+    SET @Base = 'LIV' + RIGHT('0000' + CONVERT(VARCHAR(10), @Livro), 4)
+    SET @Sql = N'SELECT @Itens = COUNT(*) FROM ' + @Base + '..MovimentoLivroProdutoXML WHERE ControleDoItemGeral IN (SELECT Controle FROM GERAL..MovimentoItem WHERE ItemControle = @Controle)'
+    EXEC sp_executesql @Sql, N'@Itens INT OUTPUT, @Controle FLOAT', @Itens OUTPUT, @Controle
+    IF ISNULL(@Itens, 0) = 0 RETURN 0
+    SET @Mensagem = 'NF escriturada nos livros fiscais ' + @Base + '.'
+    RETURN 1
 END
 GO
 
