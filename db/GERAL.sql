@@ -1878,12 +1878,16 @@ CREATE TABLE BoletimCaixaCad (
     Credito INT,
     Inativo INT,
     Tipo VARCHAR(50),
+    ComandoSQL VARCHAR(MAX),
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
 )
 GO
 
+-- AgendaEXEs: an active row 'Integrar Boletim Caixa' makes "Atualizar" of a past day run IntegracaoCTBBoletimCaixa,
+-- the posting to the accounting database; no row here and nothing in the program writes one, and the procedure is
+-- not provided (the program reads no accounting entries to write it from)
 CREATE TABLE AgendaEXEs (
     Controle FLOAT NOT NULL PRIMARY KEY,
     Caminho VARCHAR(200),

@@ -22,13 +22,14 @@ namespace PedidoLojas.Net
         }
 
         /// <summary>
-        /// Módulos de CompumateModulosContrato.Modulo (VerificarModulosContrato).
+        /// Módulos de CompumateModulosContrato.Modulo (VerificarModulosContrato), com os números
+        /// que as mensagens do programa dão: [25-NF-e], [26-NFC-e], [55-Boletim de Caixa].
         /// </summary>
         public enum eModulosContrato
         {
-            NFe = 1,
-            NFCe = 2,
-            BoletimCaixa = 3
+            NFe = 25,
+            NFCe = 26,
+            BoletimCaixa = 55
         }
 
         /// <summary>

@@ -1812,6 +1812,13 @@ namespace PedidoLojas.Net.Telas
                 return;
             }
 
+            AtivarTela();
+        }
+        /// <summary>
+        /// What the activation does once the contract module is granted.
+        /// </summary>
+        private void AtivarTela()
+        {
             // The access type is refreshed on every activation. The delete handlers read its
             // fourth character.
             Funcoes.SetarTipoAcesso("BoletimCaixa");

@@ -16,8 +16,8 @@ namespace PedidoLojas.Net.Telas
         private void InitializeComponent()
         {
             this.lblInfo = new System.Windows.Forms.Label();
-            this.lblES = new System.Windows.Forms.Label();
-            this.cmbES = new System.Windows.Forms.ComboBox();
+            this.lblCodigo = new System.Windows.Forms.Label();
+            this.txtCodigo = new global::TextBox.Net.TextBoxEx();
             this.lblDescricao = new System.Windows.Forms.Label();
             this.txtDescricao = new global::TextBox.Net.TextBoxEx();
             this.lblValor = new System.Windows.Forms.Label();
@@ -38,30 +38,37 @@ namespace PedidoLojas.Net.Telas
             this.lblInfo.TabIndex = 0;
             this.lblInfo.Text = "";
             // 
-            // lblES
+            // lblCodigo
             // 
-            this.lblES.AutoSize = true;
-            this.lblES.BackColor = System.Drawing.Color.Transparent;
-            this.lblES.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblES.ForeColor = System.Drawing.Color.White;
-            this.lblES.Location = new System.Drawing.Point(15, 48);
-            this.lblES.Name = "lblES";
-            this.lblES.Size = new System.Drawing.Size(80, 15);
-            this.lblES.TabIndex = 1;
-            this.lblES.Text = "Tipo:";
+            this.lblCodigo.AutoSize = true;
+            this.lblCodigo.BackColor = System.Drawing.Color.Transparent;
+            this.lblCodigo.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCodigo.ForeColor = System.Drawing.Color.White;
+            this.lblCodigo.Location = new System.Drawing.Point(15, 48);
+            this.lblCodigo.Name = "lblCodigo";
+            this.lblCodigo.Size = new System.Drawing.Size(80, 15);
+            this.lblCodigo.TabIndex = 1;
+            this.lblCodigo.Text = "Código (F4):";
             // 
-            // cmbES
+            // txtCodigo
             // 
-            this.cmbES.BackColor = System.Drawing.Color.FromArgb(207, 221, 230);
-            this.cmbES.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbES.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cmbES.ForeColor = System.Drawing.Color.FromArgb(15, 86, 130);
-            this.cmbES.FormattingEnabled = true;
-            this.cmbES.Items.AddRange(new object[] {"Entrada", "Saída", "Outros"});
-            this.cmbES.Location = new System.Drawing.Point(110, 45);
-            this.cmbES.Name = "cmbES";
-            this.cmbES.Size = new System.Drawing.Size(150, 23);
-            this.cmbES.TabIndex = 2;
+            this.txtCodigo.BackColor = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.txtCodigo.BackColorFocus = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.txtCodigo.BackColorNormal = System.Drawing.Color.FromArgb(207, 221, 230);
+            this.txtCodigo.Base = "GERAL";
+            this.txtCodigo.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCodigo.ForeColor = System.Drawing.Color.FromArgb(15, 86, 130);
+            this.txtCodigo.ListaPesquisa = "BoletimCaixaCad";
+            this.txtCodigo.Location = new System.Drawing.Point(110, 45);
+            this.txtCodigo.MaxLength = 9;
+            this.txtCodigo.Name = "txtCodigo";
+            this.txtCodigo.Size = new System.Drawing.Size(80, 23);
+            this.txtCodigo.Sql = "SELECT Codigo, Descricao FROM BoletimCaixaCad WHERE Codigo = ?";
+            this.txtCodigo.TabIndex = 2;
+            this.txtCodigo.Text = "0";
+            this.txtCodigo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCodigo.TipoCampo = global::TextBox.Net.TextBoxEx.TipoCampoConstants.Numero;
+            this.txtCodigo.txtNome = this.txtDescricao;
             // 
             // lblDescricao
             // 
@@ -206,8 +213,8 @@ namespace PedidoLojas.Net.Telas
             this.Controls.Add(this.lblValor);
             this.Controls.Add(this.txtDescricao);
             this.Controls.Add(this.lblDescricao);
-            this.Controls.Add(this.cmbES);
-            this.Controls.Add(this.lblES);
+            this.Controls.Add(this.txtCodigo);
+            this.Controls.Add(this.lblCodigo);
             this.Controls.Add(this.lblInfo);
             this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
@@ -223,8 +230,8 @@ namespace PedidoLojas.Net.Telas
         }
 
         private System.Windows.Forms.Label lblInfo;
-        private System.Windows.Forms.Label lblES;
-        internal System.Windows.Forms.ComboBox cmbES;
+        private System.Windows.Forms.Label lblCodigo;
+        internal global::TextBox.Net.TextBoxEx txtCodigo;
         private System.Windows.Forms.Label lblDescricao;
         internal global::TextBox.Net.TextBoxEx txtDescricao;
         private System.Windows.Forms.Label lblValor;

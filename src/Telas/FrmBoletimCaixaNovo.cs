@@ -59,6 +59,8 @@ namespace PedidoLojas.Net.Telas
             this.KeyDown += new KeyEventHandler(FrmBoletimCaixaNovo_KeyDown);
             this.cmdSalvar.Click += new EventHandler(CmdSalvar_Click);
             this.cmdFechar.Click += new EventHandler(CmdFechar_Click);
+            this.txtCodigo.TextChanged += (s, ev) => { txtCodigo.Existe = false; };
+            this.txtCodigo.Leave += new EventHandler(TxtCodigo_Leave);
         }
         #endregion
 
@@ -66,13 +68,22 @@ namespace PedidoLojas.Net.Telas
         private void FrmBoletimCaixaNovo_Load(object sender, EventArgs e)
         {
             lblInfo.Text = "Data: " + fData.ToString("dd/MM/yyyy") + "   Filial: " + fFilial.ToString() + "   Tipo: " + fTipo;
-            cmbES.SelectedIndex = 0;
-            cmbES.Focus();
+            txtCodigo.Service = Funcoes.glServico;
+            txtCodigo.Focus();
         }
 
         private void FrmBoletimCaixaNovo_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape) this.Close();
+            // The list offers the items entered by hand, those without SQL, as the period
+            // report's code filter does.
+            if (e.KeyCode == Keys.F4 && this.ActiveControl == txtCodigo)
+                Funcoes.ProcuraCadastroGeral(txtCodigo, "", 1, " CONVERT(VARCHAR, ComandoSQL) = '' ");
+        }
+
+        private void TxtCodigo_Leave(object sender, EventArgs e)
+        {
+            txtCodigo.ProcuraCadastroLocal("GERAL", true);
         }
 
         private void CmdFechar_Click(object sender, EventArgs e)
@@ -82,6 +93,15 @@ namespace PedidoLojas.Net.Telas
 
         private void CmdSalvar_Click(object sender, EventArgs e)
         {
+            Recordset vItem = new Recordset();
+            vItem.OpenService("DECLARE @Codigo INT = " + Funcoes.CInt(txtCodigo.Text).ToString() + "; DECLARE @Tipo VARCHAR(50) = " + Recordset.ValorSQL(fTipo) + ";" +
+                " SELECT ES, ComandoSQL FROM BoletimCaixaCad WHERE Codigo = @Codigo AND Tipo = @Tipo AND ISNULL(Inativo, 0) = 0", "BoletimCaixaCad", "GERAL");
+            if (vItem.EOF || vItem.Field<string>("ComandoSQL").Trim() != "")
+            {
+                MessageBox.Show("Informe um código do Boletim de Caixa [" + fTipo + "] lançado pelo operador !", "Boletim de Caixa", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                txtCodigo.Focus();
+                return;
+            }
             if (txtDescricao.Text.Trim() == "")
             {
                 MessageBox.Show("Descrição é obrigatória !", "Boletim de Caixa", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -94,7 +114,7 @@ namespace PedidoLojas.Net.Telas
                 txtValor.Focus();
                 return;
             }
-            Gravar();
+            Gravar(vItem.Field<int>("ES"));
             this.Close();
         }
         #endregion
@@ -102,10 +122,11 @@ namespace PedidoLojas.Net.Telas
         #region Funções
         /// <summary>
         /// A manual line is stored with Informado 1 (so the bulletin screen lets it be deleted)
-        /// and Codigo 0. With the terminal filter the line goes to the chosen terminal; with the
-        /// group filter, to this terminal.
+        /// under the code of its item and the item's E/S: Codigo 0 with ES 0 is the bulletin's
+        /// SALDO ANTERIOR, and the period report leaves out other code 0 lines. With the terminal
+        /// filter the line goes to the chosen terminal; with the group filter, to this terminal.
         /// </summary>
-        private void Gravar()
+        private void Gravar(int byES)
         {
             int vTerminal = fECF;
             if (fECFTerminal == 1) vTerminal = Funcoes.CInt(Funcoes.glTerminalCodigo.ToString());
@@ -115,10 +136,10 @@ namespace PedidoLojas.Net.Telas
             fSQL.Add("Filial", fFilial);
             fSQL.Add("ECF", 0);
             fSQL.Add("Terminal", vTerminal);
-            fSQL.Add("Codigo", 0);
+            fSQL.Add("Codigo", Funcoes.CInt(txtCodigo.Text));
             fSQL.Add("Descricao", txtDescricao.Text.Trim(), false);
             fSQL.Add("Valor", Funcoes.CDec(txtValor.Text));
-            fSQL.Add("ES", cmbES.SelectedIndex);
+            fSQL.Add("ES", byES);
             fSQL.Add("Tipo", fTipo, false);
             fSQL.Add("Informado", 1);
             Funcoes.glCommander.AtribuirDataOperador(fSQL);

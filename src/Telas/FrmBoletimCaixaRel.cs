@@ -319,18 +319,16 @@ namespace PedidoLojas.Net.Telas
             int mEcfOuTerm;
             if (int.TryParse(txtECF.Text, out mEcfOuTerm) && mEcfOuTerm > 0)
             {
+                // The combo holds "Terminal:" and "Agrupador:", as in Consultar.
                 switch (cmbECFTerm.SelectedIndex)
                 {
                     case 0:
-                        mWhere += $" AND BoletimCaixa.ECF = {mEcfOuTerm}";
-                        break;
-                    case 1:
                         mWhere += $" AND BoletimCaixa.Terminal = {mEcfOuTerm}";
                         break;
-                    case 2:
-                        mSql = $@"
+                    case 1:
+                        mSql += $@"
                     INNER JOIN PdvTerminal ON PdvTerminal.Codigo = BoletimCaixa.Terminal 
-                    AND PdvTerminal.Agrupador = {mEcfOuTerm} " + mSql;
+                    AND PdvTerminal.Agrupador = {mEcfOuTerm} ";
                         break;
                 }
             }

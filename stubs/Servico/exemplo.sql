@@ -255,11 +255,29 @@ INSERT INTO Telefone (Controle, Tipo, DDD, Fone, Contato, Codigo, TabelaOrigem, 
 INSERT INTO Email (Controle, Forcli, Tipo, Email, DataAlt, OperadorAlt) VALUES (90004, 2, '', 'maria@example.com', GETDATE(), 1)
 GO
 
--- cash report items (FrmBoletimCaixa): Tipo names the report the item belongs to
-INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo) VALUES (1, 'Suprimento de caixa', 0, 0, 0, 0, 'CAIXA')
-INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo) VALUES (2, 'Sangria de caixa', 1, 0, 0, 0, 'CAIXA')
-INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo) VALUES (3, 'Despesas diversas', 1, 0, 0, 0, 'CAIXA')
-UPDATE Operador SET BoletimCaixaTipo = 'CAIXA' WHERE Codigo = 1
+-- cash report items (FrmBoletimCaixa): Tipo names the report the item belongs to (NORMAL, the screen's default).
+-- An item without ComandoSQL is entered by hand (FrmBoletimCaixaNovo); an item with it is summed by "Atualizar":
+-- its FROM picks the filters the screen appends (date, branch, terminal), so the SQL ends in a WHERE they extend
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo, ComandoSQL) VALUES (1, 'Suprimento de caixa', 0, 0, 0, 0, 'NORMAL', '')
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo, ComandoSQL) VALUES (2, 'Sangria de caixa', 1, 0, 0, 0, 'NORMAL', '')
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo, ComandoSQL) VALUES (3, 'Despesas diversas', 1, 0, 0, 0, 'NORMAL', '')
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo, ComandoSQL) VALUES (4, 'Vendas', 0, 0, 0, 0, 'NORMAL', 'SELECT SUM(ValorNota) FROM MOVIMENTO WHERE TipoES = 1 AND Nivel = 7 AND PedidoFinalizado = 1')
+INSERT INTO BoletimCaixaCad (Codigo, Descricao, ES, Debito, Credito, Inativo, Tipo, ComandoSQL) VALUES (5, 'Recebimentos de clientes', 0, 0, 0, 0, 'NORMAL', 'SELECT SUM(TituloParcelas.Valor) FROM CRP0001.DBO.TITULO AS Titulo INNER JOIN CRP0001.DBO.TITULOPARCELAS AS TituloParcelas ON TituloParcelas.ControleTitulo = Titulo.Controle WHERE Titulo.RecPag = 0 AND TituloParcelas.Tipo = 2')
+GO
+-- the sales of two closed days at terminal 1 (the 1st of October also has the receipt of title 1002, below) and
+-- the branch's bulletins (terminal 0: the screen's terminal field is off by setting) of 29 and 30 September:
+-- 30 September closes at 74,50, the 1st of October's previous balance
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90201, 1, 1, 0, 7, 1, 1, 0, 0, 0, 1, 1, 1, 1, '2026-09-30', '2026-09-30', 1, 124.5, 124.5, '', 1, 1, 1, '2026-09-30 10:15:00', 1)
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90202, 1, 2, 0, 7, 1, 1, 0, 0, 0, 1, 1, 1, 1, '2026-10-01', '2026-10-01', 1, 74, 74, '', 1, 1, 1, '2026-10-01 09:40:00', 1)
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90203, 1, 3, 0, 7, 1, 1, 0, 0, 0, 1, 1, 1, 1, '2026-10-01', '2026-10-01', 1, 42.45, 42.45, '', 1, 1, 1, '2026-10-01 16:05:00', 1)
+INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90211, 90201, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 5, 24.9, 24.9, 124.5, 0)
+INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90212, 90202, 1, 4, 'CAFE TORRADO E MOIDO 500G', 'UN', 4, 18.5, 18.5, 74, 0)
+INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90213, 90203, 1, 2, 'FEIJAO PRETO 1KG', 'UN', 5, 8.49, 8.49, 42.45, 0)
+INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90301, '2026-09-29', 1, 0, 0, 1, 'Suprimento de caixa', 100, 0, 'NORMAL', 1, 0, '2026-09-29 08:00:00', 1)
+INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90302, '2026-09-29', 1, 0, 0, 2, 'Sangria de caixa', 100, 1, 'NORMAL', 1, 0, '2026-09-29 18:00:00', 1)
+INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90303, '2026-09-30', 1, 0, 0, 1, 'Suprimento de caixa', 100, 0, 'NORMAL', 1, 0, '2026-09-30 08:00:00', 1)
+INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90304, '2026-09-30', 1, 0, 0, 4, 'Vendas', 124.5, 0, 'NORMAL', 0, 0, '2026-09-30 18:00:00', 1)
+INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90305, '2026-09-30', 1, 0, 0, 2, 'Sangria de caixa', 150, 1, 'NORMAL', 1, 0, '2026-09-30 18:00:00', 1)
 GO
 
 -- receivables (CRP0001): kinds of entry (group 1 / TipoAcao 1 = amount due, group 2 / TipoAcao -1 = payment; GERAL's
@@ -283,8 +301,8 @@ INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Par
 VALUES (90104, '1002', '1', 1, 2, 0, 1, 0, 50, 1, 0, '2026-09-01', 1)
 INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)
 VALUES (90105, 90104, 1, 1, 50, '2026-09-01', '2026-10-01', 1, 1, 1, '2026-09-01', 1)
-INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal, DataAlt, OperadorAlt)
-VALUES (90106, 90104, 1, 2, 50, '2026-10-01', '2026-10-01', 1, 1, 1, 1, '2026-10-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal, ECF, DataAlt, OperadorAlt)
+VALUES (90106, 90104, 1, 2, 50, '2026-10-01', '2026-10-01', 1, 1, 1, 1, 0, '2026-10-01', 1)
 GO
 
 -- CTB0001: a minimal chart of accounts (used only when a branch names an accounting company)
