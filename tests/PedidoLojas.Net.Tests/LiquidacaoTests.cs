@@ -167,7 +167,7 @@ namespace PedidoLojas.Net.Tests
         }
 
         /// <summary>The text lines of the receipt PDF (its one content stream, deflated).</summary>
-        private static string TextoDoPdf(string byArquivo)
+        internal static string TextoDoPdf(string byArquivo)
         {
             string vPdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(byArquivo));
             int vInicio = vPdf.IndexOf("stream", StringComparison.Ordinal) + "stream\n".Length + 2;

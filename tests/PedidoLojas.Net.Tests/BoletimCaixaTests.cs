@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PedidoLojas.Net.Telas;
+using PedidoLojas.Net.UserControls;
+using TextBox.Net;
+using Xunit;
+
+namespace PedidoLojas.Net.Tests
+{
+    /// <summary>
+    /// The cash bulletin (menu "Boletim de Caixa"). The sample grants no contract module, so the
+    /// screen refuses to open; the tests run its code past the licence check on the sample's sales,
+    /// receipts and bulletins.
+    /// </summary>
+    [Collection("Servico")]
+    public class BoletimCaixaTests
+    {
+        public BoletimCaixaTests(Servidor byServidor)
+        {
+            byServidor.Preparar();
+        }
+
+        /// <summary>The screen as its activation leaves it once the module check has passed.</summary>
+        private static FrmBoletimCaixa AbrirBoletim(Tela byTela)
+        {
+            PedidoTests.AbrirPedido(byTela);
+            var vBoletim = new FrmBoletimCaixa();
+            byTela.Manter(vBoletim);
+            Tela.Chamar(vBoletim, "FrmBoletimCaixa_Load", vBoletim, EventArgs.Empty);
+            Tela.Chamar(vBoletim, "AtivarTela");
+            return vBoletim;
+        }
+
+        private static string Totais(FrmBoletimCaixa byBoletim)
+        {
+            return Tela.Campo<Label>(byBoletim, "lblTotalEntrada").Text + " " + Tela.Campo<Label>(byBoletim, "lblTotalSaida").Text + " " + Tela.Campo<Label>(byBoletim, "lblResultado").Text;
+        }
+
+        [Fact]
+        public void AtualizarCalculaOBoletimDoDiaComOLancamentoManualQueODeleteRemove()
+        {
+            string vGerado = "", vComManual = "", vDepois = "", vEntradas = "";
+            bool vRecusou = false;
+            var vNovo = new Tela.Resposta<FrmBoletimCaixaNovo>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtCodigo").Text = "2";
+                Tela.Chamar(f, "TxtCodigo_Leave", null, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(f, "txtValor").Text = "30,00";
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vBoletim = AbrirBoletim(t);
+                Tela.Campo<ucData>(vBoletim, "ucData").SetData("01/10/2026");
+                Tela.Chamar(vBoletim, "UcData_LostFocus", null, EventArgs.Empty);
+                Tela.Chamar(vBoletim, "CmdGerar_Click", null, EventArgs.Empty);
+                vGerado = Totais(vBoletim);
+                vEntradas = string.Join(";", Tela.Campo<DataGridView>(vBoletim, "fGridEntrada").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Descricao"].Value + " " + Convert.ToDecimal(r.Cells["Valor"].Value).ToString("N2")));
+                Tela.Chamar(vBoletim, "CmdNovo_Click", null, EventArgs.Empty);
+                vComManual = Totais(vBoletim);
+                var vSaida = Tela.Campo<DataGridView>(vBoletim, "fGridSaida");
+                vSaida.CurrentCell = vSaida.Rows[0].Cells["Descricao"];
+                Tela.Chamar(vBoletim, "FGridSaida_KeyDown", vSaida, new KeyEventArgs(Keys.Delete));
+                vDepois = Totais(vBoletim);
+
+                // What the main window's menu opens is refused and closed: the sample grants no module.
+                var vBotao = new Namtuk.MyCommandButtonNET { Tag = new FrmPrincipal.ModuloFormulario { FormCS = "FrmBoletimCaixa", Modulo = "ESTOQUE" } };
+                var vPrincipal = Application.OpenForms.OfType<FrmPrincipal>().Last();
+                Tela.Chamar(vPrincipal, "BtSubMenu_Click", vBotao, EventArgs.Empty);
+                var vMenu = vPrincipal.MdiChildren.OfType<FrmBoletimCaixa>().Single();
+                t.Manter(vMenu);
+                if (!t.Mensagens.Any(m => m.StartsWith("Módulo [55-Boletim de Caixa]")))
+                    Tela.Chamar(vMenu, "FrmBoletimCaixa_Activated", vMenu, EventArgs.Empty);
+                Application.DoEvents();
+                vRecusou = vMenu.IsDisposed;
+            }, f => vNovo.Responder(f) || Tela.Sim(f, m => m.StartsWith("Deseja Excluir Sangria de caixa")));
+            vNovo.Verificar(vTela);
+            // The menu's screen is refused and closed: the sample grants no module.
+            Assert.True(vRecusou);
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("Módulo [55-Boletim de Caixa] não está Ativo no contrato"));
+            // The 1st of October: 30 September's balance, the day's two sales and the receipt of title 1002.
+            Assert.Equal(" SALDO ANTERIOR 74,50;Recebimentos de clientes 50,00;Vendas 116,45", vEntradas);
+            Assert.Equal("240,95 0,00 240,95", vGerado);
+            // A cash withdrawal of 30,00 entered by hand, then deleted.
+            Assert.Equal("240,95 30,00 210,95", vComManual);
+            Assert.Equal("240,95 0,00 240,95", vDepois);
+        }
+
+        [Fact]
+        public void PeriodoConsultaOsBoletinsDoPeriodoEORelatorioGeraOPdf()
+        {
+            int vLinhas = -1;
+            string vTotais = "", vPdf = "";
+            string vPasta = Funcoes.MontaCaminhoArquivo("TempPagina", "PastaPeriodo", "0");
+            var vAntes = Directory.GetFiles(vPasta, "*.pdf");
+            var vRel = new Tela.Resposta<FrmBoletimCaixaRel>(f =>
+            {
+                Tela.Campo<ucData>(f, "ucDataI").SetData("01/09/2026");
+                Tela.Campo<ucData>(f, "ucDataF").SetData("30/09/2026");
+                Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
+                vLinhas = Tela.Campo<DataGridView>(f, "fGrid").RowCount;
+                vTotais = Tela.Campo<TextBoxEx>(f, "txtEntrada").Text + " " + Tela.Campo<TextBoxEx>(f, "txtSaida").Text + " " + Tela.Campo<TextBoxEx>(f, "txtSaldo").Text;
+                Tela.Chamar(f, "CmdRelatorio_Click", null, EventArgs.Empty);
+                // The PDF is built off the screen's thread; no PDF viewer opens it here.
+                var vLimite = DateTime.Now.AddSeconds(30);
+                while (vPdf == "" && DateTime.Now < vLimite)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                    vPdf = Directory.GetFiles(vPasta, "*.pdf").Except(vAntes).Where(a => !File.Exists(a + ".tmp")).FirstOrDefault() ?? "";
+                }
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vBoletim = AbrirBoletim(t);
+                Tela.Chamar(vBoletim, "CmdPeriodo_Click", null, EventArgs.Empty);
+            }, f => vRel.Responder(f));
+            vRel.Verificar(vTela);
+            // September's two bulletins: 324,50 in, 250,00 out.
+            Assert.Equal(5, vLinhas);
+            Assert.Equal("324,50 250,00 74,50", vTotais);
+            Assert.NotEqual("", vPdf);
+            string vTexto = LiquidacaoTests.TextoDoPdf(vPdf);
+            Assert.Contains("Relatório Caixa 01/09/2026 a 30/09/2026", vTexto);
+            Assert.Contains("Total Registros: 5", vTexto);
+            Assert.Contains("74,50", vTexto);
+        }
+    }
+}
