@@ -252,14 +252,15 @@ namespace CentralCompumateCS.net
         }
 
         /// <summary>
-        /// "SET c1 = v1, c2 = v2" of the columns added. The list is kept. byOpcao as in Insert.
+        /// " SET c1 = v1, c2 = v2" of the columns added, beginning with a space as the callers'
+        /// "UPDATE " + table + Update(false) expects. The list is kept. byOpcao as in Insert.
         /// </summary>
         public string Update(bool byOpcao = false)
         {
             var vSet = new StringBuilder();
             foreach (var vCampo in fCampos)
             {
-                vSet.Append(vSet.Length == 0 ? "SET " : ", ");
+                vSet.Append(vSet.Length == 0 ? " SET " : ", ");
                 vSet.Append(vCampo.Key).Append(" = ").Append(vCampo.Value);
             }
             return vSet.ToString();

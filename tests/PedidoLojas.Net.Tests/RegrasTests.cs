@@ -65,7 +65,7 @@ namespace PedidoLojas.Net.Tests
             vRec.Add("Controle", "@Controle", true);
             Assert.Equal("(Nome, Valor, Data, Inativo, Controle) VALUES ('D''Ávila', 12.5, '2026-03-07 08:09:10', 0, @Controle)", vRec.Insert(false));
             vRec.Add("Nome", "Outro");
-            Assert.StartsWith("SET Nome = 'Outro', Valor = 12.5", vRec.Update(false));
+            Assert.StartsWith(" SET Nome = 'Outro', Valor = 12.5", vRec.Update(false));
         }
     }
 }
