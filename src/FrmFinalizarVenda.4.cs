@@ -455,11 +455,11 @@ namespace PedidoLojas.Net
 
 		private void AtualizarTotaisVenda()
 		{
-			// Totals are rebuilt from the stored sale row each time, plus other charges, then
-			// discount subtracted or surcharge added by the combo index.
+			// Totals are rebuilt from the stored sale row each time, plus the freight and other
+			// charges as typed, then discount subtracted or surcharge added by the combo index.
 			txtJurosFinanceiro.Text = fTblMov.Field<string>("ValorJuroFinanceiro");
 			txtTotalVenda.Text = (fTblMov.Field<double>("ValorProdutos") + fTblMov.Field<double>("ValorServicos")
-				+ fTblMov.Field<double>("ValorFrete")
+				+ Convert.ToDouble(txtFrete.Text)
 				+ fTblMov.Field<double>("ValorConvenio") + fTblMov.Field<double>("ValorJuroFinanceiro")).ToString("#,##0.00");
 			txtTotalVenda.Text = (Funcoes.CDec(txtTotalVenda.Text) + Funcoes.CDec(txtValorOutros.Text)).ToString("N2");
 			if (cmbAcreDesc.SelectedIndex == 0) txtTotalVenda.Text = (Convert.ToDouble(txtTotalVenda.Text) - Convert.ToDouble(txtDescAcre.Text)).ToString("#,##0.00");

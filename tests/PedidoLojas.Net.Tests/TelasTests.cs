@@ -27,7 +27,7 @@ namespace PedidoLojas.Net.Tests
 
         #region Apoio
         /// <summary>An order (level 7) of the sample branch with one item, paid in cash, written as the program writes SQL.</summary>
-        private static double CriarPedido(int byCliente, decimal byValor, int byStatus, out int byPedido, int byFinalizado = 1)
+        internal static double CriarPedido(int byCliente, decimal byValor, int byStatus, out int byPedido, int byFinalizado = 1)
         {
             int vSeq = System.Threading.Interlocked.Increment(ref fProximo);
             // Each run starts from new data; numbers ten apart leave room for the item's key and for
@@ -52,7 +52,7 @@ namespace PedidoLojas.Net.Tests
         }
 
         /// <summary>Reads one value back from the stand-in (on a screen thread, where a failing query only shows its message).</summary>
-        private static T Ler<T>(string bySQL, string byCampo, string byBase = "GERAL")
+        internal static T Ler<T>(string bySQL, string byCampo, string byBase = "GERAL")
         {
             T vValor = default(T);
             bool vAchou = false;
@@ -101,7 +101,7 @@ namespace PedidoLojas.Net.Tests
         }
 
         /// <summary>The order screen the main window opens at start, with one order loaded into it.</summary>
-        private static FrmVendaRapida AbrirPedido(Tela byTela, double byControle)
+        internal static FrmVendaRapida AbrirPedido(Tela byTela, double byControle)
         {
             var vPrincipal = AbrirPrincipal(byTela);
             var vFrm = vPrincipal.MdiChildren.OfType<FrmVendaRapida>().FirstOrDefault();
@@ -384,6 +384,8 @@ namespace PedidoLojas.Net.Tests
                 // The screen loads the order when it is activated (Xvfb has no window manager to activate it).
                 if (!Tela.Campo<bool>(f, "fAtivo"))
                     Tela.Chamar(f, "FrmFinalizarVenda_Activated", f, EventArgs.Empty);
+                // A freight typed before the payment goes into the total the payment covers.
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtFrete").Text = "5,00";
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtFormaPgto").Text = "1";
                 Tela.Chamar(f, "CmdAdd_Click", null, EventArgs.Empty);
                 Tela.Chamar(f, "CmdFinalizar_Click", null, EventArgs.Empty);
@@ -398,6 +400,7 @@ namespace PedidoLojas.Net.Tests
             vResposta.Verificar(vTela);
             Assert.True(vFinalizou, string.Join(" | ", vTela.Mensagens));
             Assert.Equal(1, Ler<int>("SELECT PedidoFinalizado FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "PedidoFinalizado"));
+            Assert.Equal(29.90m, Ler<decimal>("SELECT ValorNota FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "ValorNota"));
         }
         #endregion
 
