@@ -590,12 +590,6 @@ CREATE TABLE Movimento (
     EndRedespacho INT,
     ClienteParaFaturamento INT,
     ControleOrigem FLOAT,
-    ControleNotaRetorno FLOAT,
-    CaixaRetorno INT,
-    FilialRetorno INT,
-    OperadorRetorno INT,
-    TerminalRetorno INT,
-    DataRetorno DATETIME,
     RefAnoMes VARCHAR(20),
     Observacao1 VARCHAR(MAX),
     Observacao2 VARCHAR(MAX),
@@ -2152,11 +2146,15 @@ BEGIN
 END
 GO
 
--- CriarParcelamento controle, operador, terminal, '': the order's instalments (NotaSaidaParcela) from its payments.
--- Each payment splits by its condition: Parcelas instalments due Dias1..DiasN days after the payment date, each
--- PercDias1..N % of the amount (equal parts when the percentages are not set; the last takes the rounding), of the
--- condition's TipoContas. A condition with a down payment (Entrada) first takes PercEntrada % as an instalment of
--- TipoContasEntrada due on the payment date. Instalments the operator edited (Informado = 1) stay.
+-- CriarParcelamento controle, operador, terminal, '': the order's instalments (NotaSaidaParcela) from its payments,
+-- each instalment tied to its payment (ControleOrigemMC), as FrmParcEditar reads them.
+-- Each payment splits by its condition: Parcelas instalments, the first due on the payment's first due date
+-- (MovimentoCondicaoPgto.DataVcto, else Dias1 days after the payment date) and the others Dias2..DiasN - Dias1 days
+-- later, each PercDias1..N % of the amount (equal parts when the percentages are not set; the last takes the
+-- rounding), of the condition's TipoContas. A condition with a down payment (Entrada) first takes PercEntrada % as an
+-- instalment of TipoContasEntrada due on the payment date.
+-- Instalments the operator edited in FrmParcEditar stay while their payment does: Informado 1 keeps the due date,
+-- 3 the value, 2 both; the instalments not fixed in value share what the fixed ones leave of the payment.
 CREATE PROCEDURE CriarParcelamento
     @Controle FLOAT,
     @Operador INT,
@@ -2165,44 +2163,76 @@ CREATE PROCEDURE CriarParcelamento
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Pgto FLOAT, @CondicaoPgto INT, @Valor DECIMAL(18,2), @DataPgto DATETIME, @Parcelas INT, @TipoContas INT, @TipoContasEntrada INT
-    DECLARE @Entrada INT, @PercEntrada DECIMAL(18,4), @ValorEntrada DECIMAL(18,2), @Resto DECIMAL(18,2), @Usado DECIMAL(18,2)
-    DECLARE @Parcela INT, @I INT, @Dias INT, @Perc DECIMAL(18,4), @SomaPerc DECIMAL(18,4), @ValorParcela DECIMAL(18,2), @Portador INT
+    DECLARE @Pgto FLOAT, @CondicaoPgto INT, @Valor DECIMAL(18,2), @DataPgto DATETIME, @PrimeiroVcto DATETIME, @Parcelas INT, @TipoContas INT, @TipoContasEntrada INT
+    DECLARE @Entrada INT, @PercEntrada DECIMAL(18,4), @ValorEntrada DECIMAL(18,2), @Resto DECIMAL(18,2), @Usado DECIMAL(18,2), @CodigoCartao INT
+    DECLARE @Parcela INT, @Inicio INT, @I INT, @Dias INT, @Dias1 INT, @Perc DECIMAL(18,4), @SomaPerc DECIMAL(18,4), @ValorParcela DECIMAL(18,2), @Portador INT
+    DECLARE @Informado INT, @Fixo DECIMAL(18,2), @QtdFixa INT, @Ultima INT, @Vcto DATETIME, @Hoje DATETIME
 
-    IF EXISTS (SELECT 1 FROM NotaSaidaParcela WHERE Controle = @Controle AND ISNULL(Informado, 0) = 1)
-        RETURN
-    DELETE FROM NotaSaidaParcela WHERE Controle = @Controle
+    DELETE FROM NotaSaidaParcela WHERE Controle = @Controle AND (ISNULL(Informado, 0) = 0
+        OR NOT EXISTS (SELECT 1 FROM MovimentoCondicaoPgto WHERE MovimentoCondicaoPgto.Controle = NotaSaidaParcela.ControleOrigemMC AND MovimentoCondicaoPgto.ItemControle = @Controle))
 
+    SET @Hoje = CONVERT(DATE, GETDATE())
     SET @Parcela = 0
     SET @Pgto = -1
     WHILE 1 = 1
     BEGIN
         SET @CondicaoPgto = NULL
         SELECT TOP 1 @Pgto = Controle, @CondicaoPgto = CondicaoPgto, @Valor = ISNULL(Valor, 0) - ISNULL(Troco, 0),
-            @DataPgto = ISNULL(DataPgto, CONVERT(DATE, GETDATE()))
+            @DataPgto = ISNULL(DataPgto, @Hoje), @PrimeiroVcto = DataVcto, @CodigoCartao = ISNULL(CodigoCartao, 0)
         FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND Controle > @Pgto ORDER BY Controle
         IF @CondicaoPgto IS NULL BREAK
 
         SELECT @Parcelas = ISNULL(Parcelas, 1), @TipoContas = ISNULL(TipoContas, 1), @TipoContasEntrada = ISNULL(TipoContasEntrada, 0),
-            @Entrada = ISNULL(Entrada, 0), @PercEntrada = ISNULL(PercEntrada, 0),
-            @SomaPerc = ISNULL(PercDias1, 0) + ISNULL(PercDias2, 0) + ISNULL(PercDias3, 0) + ISNULL(PercDias4, 0) + ISNULL(PercDias5, 0)
-                + ISNULL(PercDias6, 0) + ISNULL(PercDias7, 0) + ISNULL(PercDias8, 0) + ISNULL(PercDias9, 0) + ISNULL(PercDias10, 0),
+            @Entrada = ISNULL(Entrada, 0), @PercEntrada = ISNULL(PercEntrada, 0), @Dias1 = ISNULL(Dias1, 0),
             @Portador = ISNULL(TIPOCONTASPortador, 0)
         FROM CondicoesPgto WHERE Codigo = @CondicaoPgto
         IF ISNULL(@Parcelas, 0) < 1 SET @Parcelas = 1
         IF @Parcelas > 10 SET @Parcelas = 10
+        IF @PrimeiroVcto IS NULL SET @PrimeiroVcto = DATEADD(DAY, @Dias1, @DataPgto)
+        SET @Inicio = @Parcela
 
         SET @Resto = @Valor
         IF @Entrada > 0 AND @PercEntrada > 0
         BEGIN
             SET @ValorEntrada = ROUND(@Valor * @PercEntrada / 100, 2)
             SET @Parcela = @Parcela + 1
-            INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, Comentario, CondicaoPgto, Informado, Portador, Troco,
-                OperadorAlt, DataAlt, DataTransmissao)
-            VALUES (@Controle, CONVERT(DATE, GETDATE()), @DataPgto, @Parcela, 0, CASE WHEN @TipoContasEntrada > 0 THEN @TipoContasEntrada ELSE @TipoContas END,
-                @ValorEntrada, 'Entrada', @CondicaoPgto, 0, @Portador, 0, @Operador, GETDATE(), GETDATE())
+            IF @TipoContasEntrada = 0 SET @TipoContasEntrada = @TipoContas
+            SET @Informado = NULL
+            SELECT @Informado = ISNULL(Informado, 0), @ValorEntrada = CASE WHEN Informado IN (2, 3) THEN Valor ELSE @ValorEntrada END
+            FROM NotaSaidaParcela WHERE Controle = @Controle AND ControleOrigemMC = @Pgto AND Parcela = @Parcela AND TipoContas = @TipoContasEntrada
+            IF @Informado IS NULL
+                INSERT INTO NotaSaidaParcela (Controle, ControleOrigemMC, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, Comentario, CondicaoPgto, Informado, Portador,
+                    Troco, CodigoCartao, OperadorAlt, DataAlt, DataTransmissao)
+                VALUES (@Controle, @Pgto, @Hoje, @DataPgto, @Parcela, 0, @TipoContasEntrada, @ValorEntrada, 'Entrada', @CondicaoPgto, 0, @Portador,
+                    0, @CodigoCartao, @Operador, GETDATE(), GETDATE())
+            ELSE
+                UPDATE NotaSaidaParcela SET Valor = @ValorEntrada, OperadorAlt = @Operador, DataAlt = GETDATE()
+                WHERE Controle = @Controle AND ControleOrigemMC = @Pgto AND Parcela = @Parcela AND TipoContas = @TipoContasEntrada
             SET @Resto = @Valor - @ValorEntrada
         END
+
+        -- what the instalments fixed in value take, and the percentages of the others (the last of them takes the rounding)
+        SELECT @Fixo = ISNULL(SUM(Valor), 0) FROM NotaSaidaParcela
+        WHERE Controle = @Controle AND ControleOrigemMC = @Pgto AND TipoContas = @TipoContas AND Informado IN (2, 3) AND Parcela > @Parcela AND Parcela <= @Parcela + @Parcelas
+        SET @SomaPerc = 0
+        SET @QtdFixa = 0
+        SET @Ultima = 0
+        SET @I = 1
+        WHILE @I <= @Parcelas
+        BEGIN
+            IF NOT EXISTS (SELECT 1 FROM NotaSaidaParcela WHERE Controle = @Controle AND ControleOrigemMC = @Pgto AND TipoContas = @TipoContas
+                AND Informado IN (2, 3) AND Parcela = @Parcela + @I)
+            BEGIN
+                SELECT @SomaPerc = @SomaPerc + ISNULL(CASE @I WHEN 1 THEN PercDias1 WHEN 2 THEN PercDias2 WHEN 3 THEN PercDias3 WHEN 4 THEN PercDias4 WHEN 5 THEN PercDias5
+                    WHEN 6 THEN PercDias6 WHEN 7 THEN PercDias7 WHEN 8 THEN PercDias8 WHEN 9 THEN PercDias9 ELSE PercDias10 END, 0)
+                FROM CondicoesPgto WHERE Codigo = @CondicaoPgto
+                SET @Ultima = @I
+            END
+            ELSE
+                SET @QtdFixa = @QtdFixa + 1
+            SET @I = @I + 1
+        END
+        SET @Resto = @Resto - @Fixo
 
         SET @I = 1
         SET @Usado = 0
@@ -2213,20 +2243,38 @@ BEGIN
                 @Perc = ISNULL(CASE @I WHEN 1 THEN PercDias1 WHEN 2 THEN PercDias2 WHEN 3 THEN PercDias3 WHEN 4 THEN PercDias4 WHEN 5 THEN PercDias5
                     WHEN 6 THEN PercDias6 WHEN 7 THEN PercDias7 WHEN 8 THEN PercDias8 WHEN 9 THEN PercDias9 ELSE PercDias10 END, 0)
             FROM CondicoesPgto WHERE Codigo = @CondicaoPgto
-            IF @I = @Parcelas
-                SET @ValorParcela = @Resto - @Usado
-            ELSE IF @SomaPerc > 0
-                SET @ValorParcela = ROUND(@Resto * @Perc / @SomaPerc, 2)
-            ELSE
-                SET @ValorParcela = ROUND(@Resto / @Parcelas, 2)
-            SET @Usado = @Usado + @ValorParcela
             SET @Parcela = @Parcela + 1
-            INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, Comentario, CondicaoPgto, Informado, Portador, Troco,
-                OperadorAlt, DataAlt, DataTransmissao)
-            VALUES (@Controle, CONVERT(DATE, GETDATE()), DATEADD(DAY, @Dias, @DataPgto), @Parcela, @Dias, @TipoContas, @ValorParcela, '', @CondicaoPgto, 0,
-                @Portador, 0, @Operador, GETDATE(), GETDATE())
+            SET @Informado = NULL
+            SELECT @Informado = ISNULL(Informado, 0) FROM NotaSaidaParcela
+            WHERE Controle = @Controle AND ControleOrigemMC = @Pgto AND Parcela = @Parcela AND TipoContas = @TipoContas
+            SET @ValorParcela = 0
+            IF ISNULL(@Informado, 0) NOT IN (2, 3)
+            BEGIN
+                IF @I = @Ultima
+                    SET @ValorParcela = @Resto - @Usado
+                ELSE IF @SomaPerc > 0
+                    SET @ValorParcela = ROUND(@Resto * @Perc / @SomaPerc, 2)
+                ELSE
+                    SET @ValorParcela = ROUND(@Resto / (@Parcelas - @QtdFixa), 2)
+                SET @Usado = @Usado + @ValorParcela
+            END
+            SET @Vcto = DATEADD(DAY, @Dias - @Dias1, @PrimeiroVcto)
+            IF @Informado IS NULL
+                INSERT INTO NotaSaidaParcela (Controle, ControleOrigemMC, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, Comentario, CondicaoPgto, Informado, Portador,
+                    Troco, CodigoCartao, OperadorAlt, DataAlt, DataTransmissao)
+                VALUES (@Controle, @Pgto, @Hoje, @Vcto, @Parcela, DATEDIFF(DAY, @Hoje, @Vcto), @TipoContas, @ValorParcela, '', @CondicaoPgto, 0, @Portador,
+                    0, @CodigoCartao, @Operador, GETDATE(), GETDATE())
+            ELSE
+                UPDATE NotaSaidaParcela SET
+                    DataVcto = CASE WHEN @Informado IN (1, 2) THEN DataVcto ELSE @Vcto END,
+                    Prazo = CASE WHEN @Informado IN (1, 2) THEN Prazo ELSE DATEDIFF(DAY, Data, @Vcto) END,
+                    Valor = CASE WHEN @Informado IN (2, 3) THEN Valor ELSE @ValorParcela END,
+                    OperadorAlt = @Operador, DataAlt = GETDATE()
+                WHERE Controle = @Controle AND ControleOrigemMC = @Pgto AND Parcela = @Parcela AND TipoContas = @TipoContas
             SET @I = @I + 1
         END
+        -- edited instalments the condition no longer has
+        DELETE FROM NotaSaidaParcela WHERE Controle = @Controle AND ControleOrigemMC = @Pgto AND (Parcela <= @Inicio OR Parcela > @Parcela)
     END
 END
 GO

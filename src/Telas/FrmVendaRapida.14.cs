@@ -422,9 +422,9 @@ namespace PedidoLojas.Net.Telas
                 };
                 vFrmFinalizarVenda.ShowDialog();
 
-                // A finalized order is marked as such (the coupon screen lists only those), unless
-                // the setting "Não Gravar Pedido Finalizado" is on.
-                if (fFinalizou && Funcoes.glVendaRapidaConfig.NaoGravarPedidoFinalizado != "1")
+                // A finalized order is marked as such (the coupon screen lists only those); with
+                // the setting "Não Gravar Pedido Finalizado" on, that blocks it (AtualizarLblTexto).
+                if (fFinalizou)
                     Funcoes.ExecuteServiceID("DECLARE @Controle FLOAT = " + Convert.ToInt64(fCtrlMovimento).ToString() + "; UPDATE Movimento SET PedidoFinalizado = 1 WHERE Controle = @Controle", "GERAL", Guid.NewGuid());
 
                 AtualizarDadosPedido();

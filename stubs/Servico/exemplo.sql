@@ -28,6 +28,9 @@ INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, DescontoMax
     TipoForcliPermitido, DescontoMaximoLiquidacao, NaoPermitirRenegociarValorAbaixo, NParcelasMaxReneg, Vendedor, DataAlt, OperadorAlt)
 VALUES (1, 'Operador Exemplo', '1234', 0, 1, REPLICATE('1', 50), 10, '', 1, 0, '', 10, 0, 12, 1, GETDATE(), 1)
 GO
+-- authorization 18 (delete a return, FrmFragmentarExcluir): the operator authorizes himself
+INSERT INTO OperadorAutorizacao (CodigoAutorizacao, NomeAutorizacao, Operador, Valor, DataAlt, OperadorAlt) VALUES ('18', 'EXCLUIR DEVOLUCAO', 1, 1, GETDATE(), 1)
+GO
 
 -- terminal: found by ChaveRegistro = the key saved in the registry (PedidoSmart_Registro / Chave)
 INSERT INTO PDVTerminal (Codigo, Nome, Filial, Inativo, ChaveRegistro, Agrupador, ListaPreco, FormsValidos, DigitosProdutoBalanca, MensagemCupom,
@@ -52,6 +55,8 @@ GO
 
 -- settings (ConfigRelatorio)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ArquivoAnexoAlteracaoCampoChave', '1', GETDATE(), 1)
+-- "Não Gravar Pedido Finalizado": a finalized order is blocked until Opções > Liberar Pedido Bloqueado
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('VendaRapidaNaoGravarPedidoFinalizado', '1', GETDATE(), 1)
 GO
 
 -- operations, statuses, seller, price list, payment conditions
@@ -170,6 +175,8 @@ INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgt
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoFreteAVista', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidotxtStatusConferir', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ValeCreditoBloquearValeOutraFilial', '0', GETDATE(), 1)
+-- store credit is taken from the customer's vouchers (FrmValeCredito), not typed as a value
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('PermitirInformarValeCreditoPorValor', '0', GETDATE(), 1)
 -- the lot/serial dialog of an item (FrmLoteSerieSaida): no option on, the remainder of a lot at 5%
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('NotaSaidaLoteSerieSoNumeros', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('EmpresaDataEntradaLotes', '0', GETDATE(), 1)
@@ -205,6 +212,11 @@ INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parc
 VALUES (4, 'Vale Credito', 0, 1, 1, 1, 5, 0, 0, 0, 0)
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
 VALUES (5, '3x Crediario 30/60/90', 0, 0, 3, 5, 5, 0, 0, 0, 0)
+-- card (the operator is picked in FrmCartaoOperadora from Cartao below) and PIX
+INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
+VALUES (8, 'Cartao de Credito', 0, 1, 1, 8, 3, 1, 0, 1, 1)
+INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
+VALUES (10, 'PIX', 0, 1, 1, 10, 17, 1, 0, 0, 0)
 GO
 UPDATE CondicoesPgto SET Entrada = 0, Indice = 1, Dias1 = 0, Dias2 = 0, Dias3 = 0, Dias4 = 0, Dias5 = 0, Dias6 = 0, Dias7 = 0, Dias8 = 0, Dias9 = 0, Dias10 = 0,
     PercDias1 = 0, PercDias2 = 0, PercDias3 = 0, PercDias4 = 0, PercDias5 = 0, PercDias6 = 0, PercDias7 = 0, PercDias8 = 0, PercDias9 = 0, PercDias10 = 0,
@@ -212,6 +224,8 @@ UPDATE CondicoesPgto SET Entrada = 0, Indice = 1, Dias1 = 0, Dias2 = 0, Dias3 = 
     ValorAdicionalParcela = 0, TipoContas = 2, TipoContasEntrada = 2, TipoFixoLiberado = 0, NaoPermitirDesconto = 0, ParcelamentoAutomatico = 0
 GO
 UPDATE CondicoesPgto SET TipoContas = 1 WHERE Codigo IN (3, 5)
+-- the financing interest instalments (none here) are told apart by their type (FrmParcEditar)
+UPDATE CondicoesPgto SET TipoContasJuroFin = 3
 UPDATE CondicoesPgto SET Dias1 = 30, PercDias1 = 100 WHERE Codigo = 3
 UPDATE CondicoesPgto SET Dias1 = 30, Dias2 = 60, Dias3 = 90, PercDias1 = 33.3333, PercDias2 = 33.3333, PercDias3 = 33.3334 WHERE Codigo = 5
 GO
@@ -233,6 +247,9 @@ INSERT INTO UFRegiao (Estado, Regiao) VALUES ('RS', 4)
 INSERT INTO UFRegiao (Estado, Regiao) VALUES ('SC', 4)
 INSERT INTO UFRegiao (Estado, Regiao) VALUES ('SP', 3)
 INSERT INTO Transportadora (Codigo, Nome, Placa, Inativo) VALUES (1, 'Transportes Exemplo', 'ABC1D23', 0)
+-- card operators (FrmCartaoOperadora), with no receivable kind or customer of their own (0)
+INSERT INTO Cartao (Codigo, Nome, Inativo, TipoCartaoDebCre, TipoContas, Forcli) VALUES (1, 'Operadora Credito Exemplo', 0, 1, 0, 0)
+INSERT INTO Cartao (Codigo, Nome, Inativo, TipoCartaoDebCre, TipoContas, Forcli) VALUES (2, 'Operadora Debito Exemplo', 0, 2, 0, 0)
 INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (1, 'Cliente', 1)
 INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (2, 'Fornecedor', 1)
 INSERT INTO Cidade (Codigo, Nome, UF) VALUES (4314902, 'Porto Alegre', 'RS')
@@ -253,6 +270,10 @@ VALUES (90001, 'Forcli', 2, 'Maria', '', '55', '51', '999990000', 'maria@example
 INSERT INTO ContatoTipo (Controle, ContatoControle, Tipo) VALUES (90002, 90001, 1)
 INSERT INTO Telefone (Controle, Tipo, DDD, Fone, Contato, Codigo, TabelaOrigem, DataAlt, OperadorAlt) VALUES (90003, 'Celular', '51', '999990000', 'Maria', 2, 'Forcli', GETDATE(), 1)
 INSERT INTO Email (Controle, Forcli, Tipo, Email, DataAlt, OperadorAlt) VALUES (90004, 2, '', 'maria@example.com', GETDATE(), 1)
+GO
+-- store credit vouchers of customer 2, not yet used (FilialRetorno 0)
+INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, CtrlMov, ControleNotaEmissao, Data, Valor, ValorUtilizado, Troco, DevolvidoEmDinheiro, GeradoPor, OperadorEmissao, FilialRetorno, Obs, DataAlt, OperadorAlt) VALUES (1, 1, 2, 1, 0, 0, 0, '2026-10-05', 10, 0, 0, 0, '0', 1, 0, '', GETDATE(), 1)
+INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, CtrlMov, ControleNotaEmissao, Data, Valor, ValorUtilizado, Troco, DevolvidoEmDinheiro, GeradoPor, OperadorEmissao, FilialRetorno, Obs, DataAlt, OperadorAlt) VALUES (2, 1, 2, 1, 0, 0, 0, '2026-11-20', 5, 0, 0, 0, '1', 1, 0, '', GETDATE(), 1)
 GO
 
 -- cash report items (FrmBoletimCaixa): Tipo names the report the item belongs to

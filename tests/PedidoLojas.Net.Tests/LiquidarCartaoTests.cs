@@ -87,7 +87,9 @@ namespace PedidoLojas.Net.Tests
             vLiquidar.Verificar(vTela);
             Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
             vCartao.Verificar(vTela);
-            Assert.Equal("OPERADORA CREDITO TESTE", vOfertadas);
+            // Credit operators only (the sample's credit operator among them).
+            Assert.Contains("OPERADORA CREDITO TESTE", vOfertadas.Split(','));
+            Assert.DoesNotContain(vOfertadas.Split(','), n => n.ToUpper().Contains("DEBITO"));
             Assert.Equal("9121", vOperadora);
             Assert.Contains("OPERADORA CREDITO TESTE", vComentario);
             Assert.Equal(new[] { "40,00 " + DateTime.Today.AddMonths(1).ToString("dd/MM/yyyy"), "40,00 " + DateTime.Today.AddMonths(2).ToString("dd/MM/yyyy") }, vFaturado);

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using CentralCompumateCS.net;
 using PedidoLojas.Net.Telas;
 using TextBox.Net;
 using Xunit;
@@ -81,6 +82,104 @@ namespace PedidoLojas.Net.Tests
             Assert.True(vPesquisou);
             Assert.Equal("2", vCodigo);
             Assert.Equal("MARIA DA SILVA", vNome);
+        }
+        /// <summary>Clicks an item of the order screen's Opções menu.</summary>
+        internal static void Opcao(FrmVendaRapida byPedido, string byTexto)
+        {
+            Tela.Chamar(byPedido, "FMenuOpcoes_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem(byTexto)));
+        }
+
+        [Fact]
+        public void ObservacaoDeEntregaMarcaHojeELimpaADataDoItemEGravaAEntrega()
+        {
+            double vControle = TelasTests.CriarPedido(2, 10m, 1, out _, 0);
+            string vHoje = DateTime.Today.ToString("dd/MM/yyyy");
+            string vAposHoje = "", vAposLimpar = "", vAposTodos = "";
+            var vResposta = new Tela.Resposta<FrmObservacaoEntrega>(f =>
+            {
+                Tela.Chamar(f, "FrmObservacaoEntrega_Activated", f, EventArgs.Empty);
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                // The grid's buttons "Hoje" (column 0) and "Limpar" (column 1) of the item, then "Todos".
+                Tela.Chamar(f, "FGrid_CellClick", vGrid, new DataGridViewCellEventArgs(0, 0));
+                vAposHoje = Convert.ToString(vGrid.Rows[0].Cells["DataEntrega"].Value);
+                Tela.Chamar(f, "FGrid_CellClick", vGrid, new DataGridViewCellEventArgs(1, 0));
+                vAposLimpar = Convert.ToString(vGrid.Rows[0].Cells["DataEntrega"].Value);
+                Tela.Chamar(f, "CmdTodos_Click", null, EventArgs.Empty);
+                vAposTodos = Convert.ToString(vGrid.Rows[0].Cells["DataEntrega"].Value);
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t => Opcao(TelasTests.AbrirPedido(t, vControle), "Observação de Entrega"), vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Empty(vTela.Mensagens);
+            Assert.Equal(vHoje, vAposHoje);
+            Assert.Equal("  /  /    ", vAposLimpar);
+            Assert.Equal(vHoje, vAposTodos);
+            Assert.Equal(DateTime.Today, TelasTests.Ler<DateTime>("SELECT DataHoraExpedicao FROM ExpedicaoPedido WHERE ControleDoItem = " + (vControle + 1).ToString(System.Globalization.CultureInfo.InvariantCulture), "DataHoraExpedicao"));
+        }
+        [Fact]
+        public void AlterarLiberaOPedidoEDesfazerVoltaAConsultaSemGravar()
+        {
+            double vControle = TelasTests.CriarPedido(2, 10m, 1, out _, 0);
+            bool vAlterou = false, vClienteLiberado = false, vClienteDepois = true;
+            string vClienteNaTela = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = TelasTests.AbrirPedido(t, vControle);
+                var vCliente = Tela.Campo<TextBoxEx>(vPedido, "txtCliente");
+                vAlterou = vPedido.VendaAlterar();
+                vClienteLiberado = vCliente.Enabled;
+                vCliente.Text = "3";
+                Tela.Chamar(vPedido, "CmdDesfazer_Click", null, EventArgs.Empty);
+                vClienteDepois = vCliente.Enabled;
+                vClienteNaTela = vCliente.Text;
+            });
+            Assert.True(vAlterou, string.Join(" | ", vTela.Mensagens));
+            Assert.True(vClienteLiberado);
+            Assert.False(vClienteDepois);
+            Assert.Equal("2", vClienteNaTela);
+            Assert.Equal(2, TelasTests.Ler<int>("SELECT Forcli FROM Movimento WHERE Controle = " + vControle.ToString(System.Globalization.CultureInfo.InvariantCulture), "Forcli"));
+        }
+
+        [Fact]
+        public void PedidoFinalizadoFicaBloqueadoAteLiberarComSenhaEEntaoPodeSerExcluido()
+        {
+            double vControle = TelasTests.CriarPedido(2, 10m, 2, out _, 1);
+            string vWhere = " FROM Movimento WHERE Controle = " + vControle.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string vBloqueio = "";
+            bool vAlterarAntes = true, vExcluirAntes = true, vAlterarDepois = false;
+            int vFinalizado = -1, vStatus = -1, vRestantes = -1;
+            var vSenha = new Tela.Resposta<FrmSenha>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtOperador").Text = "1";
+                Tela.Campo<TextBoxEx>(f, "txtSenha").Text = "1234";
+                Tela.Chamar(f, "CmdLiberar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = TelasTests.AbrirPedido(t, vControle);
+                // "Não Gravar Pedido Finalizado" (sample setting): change and delete are refused.
+                vBloqueio = Tela.Campo<Label>(vPedido, "lblTexto").Text;
+                vAlterarAntes = vPedido.VendaAlterar();
+                vExcluirAntes = vPedido.VendaExcluir();
+                Opcao(vPedido, "Liberar Pedido Bloqueado");
+                vAlterarDepois = Tela.Campo<Namtuk.MyCommandButtonNET>(vPedido, "cmdVendaAlterar").Enabled;
+                var r = new Recordset();
+                r.OpenService("SELECT PedidoFinalizado, StatusPedido" + vWhere, "T", "GERAL");
+                vFinalizado = r.Field<int>("PedidoFinalizado");
+                vStatus = r.Field<int>("StatusPedido");
+                vPedido.VendaExcluir();
+                r.OpenService("SELECT COUNT(*) AS Q" + vWhere, "T", "GERAL");
+                vRestantes = r.Field<int>("Q");
+            }, f => vSenha.Responder(f) || Tela.Sim(f, m => m == "Deseja excluir a venda selecionada ?"));
+            vSenha.Verificar(vTela);
+            Assert.Equal("PEDIDO FINALIZADO", vBloqueio);
+            Assert.False(vAlterarAntes);
+            Assert.False(vExcluirAntes);
+            // Released: no longer finalized, in the status of type 9 (sample 4), open to change.
+            Assert.True(vAlterarDepois, string.Join(" | ", vTela.Mensagens));
+            Assert.Equal(0, vFinalizado);
+            Assert.Equal(4, vStatus);
+            Assert.Equal(0, vRestantes);
         }
     }
 }
