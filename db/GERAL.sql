@@ -881,7 +881,17 @@ CREATE TABLE ForcliAutorizados (
     DataTransmissao DATETIME,
     Endereco VARCHAR(100),
     Bairro VARCHAR(100),
-    Parentesco VARCHAR(100)
+    Parentesco VARCHAR(100),
+    Cidade VARCHAR(100),
+    CodigoCidade INT,
+    UF VARCHAR(20),
+    CEP VARCHAR(20),
+    Fone VARCHAR(20),
+    Email VARCHAR(100),
+    DataNasc DATETIME,
+    DataCadastro DATETIME,
+    Contatado INT,
+    Tipo INT
 )
 GO
 
@@ -1581,6 +1591,7 @@ CREATE TABLE Textos (
     Codigo INT NOT NULL PRIMARY KEY,
     Nome VARCHAR(100),
     Texto VARCHAR(MAX),
+    LivroFiscal TINYINT,
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
@@ -2534,7 +2545,7 @@ GO
 
 -- ImprimirCupomGerar empresa, terminal, operador, controle, 0, 'NFCe' | 'NFe': numbers the order's document (the
 -- terminal's next NFC-e number and series; for an NF-e the branch's next number in MovimentoNFE) and queues it for
--- the NF-e server (MovimentoNFE, Status 0).
+-- the NF-e server (MovimentoNFE, Status 0, DataNFE the day without a time, as the program writes it and lists it).
 CREATE PROCEDURE ImprimirCupomGerar
     @Empresa INT,
     @Terminal INT,
@@ -2568,7 +2579,7 @@ BEGIN
     DELETE FROM MovimentoNFE WHERE Controle = @Ctrl
     INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, Ambiente, Versao, DataNFE,
         Tentativa, Servico, MensagemErro, OperadorAlt, DataAlt, DataTransmissao)
-    VALUES (@Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, GETDATE(), 0, 0, '', @Operador, GETDATE(), GETDATE())
+    VALUES (@Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, CONVERT(DATE, GETDATE()), 0, 0, '', @Operador, GETDATE(), GETDATE())
 END
 GO
 

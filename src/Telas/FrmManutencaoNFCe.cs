@@ -562,7 +562,7 @@ namespace PedidoLojas.Net.Telas
             Recordset rsProdutoBarra = new Recordset();
             Recordset rsUpda = new Recordset();
             MyExtensions.OpenService(rsMovimentoItem, "SELECT Controle, Produto, BarraItem FROM MovimentoItem WHERE ItemControle = " + byControleMovimento.ToString(), "MovimentoItem", "GERAL");
-            while (rsMovimentoItem.EOF)
+            while (!rsMovimentoItem.EOF)
             {
                 if (rsMovimentoItem.Field<string>("BarraItem") != "")
                 {
@@ -616,6 +616,7 @@ namespace PedidoLojas.Net.Telas
                         }
                     }
                 }
+                rsMovimentoItem.MoveNext();
             }
         }
 

@@ -306,6 +306,8 @@ public partial class FrmManutencaoNFCe : Form
         else chkImprimirComprovantesViasAdicionais.Checked = true;
 
         txtFilial.Text = Funcoes.glFilialPadrao.ToString();
+        // "0 - Todos" before the first listing: with no item chosen MontaWhere lists NF-e only.
+        cmbTipoNota.SelectedIndex = 0;
 
         atualizaGrid();
         // A stored "0" means one copy; any other value is read from the key without the terminal
@@ -334,7 +336,6 @@ public partial class FrmManutencaoNFCe : Form
 
         txtCont.Left = Width - txtCont.Width - 50;
         fGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-        cmbTipoNota.SelectedIndex = 0;
     }
 
     private void CarregarListas()

@@ -899,6 +899,7 @@ namespace PedidoLojas.Net.Telas
                 fCodTexto = Funcoes.CInt(vLinha.Cells["CodTexto"].Value),
                 TipoOBS = Funcoes.CInt(vLinha.Cells["TipoOBS"].Value)
             };
+            vFrmTextos.txtOrdem.Text = Convert.ToString(((System.Data.DataRowView)vLinha.DataBoundItem)["Ordem"]);
             vFrmTextos.ShowDialog();
 
             AtualizarGridInfo();

@@ -118,6 +118,11 @@ namespace PedidoLojas.Net.Telas
         {
             if (fTblAtualiza.Source == "")
                 return;
+            // The grid shows a copy of fTblAtualiza, whose cursor AtualizaGrid leaves on the first
+            // row: it is moved to the clicked row's lookup.
+            fTblAtualiza.MoveFirst();
+            while (!fTblAtualiza.EOF && Convert.ToDouble(fTblAtualiza.Field<object>("Controle")) != Convert.ToDouble(ucGrid.CurrentCell.OwningRow.Cells["Controle"].Value))
+                fTblAtualiza.MoveNext();
             if (fTblAtualiza.EOF)
                 return;
             // Without a matched product there is no record to update.
@@ -184,7 +189,7 @@ namespace PedidoLojas.Net.Telas
                 else
                     tblGravar.Add("IgnorarNFe", 1);
                 Funcoes.glCommander.AtribuirDataOperador(tblGravar);
-                Funcoes.ExecuteService("UPDATE ProdutoBarra " + tblGravar.Update(true) + " WHERE Produto = " + fTblAtualiza.Field<int>("ProdutoCodigo").ToString() + " AND (ProdutoBarra.Barra = " + fTblAtualiza.Field<int>("GTIN").ToString() + " OR ProdutoBarra.BarraTexto = '" + fTblAtualiza.Field<int>("GTIN").ToString() + "')", "GERAL", Guid.NewGuid());
+                Funcoes.ExecuteService("UPDATE ProdutoBarra " + tblGravar.Update(true) + " WHERE Produto = " + fTblAtualiza.Field<int>("ProdutoCodigo").ToString() + " AND (ProdutoBarra.Barra = " + fTblAtualiza.Field<string>("GTIN") + " OR ProdutoBarra.BarraTexto = '" + fTblAtualiza.Field<string>("GTIN") + "')", "GERAL", Guid.NewGuid());
             }
             else
             {

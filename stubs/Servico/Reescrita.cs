@@ -136,6 +136,10 @@ namespace Servico
                 if (t[i].S("(")) d++;
                 else if (t[i].S(")")) d--;
                 else if (d == 0 && t[i].E("FROM")) { vFrom = i; break; }
+                // SET T.col = ... (the target's name or alias before the column): SQLite takes the column alone
+                else if (d == 0 && (t[i - 1].E("SET") || t[i - 1].S(",")) && i + 3 < t.Count && t[i + 1].S(".") && t[i + 3].S("=")
+                         && t[i].Valor.Equals(vAlvo, StringComparison.OrdinalIgnoreCase))
+                    t.RemoveRange(i, 2);
             }
             if (vFrom < 0 || vFrom + 3 >= t.Count) return;
             // a: the last token of the target in FROM; r: the statement up to FROM
@@ -235,9 +239,9 @@ namespace Servico
                     i++;
                     continue;
                 }
-                // MAIN..Table -> Table
+                // MAIN..Table / MAIN.dbo.Table -> Table (not MAIN.Column, where MAIN is a table's alias)
                 if (k.Tipo == TipoToken.Palavra && k.Valor.Trim('[', ']').Equals(BancoPrincipal, StringComparison.OrdinalIgnoreCase) && i + 2 < byTokens.Count && byTokens[i + 1].S(".")
-                    && !(t.Count > 0 && t[t.Count - 1].S(".")))
+                    && (byTokens[i + 2].S(".") || byTokens[i + 2].E("dbo") || byTokens[i + 2].E("[dbo]")) && !(t.Count > 0 && t[t.Count - 1].S(".")))
                 {
                     i++;
                     while (i + 1 < byTokens.Count && byTokens[i + 1].S(".")) i++;

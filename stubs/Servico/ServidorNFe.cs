@@ -3,9 +3,9 @@
 // In the plainest form the program's reading code (FrmStatusNFCe, Funcoes.MontarPDFCupom / MontarImpressaoCupom,
 // FrmManutencaoNFCe) accepts, computed from the note's own rows:
 // - a queued note (Status 0, StatusCancelar 0) gets its 44-digit access key (cUF, AAMM, CNPJ, model, series, number,
-//   tpEmis, code, mod-11 check digit), its XML in NFE..NFE (nfeProc: infNFe from Movimento / MovimentoItem /
-//   CRP0001..Filial / Forcli, infNFeSupl with the QR code, protNFe), a protocol number from a counter and the QR code
-//   link (pointing at 127.0.0.1), and is authorised: Status 3;
+//   tpEmis, code, mod-11 check digit), its XML in NFE..NFE (NFe: infNFe from Movimento / MovimentoItem /
+//   CRP0001..Filial / Forcli, infNFeSupl with the QR code; the protNFe in RetConsReciNFE), a protocol number from a
+//   counter and the QR code link (pointing at 127.0.0.1), and is authorised: Status 3;
 // - a note in offline contingency (tpEmis 9) first gets its key and XML only (Status stays 0, OperadorAlt 0: the
 //   terminal prints it and writes Status 0 back with its operator), and is authorised on a later pass;
 // - a cancellation (StatusCancelar 1) is homologated: StatusCancelar 4 with its protocol;
@@ -168,7 +168,8 @@ namespace Servico
                         new XElement(fNFe + "tpAmb", vAmbiente), new XElement(fNFe + "verAplic", "SERVICO"), new XElement(fNFe + "chNFe", vChave),
                         new XElement(fNFe + "dhRecbto", vAgora.ToString("yyyy-MM-dd'T'HH:mm:ss", Inv) + "-03:00"), new XElement(fNFe + "nProt", vProtocolo),
                         new XElement(fNFe + "cStat", 100), new XElement(fNFe + "xMotivo", "Autorizado o uso da NF-e")));
-                vXml = new XElement(fNFe + "nfeProc", new XAttribute("versao", "4.00"), vNFe, vProt).ToString(SaveOptions.DisableFormatting);
+                // the note alone: the program joins it with the protocol of the answer into the nfeProc it saves
+                vXml = vNFe.ToString(SaveOptions.DisableFormatting);
                 vRetorno = new XElement(fNFe + "retConsReciNFe", new XAttribute("versao", "4.00"),
                     new XElement(fNFe + "tpAmb", vAmbiente), new XElement(fNFe + "cStat", 104), new XElement(fNFe + "xMotivo", "Lote processado"),
                     new XElement(fNFe + "cUF", vCodigoUF), new XElement(vProt)).ToString(SaveOptions.DisableFormatting);

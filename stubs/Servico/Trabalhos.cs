@@ -1,7 +1,7 @@
 // Stand-in of the store's server-side workers that the program waits on through tables (part of stubs/Servico):
 // once a second, under the service's lock, the NF-e server (ServidorNFe.cs), the document server (DocServer.cs),
-// the registry look-up (ConsultaCadastro.cs) and the Smart POS (SmartPOS.cs) each do their work from the rows they
-// find in GERAL.
+// the registry look-up (ConsultaCadastro.cs), the Smart POS (SmartPOS.cs) and the GTIN look-up (ConsultaGTIN.cs) each
+// do their work from the rows they find in GERAL.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -33,6 +33,7 @@ namespace Servico
                         Trabalhar("DocServer", () => DocServer.Trabalhar(s));
                         Trabalhar("ConsultaCadastro", () => ConsultaCadastro.Trabalhar(s));
                         Trabalhar("SmartPOS", () => SmartPOS.Trabalhar(s));
+                        Trabalhar("ConsultaGTIN", () => ConsultaGTIN.Trabalhar(s));
                     }
             }
             catch (Exception ex)

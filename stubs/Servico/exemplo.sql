@@ -111,10 +111,12 @@ INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, I
 VALUES (1, 'CONSUMIDOR FINAL', 'CONSUMIDOR FINAL', 1, 1, '', 0, 0, '', '', '', 'Porto Alegre', 4314902, 'RS', '', 1058, '', '', 1, 1, 1, 0, '2026-01-02', GETDATE(), 1)
 INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Endereco, NumeroEndereco, Bairro, Cidade, CodigoCidade, UF, CEP,
     CodPais, Fone, Email, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro, DataAlt, OperadorAlt)
-VALUES (2, 'MARIA DA SILVA', 'MARIA DA SILVA', 1, 1, '12345678909', 0, 0, 'Rua das Flores', '25', 'Centro', 'Porto Alegre', 4314902, 'RS', '90010000', 1058, '51999990000', 'maria@example.com', 1, 1, 1, 1000, '2026-01-02', GETDATE(), 1)
+VALUES (2, 'MARIA DA SILVA', 'MARIA DA SILVA', 1, 1, '12345678909', 0, 0, 'Rua das Flores', '25', 'Centro', 'Porto Alegre', 4314902, 'RS', '90010-000', 1058, '51999990000', 'maria@example.com', 1, 1, 1, 1000, '2026-01-02', GETDATE(), 1)
 INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Endereco, NumeroEndereco, Bairro, Cidade, CodigoCidade, UF, CEP,
     CodPais, Fone, Email, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro, DataAlt, OperadorAlt)
-VALUES (3, 'COMERCIAL EXEMPLO', 'COMERCIAL EXEMPLO LTDA', 1, 2, '11444777000161', 0, 0, 'Avenida Central', '1000', 'Centro', 'Porto Alegre', 4314902, 'RS', '90020000', 1058, '5132220000', 'compras@example.com', 1, 1, 3, 5000, '2026-01-02', GETDATE(), 1)
+VALUES (3, 'COMERCIAL EXEMPLO', 'COMERCIAL EXEMPLO LTDA', 1, 2, '11444777000161', 0, 0, 'Avenida Central', '1000', 'Centro', 'Porto Alegre', 4314902, 'RS', '90020-000', 1058, '5132220000', 'compras@example.com', 1, 1, 3, 5000, '2026-01-02', GETDATE(), 1)
+-- an authorised buyer of customer 2 (the order screen's "PA" button shows for a customer who has one)
+INSERT INTO ForcliAutorizados (Codigo, Forcli, Nome, Documento, Parentesco, Endereco, Bairro, Cidade, CodigoCidade, UF, CEP, Fone, Email, DataNasc, DataCadastro, Contatado, Tipo, Inativo, DataAlt, OperadorAlt) VALUES (1, 2, 'JOSE DA SILVA', '98765432100', 'CONJUGE', 'Rua das Flores', 'Centro', 'Porto Alegre', 4314902, 'RS', '90010-000', '51999991111', '', '1980-05-10', '2026-01-02', 0, 0, 0, GETDATE(), 1)
 GO
 
 -- search lists (FrmVendaRapida.MontaListaSQL, FrmPesquisa)
@@ -180,6 +182,7 @@ INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('Empresa
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ProdutoPercRestoLote', '5', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscal', '1', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CodTipoESCupomFiscalAlt', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('NumerosCopiasNFCE', '1', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('DevolucaoPedidoTipoVendaCondicional', '0', GETDATE(), 1)
 -- the cash report's switches (FrmBoletimCaixa reads them as numbers), all off
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('BoletimCaixaECFObrigatorio', '0', GETDATE(), 1)
@@ -237,8 +240,8 @@ INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (1, 'Cliente', 1)
 INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (2, 'Fornecedor', 1)
 INSERT INTO Cidade (Codigo, Nome, UF) VALUES (4314902, 'Porto Alegre', 'RS')
 INSERT INTO Cidade (Codigo, Nome, UF) VALUES (4304606, 'Canoas', 'RS')
-INSERT INTO CEP (Codigo, Endereco, Bairro, Cidade, UF) VALUES ('90010000', 'Rua das Flores', 'Centro', 4314902, 'RS')
-INSERT INTO CEP (Codigo, Endereco, Bairro, Cidade, UF) VALUES ('90020000', 'Avenida Central', 'Centro', 4314902, 'RS')
+INSERT INTO CEP (Codigo, Endereco, Bairro, Cidade, UF) VALUES ('90010-000', 'Rua das Flores', 'Centro', 4314902, 'RS')
+INSERT INTO CEP (Codigo, Endereco, Bairro, Cidade, UF) VALUES ('90020-000', 'Avenida Central', 'Centro', 4314902, 'RS')
 INSERT INTO LivPaises (Codigo, Nome) VALUES (1058, 'Brasil')
 INSERT INTO ContatoTipoCad (Codigo, Nome, Inativo) VALUES (1, 'WhatsApp', 0)
 INSERT INTO ContatoTipoCad (Codigo, Nome, Inativo) VALUES (2, 'Celular', 0)

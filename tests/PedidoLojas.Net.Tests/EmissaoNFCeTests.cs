@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
@@ -54,6 +55,20 @@ namespace PedidoLojas.Net.Tests
                 Funcoes.glImprimirCupom = true;
                 f.Close();
             });
+            // The NFC-e maintenance then lists it as it opens, prints it (the non-fiscal printer is a
+            // stand-in `lp` that keeps what it gets), shows its XML and saves it.
+            string vPasta = Path.Combine(Path.GetTempPath(), "nfce-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(vPasta);
+            File.WriteAllText(Path.Combine(vPasta, "lp"), "#!/bin/sh\nfor a; do f=$a; done; cp \"$f\" \"" + vPasta + "/impresso-$$.pdf\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(vPasta, "lp") + "\"").WaitForExit();
+            string vPath = Environment.GetEnvironmentVariable("PATH");
+            bool vListada = false;
+            string vNaVisualizacao = "";
+            var vVisualizar = new Tela.Resposta<FrmVisualizar>(f =>
+            {
+                vNaVisualizacao = f.Text + " " + string.Join(",", Tela.Campo<ListBox>(f, "List1").Items.Cast<object>());
+                f.Close();
+            });
             string vAntes = Funcoes.glPedidoLojasConfig.SolicitarValorRecebidoCupom;
             Tela vTela;
             try
@@ -92,10 +107,25 @@ namespace PedidoLojas.Net.Tests
                         vNumerador = r.Field<int>("Numerador");
                         vPago = r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + " " + r.Field<decimal>("Troco").ToString("0.00", CultureInfo.InvariantCulture);
                     }
-                }, f => vCupom.Responder(f) || vTroco.Responder(f) || vDados.Responder(f));
+                    Environment.SetEnvironmentVariable("PATH", vPasta + ":" + vPath);
+                    var vManutencao = new FrmManutencaoNFCe();
+                    t.Manter(vManutencao);
+                    vManutencao.Show();
+                    var vGrid = Tela.Campo<DataGridView>(vManutencao, "fGrid");
+                    var vLinha = vGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(l => Convert.ToDouble(l.Cells["ControleNFE"].Value) == cControle);
+                    vListada = vLinha != null;
+                    if (!vListada) return;
+                    vLinha.Cells["Selecao"].Value = true;
+                    vGrid.CurrentCell = vLinha.Cells["Nota"];
+                    Tela.Chamar(vManutencao, "CmdImprimir_Click", null, EventArgs.Empty);
+                    Tela.Chamar(vManutencao, "CmdXML_Click", null, EventArgs.Empty);
+                    // Salvar > XML, behind the folder dialog
+                    Tela.Chamar(vManutencao, "ExportarXML", cControle.ToString(CultureInfo.InvariantCulture), vPasta);
+                }, f => vCupom.Responder(f) || vTroco.Responder(f) || vDados.Responder(f) || vVisualizar.Responder(f));
             }
             finally
             {
+                Environment.SetEnvironmentVariable("PATH", vPath);
                 Funcoes.glPedidoLojasConfig.SolicitarValorRecebidoCupom = vAntes;
                 Funcoes.ExecuteService("UPDATE CRP0001..Filial SET NFCeToken = '', NFCeQRCodeVersao = '' WHERE Codigo = 1", "GERAL", Guid.NewGuid());
             }
@@ -110,6 +140,16 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(vNota, vNotaNFE);
             // The cash line holds what was received and the change (50,00 for 39,90).
             Assert.Equal("50.00 10.10", vPago);
+            // Listed the day it was issued; one copy printed (the sample's NumerosCopiasNFCE); the XML
+            // shown and saved as the note joined with its authorisation.
+            Assert.True(vListada, "a NFC-e de hoje não foi listada");
+            vVisualizar.Verificar(vTela);
+            Assert.Contains("NF-e: " + vNotaNFE + " - Visualização XML", vNaVisualizacao);
+            Assert.Contains("infNFe", vNaVisualizacao);
+            Assert.Single(Directory.GetFiles(vPasta, "impresso-*.pdf"));
+            var vXml = System.Xml.Linq.XDocument.Load(Directory.GetFiles(vPasta, "*-procNFe.xml").Single()).Root;
+            Directory.Delete(vPasta, true);
+            Assert.Equal("nfeProc NFe protNFe", vXml.Name.LocalName + " " + string.Join(" ", vXml.Elements().Select(x => x.Name.LocalName)));
         }
 
         [Fact]

@@ -8,8 +8,8 @@ using Xunit;
 namespace PedidoLojas.Net.Tests
 {
     /// <summary>
-    /// The NFC-e cancellation (FrmNFCeCancelar) opened from the NFC-e maintenance's Cancelar and
-    /// answered as a user would, against the stand-in service and its NF-e server.
+    /// The NFC-e maintenance's actions on notes (Cancelar with FrmNFCeCancelar, Ir > Inutilizar,
+    /// Transmitir) answered as a user would, against the stand-in service and its NF-e server.
     /// </summary>
     [Collection("Servico")]
     public class NFCeCancelarTests
@@ -71,6 +71,94 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("4", vStatusCancelar);
             Assert.NotEqual("", vProtocolo);
             Assert.Equal("CANCELADO", vNaTela);
+        }
+
+        /// <summary>Polls the NF-e server's answer (it works once a second) for up to ten seconds.</summary>
+        private static string Aguardar(string bySql, Func<Recordset, string> byLer, string byEsperado)
+        {
+            var r = new Recordset();
+            string vLido = "";
+            for (int i = 0; i < 40 && vLido != byEsperado; i++)
+            {
+                if (i > 0) System.Threading.Thread.Sleep(250);
+                r.OpenService(bySql, "T", "GERAL");
+                vLido = "";
+                for (; !r.EOF; r.MoveNext()) vLido += byLer(r) + ";";
+            }
+            return vLido;
+        }
+
+        [Fact]
+        public void InutilizarDaManutencaoGravaOsNumerosQueOServidorInutiliza()
+        {
+            var vLogin = new Tela.Resposta<FrmLogin>(f =>
+            {
+                // the support login: 99999 followed by the operator's code, on the server the .config
+                // names (this machine's stand-in, here on the tests' port)
+                Funcoes.glServCompumate = Funcoes.glServico;
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtOperador").Text = "999991";
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtSenha").Text = "1234";
+                Tela.Chamar(f, "Acessar");
+            });
+            var vInutilizacao = new Tela.Resposta<frmNFCeInutilizacao>(f =>
+            {
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtNumeroInicial").Text = "91201";
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtNumeroFinal").Text = "91202";
+                Tela.Chamar(f, "CmdOK_Click", null, EventArgs.Empty);
+            });
+            string vInutilizadas = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                Tela.Entrar();
+                // Notes 91200 and 91203 of series 1 were issued; the numbers between them are voided.
+                Funcoes.ExecuteService("DECLARE @Nota INT = 91200; DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + ";" +
+                    " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = 9120001) INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal)" +
+                    " VALUES (9120001, '65', 3, 0, 1, 1, '1', @Nota, @Terminal), (9120031, '65', 3, 0, 1, 1, '1', @Nota + 3, @Terminal)", "GERAL", Guid.NewGuid());
+                var vManutencao = new FrmManutencaoNFCe();
+                t.Manter(vManutencao);
+                vManutencao.Show();
+                Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Inutilizar")));
+                vInutilizadas = Aguardar("SELECT NotaNFE, Status, StatusCancelar, MotivoCancelar FROM MovimentoNFE WHERE NotaNFE IN (91201, 91202) AND SerieNFE = '1' ORDER BY NotaNFE",
+                    r => r.Field<string>("NotaNFE") + " " + r.Field<string>("Status") + " " + r.Field<string>("StatusCancelar") + " " + r.Field<string>("MotivoCancelar"),
+                    "91201 7 7 FORA DE SEQUENCIA;91202 7 7 FORA DE SEQUENCIA;");
+            }, f => vLogin.Responder(f) || vInutilizacao.Responder(f));
+            vLogin.Verificar(vTela);
+            vInutilizacao.Verificar(vTela);
+            Assert.Equal("91201 7 7 FORA DE SEQUENCIA;91202 7 7 FORA DE SEQUENCIA;", vInutilizadas);
+        }
+
+        [Fact]
+        public void TransmitirDaManutencaoCorrigeNCMEEANDosItensEReenviaANotaComErro()
+        {
+            string vItem = "", vNota = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                Tela.Entrar();
+                // A note refused for its item's NCM, the item also carrying a barcode the product no longer has.
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100301; DECLARE @Nota INT = 91030; DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + ";" +
+                    " DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                    " IF NOT EXISTS (SELECT 1 FROM Movimento WHERE Controle = @Controle) BEGIN" +
+                    " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, Data, PedidoFinalizado, ValorProdutos, ValorNota, Especie)" +
+                    " VALUES (@Controle, 1, @Nota, @Nota, 7, 1, 2, 1, @Terminal, @Data, 1, 8.49, 8.49, '65')" +
+                    " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, TotalItem, NCM, BarraItem)" +
+                    " VALUES (@Controle + 1, @Controle, 1, 2, 'FEIJAO PRETO 1KG', 'UN', 1, 8.49, 8.49, '99999999', '7899999999999')" +
+                    " INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, DataNFE, Chave, Tentativa, MensagemErro)" +
+                    " VALUES (@Controle, @Controle, '65', 2, 0, 1, 1, '1', @Nota, @Terminal, @Data, '', 1, 'Rejeicao: NCM inexistente') END", "GERAL", Guid.NewGuid());
+                var vManutencao = new FrmManutencaoNFCe();
+                t.Manter(vManutencao);
+                vManutencao.Show();
+                Tela.Campo<TextBox.Net.TextBoxEx>(vManutencao, "txtNota").Text = "91030";
+                Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                var vGrid = Tela.Campo<DataGridView>(vManutencao, "fGrid");
+                vGrid.CurrentCell = vGrid.Rows.Cast<DataGridViewRow>().First(l => Convert.ToDouble(l.Cells["ControleNFE"].Value) == 9100301).Cells["Nota"];
+                Tela.Chamar(vManutencao, "CmdTransmitir_Click", null, EventArgs.Empty);
+                vItem = Aguardar("SELECT NCM, BarraItem FROM MovimentoItem WHERE ItemControle = 9100301", r => r.Field<string>("NCM") + " " + r.Field<string>("BarraItem"), "07133319 7890000000024;");
+                vNota = Aguardar("SELECT Status FROM MovimentoNFE WHERE Controle = 9100301", r => r.Field<string>("Status"), "3;");
+            });
+            Assert.Contains("1 notas com erro serão retransmitidas", vTela.Mensagens);
+            // The item takes the product's NCM and its current barcode, and the NF-e server authorises the note sent again.
+            Assert.Equal("07133319 7890000000024;", vItem);
+            Assert.Equal("3;", vNota);
         }
     }
 }

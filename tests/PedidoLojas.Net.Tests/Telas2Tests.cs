@@ -315,40 +315,148 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
-        public void ConsultarGTINDaManutencaoDaNFCePedeOGTINDigitadoEOListaAguardando()
+        public void AutorizadosDoClienteDoPedidoListamOExemploEGravamONovoComOEnderecoDoCEP()
         {
-            const string cGTIN = "7891000100103";
-            string vNaTela = "", vGravado = "";
-            var vResposta = new Tela.Resposta<frmConsultaGTIN>(f =>
+            string vListados = "", vCEP = "", vGravado = "";
+            bool vBotaoPA = false;
+            var vNovo = new Tela.Resposta<frmAutorizados>(f =>
             {
-                Tela.Chamar(f, "ConsultarGTIN", cGTIN);
-                var vLinha = Tela.Campo<DataGridView>(f, "ucGrid").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["GTIN"].Value) == cGTIN);
-                vNaTela = vLinha == null ? "(não listou)" : Convert.ToString(vLinha.Cells["StatusNome"].Value);
+                if (!Tela.Campo<bool>(f, "wsAtivo"))
+                    Tela.Chamar(f, "FrmAutorizados_Activated", f, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(f, "txtNome").Text = "ANA DA SILVA";
+                Tela.Campo<TextBoxEx>(f, "txtDocumento").Text = "11144477735";
+                Tela.Campo<ComboBox>(f, "cmbParentesco").Text = "FILHA";
+                Tela.Campo<TextBoxEx>(f, "txtFone").Text = "51988887777";
+                Tela.Campo<TextBoxEx>(f, "txtEmail").Text = "ana@example.com";
+                Tela.Campo<TextBoxEx>(f, "txtCEP").Text = "90010-000";
+                Tela.Chamar(f, "TxtCep_LostFocus", null, EventArgs.Empty);
+                vCEP = Tela.Campo<Label>(f, "LabelCEP").Text;
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vLista = new Tela.Resposta<frmListaAutorizados>(f =>
+            {
+                Func<string> vNomes = () => string.Join(",", Tela.Campo<DataGridView>(f, "fGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nome"].Value));
+                vListados = vNomes();
+                Tela.Chamar(f, "CmdNovo_Click", null, EventArgs.Empty);
+                vListados += " -> " + vNomes();
                 f.Close();
             });
             var vTela = Tela.Rodar(t =>
             {
-                PedidoTests.AbrirPedido(t);
-                CriarPedido(9100090, 91009, 1);
-                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100090; DECLARE @Nota INT = 91009; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
-                    " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Controle)" +
-                    " INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, DataNFE, MensagemErro)" +
-                    " VALUES (@Controle, @Controle, '65', 3, 0, 1, 1, '1', @Nota, " + Funcoes.glTerminalCodigo.ToString() + ", @Data, '')", "GERAL", Guid.NewGuid());
-                var vManutencao = new FrmManutencaoNFCe();
-                t.Manter(vManutencao);
-                vManutencao.Show();
-                Tela.Campo<TextBox.Net.TextBoxEx>(vManutencao, "txtNota").Text = "91009";
-                Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
-                Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Consultar GTIN")));
+                var vPedido = PedidoTests.AbrirPedido(t);
+                CriarPedido(9100320, 91032, 0);
+                vPedido.pbCtrlMovimento = 9100320;
+                Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
+                // Changing the order (F5), customer 2 entered: the sample's authorised buyer makes "PA" show.
+                Tela.Chamar(vPedido, "VendaAlterar");
+                var vCliente = Tela.Campo<TextBoxEx>(vPedido, "txtCliente");
+                vCliente.Text = "2";
+                Tela.Chamar(vPedido, "TxtCliente_LostFocus", vCliente, EventArgs.Empty);
+                var vBotao = Tela.Campo<Control>(vPedido, "cmdAutorizado");
+                Tela.Campo<TabControl>(vPedido, "tabControl1").SelectedTab = (TabPage)vBotao.Parent;
+                vBotaoPA = vBotao.Visible;
+                Tela.Chamar(vPedido, "CmdAutorizado_Click", null, EventArgs.Empty);
                 var r = new Recordset();
-                r.OpenService("DECLARE @GTIN VARCHAR(20) = '" + cGTIN + "'; SELECT Filial, Status FROM ConsultaGTIN WHERE GTIN = @GTIN", "T", "GERAL");
+                r.OpenService("DECLARE @Nome VARCHAR(100) = 'ANA DA SILVA'; SELECT Codigo, Endereco, Bairro, Cidade, UF, CEP, Parentesco, Tipo FROM ForcliAutorizados WHERE Forcli = 2 AND Nome = @Nome", "T", "GERAL");
                 if (!r.EOF)
+                    vGravado = string.Join("|", Enumerable.Range(0, r.DataTable.Columns.Count).Select(c => Convert.ToString(r.DataTable.Rows[0][c])));
+            }, f => vLista.Responder(f) || vNovo.Responder(f));
+            vLista.Verificar(vTela);
+            vNovo.Verificar(vTela);
+            Assert.True(vBotaoPA);
+            Assert.Equal("JOSE DA SILVA -> ANA DA SILVA,JOSE DA SILVA", vListados);
+            Assert.Equal("", vCEP);
+            // A new code after the sample's, the address from the CEP.
+            Assert.Equal("2|Rua das Flores|Centro|Porto Alegre|RS|90010-000|FILHA|0", vGravado);
+        }
+
+        [Fact]
+        public void TextoDoPedidoAlteradoNaTelaDeTextosGuardaSuaOrdem()
+        {
+            string vGravado = "";
+            var vTextos = new Tela.Resposta<frmTextosObservacao>(f =>
+            {
+                if (!Tela.Campo<bool>(f, "mListasCarregadas"))
+                    Tela.Chamar(f, "FrmTextosObservacao_Activated", f, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(f, "txtNomeTexto").Text = "ENTREGAR PELA MANHA";
+                Tela.Chamar(f, "CmdOk_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = PedidoTests.AbrirPedido(t);
+                CriarPedido(9100330, 91033, 0);
+                // The order's text in the third place of the note's texts.
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100331; DECLARE @Pedido FLOAT = 9100330; IF NOT EXISTS (SELECT 1 FROM MovimentoTexto WHERE Controle = @Controle)" +
+                    " INSERT INTO MovimentoTexto (Controle, ItemControle, TipoOBS, CodTexto, Ordem, Texto, Informado) VALUES (@Controle, @Pedido, 2, 1, 3, 'Obrigado pela preferencia.', 0)", "GERAL", Guid.NewGuid());
+                vPedido.pbCtrlMovimento = 9100330;
+                Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
+                var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridInfo");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToDouble(r.Cells["Controle"].Value) == 9100331);
+                Tela.Chamar(vPedido, "FGridInfo_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(vGrid.Columns["Texto"].Index, vLinha.Index));
+                var r = new Recordset();
+                r.OpenService("DECLARE @Controle FLOAT = 9100331; SELECT Texto, Ordem, TipoOBS, Informado FROM MovimentoTexto WHERE Controle = @Controle", "T", "GERAL");
+                vGravado = r.Field<string>("Texto") + "|" + r.Field<string>("Ordem") + "|" + r.Field<string>("TipoOBS") + "|" + r.Field<string>("Informado");
+            }, vTextos.Responder);
+            vTextos.Verificar(vTela);
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
+            Assert.Equal("ENTREGAR PELA MANHA|3|4|1", vGravado);
+        }
+
+        [Fact]
+        public void ConsultarGTINDaManutencaoDaNFCeRecebeAsRespostasEMarcaOCodigoClicadoParaIgnorarNaNFe()
+        {
+            string vRespostas = "", vClicado = "", vIgnorados = "", vGravado = "";
+            var vResposta = new Tela.Resposta<frmConsultaGTIN>(f =>
+            {
+                Tela.Chamar(f, "ConsultarGTIN", "7890000000048,7890000000055,7891000100103");
+                var vGrid = Tela.Campo<DataGridView>(f, "ucGrid");
+                // The screen's timer reloads while a look-up waits; the reload is called here until the answers came.
+                for (int i = 0; i < 40 && vGrid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["StatusNome"].Value) == "AGUARDANDO"); i++)
+                {
+                    System.Threading.Thread.Sleep(250);
+                    Tela.Chamar(f, "AtualizaGrid");
+                }
+                vRespostas = string.Join(" ", vGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GTIN"].Value + ":" + r.Cells["StatusNome"].Value + ":" + r.Cells["NCM"].Value).OrderBy(x => x));
+                // A double-click on the IgnorarNFe cell of a row below the first marks that row's barcode.
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().Skip(1).First(r => r.Cells["ProdutoCodigo"].Value != DBNull.Value);
+                vClicado = Convert.ToString(vLinha.Cells["GTIN"].Value);
+                vGrid.CurrentCell = vLinha.Cells["IgnorarNFe"];
+                Tela.Chamar(f, "ucGrid_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(vLinha.Cells["IgnorarNFe"].ColumnIndex, vLinha.Index));
+                f.Close();
+            });
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    PedidoTests.AbrirPedido(t);
+                    CriarPedido(9100090, 91009, 1);
+                    Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100090; DECLARE @Nota INT = 91009; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                        " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Controle)" +
+                        " INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, DataNFE, MensagemErro)" +
+                        " VALUES (@Controle, @Controle, '65', 3, 0, 1, 1, '1', @Nota, " + Funcoes.glTerminalCodigo.ToString() + ", @Data, '')", "GERAL", Guid.NewGuid());
+                    var vManutencao = new FrmManutencaoNFCe();
+                    t.Manter(vManutencao);
+                    vManutencao.Show();
+                    Tela.Campo<TextBox.Net.TextBoxEx>(vManutencao, "txtNota").Text = "91009";
+                    Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                    Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Consultar GTIN")));
+                    var r = new Recordset();
+                    r.OpenService("SELECT Barra FROM ProdutoBarra WHERE Produto IN (4, 5) AND IgnorarNFe = 1", "T", "GERAL");
+                    for (; !r.EOF; r.MoveNext()) vIgnorados += r.Field<string>("Barra") + " ";
+                    r.OpenService("DECLARE @GTIN VARCHAR(20) = '7890000000048'; SELECT Filial, Status FROM ConsultaGTIN WHERE GTIN = @GTIN", "T", "GERAL");
                     vGravado = r.Field<string>("Filial") + " " + r.Field<string>("Status");
-            }, vResposta.Responder);
+                }, f => Tela.Sim(f, m => m == "Confirma alteração para ignorar na NF-e?") || vResposta.Responder(f));
+            }
+            finally
+            {
+                Funcoes.ExecuteService("UPDATE ProdutoBarra SET IgnorarNFe = 0 WHERE Produto IN (4, 5)", "GERAL", Guid.NewGuid());
+            }
             vResposta.Verificar(vTela);
-            // The look-up waits for the SEFAZ catalogue's answer (Status 0).
-            Assert.Equal("1 0", vGravado);
-            Assert.Equal("AGUARDANDO", vNaTela);
+            // The request is the branch's; the catalogue answers the two sample products and refuses the unknown GTIN.
+            Assert.Equal("1 3", vGravado);
+            Assert.Equal("7890000000048:CONCLUÍDO:09012100 7890000000055:CONCLUÍDO:17019900 7891000100103:ERRO:", vRespostas);
+            Assert.Equal(vClicado + " ", vIgnorados);
         }
             [Fact]
         public void DigitacaoDeChequeDaParcelaGravaOChequeDoCliente()
