@@ -875,7 +875,17 @@ CREATE TABLE ForcliAutorizados (
     DataTransmissao DATETIME,
     Endereco VARCHAR(100),
     Bairro VARCHAR(100),
-    Parentesco VARCHAR(100)
+    Parentesco VARCHAR(100),
+    Cidade VARCHAR(100),
+    CodigoCidade INT,
+    UF VARCHAR(20),
+    CEP VARCHAR(20),
+    Fone VARCHAR(20),
+    Email VARCHAR(100),
+    DataNasc DATETIME,
+    DataCadastro DATETIME,
+    Contatado INT,
+    Tipo INT
 )
 GO
 
@@ -1594,6 +1604,7 @@ CREATE TABLE Textos (
     Codigo INT NOT NULL PRIMARY KEY,
     Nome VARCHAR(100),
     Texto VARCHAR(MAX),
+    LivroFiscal TINYINT,
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
@@ -2638,8 +2649,9 @@ GO
 
 -- ImprimirCupomGerar empresa, terminal, operador, controle, 0, 'NFCe' | 'NFe': numbers the order's document (the
 -- terminal's next NFC-e number and series; for an NF-e the branch's next number in MovimentoNFE) and queues it for
--- the NF-e server (MovimentoNFE, Status 0). The order's receivable is then written again from its instalments
--- (GravaTituloPedido), unless something of it is paid: FrmImpCupom has warned that such a title is not changed.
+-- the NF-e server (MovimentoNFE, Status 0, DataNFE the day without a time, as the program writes it and lists it).
+-- The order's receivable is then written again from its instalments (GravaTituloPedido), unless something of it is
+-- paid: FrmImpCupom has warned that such a title is not changed.
 CREATE PROCEDURE ImprimirCupomGerar
     @Empresa INT,
     @Terminal INT,
@@ -2673,7 +2685,7 @@ BEGIN
     DELETE FROM MovimentoNFE WHERE Controle = @Ctrl
     INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, Ambiente, Versao, DataNFE,
         Tentativa, Servico, MensagemErro, OperadorAlt, DataAlt, DataTransmissao)
-    VALUES (@Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, GETDATE(), 0, 0, '', @Operador, GETDATE(), GETDATE())
+    VALUES (@Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, CONVERT(DATE, GETDATE()), 0, 0, '', @Operador, GETDATE(), GETDATE())
     EXEC TemPagamento 'CRP0001', @Ctrl, @TemPagamento OUTPUT
     IF ISNULL(@TemPagamento, 0) = 0
         EXEC GravaTituloPedido @Ctrl, @Operador, @Terminal
