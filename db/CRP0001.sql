@@ -171,9 +171,12 @@ CREATE TABLE LiquidacaoTemp (
 )
 GO
 
--- ExtratoClienteTotais periodo, filial, forcli, dataI, dataF, recPag: the statement's totals by situation
--- (Codigo 0 paid, 2 to fall due, 3 overdue; Cont = instalments, Valor = amount). An instalment's amount is the
--- sum of its rows that add (TipoContas.TipoAcao > 0), its payment the sum of those that subtract.
+-- ExtratoClienteTotais periodo, filial, forcli, dataI, dataF, recPag: the statement's totals under the captions of the
+-- screen's boxes txtCont/txtVal 0-6 (Cont = instalments, Valor = amount): 0 Total de Compras (the instalments' amounts),
+-- 1 À Vista/Outros (the part of kinds other than group 1), 2 A Prazo (the part of group 1, duplicatas), 3 Pago no Prazo
+-- and 4 Pago em Atraso (paid instalments by their last payment date against the due date), 5 Vencido não Pago and
+-- 6 A Vencer (the balance of the open ones by due date). An instalment's amount is the sum of its rows that add
+-- (TipoContas.TipoAcao > 0), its payment the sum of those that subtract. The same codes 3-6 colour the statement's rows.
 CREATE PROCEDURE ExtratoClienteTotais
     @Periodo INT,
     @Filial INT,
@@ -187,7 +190,9 @@ BEGIN
     SELECT Titulo.Controle AS ControleTitulo, TituloParcelas.Parcela,
         MIN(TituloParcelas.DataVcto) AS DataVcto, MIN(TituloParcelas.Data) AS Data,
         SUM(CASE WHEN TipoContas.TipoAcao > 0 THEN TituloParcelas.Valor ELSE 0 END) AS Valor,
-        SUM(CASE WHEN TipoContas.TipoAcao < 0 THEN TituloParcelas.Valor ELSE 0 END) AS Pago
+        SUM(CASE WHEN TipoContas.TipoAcao > 0 AND TipoContas.Grupo = 1 THEN TituloParcelas.Valor ELSE 0 END) AS Prazo,
+        SUM(CASE WHEN TipoContas.TipoAcao < 0 THEN TituloParcelas.Valor ELSE 0 END) AS Pago,
+        MAX(CASE WHEN TipoContas.TipoAcao < 0 THEN CONVERT(DATE, TituloParcelas.Data) END) AS DataPgto
     INTO #Parcelas
     FROM Titulo
     INNER JOIN TituloParcelas ON Titulo.Controle = TituloParcelas.ControleTitulo
@@ -197,19 +202,30 @@ BEGIN
         AND ISNULL(Titulo.RecPag, 0) = @RecPag
     GROUP BY Titulo.Controle, TituloParcelas.Parcela
 
-    SELECT '0' AS Codigo, COUNT(0) AS Cont, ISNULL(SUM(Pago), 0) AS Valor FROM #Parcelas WHERE Pago > 0 AND Pago >= Valor
+    SELECT '0' AS Codigo, COUNT(0) AS Cont, ISNULL(SUM(Valor), 0) AS Valor FROM #Parcelas
     UNION ALL
-    SELECT '2', COUNT(0), ISNULL(SUM(Valor - Pago), 0) FROM #Parcelas WHERE Valor > Pago AND DataVcto >= CONVERT(DATE, GETDATE())
+    SELECT '1', COUNT(0), ISNULL(SUM(Valor - Prazo), 0) FROM #Parcelas WHERE Valor > Prazo
     UNION ALL
-    SELECT '3', COUNT(0), ISNULL(SUM(Valor - Pago), 0) FROM #Parcelas WHERE Valor > Pago AND DataVcto < CONVERT(DATE, GETDATE())
+    SELECT '2', COUNT(0), ISNULL(SUM(Prazo), 0) FROM #Parcelas WHERE Prazo > 0
+    UNION ALL
+    SELECT '3', COUNT(0), ISNULL(SUM(Pago), 0) FROM #Parcelas WHERE Pago > 0 AND Pago >= Valor AND DataPgto <= DataVcto
+    UNION ALL
+    SELECT '4', COUNT(0), ISNULL(SUM(Pago), 0) FROM #Parcelas WHERE Pago > 0 AND Pago >= Valor AND DataPgto > DataVcto
+    UNION ALL
+    SELECT '5', COUNT(0), ISNULL(SUM(Valor - Pago), 0) FROM #Parcelas WHERE Valor > Pago AND DataVcto < CONVERT(DATE, GETDATE())
+    UNION ALL
+    SELECT '6', COUNT(0), ISNULL(SUM(Valor - Pago), 0) FROM #Parcelas WHERE Valor > Pago AND DataVcto >= CONVERT(DATE, GETDATE())
 
     DROP TABLE #Parcelas
 END
 GO
 
 -- VerificaLimiteDescontoLiquidacao operador, idTerminal, totalLiquidar, opcao, @Aprovado OUTPUT, @PercDesconto OUTPUT:
--- the discount the settlement gives on the marked instalments of the statement (ExtratoCC of the screen), as a
--- percentage of their balance; @Aprovado 1 when it exceeds the operator's limit (Operador.DescontoMaximoLiquidacao).
+-- the discount the settlement gives on the marked instalments of the statement (ExtratoCC of the screen): what the
+-- payments typed (LiquidacaoTemp of the screen) leave unpaid of their balance with interest (of the amount set to
+-- pay, "até o valor", where set), as a percentage of it; @Aprovado 1 when it exceeds the operator's limit
+-- (Operador.DescontoMaximoLiquidacao). totalLiquidar is what the screen shows to settle, which leaves out the interest
+-- of instalments paid without it: that interest is part of the discount too.
 CREATE PROCEDURE VerificaLimiteDescontoLiquidacao
     @Operador INT,
     @IDTerminal FLOAT,
@@ -220,12 +236,13 @@ CREATE PROCEDURE VerificaLimiteDescontoLiquidacao
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Saldo DECIMAL(18,2), @Limite DECIMAL(18,2)
+    DECLARE @Saldo DECIMAL(18,2), @Limite DECIMAL(18,2), @Pago DECIMAL(18,2)
     SET @Aprovado = 0
     SET @PercDesconto = 0
-    SELECT @Saldo = ISNULL(SUM(SaldoParcela), 0) FROM ExtratoCC WHERE IDTerminal = @IDTerminal AND (PgtoComJuro <> 0 OR PgtoSemJuro <> 0)
-    IF ISNULL(@Saldo, 0) <= 0 OR @TotalLiquidar >= @Saldo RETURN
-    SET @PercDesconto = ROUND((@Saldo - @TotalLiquidar) * 100.0 / @Saldo, 2)
+    SELECT @Saldo = ISNULL(SUM(CASE WHEN APagar > 0 THEN APagar ELSE SaldoParcela END), 0) FROM ExtratoCC WHERE IDTerminal = @IDTerminal AND (PgtoComJuro <> 0 OR PgtoSemJuro <> 0)
+    SELECT @Pago = ISNULL(SUM(Valor), 0) FROM LiquidacaoTemp WHERE IDTerminal = @IDTerminal
+    IF ISNULL(@Saldo, 0) <= 0 OR @Pago >= @Saldo RETURN
+    SET @PercDesconto = ROUND((@Saldo - @Pago) * 100.0 / @Saldo, 2)
     SELECT @Limite = ISNULL(DescontoMaximoLiquidacao, 0) FROM GERAL..Operador WHERE Codigo = @Operador
     IF @PercDesconto > ISNULL(@Limite, 0)
         SET @Aprovado = 1

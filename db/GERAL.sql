@@ -1521,6 +1521,7 @@ GO
 CREATE TABLE Portador (
     Codigo INT NOT NULL PRIMARY KEY,
     Nome VARCHAR(100),
+    Inativo TINYINT,
     TipoContasPgto INT,
     TipoContasTarifa INT,
     ValorPorTitulo DECIMAL(18,2),
@@ -1988,8 +1989,8 @@ GO
 -- for the statement screen (one row per instalment of the customer's titles issued in the period, or every open
 -- one with somenteAberto). Amount = the instalment's rows that add (TipoContas.TipoAcao > 0), payment = those
 -- that subtract; an overdue balance bears the fine (multa %) and the monthly rate pro rata per day after the grace days,
--- unless juros = 0. Cor holds the situation code that the screen turns into a colour (0 paid, 2 to fall due,
--- 3 overdue).
+-- unless juros = 0. Cor holds the situation code that the screen turns into the colour of its totals box of the
+-- same code (ExtratoClienteTotais: 3 paid on time, 4 paid late, 5 overdue, 6 to fall due).
 CREATE PROCEDURE ExtratoCliente
     @IDTerminal FLOAT,
     @Filial INT,
@@ -2045,7 +2046,7 @@ BEGIN
         0, 0, 0, P.Valor - P.Pago,
         CASE WHEN P.Valor > P.Pago AND P.DataVcto < @Hoje THEN DATEDIFF(DAY, P.DataVcto, @Hoje) ELSE 0 END,
         0, '', ISNULL(Portador.Nome, ''), ISNULL(Situacao.Nome, ''), ISNULL(Vendedor.Nome, ''), '', '',
-        CASE WHEN P.Valor <= P.Pago THEN '0' WHEN P.DataVcto < @Hoje THEN '3' ELSE '2' END,
+        CASE WHEN P.Valor <= P.Pago THEN CASE WHEN CONVERT(DATE, P.DataPgto) <= P.DataVcto THEN '3' ELSE '4' END WHEN P.DataVcto < @Hoje THEN '5' ELSE '6' END,
         0, 0, 0, P.Portador, P.Situacao, GETDATE(), GETDATE()
     FROM #Parcelas AS P
     INNER JOIN CRP0001..Titulo AS Titulo ON P.ControleTitulo = Titulo.Controle

@@ -20,9 +20,9 @@ namespace PedidoLojas.Net.Telas
             }
             else
             {
-                // The grid appears to keep one row even when empty, so one row or fewer means
-                // there is nothing to settle.
-                if (fGrid.RowCount <= 1)
+                // The grid has no new-row line (AllowUserToAddRows is off): no row means there is
+                // nothing to settle.
+                if (fGrid.RowCount < 1)
                     return;
 
                 String mOpcao = Microsoft.VisualBasic.Interaction.InputBox("Informe qual modo de 'ATÉ O VALOR' deseja usar ?" + Environment.NewLine + "1 - Modo Padrão" + Environment.NewLine + "2 - Modo Avançado (Saldo Total)", "Modo Até Valor", "1");

@@ -21,6 +21,7 @@ namespace PedidoLojas.Net.Telas
         #region "Variaveis Privadas"
         private IContainer components = null;
         private ContextMenuStrip fMenuLiquidar;
+        private ContextMenuStrip fMenuOpcoes;
         private DataGridView fGrid;
         private Recordset fTbl = new Recordset();
         private Recordset fSQL = new Recordset();
@@ -84,6 +85,8 @@ namespace PedidoLojas.Net.Telas
 
             fMenuLiquidar = new ContextMenuStrip();
             fMenuLiquidar.ItemClicked += FMenuLiquidar_ItemClicked;
+            fMenuOpcoes = new ContextMenuStrip();
+            fMenuOpcoes.ItemClicked += FMenuOpcoes_ItemClicked;
 
             //----------- BOTÕES ------------------------
             cmdConsultar.Click += CmdConsultar_Click;
@@ -174,6 +177,31 @@ namespace PedidoLojas.Net.Telas
             int vForcli = Funcoes.CInt(txtForcli.Text);
             if (vForcli == 0 && fForcliBarra > 0) vForcli = fForcliBarra;
             return vForcli;
+        }
+
+        /// <summary>
+        /// Enter in the CPF/CNPJ box: the party whose document has the digits typed (stored with
+        /// or without its dots, dash and slash) is put in the party box and consulted.
+        /// </summary>
+        private void ConsultarDocumento()
+        {
+            string vDocumento = Funcoes.SoNumeros(txtDocumento.Text, "", false);
+            if (vDocumento == "")
+                return;
+
+            Recordset vTbl = new Recordset();
+            vTbl.OpenService(" DECLARE @Documento VARCHAR(20) = " + Recordset.ValorSQL(vDocumento) + ";"
+                + " SELECT Codigo FROM Forcli WHERE REPLACE(REPLACE(REPLACE(Documento, '.', ''), '-', ''), '/', '') = @Documento ORDER BY Codigo", "Forcli", "GERAL");
+            if (vTbl.EOF)
+            {
+                MessageBox.Show("Documento não encontrado !", "Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtDocumento.Focus();
+                return;
+            }
+
+            txtForcli.Text = vTbl.Field<int>("Codigo").ToString();
+            txtForcli.ProcuraCadastro();
+            Consultar();
         }
 
         /// <summary>

@@ -98,6 +98,7 @@ namespace PedidoLojas.Net.Telas
             if (e.KeyChar == '\r')
             {
                 e.Handled = true;
+                ConsultarDocumento();
                 return;
             }
         }
@@ -119,6 +120,10 @@ namespace PedidoLojas.Net.Telas
         }
         private void CmdOpcoes_ClickDropDown(object sender, EventArgs e)
         {
+            fMenuOpcoes.Items.Clear();
+            fMenuOpcoes.Items.Add("Pesquisar por CNPJ");
+            fMenuOpcoes.Items.Add("Pesquisar por CPF");
+            fMenuOpcoes.Show(cmdOpcoes, new System.Drawing.Point(0, cmdOpcoes.Height));
         }
         private void FGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -536,37 +541,37 @@ namespace PedidoLojas.Net.Telas
                 {
                     switch (fTbl.Field<string>("Codigo"))
                     {
-                        case "0": // Pago
+                        case "0": // Total de Compras
                             txtCont0.Text = fTbl.Field<string>("Cont");
                             txtVal0.Text = fTbl.Field<decimal>("Valor").ToString("N2");
                             break;
 
-                        case "1": // Em Lib p/ Receb
+                        case "1": // À Vista/Outros
                             txtCont1.Text = fTbl.Field<string>("Cont");
                             txtVal1.Text = fTbl.Field<decimal>("Valor").ToString("N2");
                             break;
 
-                        case "2": // A Vencer
+                        case "2": // A Prazo
                             txtCont2.Text = fTbl.Field<string>("Cont");
                             txtVal2.Text = fTbl.Field<decimal>("Valor").ToString("N2");
                             break;
 
-                        case "3": // Em Atraso
+                        case "3": // Pago no Prazo
                             txtCont3.Text = fTbl.Field<string>("Cont");
                             txtVal3.Text = fTbl.Field<decimal>("Valor").ToString("N2");
                             break;
 
-                        case "4": // Bloqueados
+                        case "4": // Pago em Atraso
                             txtCont4.Text = fTbl.Field<string>("Cont");
                             txtVal4.Text = fTbl.Field<decimal>("Valor").ToString("N2");
                             break;
 
-                        case "5": // Cancelados
+                        case "5": // Vencido não Pago
                             txtCont5.Text = fTbl.Field<string>("Cont");
                             txtVal5.Text = fTbl.Field<decimal>("Valor").ToString("N2");
                             break;
 
-                        case "6": // Outros
+                        case "6": // A Vencer
                             txtCont6.Text = fTbl.Field<string>("Cont");
                             txtVal6.Text = fTbl.Field<decimal>("Valor").ToString("N2");
                             break;

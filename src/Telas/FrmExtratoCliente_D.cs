@@ -273,7 +273,7 @@ namespace PedidoLojas.Net.Telas
             // 
             cmbTituloBloqueto.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbTituloBloqueto.FormattingEnabled = true;
-            cmbTituloBloqueto.Items.AddRange(new object[] { "Titulos" });
+            cmbTituloBloqueto.Items.AddRange(new object[] { "Titulos", "Bloquetos" });
             cmbTituloBloqueto.Location = new Point(101, 12);
             cmbTituloBloqueto.Name = "cmbTituloBloqueto";
             cmbTituloBloqueto.Size = new Size(105, 23);
@@ -1997,7 +1997,7 @@ namespace PedidoLojas.Net.Telas
             cmdOpcoes.TextFadeSpeed = 10;
             cmdOpcoes.TextOffset = new Point(0, -1);
             cmdOpcoes.UseVisualStyleBackColor = false;
-            cmdOpcoes.Visible = false;
+            cmdOpcoes.Visible = true;
             // 
             // txtDocumento
             // 

@@ -557,8 +557,9 @@ namespace PedidoLojas.Net.Telas
             ucGrid1.setGridFocus();        }
 
         /// <summary>
-        /// Sums the open balance of every selected installment and writes it to the total label;
-        /// returns false when the sum is 0 or less, which closes the screen.
+        /// Sums what is to be paid of every selected installment (the amount set by "até o valor",
+        /// else its open balance) and writes it to the total label; returns false when the sum is
+        /// 0 or less, which closes the screen.
         /// </summary>
         private bool VerificarParcelas()
         {
@@ -567,9 +568,10 @@ namespace PedidoLojas.Net.Telas
 
 
             fCmdSQL = "";
-            // Interest is included only when the installment is marked to be paid with interest;
+            // The amount set by "até o valor" (APagar) is what Liquidar settles; without one,
+            // interest is included only when the installment is marked to be paid with interest;
             // otherwise the late interest is subtracted from the balance.
-            fCmdSQL += " SELECT Filial, (CASE WHEN PgtoComJuro <> 0 THEN SaldoParcela ELSE SaldoParcela - JuroAtraso END) AS Total";
+            fCmdSQL += " SELECT Filial, (CASE WHEN APagar > 0 THEN APagar WHEN PgtoComJuro <> 0 THEN SaldoParcela ELSE SaldoParcela - JuroAtraso END) AS Total";
             fCmdSQL += " FROM ExtratoCC";
             fCmdSQL += " WHERE IDTerminal = " + pbRandom + " AND (PgtoComJuro <> 0 Or PgtoSemJuro <> 0)";
             MyExtensions.OpenService(fTbl, fCmdSQL, "ExtratoCC", "CRP0001");

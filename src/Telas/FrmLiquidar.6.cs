@@ -1516,7 +1516,7 @@ namespace PedidoLojas.Net.Telas
             this.txtTipo.Mascara = "";
             this.txtTipo.MinLength = 0;
             this.txtTipo.Name = "txtTipo";
-            this.txtTipo.Obrigatorio = false;
+            this.txtTipo.Obrigatorio = true;
             this.txtTipo.PermiteNegativo = false;
             this.txtTipo.Service = null;
             this.txtTipo.SimularEnter = true;

@@ -50,6 +50,7 @@ namespace PedidoLojas.Net.UserControls
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 MultiSelect = false,
                 BackgroundColor = Color.White,
+                RowTemplate = new LinhaGrid(),
                 TabIndex = 0
             };
 
@@ -110,6 +111,19 @@ namespace PedidoLojas.Net.UserControls
             picImagem.BringToFront();
             Size = new Size(400, 200);
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Mono gives an auto-sized row the height of its font and then draws no text in a cell
+        /// shorter than one line plus its border (the liquidation's payments, in 13,75 pt, showed
+        /// blank cells): a row asks for a few pixels more.
+        /// </summary>
+        private sealed class LinhaGrid : DataGridViewRow
+        {
+            public override int GetPreferredHeight(int rowIndex, DataGridViewAutoSizeRowMode autoSizeRowMode, bool fixedWidth)
+            {
+                return base.GetPreferredHeight(rowIndex, autoSizeRowMode, fixedWidth) + 4;
+            }
         }
 
         private static Button CriarBotao(string byNome, string byTexto)

@@ -225,6 +225,7 @@ INSERT INTO Convenio (Codigo, Nome, PercDesconto, Inativo) VALUES (1, 'Convenio 
 INSERT INTO Situacao (Codigo, Nome) VALUES (1, 'Normal')
 INSERT INTO Situacao (Codigo, Nome) VALUES (2, 'Em cobranca')
 INSERT INTO Portador (Codigo, Nome, TipoContasPgto, TipoContasTarifa, ValorPorTitulo) VALUES (1, 'Carteira', 2, 0, 0)
+INSERT INTO Portador (Codigo, Nome, Inativo, TipoContasPgto, TipoContasTarifa, ValorPorTitulo, Banco) VALUES (2, 'Banco Exemplo', 0, 2, 0, 0, 1)
 INSERT INTO Banco (Codigo, Nome) VALUES ('1', 'Banco Exemplo')
 INSERT INTO Rota (Codigo, Nome) VALUES (1, 'Centro')
 INSERT INTO GrupoForcli (Codigo, Nome) VALUES (1, 'Varejo')
@@ -264,14 +265,17 @@ GO
 
 -- receivables (CRP0001): kinds of entry (group 1 / TipoAcao 1 = amount due, group 2 / TipoAcao -1 = payment; GERAL's
 -- TipoContasGeral repeats them for the order's instalments) and two titles of customer 2,
--- one with an overdue and a future instalment, one paid
+-- one with an overdue and a future instalment, one paid; customer 3 owes an instalment of kind BOLETO
+-- (printed on a bank slip) whose slip (MovtoBanco, bank 2) is issued and still open
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (1, 'DUPLICATA', 1, 0, 0, 1, 1)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (2, 'RECEBIMENTO', 2, 0, 0, -1, 0)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1, 0)
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (40, 'BOLETO', 1, 1, 0, 1, 1)
 GO
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (1, 'DUPLICATA', 1, 0, 1, 1)
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (2, 'RECEBIMENTO', 2, 0, 1, -1)
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1)
+INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (40, 'BOLETO', 1, 0, 1, 1)
 GO
 INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)
 VALUES (90101, '1001', '1', 1, 2, 0, 2, 0, 200, 1, 0, '2026-10-10', 1)
@@ -285,6 +289,13 @@ INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Va
 VALUES (90105, 90104, 1, 1, 50, '2026-09-01', '2026-10-01', 1, 1, 1, '2026-09-01', 1)
 INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal, DataAlt, OperadorAlt)
 VALUES (90106, 90104, 1, 2, 50, '2026-10-01', '2026-10-01', 1, 1, 1, 1, '2026-10-01', 1)
+INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)
+VALUES (90107, '1003', '1', 1, 3, 0, 1, 0, 120, 1, 0, '2026-11-20', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)
+VALUES (90108, 90107, 1, 40, 120, '2026-11-20', '2027-02-20', 1, 2, 1, '2026-11-20', 1)
+INSERT INTO MovtoBanco (Codigo, DataVcto, ForCli, Mensagem, DebitoEmConta, Situacao, Banco, Valor, ValorAbatimento, Acrescimo, DataAlt, OperadorAlt)
+VALUES (1, '2027-02-20', 3, 'Título 1003 parcela 1', 0, 0, 2, 120, 0, 0, '2026-11-20', 1)
+INSERT INTO MovtoBancoTitulos (Codigo, ControleParcela, DataAlt, OperadorAlt) VALUES (1, 90108, '2026-11-20', 1)
 GO
 
 -- CTB0001: a minimal chart of accounts (used only when a branch names an accounting company)

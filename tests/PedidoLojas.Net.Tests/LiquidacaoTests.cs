@@ -58,7 +58,8 @@ namespace PedidoLojas.Net.Tests
                     Application.DoEvents();
                     var vExtrato = Application.OpenForms.OfType<FrmExtratoCliente>().Last();
                     t.Manter(vExtrato);
-                    Func<string> vAVencerPago = () => Tela.Campo<TextBoxEx>(vExtrato, "txtVal2").Text + " " + Tela.Campo<TextBoxEx>(vExtrato, "txtVal0").Text;
+                    // "A Vencer" and "Pago no Prazo".
+                    Func<string> vAVencerPago = () => Tela.Campo<TextBoxEx>(vExtrato, "txtVal6").Text + " " + Tela.Campo<TextBoxEx>(vExtrato, "txtVal3").Text;
                     vTotais = vAVencerPago();
                     // One copy of the payment receipt.
                     Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = false;
@@ -98,6 +99,90 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void AteOValorDaParcelaDeBoletoLiquidaOQueMostraEPedeSenhaParaDescontoAcimaDoLimite()
+        {
+            string vMostrado = "", vSugerido = "", vPagamentos = "", vSenha = "";
+            bool vBoleto = false, vLinhaLegivel = false;
+            var vItem = new Tela.Resposta<FrmLiquidacaoItem>(f =>
+            {
+                vSugerido = Tela.Campo<TextBoxEx>(f, "txtValor").Text;
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "2";
+                Tela.Campo<TextBoxEx>(f, "txtValor").Text = "40,00";
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f =>
+            {
+                vMostrado = Tela.Campo<Label>(f, "lblTotalLiquidar").Text;
+                vBoleto = f.pbBoleto;
+                var vLinha = f.pbGrid.Rows[0];
+                vLinhaLegivel = vLinha.Height >= vLinha.Cells["TipoNome"].InheritedStyle.Font.Height + 4;
+                Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty);
+            });
+            var vSenhaResposta = new Tela.Resposta<FrmSenha>(f => vSenha = f.pbCodigoAutorizacao);
+            // Mono's InputBox is a plain Form with one TextBox: the mode (1, standard) and the amount.
+            Func<Form, bool> vInputBox = f =>
+            {
+                var vCaixa = f.Controls.OfType<System.Windows.Forms.TextBox>().FirstOrDefault();
+                if (f.GetType() != typeof(Form) || vCaixa == null)
+                    return false;
+                vCaixa.Text = f.Text.StartsWith("Modo") ? "1" : "50";
+                f.DialogResult = DialogResult.OK;
+                return true;
+            };
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    // Customer 91501 owes one instalment of 120,00 of the sample's kind BOLETO, on the bank slip 91501.
+                    Funcoes.ExecuteService("DECLARE @Forcli INT = 91501; DECLARE @Titulo FLOAT = 9150101; DECLARE @Parcela FLOAT = 9150102;" +
+                        " DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + "; DECLARE @Vcto DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(30)) + ";" +
+                        " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
+                        " VALUES (@Forcli, 'CLIENTE BOLETO', 'CLIENTE BOLETO', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
+                        " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
+                        " VALUES (@Titulo, '91501', '1', 1, @Forcli, 0, 1, 0, 120, 1, 0, @Hoje, 1);" +
+                        " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
+                        " VALUES (@Parcela, @Titulo, 1, 40, 120, @Hoje, @Vcto, 1, 2, 1, @Hoje, 1);" +
+                        " INSERT INTO MovtoBanco (Codigo, DataVcto, ForCli, Mensagem, DebitoEmConta, Situacao, Banco, Valor, ValorAbatimento, Acrescimo) VALUES (@Forcli, @Vcto, @Forcli, '', 0, 0, 2, 120, 0, 0);" +
+                        " INSERT INTO MovtoBancoTitulos (Codigo, ControleParcela) VALUES (@Forcli, @Parcela)", "GERAL", Guid.NewGuid());
+                    var vPrincipal = (FrmPrincipal)Tela.Chamar(typeof(TelasTests), "AbrirPrincipal", t);
+                    var vBotao = new Namtuk.MyCommandButtonNET { Tag = new FrmPrincipal.ModuloFormulario { FormCS = "FrmExtratoCliente", Modulo = "ESTOQUE" } };
+                    Tela.Chamar(vPrincipal, "BtSubMenu_Click", vBotao, EventArgs.Empty);
+                    Application.DoEvents();
+                    var vExtrato = vPrincipal.MdiChildren.OfType<FrmExtratoCliente>().Last();
+                    t.Manter(vExtrato);
+                    Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91501";
+                    Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                    Tela.Campo<ComboBox>(vExtrato, "cmbTituloBloqueto").SelectedItem = "Bloquetos";
+                    Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                    Tela.Chamar(vExtrato, "CmdAteValor_Click", null, EventArgs.Empty);
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Titulo FLOAT = 9150101; SELECT Tipo, Valor FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo <> 40", "T", "CRP0001");
+                    for (; !r.EOF; r.MoveNext()) vPagamentos += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + ";";
+                    vPrincipal.Dispose();
+                }, f => vInputBox(f) || Tela.Sim(f, m => m == "Confirma Liquidação ?") || vItem.Responder(f) || vSenhaResposta.Responder(f)
+                    || (f is FrmLiquidacao && (!vItem.Atendeu || Application.OpenForms.OfType<FrmLiquidacaoItem>().Any(x => x.Visible) || vLiquidacao.Responder(f))));
+            }
+            finally
+            {
+                Funcoes.ExecuteService("DECLARE @Forcli INT = 91501; DECLARE @Titulo FLOAT = 9150101; DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo = @Titulo;" +
+                    " DELETE FROM CRP0001..Titulo WHERE Controle = @Titulo; DELETE FROM MovtoBancoTitulos WHERE Codigo = @Forcli; DELETE FROM MovtoBanco WHERE Codigo = @Forcli;" +
+                    " DELETE FROM Forcli WHERE Codigo = @Forcli", "GERAL", Guid.NewGuid());
+            }
+            vItem.Verificar(vTela);
+            vLiquidacao.Verificar(vTela);
+            vSenhaResposta.Verificar(vTela);
+            // "Até o valor" of 50,00 on the one open instalment goes to the slips' settlement, which shows and suggests
+            // the 50,00; a payment of 40,00 leaves 20% of it as discount, over the operator's 10%: authorisation 22.
+            Assert.True(vBoleto);
+            Assert.Equal("50,00", vMostrado);
+            Assert.Equal("50,00", vSugerido);
+            Assert.True(vLinhaLegivel);
+            Assert.Equal("22", vSenha);
+            Assert.Equal("2 40,00;", vPagamentos);
+        }
+
+        [Fact]
         public void LiquidacaoAvancadaComContabilidadeGravaORecebimentoComAsContasEFaturaAoConvenio()
         {
             string vPagamento = "", vContas = "", vFatura = "";
@@ -105,8 +190,12 @@ namespace PedidoLojas.Net.Tests
             {
                 Application.DoEvents(); // the screen suggests the accounts when it is first activated
                 vContas = Tela.Campo<TextBoxEx>(f, "txtContaD").Text + "/" + Tela.Campo<TextBoxEx>(f, "txtContaC").Text;
+                // No kind of payment (or one that does not exist, which the box turns into 0) is refused.
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "0";
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
                 Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "9131";
                 Tela.Chamar(f, "TxtTipo_LostFocus", null, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(f, "txtPortador").Text = "1";
                 Tela.Campo<TextBoxEx>(f, "txtContaD").Text = "1";
                 Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
             });
@@ -146,8 +235,8 @@ namespace PedidoLojas.Net.Tests
                     Tela.Chamar(vExtrato, "MarcarTodos");
                     Tela.Chamar(vExtrato, "FMenuLiquidar_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Liquidação Avançada")));
                     var r = new Recordset();
-                    r.OpenService("DECLARE @Titulo FLOAT = 9131101; SELECT Tipo, Valor, Debito, Credito FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo <> 1", "T", "CRP0001");
-                    for (; !r.EOF; r.MoveNext()) vPagamento += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + " " + r.Field<int>("Debito") + "/" + r.Field<int>("Credito") + ";";
+                    r.OpenService("DECLARE @Titulo FLOAT = 9131101; SELECT Tipo, Valor, Debito, Credito, Portador FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo <> 1", "T", "CRP0001");
+                    for (; !r.EOF; r.MoveNext()) vPagamento += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + " " + r.Field<int>("Debito") + "/" + r.Field<int>("Credito") + " " + r.Field<int>("Portador") + ";";
                     r.OpenService("DECLARE @Forcli INT = 91312; SELECT Tipo, Valor FROM Titulo INNER JOIN TituloParcelas ON Titulo.Controle = TituloParcelas.ControleTitulo WHERE Forcli = @Forcli ORDER BY Tipo", "T", "CRP0001");
                     for (; !r.EOF; r.MoveNext()) vFatura += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + ";";
                     vPrincipal.Dispose();
@@ -158,10 +247,10 @@ namespace PedidoLojas.Net.Tests
                 Funcoes.ExecuteService("UPDATE CRPEmpresa SET EmpresaCTB = 0 WHERE Codigo = 1; UPDATE CRP0001..Filial SET EmpresaCTB = NULL WHERE Codigo = 1", "GERAL", Guid.NewGuid());
             }
             vLiquidar.Verificar(vTela);
-            Assert.Empty(vTela.Mensagens);
-            // The credit account is the customer's own (ForcliCTB); the debit is the one typed (1 CAIXA).
+            Assert.Equal(new[] { "O campo TIPO PGTO é obrigatório !" }, vTela.Mensagens.Distinct());
+            // The credit account is the customer's own (ForcliCTB); the debit is the one typed (1 CAIXA); the bearer 1.
             Assert.Equal("0/2", vContas);
-            Assert.Equal("9131 60,00 1/2;", vPagamento);
+            Assert.Equal("9131 60,00 1/2 1;", vPagamento);
             // The agreement's customer now owes the 60,00 (kind 1), less its 5% fee.
             Assert.Equal("1 60,00;9132 3,00;", vFatura);
         }

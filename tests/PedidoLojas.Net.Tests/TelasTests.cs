@@ -212,28 +212,44 @@ namespace PedidoLojas.Net.Tests
 
         #region Extrato C.C.
         [Fact]
-        public void ExtratoCCDoMenuListaAsParcelasEmAbertoDoClienteEMarcaTodasParaLiquidar()
+        public void ExtratoCCDoMenuAchaOClientePeloCPFMostraOsTotaisSobSeusTitulosEMarcaTodasParaLiquidar()
         {
-            string vTitulos = "", vTotal = "";
+            string vTitulos = "", vTotal = "", vCliente = "", vTotais = "", vPizza = "";
             decimal vSaldo = -1;
             var vTela = Tela.Rodar(t =>
             {
                 var vPrincipal = AbrirPrincipal(t);
                 var vExtrato = AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
-                Tela.Campo<TextBox.Net.TextBoxEx>(vExtrato, "txtForcli").Text = "2";
                 Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
-                Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                // Opções ▼ "Pesquisar por CPF", the CPF typed and Enter.
+                Tela.Chamar(vExtrato, "CmdOpcoes_ClickDropDown", null, EventArgs.Empty);
+                var vMenu = Tela.Campo<ContextMenuStrip>(vExtrato, "fMenuOpcoes");
+                Tela.Chamar(vExtrato, "FMenuOpcoes_ItemClicked", vMenu, new ToolStripItemClickedEventArgs(vMenu.Items.Cast<ToolStripItem>().First(i => i.Text == "Pesquisar por CPF")));
+                var vDocumento = Tela.Campo<TextBox.Net.TextBoxEx>(vExtrato, "txtDocumento");
+                vDocumento.Text = "123.456.789-09";
+                Tela.Chamar(vExtrato, "TxtDocumento_KeyPress", vDocumento, new KeyPressEventArgs('\r'));
+                vCliente = Tela.Campo<TextBox.Net.TextBoxEx>(vExtrato, "txtForcli").Text;
                 var vGrid = Tela.Campo<DataGridView>(vExtrato, "fGrid");
                 var vLinhas = vGrid.Rows.Cast<DataGridViewRow>().ToList();
                 vTitulos = string.Join(",", vLinhas.Select(r => r.Cells["Titulo"].Value + "-" + r.Cells["Parcela"].Value).OrderBy(x => x));
                 vSaldo = vLinhas.Sum(r => Funcoes.CDec(r.Cells["Valor"].Value));
+                // Each total beside its caption (the labels and boxes of one line of gbTotais share its height).
+                var vCaixas = Tela.Campo<GroupBox>(vExtrato, "gbTotais").Controls.Cast<Control>();
+                vTotais = string.Join(" | ", vCaixas.OfType<Label>().OrderBy(l => l.Top).Select(l =>
+                    l.Text + " " + vCaixas.OfType<TextBox.Net.TextBoxEx>().Where(c => c.Name.StartsWith("txtVal") && Math.Abs(c.Top - l.Top) < 10).Single().Text));
+                vPizza = string.Join(" | ", Tela.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(vExtrato, "chart1").Series[0].Points.Select(p => p.LegendText + " " + p.Label));
                 Tela.Chamar(vExtrato, "MarcarTodos");
                 vTotal = Tela.Campo<Label>(vExtrato, "lblTotalLiquidar").Text;
                 vPrincipal.Dispose();
             });
-            // Sample customer 2: title 1001 with two open instalments of 100, title 1002 paid.
+            // Sample customer 2 (CPF 123.456.789-09): title 1001 with two open instalments of 100, one overdue, one to
+            // fall due; title 1002 of 50 paid on its due date.
+            Assert.Equal("2", vCliente);
             Assert.Equal("1001-1,1001-2", vTitulos);
             Assert.Equal(200m, vSaldo);
+            Assert.Equal("Total de Compras: 250,00 | À Vista/Outros: 0,00 | A Prazo: 250,00 | Pago no Prazo: 50,00 | Pago em Atraso: 0,00"
+                + " | Vencido não Pago: 100,00 | A Vencer: 100,00", vTotais);
+            Assert.Equal("Pago no Prazo 50,00 | Vencido não Pago 100,00 | A Vencer 100,00", vPizza);
             Assert.True(Funcoes.CDec(vTotal) >= 200m, vTotal + " | " + string.Join(" | ", vTela.Mensagens));
         }
         #endregion
