@@ -86,7 +86,9 @@ namespace PedidoLojas.Net
 
         void Fechar()
         {
-            Hide();
+            // Close, not Hide: under Mono only the closing of a dialog enables again the windows that
+            // its ShowDialog disabled (the login, after a right click), and Dispose alone leaves them disabled.
+            Close();
             Dispose();
         }
 

@@ -168,6 +168,11 @@ namespace PedidoLojas.Net.UserControls
                     fTotalRegistros = fTabela.RecordCount;
                 }
                 fGrid.DataSource = fTabela.DataTable;
+                // Mono leaves ValueType empty on the columns it binds (.NET takes it from the data), and
+                // the lists read it to build their filters.
+                foreach (DataGridViewColumn vColuna in fGrid.Columns)
+                    if (vColuna.IsDataBound && vColuna.ValueType == null && fTabela.DataTable.Columns.Contains(vColuna.DataPropertyName))
+                        vColuna.ValueType = fTabela.DataTable.Columns[vColuna.DataPropertyName].DataType;
             }
             finally
             {

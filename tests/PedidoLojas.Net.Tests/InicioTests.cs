@@ -54,6 +54,40 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void LoginSegueUsavelDepoisDaConfiguracaoAbertaPeloCliqueDireito()
+        {
+            int vAberturas = 0;
+            bool vUsavelAposFechar = false, vUsavelAposSalvar = false, vEntrou = false;
+            Tela.Rodar(t =>
+            {
+                var vLogin = new FrmLogin();
+                t.Manter(vLogin);
+                vLogin.Show();
+                Application.DoEvents();
+                // Right click on the login: the configuration, closed with Fechar, then with Salvar.
+                Tela.Chamar(vLogin, "FrmLogin_MouseClick", vLogin, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+                vUsavelAposFechar = vLogin.Enabled && vLogin.Visible;
+                Tela.Chamar(vLogin, "FrmLogin_MouseClick", vLogin, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+                vUsavelAposSalvar = vLogin.Enabled && vLogin.Visible;
+                Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtOperador").Text = "1";
+                Tela.Campo<TextBox.Net.TextBoxEx>(vLogin, "txtSenha").Text = "1234";
+                vEntrou = (bool)Tela.Chamar(vLogin, "Login");
+                vLogin.Hide();
+            }, byForm =>
+            {
+                if (!(byForm is FrmConfigWS))
+                    return false;
+                Tela.Chamar(byForm, ++vAberturas == 1 ? "CmdFechar_Click" : "CmdSalvar_Click", null, EventArgs.Empty);
+                return true;
+            });
+            Assert.Equal(2, vAberturas);
+            Assert.True(vUsavelAposFechar);
+            Assert.True(vUsavelAposSalvar);
+            Assert.True(vEntrou);
+            Assert.Equal(fServidor.URL, Funcoes.glServico.Endpoint.Address.Uri.ToString());
+        }
+
+        [Fact]
         public void OperadorCertoEntraEPreencheOperadorTerminalEFilial()
         {
             bool vEntrou = false;
