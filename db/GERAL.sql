@@ -471,6 +471,7 @@ CREATE TABLE Forcli (
     TipoForcli INT,
     PCC INT,
     ProdutorRural INT,
+    OptanteSimples INT,
     AutorizaEmailFidelizacao INT,
     AutorizaSMSFidelizacao INT,
     DataAlt DATETIME,

@@ -70,8 +70,9 @@ namespace PedidoLojas.Net.Tabelas
             txtCidade.LostFocus += (s, ev) =>
             {
 
-                // This relies on Existe from the city lookup done before this handler runs. If the
-                // city is not found, UF is left as it is.
+                // The typed code is looked up here, as the CEP handler does, which shows the city's
+                // name (saved as Forcli.Cidade). If the city is not found, UF is left as it is.
+                txtCidade.ProcuraCadastro();
                 if (txtCidade.Existe)
                     txtUF.Text = txtCidade.Tabela.Field<string>("UF");
             };

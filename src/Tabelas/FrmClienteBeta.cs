@@ -234,6 +234,8 @@ namespace PedidoLojas.Net.Tabelas
         private void ClienteAtualizarCampos()
         {
             fCliente.Codigo = Funcoes.CInt(txtCodigo.Text);
+            // Cliente.Salvar inserts on pbStatus "N": the form's mode, "N" for a new record.
+            fCliente.pbStatus = fTipo;
             fCliente.Nome = txtNome.Text;
             // The document type is the number before the first "-" in the combo text, e.g. "2-..."
             // gives 2; an item with no "-" makes IndexOf return -1 and Substring throws.
@@ -253,6 +255,7 @@ namespace PedidoLojas.Net.Tabelas
             // Convert.ToInt32 throws on empty or non-numeric text, so these code fields must hold
             // a number before saving.
             fCliente.Cidade = Convert.ToInt32(txtCidade.Text);
+            fCliente.CidadeNome = txtNomeCidade.Text;
             fCliente.UF = txtUF.Text;
             fCliente.Pais = Convert.ToInt32(txtPais.Text);
             fCliente.Contato = txtContato.Text;

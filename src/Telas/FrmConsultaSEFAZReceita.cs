@@ -75,6 +75,11 @@ namespace PedidoLojas.Net.Telas
             {
                 if (fTbl.Field<int>("Status") == 2 || fTbl.Field<int>("Status") == 3)
                 {
+                    // Answered (3) or refused (2): polling stops and the answer is shown.
+                    timer1.Stop();
+                    lblConsulta.ForeColor = fTbl.Field<int>("Status") == 3 ? Color.Black : Color.Red;
+                    lblConsulta.Text = "Consulta: " + (fTbl.Field<int>("Status") == 3 ? fTbl.Field<string>("RazaoSocial") : fTbl.Field<string>("MensagemErro"));
+                    MostrarDados();
                 }
             }
         }
@@ -167,6 +172,7 @@ namespace PedidoLojas.Net.Telas
                 else
                 {
                     // Cliente não cadastrado no ERP
+                    cmdCadastrarCliente.Visible = true;
                 }
             }
         }
@@ -236,7 +242,7 @@ namespace PedidoLojas.Net.Telas
             fGrid.Columns.Add("Campo", "Campo");
             fGrid.Columns["Campo"].ReadOnly = true;
             fGrid.Columns["Campo"].DataPropertyName = "Campo";
-            fGrid.Columns["Campo"].Width = 00;
+            fGrid.Columns["Campo"].Width = 150;
 
             fGrid.Columns.Add("Original", "Original");
             fGrid.Columns["Original"].ReadOnly = true;
@@ -309,8 +315,9 @@ namespace PedidoLojas.Net.Telas
                     }
                     else
                     {
-                        // IE is reduced to digits before it is stored in the request.
-                        txtInscEstadual.Text = Funcoes.SoNumeros(txtInscEstadual.Text, "0", false);
+                        // IE is reduced to digits before it is stored in the request; none stays empty
+                        // (a "0" would become the IE that MostrarDados looks the party up by).
+                        txtInscEstadual.Text = Funcoes.SoNumeros(txtInscEstadual.Text, "", false);
 
                         CentralCompumateCS.net.Recordset tblForcliConsultaCadastro = new CentralCompumateCS.net.Recordset();
                         tblForcliConsultaCadastro.Clear();
@@ -348,6 +355,7 @@ namespace PedidoLojas.Net.Telas
                         cmdConsultar.Enabled = false;
                         LimparCampos();
                         lblConsulta.Text = "Consulta: Aguardando ...";
+                        timer1.Start();
                     }
                 }
             }
@@ -358,10 +366,12 @@ namespace PedidoLojas.Net.Telas
             // Saves the party from the answer of this request (unless the document is already
             // registered) and hands its code to the customer list, which opens it for editing.
             CentralCompumateCS.net.Recordset vTbl = new CentralCompumateCS.net.Recordset();
+            // The party is saved active (the customer list shows only those) with the document type chosen here.
             vTbl.OpenService($"DECLARE @Controle FLOAT = {fCtrlForcliConsulta}; DECLARE @Documento VARCHAR(18) = '{txtDocumento.Text.Replace("'", "''")}';"
+                + $" DECLARE @TipoDocumento INT = {Funcoes.CInt(cmbTipoDoc.Text.Substring(0, 1))};"
                 + " IF NOT EXISTS (SELECT 1 FROM Forcli WHERE Documento = @Documento)"
-                + " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Documento, IE, Endereco, NumeroEndereco, EnderecoComplemento, Bairro, CEP, Cidade, UF, CodigoCNAE, DataCadastro)"
-                + " SELECT TOP 1 (SELECT ISNULL(MAX(Codigo), 0) + 1 FROM Forcli), ISNULL(NULLIF(xFant, ''), xNome), xNome, @Documento, IE, xLgr, nro, xCpl, xBairro, CEP, xMun, UF, CNAE, GETDATE()"
+                + " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, TipoDocumento, Documento, IE, Endereco, NumeroEndereco, EnderecoComplemento, Bairro, CEP, Cidade, UF, CodigoCNAE, Inativo, DataCadastro)"
+                + " SELECT TOP 1 (SELECT ISNULL(MAX(Codigo), 0) + 1 FROM Forcli), ISNULL(NULLIF(xFant, ''), xNome), xNome, @TipoDocumento, @Documento, IE, xLgr, nro, xCpl, xBairro, CEP, xMun, UF, CNAE, 0, GETDATE()"
                 + " FROM ForcliConsultaCadastroRetorno WHERE ControleConsulta = @Controle ORDER BY DBaixa;"
                 + " SELECT Codigo FROM Forcli WHERE Documento = @Documento", "Forcli", "GERAL");
             if (!vTbl.EOF) pbFrmListaCliente.pbNovoCodigo = vTbl.Field<long>("Codigo");
@@ -441,6 +451,7 @@ namespace PedidoLojas.Net.Telas
         {
             fAtivo = false;
             CarregarFilial();
+            MontarGrid();
             LimparCampos();
             // Index 0 selects CNPJ, which matches the CNPJ mask set at design time.
             cmbTipoDoc.SelectedIndex = 0;
@@ -462,7 +473,6 @@ namespace PedidoLojas.Net.Telas
         {
             lblConsulta.ForeColor = Color.Black;
             lblConsulta.Text = "";
-            cmbFilial.Visible = false;
             cmdCadastrarCliente.Visible = false;
         }
 

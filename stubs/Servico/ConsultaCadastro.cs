@@ -1,10 +1,12 @@
 // Stand-in of the store's registry look-up server (the service that asks SEFAZ / Receita for a party's registration
 // queued in GERAL..ForcliConsultaCadastro and writes the answer to ForcliConsultaCadastroRetorno), part of
 // stubs/Servico, run by Trabalhos.cs. In the plainest form FrmConsultaSEFAZReceita reads: a queued request (Status 0)
-// is answered from the party with that CNPJ/CPF (or State registration) in GERAL..Forcli: one answer row with its
+// is answered from the party with that CNPJ/CPF (or State registration) in GERAL..Forcli, or else from the row of
+// that CNPJ in the public registry's data that stubs/CNPJ serves (stubs/CNPJ/cnpj.csv): one answer row with its
 // data and the request Status 3; with no such party, Status 2 and the reason in MensagemErro.
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 
 namespace Servico
@@ -22,7 +24,7 @@ namespace Servico
                 string vDoc = Digitos(Trabalhos.Texto(vPedido, "CNPJ") + Trabalhos.Texto(vPedido, "CPF"));
                 string vIE = Digitos(Trabalhos.Texto(vPedido, "IE"));
                 var vParte = vPartes.Rows.Cast<DataRow>().FirstOrDefault(r => vDoc != "" ? Digitos(Trabalhos.Texto(r, "Documento")) == vDoc
-                                                                                         : vIE != "" && Digitos(Trabalhos.Texto(r, "IE")) == vIE);
+                                                                                         : vIE != "" && Digitos(Trabalhos.Texto(r, "IE")) == vIE) ?? Receita(vDoc);
                 DateTime vAgora = DateTime.Now;
                 if (vParte == null)
                 {
@@ -42,6 +44,23 @@ namespace Servico
                                       + " Bairro = @p5, Cidade = @p6, CEP = @p7, MensagemErro = '', DataAlt = @p8 WHERE Controle = @p9",
                                    T("Nome"), T("RazaoSocial"), vDocParte, T("Endereco"), T("NumeroEndereco"), T("Bairro"), T("Cidade"), T("CEP"), vAgora, vControle);
             }
+        }
+
+        // The registry's row of a CNPJ, under the names of Forcli's columns; null when the file has none.
+        static DataRow Receita(string byDoc)
+        {
+            string vArquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "CNPJ", "cnpj.csv");
+            if (byDoc == "" || !File.Exists(vArquivo)) return null;
+            string[] vLinhas = File.ReadAllLines(vArquivo);
+            string[] vColunas = vLinhas[0].Split(';');
+            string[] vValores = vLinhas.Skip(1).Select(l => l.Split(';')).FirstOrDefault(v => v[0] == byDoc);
+            if (vValores == null) return null;
+            string V(string c) => vValores[Array.IndexOf(vColunas, c)];
+            var vTabela = new DataTable();
+            foreach (string c in new[] { "RazaoSocial", "Nome", "Endereco", "NumeroEndereco", "EnderecoComplemento", "Bairro", "CEP", "Cidade", "UF", "CodigoCNAE", "Documento", "Inativo", "DataCadastro" })
+                vTabela.Columns.Add(c);
+            return vTabela.Rows.Add(V("RazaoSocial"), V("NomeFantasia"), (V("TipoLogradouro") + " " + V("Logradouro")).Trim(), V("Numero"), V("Complemento"), V("Bairro"),
+                                    V("Cep"), V("MunicipioDescricao"), V("Uf"), V("CnaePrincipal"), byDoc, V("SituacaoCodigo") == "2" ? "0" : "1", V("DataInicioAtividade"));
         }
 
         static string Digitos(string byTexto) => new string((byTexto ?? "").Where(char.IsDigit).ToArray());

@@ -14,9 +14,9 @@ VALUES (1, 'Loja Exemplo', 'Loja Exemplo Comercio Ltda', 0, 1058, 1, 2, 1, 'RS',
     'EXEMPLO-0001', 0, '', GETDATE(), 1)
 GO
 INSERT INTO CRP0001..Filial (Codigo, Nome, RazaoSocial, UF, Documento, IE, Cidade, Endereco, NumeroEndereco, Bairro, Fone, LogoBase64, Inativo,
-    NFCeToken, NFCeQRCodeVersao, RemotoSerie, DataAlt, OperadorAlt)
+    NFCeToken, NFCeQRCodeVersao, RemotoSerie, UsarNFE, DataAlt, OperadorAlt)
 VALUES (1, 'Loja Exemplo - Matriz', 'Loja Exemplo Comercio Ltda', 'RS', '11222333000181', '0960000000', 'Porto Alegre', 'Rua Exemplo', '100', 'Centro',
-    '5130000000', '', 0, '', '', 'SERIE-0001', GETDATE(), 1)
+    '5130000000', '', 0, '', '', 'SERIE-0001', 1, GETDATE(), 1)
 GO
 INSERT INTO CRPEmpresa (Codigo, EmpresaCTB) VALUES (1, 0)
 GO
@@ -111,10 +111,13 @@ INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, I
 VALUES (1, 'CONSUMIDOR FINAL', 'CONSUMIDOR FINAL', 1, 1, '', 0, 0, '', '', '', 'Porto Alegre', 4314902, 'RS', '', 1058, '', '', 1, 1, 1, 0, '2026-01-02', GETDATE(), 1)
 INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Endereco, NumeroEndereco, Bairro, Cidade, CodigoCidade, UF, CEP,
     CodPais, Fone, Email, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro, DataAlt, OperadorAlt)
-VALUES (2, 'MARIA DA SILVA', 'MARIA DA SILVA', 1, 1, '12345678909', 0, 0, 'Rua das Flores', '25', 'Centro', 'Porto Alegre', 4314902, 'RS', '90010000', 1058, '51999990000', 'maria@example.com', 1, 1, 1, 1000, '2026-01-02', GETDATE(), 1)
+VALUES (2, 'MARIA DA SILVA', 'MARIA DA SILVA', 1, 2, '12345678909', 0, 0, 'Rua das Flores', '25', 'Centro', 'Porto Alegre', 4314902, 'RS', '90010000', 1058, '51999990000', 'maria@example.com', 1, 1, 1, 1000, '2026-01-02', GETDATE(), 1)
 INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Endereco, NumeroEndereco, Bairro, Cidade, CodigoCidade, UF, CEP,
     CodPais, Fone, Email, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro, DataAlt, OperadorAlt)
-VALUES (3, 'COMERCIAL EXEMPLO', 'COMERCIAL EXEMPLO LTDA', 1, 2, '11444777000161', 0, 0, 'Avenida Central', '1000', 'Centro', 'Porto Alegre', 4314902, 'RS', '90020000', 1058, '5132220000', 'compras@example.com', 1, 1, 3, 5000, '2026-01-02', GETDATE(), 1)
+VALUES (3, 'COMERCIAL EXEMPLO', 'COMERCIAL EXEMPLO LTDA', 1, 1, '11444777000161', 0, 0, 'Avenida Central', '1000', 'Centro', 'Porto Alegre', 4314902, 'RS', '90020000', 1058, '5132220000', 'compras@example.com', 1, 1, 3, 5000, '2026-01-02', GETDATE(), 1)
+INSERT INTO ForcliTipo (Controle, Forcli, TipoForcli, DataAlt, OperadorAlt) VALUES (90011, 1, 1, GETDATE(), 1)
+INSERT INTO ForcliTipo (Controle, Forcli, TipoForcli, DataAlt, OperadorAlt) VALUES (90012, 2, 1, GETDATE(), 1)
+INSERT INTO ForcliTipo (Controle, Forcli, TipoForcli, DataAlt, OperadorAlt) VALUES (90013, 3, 1, GETDATE(), 1)
 GO
 
 -- search lists (FrmVendaRapida.MontaListaSQL, FrmPesquisa)
@@ -235,6 +238,10 @@ INSERT INTO UFRegiao (Estado, Regiao) VALUES ('SP', 3)
 INSERT INTO Transportadora (Codigo, Nome, Placa, Inativo) VALUES (1, 'Transportes Exemplo', 'ABC1D23', 0)
 INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (1, 'Cliente', 1)
 INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (2, 'Fornecedor', 1)
+INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (3, 'Despesa', 1)
+INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (4, 'Seguradora', 1)
+INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (5, 'Outros', 1)
+INSERT INTO TipoForcli (Codigo, Nome, Habilitado) VALUES (6, 'Assistência', 1)
 INSERT INTO Cidade (Codigo, Nome, UF) VALUES (4314902, 'Porto Alegre', 'RS')
 INSERT INTO Cidade (Codigo, Nome, UF) VALUES (4304606, 'Canoas', 'RS')
 INSERT INTO CEP (Codigo, Endereco, Bairro, Cidade, UF) VALUES ('90010000', 'Rua das Flores', 'Centro', 4314902, 'RS')

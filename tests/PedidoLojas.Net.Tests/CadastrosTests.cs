@@ -10,7 +10,8 @@ namespace PedidoLojas.Net.Tests
 {
     /// <summary>
     /// Registers the order screen relies on (alternative product codes, serial numbers of third
-    /// parties), driven from the order screen as a user reaches them.
+    /// parties), driven from the order screen as a user reaches them, and the customers of the
+    /// main window's customer list (Pessoa).
     /// </summary>
     [Collection("Servico")]
     public class CadastrosTests
@@ -122,5 +123,86 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(1, r.RecordCount);
             Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
         }
+
+        #region Lista de clientes
+        /// <summary>Types a filter in the list's first filter row, on the column named byColuna, and searches.</summary>
+        private static string[] Filtrar(FrmListaCliente byLista, string byColuna, string byTexto)
+        {
+            var vCombo = (ComboBox)byLista.Controls["cmbFiltro0"];
+            vCombo.SelectedItem = vCombo.Items.Cast<Funcoes.TAG_CLASS>().First(i => (string)i.A == byColuna);
+            byLista.Controls["txtFiltro0"].Text = byTexto;
+            Tela.Chamar(byLista, "CmdPesquisar_Click", null, EventArgs.Empty);
+            return Tela.Campo<DataGridView>(byLista, "fGrid").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["coluna1"].Value + "|" + r.Cells["coluna2"].Value + "|" + r.Cells["coluna5"].Value).ToArray();
+        }
+
+        [Fact]
+        public void NovoClienteDaListaEGravadoEAchadoPeloNomeDigitadoEPelaCidade()
+        {
+            string vNome = "CLIENTE NOVO " + new Random().Next(100000, 999999);
+            string vCodigo = "";
+            string[] vPeloNome = null, vPelaCidade = null;
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPrincipal = TelasTests.AbrirPrincipal(t);
+                var vLista = TelasTests.AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
+                Tela.Chamar(vLista, "CmdIncluir_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                var vCadastro = vPrincipal.MdiChildren.OfType<Tabelas.FrmClienteBeta>().Last();
+                t.Manter(vCadastro);
+                vCodigo = Tela.Campo<TextBoxEx>(vCadastro, "txtCodigo").Text;
+                Tela.Campo<TextBoxEx>(vCadastro, "txtNome").Text = vNome;
+                Tela.Campo<TextBoxEx>(vCadastro, "txtDocumento").Text = "529.982.247-25";
+                Tela.Campo<ComboBox>(vCadastro, "cmbClassICMS").SelectedIndex = 1;
+                var vCidade = Tela.Campo<TextBoxEx>(vCadastro, "txtCidade");
+                vCidade.Text = "4304606";
+                Tela.Chamar(vCidade, "OnLostFocus", EventArgs.Empty);
+                Tela.Campo<CheckedListBox>(vCadastro, "listTipo").SetItemChecked(0, true);
+                Tela.Chamar(vCadastro, "CmdSalvar_Click", null, EventArgs.Empty);
+                // The list is refreshed by the save; the form closes a moment later.
+                vPeloNome = Filtrar(vLista, "Nome", vNome.Substring(8).ToLower());
+                vPelaCidade = Filtrar(vLista, "Cidade", "canoas");
+                vPrincipal.Dispose();
+            });
+            Assert.Equal(new[] { vCodigo + "|" + vNome + "|Canoas" }, vPeloNome);
+            Assert.Contains(vCodigo + "|" + vNome + "|Canoas", vPelaCidade);
+            Assert.All(vPelaCidade, c => Assert.EndsWith("|Canoas", c));
+            var r = new Recordset();
+            r.OpenService("DECLARE @Codigo INT = " + Funcoes.CInt(vCodigo) + "; SELECT Forcli.Tipo, Forcli.CodigoCidade, ForcliTipo.TipoForcli FROM Forcli" +
+                " INNER JOIN ForcliTipo ON ForcliTipo.Forcli = Forcli.Codigo WHERE Forcli.Codigo = @Codigo", "T", "GERAL");
+            Assert.False(r.EOF, string.Join(" | ", vTela.Mensagens));
+            Assert.Equal(1, r.Field<int>("Tipo"));
+            Assert.Equal(4304606, r.Field<int>("CodigoCidade"));
+            Assert.Equal(1, r.Field<int>("TipoForcli"));
+        }
+
+        [Fact]
+        public void ExcluirDaListaRecusaClienteComMovimentoEApagaOSemMovimento()
+        {
+            Funcoes.ExecuteService("DECLARE @Com INT = 9180001; DECLARE @Sem INT = 9180002; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                " INSERT INTO Forcli (Codigo, Nome, Inativo, Cidade, UF) VALUES (@Com, 'EXCLUIR COM MOVIMENTO', 0, 'Porto Alegre', 'RS')" +
+                " INSERT INTO Forcli (Codigo, Nome, Inativo, Cidade, UF) VALUES (@Sem, 'EXCLUIR SEM MOVIMENTO', 0, 'Porto Alegre', 'RS')" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido)" +
+                " VALUES (9180010, 1, 91800, 7, 1, @Com, 1, 1, 1, @Hoje, @Hoje)", "GERAL", Guid.NewGuid());
+            string[] vDepois = null;
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPrincipal = TelasTests.AbrirPrincipal(t);
+                var vLista = TelasTests.AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
+                var vGrid = Tela.Campo<DataGridView>(vLista, "fGrid");
+                foreach (string vCodigo in new[] { "9180001", "9180002" })
+                {
+                    Filtrar(vLista, "Nome", "excluir");
+                    vGrid.CurrentCell = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["coluna1"].Value) == vCodigo).Cells["coluna2"];
+                    Tela.Chamar(vLista, "CmdExcluir_Click", null, EventArgs.Empty);
+                }
+                vDepois = Filtrar(vLista, "Nome", "excluir");
+                vPrincipal.Dispose();
+            }, f => Tela.Sim(f, m => m == "Confirma Exclusão do Cliente ?"));
+            Assert.Contains("Cliente/Forn possui movimentação. 1 registros no Estoque", vTela.Mensagens);
+            Assert.Single(vTela.Mensagens, m => m == "Confirma Exclusão do Cliente ?");
+            Assert.Equal(new[] { "9180001|EXCLUIR COM MOVIMENTO|Porto Alegre" }, vDepois);
+        }
+        #endregion
     }
 }

@@ -68,14 +68,7 @@ namespace PedidoLojas.Net.Tests
             return vValor;
         }
 
-        /// <summary>A second branch that uses NF-e, the one the SEFAZ look-up offers.</summary>
-        private static void CriarFilialNFe()
-        {
-            Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM CRP0001..Filial WHERE Codigo = @Codigo)" +
-                " INSERT INTO CRP0001..Filial (Codigo, Nome, UF, Inativo, UsarNFE, UsarCTE) VALUES (@Codigo, 'Filial NF-e', 'SP', 0, 1, 0)", "GERAL", Guid.NewGuid());
-        }
-
-        private static FrmPrincipal AbrirPrincipal(Tela byTela)
+        internal static FrmPrincipal AbrirPrincipal(Tela byTela)
         {
             Tela.Entrar();
             var vPrincipal = new FrmPrincipal();
@@ -89,7 +82,7 @@ namespace PedidoLojas.Net.Tests
         }
 
         /// <summary>Clicks a tile of the main window's side menu.</summary>
-        private static T AbrirDoMenu<T>(Tela byTela, FrmPrincipal byPrincipal, string byFormCS) where T : Form
+        internal static T AbrirDoMenu<T>(Tela byTela, FrmPrincipal byPrincipal, string byFormCS) where T : Form
         {
             var vBotao = new Namtuk.MyCommandButtonNET { Tag = new FrmPrincipal.ModuloFormulario { FormCS = byFormCS, Modulo = "ESTOQUE" } };
             Tela.Chamar(byPrincipal, "BtSubMenu_Click", vBotao, EventArgs.Empty);
@@ -240,29 +233,42 @@ namespace PedidoLojas.Net.Tests
 
         #region Consulta SEFAZ / Receita
         [Fact]
-        public void ConsultaSEFAZDaListaDeClientesGravaOPedidoECadastraOClienteDaRespostaAbrindoSeuCadastro()
+        public void ConsultaSEFAZDaListaDeClientesMostraARespostaCadastraOClienteDelaEDepoisOCompara()
         {
-            string vCNPJ = "45.723.174/0001-10";
+            // A CNPJ the registry knows (stubs/CNPJ/cnpj.csv) and the store does not.
+            string vCNPJ = "45.997.418/0001-53";
             double vConsulta = 0;
             int vAberto = -1;
-            string vNomeNaTela = "";
-            var vResposta = new Tela.Resposta<FrmConsultaSEFAZReceita>(f =>
+            string vNomeNaTela = "", vTipoNaTela = "";
+            var vRespostas = new string[2];
+            var vCadastrarVisivel = new bool[2];
+            var vComparacao = new string[0];
+            Action<FrmConsultaSEFAZReceita, int> vConsultar = (f, i) =>
             {
-                Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 2;
+                Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 1;
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtDocumento").Text = vCNPJ;
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtUF").Text = "SP";
                 Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
                 vConsulta = Tela.Campo<double>(f, "fCtrlForcliConsulta");
-                // The registry server answers the request.
-                Funcoes.ExecuteService("DECLARE @Consulta FLOAT = " + vConsulta.ToString(CultureInfo.InvariantCulture) + ";" +
-                    " INSERT INTO ForcliConsultaCadastroRetorno (Controle, ControleConsulta, xNome, xFant, xLgr, nro, xBairro, CEP, xMun, UF, IE, CNAE, DBaixa)" +
-                    " VALUES (@Consulta, @Consulta, 'Comercio Consultado Ltda', 'Loja Consultada', 'Rua A', '10', 'Centro', '01001000', 'Sao Paulo', 'SP', '111222333', '4711302', GETDATE())",
-                    "GERAL", Guid.NewGuid());
-                Tela.Chamar(f, "CmdCadastrarCliente_Click", null, EventArgs.Empty);
-            });
+                // The screen polls the request until the registry server has answered it.
+                var vLabel = Tela.Campo<Label>(f, "lblConsulta");
+                var vLimite = DateTime.Now.AddSeconds(15);
+                while (vLabel.Text == "Consulta: Aguardando ..." && DateTime.Now < vLimite)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                vRespostas[i] = vLabel.Text;
+                var vBotao = Tela.Campo<Namtuk.MyCommandButtonNET>(f, "cmdCadastrarCliente");
+                vCadastrarVisivel[i] = vBotao.Visible;
+                vComparacao = Tela.Campo<DataGridView>(f, "fGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value + "|" + r.Cells[2].Value).ToArray();
+                if (i == 0)
+                    vBotao.PerformClick();
+            };
+            var vPrimeira = new Tela.Resposta<FrmConsultaSEFAZReceita>(f => vConsultar(f, 0));
+            var vSegunda = new Tela.Resposta<FrmConsultaSEFAZReceita>(f => vConsultar(f, 1));
             var vTela = Tela.Rodar(t =>
             {
-                CriarFilialNFe();
                 var vPrincipal = AbrirPrincipal(t);
                 var vLista = AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
                 Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
@@ -272,20 +278,26 @@ namespace PedidoLojas.Net.Tests
                 {
                     vAberto = vCadastro.pbCodigo;
                     vNomeNaTela = Tela.Campo<TextBox.Net.TextBoxEx>(vCadastro, "txtNome").Text;
+                    vTipoNaTela = Tela.Campo<ComboBox>(vCadastro, "cmbTipoDoc").Text;
                 }
+                // The same CNPJ again, now registered: the answer is compared with the record.
+                Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
                 vPrincipal.Dispose();
-            }, vResposta.Responder);
-            vResposta.Verificar(vTela);
-            Assert.True(vConsulta > 0, string.Join(" | ", vTela.Mensagens));
+            }, f => vPrimeira.Responder(f) || vSegunda.Responder(f));
+            vPrimeira.Verificar(vTela);
+            vSegunda.Verificar(vTela);
+            Assert.Equal(new[] { "Consulta: DISTRIBUIDORA MODELO S.A.", "Consulta: DISTRIBUIDORA MODELO S.A." }, vRespostas);
+            Assert.Equal(new[] { true, false }, vCadastrarVisivel);
             string vWhere = " WHERE Controle = " + vConsulta.ToString(CultureInfo.InvariantCulture);
             Assert.Equal(vCNPJ, Ler<string>("SELECT CNPJ FROM ForcliConsultaCadastro" + vWhere, "CNPJ"));
-            Assert.Equal("SP", Ler<string>("SELECT UF FROM ForcliConsultaCadastro" + vWhere, "UF"));
-            Assert.Equal(2, Ler<int>("SELECT Filial FROM ForcliConsultaCadastro" + vWhere, "Filial"));
+            Assert.Equal(1, Ler<int>("SELECT Filial FROM ForcliConsultaCadastro" + vWhere, "Filial"));
             int vCodigo = Ler<int>("SELECT Codigo FROM Forcli WHERE Documento = '" + vCNPJ + "'", "Codigo");
-            Assert.Equal("Loja Consultada", Ler<string>("SELECT Nome FROM Forcli WHERE Documento = '" + vCNPJ + "'", "Nome"));
-            Assert.Equal(1, Ler<int>("SELECT COUNT(*) AS Qtde FROM Forcli WHERE Codigo = " + vCodigo, "Qtde"));
+            Assert.Equal(0, Ler<int>("SELECT Inativo FROM Forcli WHERE Codigo = " + vCodigo, "Inativo"));
             Assert.Equal(vCodigo, vAberto);
-            Assert.Equal("Loja Consultada", vNomeNaTela);
+            Assert.Equal("MODELO", vNomeNaTela);
+            Assert.Equal("1-CNPJ", vTipoNaTela);
+            Assert.Contains("Razão Social|DISTRIBUIDORA MODELO S.A.|DISTRIBUIDORA MODELO S.A.", vComparacao);
+            Assert.Contains("Cidade|SAO PAULO|SAO PAULO", vComparacao);
         }
 
         [Fact]
@@ -296,7 +308,7 @@ namespace PedidoLojas.Net.Tests
             {
                 var vDocumento = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtDocumento");
                 var vUF = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtUF");
-                Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 2;
+                Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 1;
                 vDocumento.Text = vDocumento.Mascara;
                 Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
                 vDocumento.Text = "11.444.777/0001-61";
@@ -306,7 +318,6 @@ namespace PedidoLojas.Net.Tests
             var vTela = Tela.Rodar(t =>
             {
                 Tela.Entrar();
-                CriarFilialNFe();
                 var vLista = new FrmListaCliente { pbNomeLista = "Forcli" };
                 Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
                 vLista.Dispose();
