@@ -325,7 +325,6 @@ CREATE TABLE Produto (
     EXPromocao DECIMAL(18,2),
     EXDataValidade DATETIME,
     EXDataAlteracao DATETIME,
-    QuantidadeAtual DECIMAL(18,4),
     QuantidadeTotal DECIMAL(18,4),
     Grupo INT,
     Inativo INT,
@@ -1347,8 +1346,9 @@ BEGIN
 END
 GO
 
--- BuscaValorUnitario: the unit price of a product for an order (the product's sale price; its promotional
--- price while valid, unless the payment condition ignores promotions). 20 arguments as the program calls it.
+-- BuscaValorUnitario: the unit price of a product for an order (the price of the order's price list for it, as
+-- TabelaListaPreco gives it; without one the product's sale price, its promotional price while valid, unless the
+-- payment condition ignores promotions). 20 arguments as the program calls it.
 CREATE PROCEDURE BuscaValorUnitario
     @Produto INT,
     @Lista INT,
@@ -1377,10 +1377,18 @@ BEGIN
     SELECT @PrecoTabela = PrecoVenda, @ValorUnit = PrecoVenda FROM ProdutoFilial WHERE Produto = @Produto AND Filial = @Filial AND PrecoVenda > 0
     IF ISNULL(@IgnorarPromocao, 0) = 0
         SELECT @ValorUnit = EXPromocao FROM Produto WHERE Codigo = @Produto AND EXPromocao > 0 AND EXDataValidade >= ISNULL(@Data, GETDATE())
+    SELECT @PrecoTabela = ListaPrecoItem.Preco, @ValorUnit = ListaPrecoItem.Preco FROM ListaPrecoItem
+        INNER JOIN ListaPreco ON ListaPreco.Controle = ListaPrecoItem.ItemControle
+        WHERE ListaPreco.Codigo = @Lista AND ListaPrecoItem.Produto = @Produto AND ListaPrecoItem.Preco > 0
+        AND ISNULL(ListaPrecoItem.InicioValidade, ISNULL(@Data, GETDATE())) <= ISNULL(@Data, GETDATE())
+        AND ISNULL(ListaPrecoItem.FimValidade, ISNULL(@Data, GETDATE())) >= ISNULL(@Data, GETDATE())
 END
 GO
 
--- ConcatenaTextoDescricaoProduto produto, 'UN', @Descricao OUTPUT [, @RefAD OUTPUT]: the item's description.
+-- ConcatenaTextoDescricaoProduto produto, 'UN', @Descricao OUTPUT [, @RefAD OUTPUT]: completes the description given
+-- with the product's texts (the sample's products carry none past their name): an empty description starts from the
+-- product's name (the item screen's name box); none given (NULL) stays none, since the lot/serial dialog adds what
+-- comes back to the name it already has. @RefAD gives the product's reference.
 CREATE PROCEDURE ConcatenaTextoDescricaoProduto
     @Produto INT,
     @UN VARCHAR(10),
@@ -1389,7 +1397,9 @@ CREATE PROCEDURE ConcatenaTextoDescricaoProduto
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT @Descricao = Nome, @RefAD = ISNULL(Referencia, '') FROM Produto WHERE Codigo = @Produto
+    IF @Descricao = ''
+        SELECT @Descricao = ISNULL(Nome, '') FROM Produto WHERE Codigo = @Produto
+    SELECT @RefAD = ISNULL(Referencia, '') FROM Produto WHERE Codigo = @Produto
 END
 GO
 
@@ -1439,7 +1449,7 @@ BEGIN
     SET NOCOUNT ON
     DECLARE @Saldo FLOAT, @Controla INT
     SET @Controla = 0
-    SELECT @Saldo = QuantidadeAtual, @Controla = ISNULL(ControleEstoque, 0) FROM Produto WHERE Codigo = @Produto
+    SELECT @Controla = ISNULL(ControleEstoque, 0) FROM Produto WHERE Codigo = @Produto
     SELECT @Saldo = QuantidadeAtual FROM ProdutoFilial WHERE Produto = @Produto AND Filial = @Filial
     SET @Msg = ''
     SET @Retorno = 1
@@ -1451,7 +1461,9 @@ BEGIN
 END
 GO
 
--- GravaHistoricoPedido operador, terminal, controle, status, inicia, 'obs': records the order's status.
+-- GravaHistoricoPedido operador, terminal, controle, status, inicia, 'obs': records the order's status on the order
+-- (Movimento) and adds a line of its history to the order's texts (MovimentoTexto, origin 'HISTORICO', not printed on
+-- the NF), which the order screen lists: the status, who set it on which terminal, and the note.
 CREATE PROCEDURE GravaHistoricoPedido
     @Operador INT,
     @Terminal INT,
@@ -1463,6 +1475,14 @@ AS
 BEGIN
     SET NOCOUNT ON
     UPDATE Movimento SET StatusPedido = @Status, StatusPedidoData = GETDATE(), StatusPedidoOperador = @Operador WHERE Controle = @Controle
+    DECLARE @Linha FLOAT, @Texto VARCHAR(MAX)
+    SET @Texto = 'Status ' + CONVERT(VARCHAR(10), @Status) + ' - ' + ISNULL((SELECT Nome FROM StatusPedido WHERE Codigo = @Status), '')
+        + CASE WHEN @Inicia = 1 THEN ' (inicial da operacao)' ELSE '' END
+        + ' - operador ' + CONVERT(VARCHAR(10), @Operador) + ', terminal ' + CONVERT(VARCHAR(10), @Terminal)
+        + CASE WHEN ISNULL(@Obs, '') <> '' THEN ' - ' + @Obs ELSE '' END
+    EXEC RetornaID @Linha OUTPUT
+    INSERT INTO MovimentoTexto (Controle, ItemControle, TipoOBS, CodTexto, Texto, OrigemDoTexto, Informado, Data, OperadorAlt, DataAlt, DataTransmissao)
+    VALUES (@Linha, @Controle, 0, 0, @Texto, 'HISTORICO', 0, GETDATE(), @Operador, GETDATE(), GETDATE())
 END
 GO
 
@@ -2426,7 +2446,8 @@ END
 GO
 
 -- AjustarPrecoDosItens controle, filial, ignorarPromocao, lista: the items' unit prices again from BuscaValorUnitario
--- (after a change of price list or promotion), totals = quantity x price less the item discount.
+-- by the list given (after a change of price list or promotion), totals = quantity x price less the item discount;
+-- the order's product value (and its total by the same difference) follows the items.
 CREATE PROCEDURE AjustarPrecoDosItens
     @Controle FLOAT,
     @Filial INT,
@@ -2451,6 +2472,9 @@ BEGIN
             TotalItem = ROUND(@Quantidade * @ValorUnit, 2) - ISNULL(ValorDesconto, 0)
         WHERE Controle = @Item
     END
+    DECLARE @Total FLOAT
+    SELECT @Total = ISNULL(SUM(TotalItem), 0) FROM MovimentoItem WHERE ItemControle = @Controle
+    UPDATE Movimento SET ValorNota = ISNULL(ValorNota, 0) - ISNULL(ValorProdutos, 0) + @Total, ValorProdutos = @Total WHERE Controle = @Controle
 END
 GO
 
@@ -3002,8 +3026,8 @@ RETURN (SELECT Codigo AS CodigoLista, ISNULL(TabelaPromocional, 0) AS TabelaProm
 GO
 
 -- TabelaListaPreco(lista, data, produto, ignorarPromocao): the prices of a price list per product and unit (all products
--- when produto = 0). The sample's lists hold no prices of their own: a list sells at the product's price, or at its
--- promotional price while valid unless ignorarPromocao.
+-- when produto = 0): the list's own price of the product (ListaPrecoItem, valid at the date); a product the list does not
+-- price sells at the product's price, or at its promotional price while valid unless ignorarPromocao.
 CREATE FUNCTION TabelaListaPreco (
     @Lista INT,
     @Data DATETIME,
@@ -3015,8 +3039,11 @@ AS
 RETURN (
     SELECT Produto.Codigo AS Produto,
         CONVERT(VARCHAR(20), @Lista) + '|' + CONVERT(VARCHAR(20), Produto.Codigo) + '|' + ISNULL(Produto.Unidade, '') AS Chave,
+        ISNULL((SELECT MAX(ListaPrecoItem.Preco) FROM ListaPrecoItem INNER JOIN ListaPreco ON ListaPreco.Controle = ListaPrecoItem.ItemControle
+                WHERE ListaPreco.Codigo = @Lista AND ListaPrecoItem.Produto = Produto.Codigo AND ListaPrecoItem.Preco > 0
+                AND ISNULL(ListaPrecoItem.InicioValidade, @Data) <= @Data AND ISNULL(ListaPrecoItem.FimValidade, @Data) >= @Data),
         CASE WHEN ISNULL(@IgnorarPromocao, 0) = 0 AND ISNULL(Produto.EXPromocao, 0) > 0 AND Produto.EXDataValidade >= @Data
-             THEN Produto.EXPromocao ELSE ISNULL(Produto.EXPrecoVenda, 0) END AS Preco,
+             THEN Produto.EXPromocao ELSE ISNULL(Produto.EXPrecoVenda, 0) END) AS Preco,
         Produto.Unidade AS UN,
         Produto.EXDataValidade AS FimValidade,
         @Lista AS ListaOrigem
@@ -3159,7 +3186,7 @@ BEGIN
         CASE WHEN ISNULL(MI.QuantidadeCaixa, 0) > 0 THEN MI.QuantidadeCaixa ELSE MI.Quantidade END,
         0,
         ISNULL((SELECT PF.QuantidadeAtual FROM ProdutoFilial AS PF WHERE PF.Produto = MI.Produto AND PF.Filial = M.Filial),
-            ISNULL((SELECT P.QuantidadeAtual FROM Produto AS P WHERE P.Codigo = MI.Produto), 0)),
+            ISNULL((SELECT P.QuantidadeTotal FROM Produto AS P WHERE P.Codigo = MI.Produto), 0)),
         ISNULL((SELECT SUM(MIV.Quantidade) FROM MovimentoItemVinculo AS MIV
             INNER JOIN MovimentoItem AS MI2 ON MIV.ControleDoItem = MI2.Controle
             INNER JOIN Movimento AS M2 ON MI2.ItemControle = M2.Controle
@@ -3556,11 +3583,12 @@ CREATE TABLE CodigoAlternativo (
 )
 GO
 
--- The products of a price list (ItemControle = ListaPreco.Controle) and their validity; the order screen's
--- "Em Promoção" list shows the products of a promotional list valid today.
+-- The products of a price list (ItemControle = ListaPreco.Controle), their price in that list and its validity;
+-- the order screen's "Em Promoção" list shows the products of a promotional list valid today.
 CREATE TABLE ListaPrecoItem (
     ItemControle FLOAT,
     Produto INT,
+    Preco DECIMAL(18,2),
     InicioValidade DATETIME,
     FimValidade DATETIME
 )

@@ -78,7 +78,7 @@ namespace PedidoLojas.Net.Telas
                 VendaExcluir();
             if (e.KeyCode == Keys.F7)
             {
-                FrmClienteSimplificado frmForm = new FrmClienteSimplificado();
+                FrmClienteSimplificado frmForm = new FrmClienteSimplificado { pbTipo = "N", pbFrmOrigemDescricao = "VendaRapida", pbFrmVendaRapida = this };
                 frmForm.ShowDialog();
             }
 
@@ -172,6 +172,8 @@ namespace PedidoLojas.Net.Telas
                             // the server for the new list, using the default branch and the
                             // promotion flag.
                             Funcoes.ExecuteService("EXEC AjustarPrecoDosItens " + fCtrlMovimento + ", " + fFilialPadrao + ", " + fIgnorarPromocao + ", " + fListaPreco, "GERAL", Guid.NewGuid());
+                            AtualizarGridItens();
+                            CarregarTotais();
                             lblPrecoUsado.Text = "Lista Preço " + fListaPreco;
                             lblPrecoUsado.Refresh();
                             if (fSomentePromocao == 1)

@@ -378,6 +378,7 @@ namespace PedidoLojas.Net.Telas
                 fEntradaLeitor.Clear();
             fBarraProduto = "";
             fBarraProdutoValor = 0;
+            fEntradaDoLeitor = false;
 
             fEntradaLeitor.Append(e.KeyCode);
             if (e.KeyCode == Keys.Back)
@@ -399,13 +400,17 @@ namespace PedidoLojas.Net.Telas
                 if (vpBarras.Length > 5 && tempoEntreLeituras < 10)
                 {
                     e.Handled = true;
+                    // The scanned code is in the filter already; the grid is searched now rather
+                    // than when the filter timer ticks, so the product found is the one added.
+                    TimerFiltroDesativar();
+                    AtualizarGrid(fSelectGrid);
                     ProdutoLancar();
                     fEntradaDoLeitor = true;
                 }
                 fEntradaLeitor.Clear();
             }
             // Scanner input sets fEntradaDoLeitor first, so a scanned Enter does not add the
-            // product a second time.
+            // product a second time; the next key clears it.
             if (e.KeyCode == Keys.Return && !fEntradaDoLeitor)
             {
                 e.Handled = true;
@@ -532,8 +537,11 @@ namespace PedidoLojas.Net.Telas
                         pbFilialVenda = fFilialPadrao,
                         pbVendaRapida = this,
                         pbUNSelecionada = vpUnidade,
-                        pbFormaPgto = Funcoes.CInt(Funcoes.glVendaRapidaConfig.SugerirCondicaoPgto),
-                        pbListaPreco = fListaPreco,
+                        // A new order's header is written by the item screen with its first item: it
+                        // gets the customer, condition and price list typed on "Dados do Pedido".
+                        pbForcli = Funcoes.CInt(txtCliente.Text),
+                        pbFormaPgto = Funcoes.CInt(txtFormaPgto.Text != txtFormaPgto.ValorPadrao ? txtFormaPgto.Text : Funcoes.glVendaRapidaConfig.SugerirCondicaoPgto),
+                        pbListaPreco = fCtrlMovimento == 0 && txtListaPreco.Text != txtListaPreco.ValorPadrao ? Funcoes.CInt(txtListaPreco.Text) : fListaPreco,
                         pbMovCtrl = fCtrlMovimento,
                         pbTotalItem = fBarraProdutoValor
                     };

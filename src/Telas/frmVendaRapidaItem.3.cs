@@ -511,6 +511,7 @@ namespace PedidoLojas.Net.Telas
 			tblMovimento.Add("DataPedido", string.Format("{0:MM/dd/yyyy}", Dat), false);
 			tblMovimento.Add("Data", string.Format("{0:MM/dd/yyyy}", Dat), false);
 			tblMovimento.Add("Forcli", fForcli);
+			tblMovimento.Add("Representante", Funcoes.CInt(fVendaRapida.txtVendedor.Text));
 			tblMovimento.Add("Hora", "GETDATE()", true);
 			tblMovimento.Add("ValorProdutos", 0);
 			tblMovimento.Add("ValorAcrescimo", 0);

@@ -106,18 +106,23 @@ namespace TextBox.Net
             get { return !string.IsNullOrWhiteSpace(Sql) && !string.Equals(Sql.Trim(), cSqlModelo, StringComparison.OrdinalIgnoreCase); }
         }
 
+        /// <summary>
+        /// An integer kind with CasasDecimais is a decimal only when its default value is written
+        /// with decimals (the designers' money boxes, "0,00"); a code box such as FrmSenha's
+        /// operator (CasasDecimais 4, default "1") stays a whole number.
+        /// </summary>
         private bool EhNumerico
         {
             get
             {
                 return TipoCampo == TipoCampoConstants.Numerico
-                    || (TipoCampo == TipoCampoConstants.Inteiro && CasasDecimais > 0);
+                    || (TipoCampo == TipoCampoConstants.Inteiro && CasasDecimais > 0 && (ValorPadrao ?? "").Contains(","));
             }
         }
 
         private bool EhInteiro
         {
-            get { return TipoCampo == TipoCampoConstants.Inteiro && CasasDecimais == 0; }
+            get { return TipoCampo == TipoCampoConstants.Inteiro && !EhNumerico; }
         }
         #endregion
 

@@ -1,7 +1,7 @@
 -- Sample data of the README's try, loaded by the stand-in stubs/Servico (it stands in for the store's SQL
--- Server) into the databases it creates from db/*.sql. One company, one branch, one operator, one terminal,
--- products, customers, payment conditions and the search lists the order screen opens.
---   Operator 1, password 1234.
+-- Server) into the databases it creates from db/*.sql. One company, one branch, two operators, one terminal,
+-- products, customers, payment conditions, two price lists and the search lists the order screen opens.
+--   Operator 1, password 1234; operator 2 (password 4321) authorizes larger discounts.
 --   Terminal 1, registration key TERMINAL-01 (registry PedidoSmart_Registro / Chave).
 -- CompumateModulosContrato holds one row that matches no branch: no module is granted.
 
@@ -27,6 +27,10 @@ GO
 INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, DescontoMaximo, ContaCorrente, Filial, NaoPermitirLiquidacaoSemJuros,
     TipoForcliPermitido, DescontoMaximoLiquidacao, NaoPermitirRenegociarValorAbaixo, NParcelasMaxReneg, Vendedor, DataAlt, OperadorAlt)
 VALUES (1, 'Operador Exemplo', '1234', 0, 1, REPLICATE('1', 50), 10, '', 1, 0, '', 10, 0, 12, 1, GETDATE(), 1)
+-- operator 2 (password 4321) authorizes in FrmSenha what operator 1 may not: discounts up to 30%, sales outside the multiple, items without lot
+INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, DescontoMaximo, ContaCorrente, Filial, NaoPermitirLiquidacaoSemJuros, TipoForcliPermitido, DescontoMaximoLiquidacao, NaoPermitirRenegociarValorAbaixo, NParcelasMaxReneg, Vendedor, DataAlt, OperadorAlt) VALUES (2, 'Gerente Exemplo', '4321', 0, 0, REPLICATE('1', 50), 30, '', 1, 0, '', 30, 0, 12, 0, GETDATE(), 1)
+INSERT INTO OperadorAutorizacao (CodigoAutorizacao, NomeAutorizacao, Operador, Valor, Controle) VALUES ('25', 'Vender fora do multiplo', 2, 1, 1)
+INSERT INTO OperadorAutorizacao (CodigoAutorizacao, NomeAutorizacao, Operador, Valor, Controle) VALUES ('22', 'Incluir sem lote', 2, 1, 2)
 GO
 
 -- terminal: found by ChaveRegistro = the key saved in the registry (PedidoSmart_Registro / Chave)
@@ -52,6 +56,12 @@ GO
 
 -- settings (ConfigRelatorio)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ArquivoAnexoAlteracaoCampoChave', '1', GETDATE(), 1)
+-- the order screen prices by list (Ctrl+1/Ctrl+2), an item discount above the operator's limit asks FrmSenha, F7's quick customer
+-- suggests the ICMS class by document (CPF: final consumer) and opens its contacts
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('VendaRapidaNAOUsarListaPreco', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('PedidoLojasLimitarDescontoPedidoLojas', '1', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ClienteSimplificadoNaoAbrirTelaFone', '0', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('ClienteSugerirClassificacaoIcms', '0', GETDATE(), 1)
 GO
 
 -- operations, statuses, seller, price list, payment conditions
@@ -68,6 +78,13 @@ GO
 INSERT INTO Vendedor (Codigo, Nome, Inativo, Filial, Comissao) VALUES (1, 'Vendedor Exemplo', 0, 1, 0)
 GO
 INSERT INTO ListaPreco (Codigo, Nome, TabelaPromocional, Controle) VALUES (1, 'Lista Padrao', 0, 1)
+INSERT INTO ListaPreco (Codigo, Nome, TabelaPromocional, Controle) VALUES (2, 'Lista Atacado', 0, 2)
+-- list 2's own prices (a product it does not price sells at the product's price)
+INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimValidade) VALUES (2, 1, 22.90, NULL, NULL)
+INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimValidade) VALUES (2, 2, 7.90, NULL, NULL)
+INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimValidade) VALUES (2, 4, 16.90, NULL, NULL)
+INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimValidade) VALUES (2, 5, 8.90, NULL, NULL)
+INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimValidade) VALUES (2, 7, 7.49, NULL, NULL)
 GO
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
 VALUES (1, 'A Vista - Dinheiro', 0, 1, 1, 1, 1, 1, 0, 0, 0)
@@ -80,25 +97,30 @@ INSERT INTO FeriadoGeral (Data, Nome) VALUES ('2026-12-25', 'Natal')
 GO
 
 -- products
-INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (1, 'ARROZ BRANCO TIPO 1 5KG', 'ARZ5', 'UN', 24.90, 0, NULL, 100, 100, 1, 0, '10063021', 1, 0, 1, 0, GETDATE(), 1)
-INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (2, 'FEIJAO PRETO 1KG', 'FJP1', 'UN', 8.49, 0, NULL, 80, 80, 1, 0, '07133319', 1, 0, 1, 0, GETDATE(), 1)
-INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (3, 'OLEO DE SOJA 900ML', 'OLS9', 'UN', 7.99, 6.99, '2027-12-31', 60, 60, 1, 0, '15079011', 1, 0, 1, 0, GETDATE(), 1)
-INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (4, 'CAFE TORRADO E MOIDO 500G', 'CAF5', 'UN', 18.50, 0, NULL, 40, 40, 1, 0, '09012100', 1, 0, 1, 0, GETDATE(), 1)
-INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
-VALUES (5, 'ACUCAR CRISTAL 2KG', 'ACU2', 'UN', 9.90, 0, NULL, 50, 50, 1, 0, '17019900', 1, 0, 1, 0, GETDATE(), 1)
+INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
+VALUES (1, 'ARROZ BRANCO TIPO 1 5KG', 'ARZ5', 'UN', 24.90, 0, NULL, 100, 1, 0, '10063021', 1, 0, 1, 0, GETDATE(), 1)
+INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
+VALUES (2, 'FEIJAO PRETO 1KG', 'FJP1', 'UN', 8.49, 0, NULL, 80, 1, 0, '07133319', 1, 0, 1, 0, GETDATE(), 1)
+INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
+VALUES (3, 'OLEO DE SOJA 900ML', 'OLS9', 'UN', 7.99, 6.99, '2027-12-31', 60, 1, 0, '15079011', 1, 0, 1, 0, GETDATE(), 1)
+INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
+VALUES (4, 'CAFE TORRADO E MOIDO 500G', 'CAF5', 'UN', 18.50, 0, NULL, 40, 1, 0, '09012100', 1, 0, 1, 0, GETDATE(), 1)
+INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, EXDataValidade, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt)
+VALUES (5, 'ACUCAR CRISTAL 2KG', 'ACU2', 'UN', 9.90, 0, NULL, 50, 1, 0, '17019900', 1, 0, 1, 0, GETDATE(), 1)
+-- a product sold by serial number (FrmLoteSerieSaida asks for the serials), and one similar to product 2 (same reference)
+INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, ControlarNumSerie, NaoPermitirDesconto, DataAlt, OperadorAlt) VALUES (6, 'PARAFUSADEIRA 12V', 'PRF12', 'UN', 199.90, 0, 5, 1, 0, '84672100', 1, 0, 1, 1, 0, GETDATE(), 1)
+INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, NaoPermitirDesconto, DataAlt, OperadorAlt) VALUES (7, 'FEIJAO CARIOCA 1KG', 'FJP1', 'UN', 7.99, 0, 70, 1, 0, '07133319', 1, 0, 1, 0, GETDATE(), 1)
 GO
 INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (1, '7890000000017', '', 1, 0)
 INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (2, '7890000000024', '', 1, 0)
 INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (3, '7890000000031', '', 1, 0)
 INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (4, '7890000000048', '', 1, 0)
 INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (5, '7890000000055', '', 1, 0)
+INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (6, '7890000000062', '', 1, 0)
+INSERT INTO ProdutoBarra (Produto, Barra, BarraTexto, Quantidade, IgnorarNFe) VALUES (7, '7890000000079', '', 1, 0)
 GO
 INSERT INTO ProdutoFilial (Produto, Filial, QuantidadeAtual, PrecoVenda, Promocao, DataValidade, EstoqueMinimo)
-SELECT Codigo, 1, QuantidadeAtual, EXPrecoVenda, EXPromocao, EXDataValidade, 0 FROM Produto
+SELECT Codigo, 1, QuantidadeTotal, EXPrecoVenda, EXPromocao, EXDataValidade, 0 FROM Produto
 GO
 -- each product is sold in its own unit (frmVendaRapidaItem.CarregarUnidade)
 INSERT INTO ProdutoUnidade (Produto, UN, Quantidade, PrecoVenda, Inativo, SugerirNaVenda)
@@ -119,13 +141,13 @@ GO
 
 -- search lists (FrmVendaRapida.MontaListaSQL, FrmPesquisa)
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)
-VALUES (1, 'VendaRapida', '', 'Produto', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome')
+VALUES (1, 'VendaRapida', '', 'Produto LEFT JOIN ProdutoFilial ON ProdutoFilial.Produto = Produto.Codigo AND ProdutoFilial.Filial = 1', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome')
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1, 1, 1, 1, 0, 'Código', 'Produto.Codigo', 900)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (2, 1, 0, 2, 0, 'Descrição', 'Produto.Nome', 4500)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (3, 1, 0, 3, 0, 'Referência', 'Produto.Referencia', 1350)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (4, 1, 0, 4, 0, 'UN', 'Produto.[Unidade]', 600)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (5, 1, 1, 5, 2, 'Preço', 'Produto.[EXPrecoVenda]', 1200)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (6, 1, 1, 6, 2, 'Estoque', 'Produto.QuantidadeAtual', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (6, 1, 1, 6, 2, 'Estoque', 'ProdutoFilial.QuantidadeAtual', 1200)
 GO
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)
 VALUES (2, 'PRODUTOS', '', 'Produto', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome')

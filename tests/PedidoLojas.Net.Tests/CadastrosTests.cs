@@ -63,8 +63,8 @@ namespace PedidoLojas.Net.Tests
             // A serial-controlled product that came in from a third party (kind 91, returned by kind 92),
             // and an order of an operation of kind 0 that will sell it.
             Funcoes.ExecuteService("DECLARE @Serie VARCHAR(50) = '" + vSerie + "'; DECLARE @Ontem DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(-1)) + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
-                " INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, QuantidadeAtual, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, ControlarNumSerie, NaoPermitirDesconto)" +
-                " VALUES (9100401, 'FURADEIRA SERIE TESTE', 'FST1', 'UN', 100, 0, 1, 1, 1, 0, '84672100', 1, 0, 0, 1, 0)" +
+                " INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, ControlarNumSerie, NaoPermitirDesconto)" +
+                " VALUES (9100401, 'FURADEIRA SERIE TESTE', 'FST1', 'UN', 100, 0, 1, 1, 0, '84672100', 1, 0, 0, 1, 0)" +
                 " INSERT INTO ProdutoFilial (Produto, Filial, QuantidadeAtual, PrecoVenda, Promocao, EstoqueMinimo) VALUES (9100401, 1, 1, 100, 0, 0)" +
                 " INSERT INTO ProdutoUnidade (Produto, UN, Quantidade, PrecoVenda, Inativo, SugerirNaVenda) VALUES (9100401, 'UN', 1, 100, 0, 1)" +
                 " INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (91, 'ENT TERCEIROS', 1, 1)" +
@@ -112,13 +112,15 @@ namespace PedidoLojas.Net.Tests
             vItem.Verificar(vTela);
             vLote.Verificar(vTela);
             var r = new Recordset();
-            r.OpenService("SELECT MovimentoItem.Tipo, MovimentoItem.Quantidade, MovimentoItemAux.LoteNumero FROM MovimentoItem" +
+            r.OpenService("SELECT MovimentoItem.Tipo, MovimentoItem.Quantidade, MovimentoItemAux.LoteNumero, Venda.Descricao FROM MovimentoItem" +
                 " INNER JOIN MovimentoItemAux ON MovimentoItem.ControleOrigemItem = MovimentoItemAux.Controle" +
                 " INNER JOIN MovimentoItem AS Venda ON Venda.Controle = MovimentoItemAux.ControleDoItem" +
                 " WHERE MovimentoItem.ItemControle = 9100410 AND Venda.ItemControle = 9100420", "T", "GERAL");
             Assert.False(r.EOF, string.Join(" | ", vTela.Mensagens));
             Assert.Equal(92, r.Field<int>("Tipo"));
             Assert.Equal(vSerie, r.Field<string>("LoteNumero"));
+            // The sold item's description names the product once, then its serials.
+            Assert.Equal("FURADEIRA SERIE TESTE Series: (" + vSerie + " - Qtde: 1) ", r.Field<string>("Descricao"));
             Assert.Equal(1, r.RecordCount);
             Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
         }

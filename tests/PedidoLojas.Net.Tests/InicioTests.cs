@@ -74,9 +74,9 @@ namespace PedidoLojas.Net.Tests
             var vTela = Tela.Rodar(t =>
             {
                 Entrar(t, "1", "errada", out vSenhaErrada);
-                Funcoes.ExecuteService("DECLARE @Codigo INT = 2; IF NOT EXISTS (SELECT 1 FROM Operador WHERE Codigo = @Codigo) " +
+                Funcoes.ExecuteService("DECLARE @Codigo INT = 92; IF NOT EXISTS (SELECT 1 FROM Operador WHERE Codigo = @Codigo) " +
                     "INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, Filial) VALUES (@Codigo, 'Inativo', '22', 1, 0, '', 1)", "GERAL", Guid.NewGuid());
-                Entrar(t, "2", "22", out vInativo);
+                Entrar(t, "92", "22", out vInativo);
             });
             Assert.False(vSenhaErrada);
             Assert.False(vInativo);

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using CentralCompumateCS.net;
 using PedidoLojas.Net.Telas;
 using TextBox.Net;
 using Xunit;
@@ -49,6 +51,208 @@ namespace PedidoLojas.Net.Tests
             });
             Assert.Equal("MARIA DA SILVA", vNome);
             Assert.NotEqual("MARIA DA SILVA", vInexistente);
+        }
+
+        private static int fProximo = 0;
+
+        /// <summary>
+        /// An open order of customer 2 at list 1 with one unit of each product given at its price, written as the
+        /// program writes it, loaded into the order screen the main window opens.
+        /// </summary>
+        private static FrmVendaRapida AbrirPedidoAberto(Tela byTela, out double byControle, params int[] byProdutos)
+        {
+            int vSeq = System.Threading.Interlocked.Increment(ref fProximo);
+            byControle = 9600000 + vSeq * 10;
+            string vSql = "DECLARE @Controle FLOAT = " + byControle.ToString(CultureInfo.InvariantCulture) + "; DECLARE @Pedido INT = " + (60000 + vSeq * 10) + ";" +
+                " DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, FormaPgto, ListaDePreco," +
+                " Representante, Natureza, TipoOperacaoCod, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
+                " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 2, 1, 1, 1, @Data, @Data, 0, 1, 1, 1, '5102', 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')";
+            for (int i = 0; i < byProdutos.Length; i++)
+                vSql += " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, QuantidadeCaixa, ValorUnitario, PrecoVenda, TotalItem, ValorDesconto, PercDesconto, ECFStatusItem)" +
+                    " SELECT @Controle + " + (i + 1) + ", @Controle, " + (i + 1) + ", Codigo, Nome, Unidade, 1, 1, EXPrecoVenda, EXPrecoVenda, EXPrecoVenda, 0, 0, 0 FROM Produto WHERE Codigo = " + byProdutos[i];
+            vSql += " UPDATE Movimento SET ValorProdutos = (SELECT SUM(TotalItem) FROM MovimentoItem WHERE ItemControle = @Controle) WHERE Controle = @Controle" +
+                " UPDATE Movimento SET ValorNota = ValorProdutos WHERE Controle = @Controle";
+            Funcoes.ExecuteService(vSql, "GERAL", Guid.NewGuid());
+            var vPedido = AbrirPedido(byTela);
+            vPedido.pbCtrlMovimento = byControle;
+            Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"));
+            return vPedido;
+        }
+
+        private static int LinhaDoProduto(DataGridView byGrid, int byProduto)
+        {
+            return byGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["Produto"].Value) == byProduto).Index;
+        }
+
+        /// <summary>
+        /// Answers the item screen as the operator does: the quantity, the unit price it brings on entering the
+        /// price box, the discount percent, Salvar.
+        /// </summary>
+        internal static void SalvarItem(frmVendaRapidaItem byItem, string byQuantidade = null, string byPercDesconto = null)
+        {
+            Tela.Chamar(byItem, "FrmVendaRapidaItem_Activated", byItem, EventArgs.Empty);
+            if (byQuantidade != null)
+                Tela.Campo<TextBoxEx>(byItem, "txtQuantidadeCaixa").Text = byQuantidade;
+            Tela.Chamar(byItem, "TxtQuantidadeCaixa_LostFocus", null, EventArgs.Empty);
+            Tela.Chamar(byItem, "TxtValorUnitario_GotFocus", null, EventArgs.Empty);
+            Tela.Chamar(byItem, "TxtValorUnitario_LostFocus", null, EventArgs.Empty);
+            if (byPercDesconto != null)
+                Tela.Campo<TextBoxEx>(byItem, "txtPercDesconto").Text = byPercDesconto;
+            Tela.Chamar(byItem, "CmdSalvar_Click", null, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void NovoPedidoLidoPeloLeitorGuardaOCabecalhoDigitadoNoPrimeiroItemEGravaOHistorico()
+        {
+            double vControle = 0;
+            int vItensAbertos = 0;
+            string vClienteNaTela = "", vVendedorNaTela = "";
+            var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => SalvarItem(f));
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = AbrirPedido(t);
+                Tela.Chamar(vPedido, "VendaIncluir");
+                var vCliente = Tela.Campo<TextBoxEx>(vPedido, "txtCliente");
+                vCliente.Text = "2";
+                Tela.Chamar(vPedido, "TxtCliente_LostFocus", vCliente, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(vPedido, "txtVendedor").Text = "1";
+                Tela.Campo<TextBoxEx>(vPedido, "txtListaPreco").Text = "2";
+                // A scanner types the barcode of product 1 on the product grid, a few ms a key, and Enter.
+                foreach (char c in "7890000000017")
+                {
+                    Tela.Chamar(vPedido, "FGridLista_KeyDown", null, new KeyEventArgs(Keys.D0 + (c - '0')));
+                    Tela.Chamar(vPedido, "FGridLista_KeyPress", null, new KeyPressEventArgs(c));
+                }
+                Tela.Chamar(vPedido, "FGridLista_KeyDown", null, new KeyEventArgs(Keys.Return));
+                vControle = vPedido.pbCtrlMovimento;
+                vClienteNaTela = vCliente.Text;
+                vVendedorNaTela = Tela.Campo<TextBoxEx>(vPedido, "txtVendedor").Text;
+                // Then the operator presses Enter on the grid (slower than a scanner): the item screen opens again.
+                System.Threading.Thread.Sleep(20);
+                Tela.Chamar(vPedido, "FGridLista_KeyDown", null, new KeyEventArgs(Keys.Return));
+            }, f =>
+            {
+                if (f is frmVendaRapidaItem && vItensAbertos++ > 0)
+                    return false;
+                return vItem.Responder(f);
+            });
+            vItem.Verificar(vTela);
+            Assert.True(vControle > 0, string.Join(" | ", vTela.Mensagens));
+            var r = new Recordset();
+            r.OpenService("SELECT Forcli, Representante, ListaDePreco FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
+            Assert.Equal(2, r.Field<int>("Forcli"));
+            Assert.Equal(1, r.Field<int>("Representante"));
+            Assert.Equal(2, r.Field<int>("ListaDePreco"));
+            Assert.Equal("2", vClienteNaTela);
+            Assert.Equal("1", vVendedorNaTela);
+            r.OpenService("SELECT Produto, ValorUnitario FROM MovimentoItem WHERE ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
+            Assert.Equal(1, r.RecordCount);
+            Assert.Equal(1, r.Field<int>("Produto"));
+            // List 2's price of product 1.
+            Assert.Equal(22.90, r.Field<double>("ValorUnitario"), 2);
+            Assert.Equal(2, vItensAbertos);
+            r.OpenService("SELECT Texto FROM MovimentoTexto WHERE OrigemDoTexto = 'HISTORICO' AND ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
+            Assert.False(r.EOF);
+            Assert.StartsWith("Status ", r.Field<string>("Texto"));
+        }
+
+        [Fact]
+        public void ItemAlteradoComDescontoAcimaDoLimiteLiberadoPeloOperador2EOutroItemExcluido()
+        {
+            double vControle = 0;
+            string vOperadorDigitado = "";
+            int vLiberou = 0;
+            // 20% is over operator 1's limit (10%) and within operator 2's (30%).
+            var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => SalvarItem(f, "2", "20"));
+            var vSenha = new Tela.Resposta<FrmSenha>(f =>
+            {
+                var vOperador = Tela.Campo<TextBoxEx>(f, "txtOperador");
+                vOperador.Text = "2";
+                Tela.Chamar(vOperador, "OnLeave", EventArgs.Empty);
+                vOperadorDigitado = vOperador.Text;
+                Tela.Campo<TextBoxEx>(f, "txtSenha").Text = "4321";
+                Tela.Chamar(f, "CmdLiberar_Click", null, EventArgs.Empty);
+                vLiberou = Funcoes.glOperadorQueLiberou;
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = AbrirPedidoAberto(t, out vControle, 1, 2);
+                Tela.Chamar(vPedido, "VendaAlterar");
+                var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridItem");
+                Tela.Chamar(vPedido, "FGridItem_CellDoubleClick", null, new DataGridViewCellEventArgs(0, LinhaDoProduto(vGrid, 1)));
+                Tela.Chamar(vPedido, "FGridItem_CellClick", null, new DataGridViewCellEventArgs(vGrid.Columns["btExcluir"].Index, LinhaDoProduto(vGrid, 2)));
+            }, f => vItem.Responder(f) || vSenha.Responder(f) || Tela.Sim(f, m => m.StartsWith("Deseja excluir o item")));
+            vItem.Verificar(vTela);
+            vSenha.Verificar(vTela);
+            Assert.Equal("2", vOperadorDigitado);
+            Assert.Equal(2, vLiberou);
+            Assert.Contains("Desconto está acima do limite permitido para este Operador (10%)", vTela.Mensagens);
+            var r = new Recordset();
+            r.OpenService("SELECT Produto, QuantidadeCaixa, TotalItem FROM MovimentoItem WHERE ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
+            Assert.Equal(1, r.RecordCount);
+            Assert.Equal(1, r.Field<int>("Produto"));
+            Assert.Equal(2m, r.Field<decimal>("QuantidadeCaixa"));
+            // 2 x 24,90 less 20%.
+            Assert.Equal(39.84, r.Field<double>("TotalItem"), 2);
+            r.OpenService("SELECT ValorProdutos FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
+            Assert.Equal(39.84, r.Field<double>("ValorProdutos"), 2);
+        }
+
+        [Fact]
+        public void CtrlDoisRefazOsPrecosDosItensPelaLista2()
+        {
+            double vControle = 0;
+            string vLista = "", vTotalNaTela = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = AbrirPedidoAberto(t, out vControle, 1, 2);
+                Tela.Chamar(vPedido, "FrmVendaRapida_KeyDown", vPedido, new KeyEventArgs(Keys.Control | Keys.D2));
+                vLista = Tela.Campo<Label>(vPedido, "lblPrecoUsado").Text;
+                vTotalNaTela = Tela.Campo<TextBoxEx>(vPedido, "txtTotalBruto").Text;
+            });
+            var r = new Recordset();
+            r.OpenService("SELECT Produto, ValorUnitario, TotalItem FROM MovimentoItem WHERE ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture) + " ORDER BY Produto", "T", "GERAL");
+            Assert.Equal(2, r.RecordCount);
+            Assert.Equal(22.90, r.Field<double>("ValorUnitario"), 2);
+            r.MoveNext();
+            Assert.Equal(7.90, r.Field<double>("TotalItem"), 2);
+            Assert.Equal("Lista Preço 2", vLista);
+            Assert.Equal("30,80", vTotalNaTela);
+        }
+
+        [Fact]
+        public void SemelhanteDoItemListaOsProdutosDaMesmaReferenciaETrocaPeloEscolhido()
+        {
+            string vListados = "", vProdutoNoItem = "", vNomeNoItem = "";
+            var vSemelhante = new Tela.Resposta<FrmProdutoSemelhante>(f =>
+            {
+                Tela.Chamar(f, "FrmProdutoSemelhante_Activated", f, EventArgs.Empty);
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                vListados = string.Join(",", vGrid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Codigo"].Value)).OrderBy(c => c));
+                vGrid.CurrentCell = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Codigo"].Value) == "7").Cells["Codigo"];
+                Tela.Chamar(f, "FGrid_CellDoubleClick", null, new DataGridViewCellEventArgs(0, vGrid.CurrentCell.RowIndex));
+            });
+            var vItem = new Tela.Resposta<frmVendaRapidaItem>(f =>
+            {
+                Tela.Chamar(f, "FrmVendaRapidaItem_Activated", f, EventArgs.Empty);
+                Tela.Chamar(f, "CmdSemelhante_Click", null, EventArgs.Empty);
+                vProdutoNoItem = Tela.Campo<TextBoxEx>(f, "txtProduto").Text;
+                vNomeNoItem = Tela.Campo<TextBoxEx>(f, "txtNomeProduto").Text;
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = AbrirPedidoAberto(t, out _, 2);
+                var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridItem");
+                Tela.Chamar(vPedido, "FGridItem_CellDoubleClick", null, new DataGridViewCellEventArgs(0, LinhaDoProduto(vGrid, 2)));
+            }, f => vItem.Responder(f) || vSemelhante.Responder(f));
+            vItem.Verificar(vTela);
+            vSemelhante.Verificar(vTela);
+            // Product 7 shares product 2's reference.
+            Assert.Equal("2,7", vListados);
+            Assert.Equal("7", vProdutoNoItem);
+            Assert.Equal("FEIJAO CARIOCA 1KG", vNomeNoItem);
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("ambiguous") || m.Contains("falhou"));
         }
 
         [Fact]

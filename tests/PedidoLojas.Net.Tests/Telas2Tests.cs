@@ -22,33 +22,47 @@ namespace PedidoLojas.Net.Tests
 
 
         [Fact]
-        public void IncluirNosContatosDoClienteGravaOContatoDigitado()
+        public void F7CadastraOClienteSimplificadoEIncluirNosSeusContatosGravaOContatoDigitado()
         {
             string vNome = "TESTE CONTATO " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            string vCliente = "CLIENTE F7 " + vNome.Substring(14);
             int vContatos = -1;
             string vFone = "";
+            bool vContatosDoCliente = false;
+            // F7 on the order screen: the quick customer; saving it opens its contacts, which open a new contact.
+            var vSimplificado = new Tela.Resposta<FrmClienteSimplificado>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtNome").Text = vCliente;
+                Tela.Campo<CheckedListBox>(f, "listTipo").SetSelected(0, true);
+                Tela.Campo<Control>(f, "cmdSalvar").Focus();
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+                f.Close();
+            });
             var vResposta = new Tela.Resposta<FrmContato>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtContato").Text = vNome;
                 Tela.Campo<TextBoxEx>(f, "txtDDD").Text = "11";
                 Tela.Campo<TextBoxEx>(f, "txtFone").Text = "99998888";
                 Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+                // The contacts window asks about the customer's contact field on closing: closed
+                // from its own message loop, so that question is answered.
+                var vContatos = Application.OpenForms.OfType<FrmClienteContato>().First();
+                vContatos.BeginInvoke(new Action(vContatos.Close));
             });
             var vTela = Tela.Rodar(t =>
             {
-                PedidoTests.AbrirPedido(t);
-                var vFrm = new FrmClienteContato { pbTabelaOrigem = "Forcli", pbCodigo = 2, pbTipo = "N", pbCodigoPais = 0 };
-                t.Manter(vFrm);
-                vFrm.Show();
-                Application.DoEvents();
-                Tela.Chamar(vFrm, "CmdIncluir_Click", null, EventArgs.Empty);
+                var vPedido = PedidoTests.AbrirPedido(t);
+                Tela.Chamar(vPedido, "FrmVendaRapida_KeyDown", vPedido, new KeyEventArgs(Keys.F7));
                 var r = new Recordset();
-                r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; SELECT COUNT(*) AS Qtd FROM Contato WHERE Contato = @Contato AND OrigemCodigo = 2", "T", "GERAL");
+                r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; DECLARE @Cliente VARCHAR(100) = '" + vCliente + "';" +
+                    " SELECT COUNT(*) AS Qtd FROM Contato WHERE Contato = @Contato AND OrigemCodigo IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente)", "T", "GERAL");
                 vContatos = Convert.ToInt32(r.Field<object>("Qtd"));
                 r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; SELECT Fone FROM Contato WHERE Contato = @Contato", "T", "GERAL");
                 if (!r.EOF)
                     vFone = r.Field<string>("Fone");
-            }, vResposta.Responder);
+            }, f => vSimplificado.Responder(f) || vResposta.Responder(f) || (f is FrmClienteContato && (vContatosDoCliente = true)));
+            vSimplificado.Verificar(vTela);
+            Assert.True(vContatosDoCliente);
             vResposta.Verificar(vTela);
             Assert.Equal(1, vContatos);
             Assert.Equal("99998888", vFone);
