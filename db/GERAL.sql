@@ -2446,8 +2446,9 @@ END
 GO
 
 -- AjustarPrecoDosItens controle, filial, ignorarPromocao, lista: the items' unit prices again from BuscaValorUnitario
--- by the list given (after a change of price list or promotion), totals = quantity x price less the item discount;
--- the order's product value (and its total by the same difference) follows the items.
+-- by the list given (after a change of price list or promotion), totals = quantity x price less the item discount
+-- (and the net unit price the item screen keeps, ValorUnitarioAux, from it); the order's product value (and its
+-- total by the same difference) follows the items.
 CREATE PROCEDURE AjustarPrecoDosItens
     @Controle FLOAT,
     @Filial INT,
@@ -2469,7 +2470,9 @@ BEGIN
             @PrecoTabela OUTPUT, @ValorUnit OUTPUT
         UPDATE MovimentoItem
         SET ValorUnitario = @ValorUnit, PrecoVenda = @PrecoTabela,
-            TotalItem = ROUND(@Quantidade * @ValorUnit, 2) - ISNULL(ValorDesconto, 0)
+            TotalItem = ROUND(@Quantidade * @ValorUnit, 2) - ISNULL(ValorDesconto, 0),
+            ValorUnitarioAux = CASE WHEN ISNULL(ValorUnitarioAux, 0) > 0 AND ISNULL(QuantidadeCaixa, 0) > 0
+                THEN ROUND((ROUND(@Quantidade * @ValorUnit, 2) - ISNULL(ValorDesconto, 0)) / QuantidadeCaixa, 2) ELSE ValorUnitarioAux END
         WHERE Controle = @Item
     END
     DECLARE @Total FLOAT

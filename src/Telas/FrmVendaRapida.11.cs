@@ -393,6 +393,13 @@ namespace PedidoLojas.Net.Telas
 
             if (e.KeyCode == Keys.Return)
             {
+                // A search still waiting for the filter timer (a code scanned or typed just
+                // before Enter) is run now, so Enter adds the product it finds.
+                if (fTimerAtivo)
+                {
+                    TimerFiltroDesativar();
+                    AtualizarGrid(fSelectGrid);
+                }
                 // neste caso entrada de leitor de código de barras
                 string vpBarras = fEntradaLeitor.ToString().Trim();
                 // Enter counts as scanner input only if over 5 keys were buffered and it came
@@ -400,10 +407,6 @@ namespace PedidoLojas.Net.Telas
                 if (vpBarras.Length > 5 && tempoEntreLeituras < 10)
                 {
                     e.Handled = true;
-                    // The scanned code is in the filter already; the grid is searched now rather
-                    // than when the filter timer ticks, so the product found is the one added.
-                    TimerFiltroDesativar();
-                    AtualizarGrid(fSelectGrid);
                     ProdutoLancar();
                     fEntradaDoLeitor = true;
                 }

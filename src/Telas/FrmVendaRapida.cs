@@ -431,6 +431,9 @@ namespace PedidoLojas.Net.Telas
             // The inner DataGridView of each UcGrid is captured once here into the readonly
             // fields. All later handlers use these references.
             fGridLista = ucGridLista.GetDataGridView ( ) ;
+            // The product list is read only: a key typed on it goes to the search
+            // (FGridLista_KeyPress), not into an editor of the current cell.
+            fGridLista.ReadOnly = true ;
             fGridLista.CellContentClick += FGridLista_CellContentClick ;
             fGridLista.CellClick += FGridLista_CellClick ;
             fGridLista.KeyDown += FGridLista_KeyDown ;

@@ -69,8 +69,8 @@ namespace PedidoLojas.Net.Tests
                 " Representante, Natureza, TipoOperacaoCod, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
                 " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 2, 1, 1, 1, @Data, @Data, 0, 1, 1, 1, '5102', 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')";
             for (int i = 0; i < byProdutos.Length; i++)
-                vSql += " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, QuantidadeCaixa, ValorUnitario, PrecoVenda, TotalItem, ValorDesconto, PercDesconto, ECFStatusItem)" +
-                    " SELECT @Controle + " + (i + 1) + ", @Controle, " + (i + 1) + ", Codigo, Nome, Unidade, 1, 1, EXPrecoVenda, EXPrecoVenda, EXPrecoVenda, 0, 0, 0 FROM Produto WHERE Codigo = " + byProdutos[i];
+                vSql += " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, QuantidadeCaixa, ValorUnitario, ValorUnitarioAux, PrecoVenda, TotalItem, ValorDesconto, PercDesconto, ECFStatusItem)" +
+                    " SELECT @Controle + " + (i + 1) + ", @Controle, " + (i + 1) + ", Codigo, Nome, Unidade, 1, 1, EXPrecoVenda, EXPrecoVenda, EXPrecoVenda, EXPrecoVenda, 0, 0, 0 FROM Produto WHERE Codigo = " + byProdutos[i];
             vSql += " UPDATE Movimento SET ValorProdutos = (SELECT SUM(TotalItem) FROM MovimentoItem WHERE ItemControle = @Controle) WHERE Controle = @Controle" +
                 " UPDATE Movimento SET ValorNota = ValorProdutos WHERE Controle = @Controle";
             Funcoes.ExecuteService(vSql, "GERAL", Guid.NewGuid());
@@ -203,13 +203,15 @@ namespace PedidoLojas.Net.Tests
         public void CtrlDoisRefazOsPrecosDosItensPelaLista2()
         {
             double vControle = 0;
-            string vLista = "", vTotalNaTela = "";
+            string vLista = "", vTotalNaTela = "", vUnitarioNaTela = "";
             var vTela = Tela.Rodar(t =>
             {
                 var vPedido = AbrirPedidoAberto(t, out vControle, 1, 2);
                 Tela.Chamar(vPedido, "FrmVendaRapida_KeyDown", vPedido, new KeyEventArgs(Keys.Control | Keys.D2));
                 vLista = Tela.Campo<Label>(vPedido, "lblPrecoUsado").Text;
                 vTotalNaTela = Tela.Campo<TextBoxEx>(vPedido, "txtTotalBruto").Text;
+                var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridItem");
+                vUnitarioNaTela = vGrid.Rows[LinhaDoProduto(vGrid, 1)].Cells["ValorUnitario"].FormattedValue.ToString();
             });
             var r = new Recordset();
             r.OpenService("SELECT Produto, ValorUnitario, TotalItem FROM MovimentoItem WHERE ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture) + " ORDER BY Produto", "T", "GERAL");
@@ -219,6 +221,7 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(7.90, r.Field<double>("TotalItem"), 2);
             Assert.Equal("Lista Preço 2", vLista);
             Assert.Equal("30,80", vTotalNaTela);
+            Assert.Equal("22,90", vUnitarioNaTela);
         }
 
         [Fact]
