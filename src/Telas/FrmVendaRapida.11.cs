@@ -378,6 +378,7 @@ namespace PedidoLojas.Net.Telas
                 fEntradaLeitor.Clear();
             fBarraProduto = "";
             fBarraProdutoValor = 0;
+            fEntradaDoLeitor = false;
 
             fEntradaLeitor.Append(e.KeyCode);
             if (e.KeyCode == Keys.Back)
@@ -392,6 +393,13 @@ namespace PedidoLojas.Net.Telas
 
             if (e.KeyCode == Keys.Return)
             {
+                // A search still waiting for the filter timer (a code scanned or typed just
+                // before Enter) is run now, so Enter adds the product it finds.
+                if (fTimerAtivo)
+                {
+                    TimerFiltroDesativar();
+                    AtualizarGrid(fSelectGrid);
+                }
                 // neste caso entrada de leitor de código de barras
                 string vpBarras = fEntradaLeitor.ToString().Trim();
                 // Enter counts as scanner input only if over 5 keys were buffered and it came
@@ -405,7 +413,7 @@ namespace PedidoLojas.Net.Telas
                 fEntradaLeitor.Clear();
             }
             // Scanner input sets fEntradaDoLeitor first, so a scanned Enter does not add the
-            // product a second time.
+            // product a second time; the next key clears it.
             if (e.KeyCode == Keys.Return && !fEntradaDoLeitor)
             {
                 e.Handled = true;
@@ -532,8 +540,11 @@ namespace PedidoLojas.Net.Telas
                         pbFilialVenda = fFilialPadrao,
                         pbVendaRapida = this,
                         pbUNSelecionada = vpUnidade,
-                        pbFormaPgto = Funcoes.CInt(Funcoes.glVendaRapidaConfig.SugerirCondicaoPgto),
-                        pbListaPreco = fListaPreco,
+                        // A new order's header is written by the item screen with its first item: it
+                        // gets the customer, condition and price list typed on "Dados do Pedido".
+                        pbForcli = Funcoes.CInt(txtCliente.Text),
+                        pbFormaPgto = Funcoes.CInt(txtFormaPgto.Text != txtFormaPgto.ValorPadrao ? txtFormaPgto.Text : Funcoes.glVendaRapidaConfig.SugerirCondicaoPgto),
+                        pbListaPreco = fCtrlMovimento == 0 && txtListaPreco.Text != txtListaPreco.ValorPadrao ? Funcoes.CInt(txtListaPreco.Text) : fListaPreco,
                         pbMovCtrl = fCtrlMovimento,
                         pbTotalItem = fBarraProdutoValor
                     };
