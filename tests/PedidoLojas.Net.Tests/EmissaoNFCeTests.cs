@@ -57,10 +57,7 @@ namespace PedidoLojas.Net.Tests
             });
             // The NFC-e maintenance then lists it as it opens, prints it (the non-fiscal printer is a
             // stand-in `lp` that keeps what it gets), shows its XML and saves it.
-            string vPasta = Path.Combine(Path.GetTempPath(), "nfce-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(vPasta);
-            File.WriteAllText(Path.Combine(vPasta, "lp"), "#!/bin/sh\nfor a; do f=$a; done; cp \"$f\" \"" + vPasta + "/impresso-$$.pdf\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(vPasta, "lp") + "\"").WaitForExit();
+            string vPasta = Tela.PastaImpressora();
             string vPath = Environment.GetEnvironmentVariable("PATH");
             bool vListada = false;
             string vNaVisualizacao = "";

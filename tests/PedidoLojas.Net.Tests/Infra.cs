@@ -173,6 +173,19 @@ namespace PedidoLojas.Net.Tests
             return true;
         }
 
+        /// <summary>
+        /// A folder holding a stand-in `lp` (the non-fiscal printer): put first on PATH, it keeps
+        /// each document it is sent as impresso-*.pdf in that folder.
+        /// </summary>
+        public static string PastaImpressora()
+        {
+            string vPasta = Path.Combine(Path.GetTempPath(), "lp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(vPasta);
+            File.WriteAllText(Path.Combine(vPasta, "lp"), "#!/bin/sh\nfor a; do f=$a; done; cp \"$f\" \"" + vPasta + "/impresso-$$.pdf\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(vPasta, "lp") + "\"").WaitForExit();
+            return vPasta;
+        }
+
         /// <summary>Calls a private member of the program the way its own handlers do.</summary>
         public static object Chamar(object byObjeto, string byMetodo, params object[] byArgs)
         {

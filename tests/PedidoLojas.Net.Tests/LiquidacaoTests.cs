@@ -28,10 +28,7 @@ namespace PedidoLojas.Net.Tests
         public void LiquidacaoDoExtratoPagaAParcelaGravaORecebimentoEImprimeOComprovante()
         {
             // The non-fiscal printer is `lp`: a stand-in keeps what is sent to it.
-            string vImpressos = Path.Combine(Path.GetTempPath(), "lp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(vImpressos);
-            File.WriteAllText(Path.Combine(vImpressos, "lp"), "#!/bin/sh\nfor a; do f=$a; done; cp \"$f\" \"" + vImpressos + "/impresso-$$.pdf\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(vImpressos, "lp") + "\"").WaitForExit();
+            string vImpressos = Tela.PastaImpressora();
             string vPath = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", vImpressos + ":" + vPath);
             string vTotais = "", vPagamentos = "";
@@ -145,12 +142,8 @@ namespace PedidoLojas.Net.Tests
                         " VALUES (@Parcela, @Titulo, 1, 12, 120, @Hoje, @Vcto, 1, 2, 1, @Hoje, 1);" +
                         " INSERT INTO MovtoBanco (Codigo, DataVcto, ForCli, Mensagem, DebitoEmConta, Situacao, Banco, Valor, ValorAbatimento, Acrescimo) VALUES (@Forcli, @Vcto, @Forcli, '', 0, 0, 2, 120, 0, 0);" +
                         " INSERT INTO MovtoBancoTitulos (Codigo, ControleParcela) VALUES (@Forcli, @Parcela)", "GERAL", Guid.NewGuid());
-                    var vPrincipal = (FrmPrincipal)Tela.Chamar(typeof(TelasTests), "AbrirPrincipal", t);
-                    var vBotao = new Namtuk.MyCommandButtonNET { Tag = new FrmPrincipal.ModuloFormulario { FormCS = "FrmExtratoCliente", Modulo = "ESTOQUE" } };
-                    Tela.Chamar(vPrincipal, "BtSubMenu_Click", vBotao, EventArgs.Empty);
-                    Application.DoEvents();
-                    var vExtrato = vPrincipal.MdiChildren.OfType<FrmExtratoCliente>().Last();
-                    t.Manter(vExtrato);
+                    var vPrincipal = TelasTests.AbrirPrincipal(t);
+                    var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
                     Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91501";
                     Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
                     Tela.Campo<ComboBox>(vExtrato, "cmbTituloBloqueto").SelectedItem = "Bloquetos";
@@ -223,12 +216,8 @@ namespace PedidoLojas.Net.Tests
                         " VALUES (@Titulo, 91311, '1', 1, @Forcli, 0, 1, 0, 60, 1, 0, @Hoje, 1);" +
                         " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
                         " VALUES (@Parcela, @Titulo, 1, 1, 60, @Hoje, @Vcto, 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
-                    var vPrincipal = (FrmPrincipal)Tela.Chamar(typeof(TelasTests), "AbrirPrincipal", t);
-                    var vBotao = new Namtuk.MyCommandButtonNET { Tag = new FrmPrincipal.ModuloFormulario { FormCS = "FrmExtratoCliente", Modulo = "ESTOQUE" } };
-                    Tela.Chamar(vPrincipal, "BtSubMenu_Click", vBotao, EventArgs.Empty);
-                    Application.DoEvents();
-                    var vExtrato = vPrincipal.MdiChildren.OfType<FrmExtratoCliente>().Last();
-                    t.Manter(vExtrato);
+                    var vPrincipal = TelasTests.AbrirPrincipal(t);
+                    var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
                     Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91311";
                     Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
                     Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);

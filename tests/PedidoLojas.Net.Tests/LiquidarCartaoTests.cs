@@ -56,12 +56,8 @@ namespace PedidoLojas.Net.Tests
                     " VALUES (@Titulo, 9120, '1', 1, @Forcli, 0, 1, 0, 80, 1, 0, @Hoje, 1);" +
                     " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
                     " VALUES (@Parcela, @Titulo, 1, 1, 80, @Hoje, @Vcto, 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
-                var vPrincipal = (FrmPrincipal)Tela.Chamar(typeof(TelasTests), "AbrirPrincipal", t);
-                var vBotao = new Namtuk.MyCommandButtonNET { Tag = new FrmPrincipal.ModuloFormulario { FormCS = "FrmExtratoCliente", Modulo = "ESTOQUE" } };
-                Tela.Chamar(vPrincipal, "BtSubMenu_Click", vBotao, EventArgs.Empty);
-                Application.DoEvents();
-                var vExtrato = vPrincipal.MdiChildren.OfType<FrmExtratoCliente>().Last();
-                t.Manter(vExtrato);
+                var vPrincipal = TelasTests.AbrirPrincipal(t);
+                var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
                 Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91201";
                 Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
                 Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
