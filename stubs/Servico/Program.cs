@@ -8,7 +8,12 @@
 // (Trabalhos.cs: NF-e server, document server, registry look-up) answer the rows the program queues.
 using System;
 using System.IO;
+using System.Collections.Generic;
+using System.Reflection;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.Threading;
 using PedidoLojas.Net.DranolixServico;
 
@@ -61,26 +66,77 @@ namespace Servico
             vBinding.ReaderQuotas.MaxDepth = 256;
             vBinding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
 
-            var vHost = new ServiceHost(new ServicoSql(vBancos), new Uri(vUrl));
-            vHost.AddServiceEndpoint(typeof(IServico), vBinding, "");
-            // each client connection counts as a session: no low ceiling
-            var vLimites = vHost.Description.Behaviors.Find<System.ServiceModel.Description.ServiceThrottlingBehavior>();
-            if (vLimites == null)
-            {
-                vLimites = new System.ServiceModel.Description.ServiceThrottlingBehavior();
-                vHost.Description.Behaviors.Add(vLimites);
-            }
-            vLimites.MaxConcurrentCalls = 1000;
-            vLimites.MaxConcurrentSessions = 10000;
-            vLimites.MaxConcurrentInstances = 10000;
-            vHost.Open();
+            // the binding's own HTTP channel, served by Atender: Mono's ServiceHost takes one channel per call
+            // and sleeps 100 ms before taking the next, so back-to-back calls waited ~90 ms each
+            var vOuvinte = vBinding.BuildChannelListener<IReplyChannel>(new Uri(vUrl));
+            vOuvinte.Open();
+            // Mono's client sends "Expect: 100-continue" and the body at once; the "100 Continue" the listener writes
+            // first then held the reply back (Nagle) until the client's delayed ACK, ~40 ms a call. The connections
+            // take TCP_NODELAY from the listening socket of Mono's HttpListener (EndPointManager, not public).
+            var vPortas = typeof(System.Net.HttpListener).Assembly.GetType("System.Net.EndPointManager")
+                .GetField("ip_to_endpoints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null) as System.Collections.Hashtable;
+            foreach (System.Collections.Hashtable vPorIp in vPortas.Values)
+                foreach (var vEscuta in vPorIp.Values)
+                    ((System.Net.Sockets.Socket)vEscuta.GetType().GetField("sock", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(vEscuta)).NoDelay = true;
+            var vCanal = vOuvinte.AcceptChannel();
+            vCanal.Open();
+            var vServico = new ServicoSql(vBancos);
+            new Thread(() => Atender(vCanal, vServico)) { IsBackground = true }.Start();
             Trabalhos.Iniciar(vBancos);
             Console.WriteLine("Servico: ouvindo em " + vUrl + " (dados em " + Path.GetFullPath(vDados) + ")");
             var vFim = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; vFim.Set(); };
             vFim.WaitOne();
-            vHost.Close();
+            vOuvinte.Close();
             return 0;
+        }
+
+        /// <summary>Answers the calls of the channel one after another as ServiceHost would: each operation's
+        /// DataContractSerializer formatter reads the parameters and writes the reply; an exception goes back as
+        /// the InternalServiceFault with its ExceptionDetail that Mono's dispatcher sends.</summary>
+        static void Atender(IReplyChannel byCanal, ServicoSql byServico)
+        {
+            var vContrato = ContractDescription.GetContract(typeof(IServico), typeof(ServicoSql));
+            var vRuntime = new EndpointDispatcher(new EndpointAddress(byCanal.LocalAddress.Uri), vContrato.Name, vContrato.Namespace).DispatchRuntime;
+            var vOperacoes = new Dictionary<string, KeyValuePair<MethodInfo, IDispatchMessageFormatter>>();
+            foreach (var vOp in vContrato.Operations)
+            {
+                // Mono lists each Task twin as an operation of its own under the same action: the plain one answers
+                if (vOp.SyncMethod == null || typeof(System.Threading.Tasks.Task).IsAssignableFrom(vOp.SyncMethod.ReturnType)) continue;
+                var vDespacho = new DispatchOperation(vRuntime, vOp.Name, vOp.Messages[0].Action, vOp.Messages[1].Action);
+                IOperationBehavior vFormato = vOp.Behaviors.Find<DataContractSerializerOperationBehavior>() ?? new DataContractSerializerOperationBehavior(vOp);
+                vFormato.ApplyDispatchBehavior(vOp, vDespacho);
+                vOperacoes[vDespacho.Action] = new KeyValuePair<MethodInfo, IDispatchMessageFormatter>(vOp.SyncMethod, vDespacho.Formatter);
+            }
+            while (true)
+            {
+                if (!byCanal.TryReceiveRequest(TimeSpan.FromHours(1), out RequestContext vPedido) || vPedido == null) continue;
+                try
+                {
+                    Message vMsg = vPedido.RequestMessage, vResposta;
+                    try
+                    {
+                        if (!vOperacoes.TryGetValue(vMsg.Headers.Action ?? "", out var vOp))
+                            throw new ActionNotSupportedException("Action '" + vMsg.Headers.Action + "' did not match any operations in the target contract");
+                        var vArgs = new object[vOp.Key.GetParameters().Length];
+                        vOp.Value.DeserializeRequest(vMsg, vArgs);
+                        vResposta = vOp.Value.SerializeReply(vMsg.Version, new object[0], vOp.Key.Invoke(byServico, vArgs));
+                    }
+                    catch (Exception ex)
+                    {
+                        if (ex is TargetInvocationException && ex.InnerException != null) ex = ex.InnerException;
+                        vResposta = Message.CreateMessage(vMsg.Version, new FaultCode("InternalServiceFault", "http://schemas.microsoft.com/ws/2005/05/addressing/none"),
+                                                          ex.Message, new ExceptionDetail(ex), vMsg.Headers.Action);
+                    }
+                    vPedido.Reply(vResposta);
+                    vPedido.Close();
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("Servico: " + ex.Message);
+                    vPedido.Abort();
+                }
+            }
         }
     }
 }
