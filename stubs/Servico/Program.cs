@@ -5,7 +5,7 @@
 // created from db/<NAME>.sql, and a new GERAL is loaded with stubs/Servico/exemplo.sql. Delete the folder
 // to start again from the scripts.
 // Serves http://127.0.0.1:<porta>/Servico.svc (BasicHttpBinding) until stopped; meanwhile the server-side workers
-// (Trabalhos.cs: NF-e server, document server, registry look-up) answer the rows the program queues.
+// (Trabalhos.cs: NF-e server, document server, registry look-up, Smart POS, GTIN look-up) answer the rows the program queues.
 using System;
 using System.IO;
 using System.Collections.Generic;
