@@ -501,14 +501,15 @@ WHERE Codigo = {1}", "MovtoBancoTitulos", "GERAL");
                                     break; // zerado sai da Loop
                                 }
                             } else {
-                                // On overflow this row takes only what is left of the voucher.
-                                // Example: voucher 150, rows 100 and 80 give APagar 100, then 50.
-                                // Later rows then take 0, or a negative remainder if the earlier
-                                // total already went past the voucher.
+                                // On overflow this row takes only what is left of the voucher,
+                                // which is then used up, so the loop stops as on an exact total.
+                                // Example: voucher 150, rows 100, 80 and 30 give APagar 100, then
+                                // 50; the 30 is given none.
                                 xCalcular -= xPgtoComJuros;
                                 fSQL.Clear();
                                 fSQL.Add("APagar", fValeCredito - xCalcular);
                                 Funcoes.ExecuteService("UPDATE ExtratoCC " + fSQL.Update(false) + " WHERE IDTerminal = " + fRandom + " AND AutoNumero = " + fTbl.Field<decimal>("AutoNumero"), "CRP0001", Guid.NewGuid());
+                                break;
                             }
                         }
                     }

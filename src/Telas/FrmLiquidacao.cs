@@ -630,13 +630,33 @@ namespace PedidoLojas.Net.Telas
             // Leftover pending rows from an earlier session on this terminal are deleted before
             // the first payment is entered.
             LimparVariaveis();
-            NovoLancamento();
+            // A store-credit settlement (the statement's Vale Crédito) starts with the vouchers'
+            // payment line; other payments are added with Novo.
+            if (fValeCredito == 1) LancarValeCredito();
+            else NovoLancamento();
             // Focus is asked for again after the current event finishes, since the item dialog
             // opened just before may have taken it.
             this.BeginInvoke((Action)(() =>
             {
                 this.Activate();
             }));
+        }
+
+        /// <summary>
+        /// The vouchers chosen in FrmValeCredito (pbTempVale: NumVale, Valor) pay as one line of the
+        /// kind the setting TipoBaixaValeCredito names, for their value.
+        /// </summary>
+        private void LancarValeCredito()
+        {
+            MyExtensions.OpenService(fTbl, "SELECT ISNULL(SUM(Valor), 0) AS Valor FROM " + fTempVale, fTempVale, "GERAL");
+            Recordset vSQL = new Recordset();
+            vSQL.Add("IDTerminal", fRandom);
+            vSQL.Add("DataPgto", Funcoes.CDate(DateTime.Now.ToString("dd/MM/yyyy")));
+            vSQL.Add("Tipo", Funcoes.CInt(Funcoes.glGERALConfig.TipoBaixaValeCredito));
+            vSQL.Add("Valor", fTbl.Field<decimal>("Valor"));
+            Funcoes.glCommander.AtribuirDataOperador(vSQL);
+            Funcoes.ExecuteService("INSERT INTO LiquidacaoTemp " + vSQL.Insert(false), "CRP0001", Guid.NewGuid());
+            AtualizarGrid();
         }
 
         public void AcionarAtualizarGrid()

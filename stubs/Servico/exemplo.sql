@@ -195,6 +195,8 @@ GO
 -- settings the screens convert to numbers (an empty value would not convert)
 -- CondPgtoValeCredito names the store-credit condition (4 'Vale Credito' below)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoValeCredito', '4', GETDATE(), 1)
+-- store credit settles instalments from the statement (Vale Crédito) as a payment of kind 59 'VALE CREDITO' below
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('TipoBaixaValeCredito', '59', GETDATE(), 1)
 -- no condition set aside for returns, down payments or freight paid in cash (0 = none)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoDevolucao', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoEntrada', '0', GETDATE(), 1)
@@ -369,10 +371,11 @@ INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDi
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (2, 'RECEBIMENTO', 2, 0, 0, -1, 0)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (3, 'JUROS RECEBIDOS', 3, 0, 0, 1, 0)
 -- instalments paid by post-dated cheques (their cheques are asked for), by bank slip (a slip is printed for each), and
--- the write-off of an instalment by a return (FrmFragmentar's default kind 58)
+-- the write-off of an instalment by a return (FrmFragmentar's default kind 58), and its payment by store credit (59)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (11, 'CHEQUE PRE', 1, 0, 1, 1, 1)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (12, 'BOLETO', 1, 1, 0, 1, 1)
 INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (58, 'DEVOLUCAO', 2, 0, 0, -1, 0)
+INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (59, 'VALE CREDITO', 2, 0, 0, -1, 0)
 GO
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (1, 'DUPLICATA', 1, 0, 1, 1)
 INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (2, 'RECEBIMENTO', 2, 0, 1, -1)

@@ -176,6 +176,67 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void ValeCreditoDoExtratoPagaAsParcelasAteOValorDosValesComOTipoDaBaixaDeVale()
+        {
+            string vMostrado = "", vLinhas = "", vPagamentos = "";
+            var vVale = new Tela.Resposta<FrmValeCredito>(f =>
+            {
+                Tela.Chamar(f, "FrmValeCredito_Activated", f, EventArgs.Empty);
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            var vItem = new Tela.Resposta<FrmLiquidacaoItem>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "2";
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f =>
+            {
+                Tela.Chamar(f, "FrmLiquidacao_Activated", f, EventArgs.Empty);
+                vMostrado = Tela.Campo<Label>(f, "lblTotalLiquidar").Text;
+                vLinhas = string.Join(";", f.pbGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TipoNome"].Value + " " + Funcoes.CDec(r.Cells["Valor"].Value).ToString("N2")));
+                // What the vouchers leave is paid in cash (the value suggested).
+                Tela.Chamar(f, "CmdNovo_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                // Customer 91601 owes three instalments of 10,00 and has two vouchers, 10,00 and 5,00.
+                Funcoes.ExecuteService("DECLARE @Forcli INT = 91601; DECLARE @Titulo FLOAT = 9160101; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                    " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
+                    " VALUES (@Forcli, 'CLIENTE VALE EXTRATO', 'CLIENTE VALE EXTRATO', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
+                    " INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, Data, Valor, ValorUtilizado, GeradoPor, FilialRetorno) VALUES (91601, 1, @Forcli, 1, 0, DATEADD(DAY, -2, @Hoje), 10, 0, '0', 0);" +
+                    " INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, Data, Valor, ValorUtilizado, GeradoPor, FilialRetorno) VALUES (91602, 1, @Forcli, 1, 0, DATEADD(DAY, -1, @Hoje), 5, 0, '0', 0);" +
+                    " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
+                    " VALUES (@Titulo, '91601', '1', 1, @Forcli, 0, 3, 0, 30, 1, 0, @Hoje, 1);" +
+                    " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
+                    " VALUES (@Titulo + 1, @Titulo, 1, 1, 10, @Hoje, DATEADD(DAY, 10, @Hoje), 1, 1, 1, @Hoje, 1), (@Titulo + 2, @Titulo, 2, 1, 10, @Hoje, DATEADD(DAY, 20, @Hoje), 1, 1, 1, @Hoje, 1)," +
+                    " (@Titulo + 3, @Titulo, 3, 1, 10, @Hoje, DATEADD(DAY, 30, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
+                var vPrincipal = TelasTests.AbrirPrincipal(t);
+                var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
+                Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91601";
+                Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
+                Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                Tela.Chamar(vExtrato, "MarcarTodos");
+                Tela.Chamar(vExtrato, "CmdValeCredito_Click", null, EventArgs.Empty);
+                var r = new Recordset();
+                r.OpenService("DECLARE @Titulo FLOAT = 9160101; SELECT Parcela, Tipo, Valor FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo <> 1 ORDER BY Parcela, Tipo", "T", "CRP0001");
+                for (; !r.EOF; r.MoveNext()) vPagamentos += r.Field<int>("Parcela") + ": " + r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + ";";
+                vPrincipal.Dispose();
+            }, f => vVale.Responder(f) || vItem.Responder(f) || vLiquidacao.Responder(f));
+            vVale.Verificar(vTela);
+            vItem.Verificar(vTela);
+            vLiquidacao.Verificar(vTela);
+            Assert.Empty(vTela.Mensagens);
+            // The 15,00 of the vouchers pays instalment 1 and half of 2 as one line of kind 59 (TipoBaixaValeCredito);
+            // instalment 3, marked too, is left whole to the cash line, and both vouchers are used.
+            Assert.Equal("VALE CREDITO 15,00", vLinhas);
+            Assert.Equal("25,00", vMostrado);
+            Assert.Equal("1: 59 10,00;2: 59 5,00;3: 2 10,00;", vPagamentos);
+            Assert.Equal(2, TelasTests.Ler<int>("SELECT COUNT(*) AS Q FROM ValeTroco WHERE NumVale IN (91601, 91602) AND FilialRetorno = 1 AND ValorUtilizado = Valor", "Q"));
+        }
+
+        [Fact]
         public void LiquidacaoAvancadaComContabilidadeGravaORecebimentoComAsContasEFaturaAoConvenio()
         {
             string vPagamento = "", vContas = "", vFatura = "";
