@@ -227,7 +227,7 @@ namespace PedidoLojas.Net.Tests
         {
             private readonly Action<T> fAcao;
             private Form fForm;
-            private bool fFeito, fIniciado;
+            private bool fFeito;
             public Exception Erro;
             public bool Atendeu => fForm != null;
 
@@ -237,15 +237,11 @@ namespace PedidoLojas.Net.Tests
             {
                 if (!(byForm is T vForm) || (fForm != null && fForm != byForm))
                     return false;
-                // Posted again on each tick until it runs: Mono drops a message posted to a window whose
-                // handle is recreated while the dialog opens.
-                if (!fIniciado)
+                if (fForm == null)
                 {
                     fForm = byForm;
                     byForm.BeginInvoke(new Action(() =>
                     {
-                        if (fIniciado) return;
-                        fIniciado = true;
                         try { fAcao(vForm); }
                         catch (Exception ex) { Erro = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex; }
                         fFeito = true;

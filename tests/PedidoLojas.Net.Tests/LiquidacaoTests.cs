@@ -192,6 +192,9 @@ namespace PedidoLojas.Net.Tests
             var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f =>
             {
                 Tela.Chamar(f, "FrmLiquidacao_Activated", f, EventArgs.Empty);
+                // The activation asks focus back for the screen afterwards; it is let happen before Novo opens its
+                // dialog, as when a user clicks Novo (Mono does not close a dialog while another modal form is active).
+                Application.DoEvents();
                 vMostrado = Tela.Campo<Label>(f, "lblTotalLiquidar").Text;
                 vLinhas = string.Join(";", f.pbGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TipoNome"].Value + " " + Funcoes.CDec(r.Cells["Valor"].Value).ToString("N2")));
                 // What the vouchers leave is paid in cash (the value suggested).
