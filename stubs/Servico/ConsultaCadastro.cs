@@ -21,10 +21,10 @@ namespace Servico
             foreach (DataRow vPedido in vFila.Rows)
             {
                 double vControle = Trabalhos.Numero(vPedido, "Controle");
-                string vDoc = Digitos(Trabalhos.Texto(vPedido, "CNPJ") + Trabalhos.Texto(vPedido, "CPF"));
-                string vIE = Digitos(Trabalhos.Texto(vPedido, "IE"));
-                var vParte = vPartes.Rows.Cast<DataRow>().FirstOrDefault(r => vDoc != "" ? Digitos(Trabalhos.Texto(r, "Documento")) == vDoc
-                                                                                         : vIE != "" && Digitos(Trabalhos.Texto(r, "IE")) == vIE) ?? Receita(vDoc);
+                string vDoc = Trabalhos.Digitos(Trabalhos.Texto(vPedido, "CNPJ") + Trabalhos.Texto(vPedido, "CPF"));
+                string vIE = Trabalhos.Digitos(Trabalhos.Texto(vPedido, "IE"));
+                var vParte = vPartes.Rows.Cast<DataRow>().FirstOrDefault(r => vDoc != "" ? Trabalhos.Digitos(Trabalhos.Texto(r, "Documento")) == vDoc
+                                                                                         : vIE != "" && Trabalhos.Digitos(Trabalhos.Texto(r, "IE")) == vIE) ?? Receita(vDoc);
                 DateTime vAgora = DateTime.Now;
                 if (vParte == null)
                 {
@@ -32,7 +32,7 @@ namespace Servico
                     continue;
                 }
                 string T(string c) => Trabalhos.Texto(vParte, c);
-                string vDocParte = Digitos(T("Documento"));
+                string vDocParte = Trabalhos.Digitos(T("Documento"));
                 Trabalhos.Executar(s, "INSERT INTO ForcliConsultaCadastroRetorno (Controle, ControleConsulta, xNome, xFant, xLgr, nro, xCpl, xBairro, CEP, xMun, UF, IE, CNAE, DBaixa,"
                                       + " CNPJ, cSit, indCredNFe, indCredCTe, xRegApur, dIniAtiv, dUltSit, DataAlt, OperadorAlt, DataTransmissao)"
                                       + " VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, NULL, @p13, @p14, '', '', '', @p15, @p15, @p16, 0, @p16)",
@@ -62,7 +62,5 @@ namespace Servico
             return vTabela.Rows.Add(V("RazaoSocial"), V("NomeFantasia"), (V("TipoLogradouro") + " " + V("Logradouro")).Trim(), V("Numero"), V("Complemento"), V("Bairro"),
                                     V("Cep"), V("MunicipioDescricao"), V("Uf"), V("CnaePrincipal"), byDoc, V("SituacaoCodigo") == "2" ? "0" : "1", V("DataInicioAtividade"));
         }
-
-        static string Digitos(string byTexto) => new string((byTexto ?? "").Where(char.IsDigit).ToArray());
     }
 }

@@ -21,22 +21,20 @@ namespace Servico
             foreach (string vLinha in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gtin.csv")).Skip(1))
             {
                 var vCampos = vLinha.Split(';');
-                if (vCampos.Length >= 4) vCatalogo[Digitos(vCampos[0])] = vCampos;
+                if (vCampos.Length >= 4) vCatalogo[Trabalhos.Digitos(vCampos[0])] = vCampos;
             }
             foreach (DataRow vPedido in vFila.Rows)
             {
                 double vControle = Trabalhos.Numero(vPedido, "Controle");
-                if (!vCatalogo.TryGetValue(Digitos(Trabalhos.Texto(vPedido, "GTIN")), out var vProduto))
+                if (!vCatalogo.TryGetValue(Trabalhos.Digitos(Trabalhos.Texto(vPedido, "GTIN")), out var vProduto))
                 {
                     Trabalhos.Executar(s, "UPDATE ConsultaGTIN SET Status = 2, MensagemConsulta = 'GTIN nao encontrado no cadastro centralizado', DataAlt = @p0 WHERE Controle = @p1",
                                        DateTime.Now, vControle);
                     continue;
                 }
                 Trabalhos.Executar(s, "UPDATE ConsultaGTIN SET Status = 3, xProd = @p0, NCM = @p1, CEST = @p2, MensagemConsulta = 'Consulta realizada com sucesso', DataAlt = @p3 WHERE Controle = @p4",
-                                   vProduto[1].Trim(), Digitos(vProduto[2]), Digitos(vProduto[3]), DateTime.Now, vControle);
+                                   vProduto[1].Trim(), Trabalhos.Digitos(vProduto[2]), Trabalhos.Digitos(vProduto[3]), DateTime.Now, vControle);
             }
         }
-
-        static string Digitos(string byTexto) => new string((byTexto ?? "").Where(char.IsDigit).ToArray());
     }
 }

@@ -88,10 +88,10 @@ namespace Servico
             if (vTpEmis == 0) vTpEmis = 1;
             int vAmbiente = (int)Trabalhos.Numero(byNota, "Ambiente");
             if (vAmbiente == 0) vAmbiente = 2;
-            string vSerie = Digitos(Trabalhos.Texto(byNota, "SerieNFE"));
+            string vSerie = Trabalhos.Digitos(Trabalhos.Texto(byNota, "SerieNFE"));
             long vNumero = (long)Trabalhos.Numero(byNota, "NotaNFE");
             string vCodigo = ((long)Math.Abs(vControle) % 100000000).ToString("D8");
-            string vCorpo = vCodigoUF.ToString("D2") + vEmissao.ToString("yyMM") + Preencher(Digitos(Trabalhos.Texto(vEmit, "Documento")), 14)
+            string vCorpo = vCodigoUF.ToString("D2") + vEmissao.ToString("yyMM") + Preencher(Trabalhos.Digitos(Trabalhos.Texto(vEmit, "Documento")), 14)
                             + vModelo + Preencher(vSerie, 3) + Preencher(vNumero.ToString(), 9) + vTpEmis.ToString() + vCodigo;
             string vChave = vCorpo + DigitoMod11(vCorpo);
 
@@ -112,14 +112,14 @@ namespace Servico
                     new XElement(fNFe + "tpNF", 1), new XElement(fNFe + "tpEmis", vTpEmis), new XElement(fNFe + "cDV", vChave.Substring(43)),
                     new XElement(fNFe + "tpAmb", vAmbiente)),
                 new XElement(fNFe + "emit",
-                    new XElement(fNFe + "CNPJ", Digitos(Trabalhos.Texto(vEmit, "Documento"))),
+                    new XElement(fNFe + "CNPJ", Trabalhos.Digitos(Trabalhos.Texto(vEmit, "Documento"))),
                     new XElement(fNFe + "xNome", Trabalhos.Texto(vEmit, "RazaoSocial") == "" ? Trabalhos.Texto(vEmit, "Nome") : Trabalhos.Texto(vEmit, "RazaoSocial")),
                     new XElement(fNFe + "enderEmit",
                         new XElement(fNFe + "xLgr", Trabalhos.Texto(vEmit, "Endereco")), new XElement(fNFe + "nro", Trabalhos.Texto(vEmit, "NumeroEndereco")),
                         new XElement(fNFe + "xBairro", Trabalhos.Texto(vEmit, "Bairro")), new XElement(fNFe + "xMun", Trabalhos.Texto(vEmit, "Cidade")),
                         new XElement(fNFe + "UF", vUF)),
-                    new XElement(fNFe + "IE", Digitos(Trabalhos.Texto(vEmit, "IE")))));
-            string vDocDest = Digitos(Trabalhos.Texto(vDest, "Documento"));
+                    new XElement(fNFe + "IE", Trabalhos.Digitos(Trabalhos.Texto(vEmit, "IE")))));
+            string vDocDest = Trabalhos.Digitos(Trabalhos.Texto(vDest, "Documento"));
             if (vDocDest != "")
                 vInf.Add(new XElement(fNFe + "dest",
                     new XElement(fNFe + (vDocDest.Length > 11 ? "CNPJ" : "CPF"), vDocDest),
@@ -198,7 +198,6 @@ namespace Servico
             return "1" + vUF + DateTime.Now.ToString("yy") + vProximo.ToString("D10");
         }
 
-        static string Digitos(string byTexto) => new string((byTexto ?? "").Where(char.IsDigit).ToArray());
 
         static string Preencher(string byTexto, int byTamanho) =>
             byTexto.Length > byTamanho ? byTexto.Substring(byTexto.Length - byTamanho) : byTexto.PadLeft(byTamanho, '0');

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Threading;
 using Mono.Data.Sqlite;
 
@@ -91,5 +92,7 @@ namespace Servico
 
         public static double Numero(DataRow byLinha, string byColuna) =>
             byLinha == null || !byLinha.Table.Columns.Contains(byColuna) ? 0 : FuncoesSqlite.ParaNumero(byLinha[byColuna]) ?? 0;
+
+        public static string Digitos(string byTexto) => new string((byTexto ?? "").Where(char.IsDigit).ToArray());
     }
 }

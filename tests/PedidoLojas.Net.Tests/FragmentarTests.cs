@@ -43,23 +43,6 @@ namespace PedidoLojas.Net.Tests
             return vControle;
         }
 
-        /// <summary>The order screen the main window opens at start, with the order loaded into it.</summary>
-        private static FrmVendaRapida AbrirPedido(Tela byTela, double byControle)
-        {
-            Tela.Entrar();
-            var vPrincipal = new FrmPrincipal();
-            byTela.Manter(vPrincipal);
-            vPrincipal.Show();
-            Application.DoEvents();
-            if (Funcoes.glPrincipal != vPrincipal)
-                Tela.Chamar(vPrincipal, "FrmPrincipal_Activated", vPrincipal, EventArgs.Empty);
-            var vFrm = vPrincipal.MdiChildren.OfType<FrmVendaRapida>().First();
-            byTela.Manter(vFrm);
-            vFrm.pbCtrlMovimento = byControle;
-            Assert.True((bool)Tela.Chamar(vFrm, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", byTela.Mensagens));
-            return vFrm;
-        }
-
         /// <summary>Opções ▼ "Devolver/Desmembrar Pedido" (the menu's fourth item) of the order screen.</summary>
         private static void AbrirFragmentar(FrmVendaRapida byFrm)
         {
@@ -108,7 +91,7 @@ namespace PedidoLojas.Net.Tests
             });
             var vTela = Tela.Rodar(t =>
             {
-                var vFrm = AbrirPedido(t, vOrigem);
+                var vFrm = TelasTests.AbrirPedido(t, vOrigem);
                 AbrirFragmentar(vFrm);
                 vNovo = vFrm.pbCtrlMovimento;
                 // the new order is the one on the screen, and it shows its link to the original
@@ -159,7 +142,7 @@ namespace PedidoLojas.Net.Tests
                 Assert.Equal("14.90", Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtValorVale").Text.Replace(",", "."));
                 Tela.Chamar(f, "CmdCriar_Click", null, EventArgs.Empty);
             });
-            var vTela = Tela.Rodar(t => AbrirFragmentar(AbrirPedido(t, vOrigem)), vResposta.Responder);
+            var vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, vOrigem)), vResposta.Responder);
             vResposta.Verificar(vTela);
             Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
             Assert.Contains("Devolução criada com Sucesso !", vTela.Mensagens);
@@ -236,7 +219,7 @@ namespace PedidoLojas.Net.Tests
                 // the row's delete button (third column)
                 Tela.Chamar(x, "FGrid_CellClick", vGrid, new DataGridViewCellEventArgs(2, vLinha.Index));
             });
-            var vTela = Tela.Rodar(t => AbrirFragmentar(AbrirPedido(t, vOrigem)), byForm =>
+            var vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, vOrigem)), byForm =>
             {
                 if (Tela.Sim(byForm, m => m == "Confirma Exclusão da Movimentação ?"))
                     return true;
