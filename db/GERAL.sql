@@ -2175,8 +2175,9 @@ GO
 -- ----------------------------------------------------------------------------------------------
 
 -- CriarMovimentoCondicaoPgto controle, operador, terminal, '', '': the order's payments. The rows the operator typed
--- (InformadoCP = 1) stay; the others are dropped, and the part of the order's total they do not cover goes to one
--- row of the order's payment condition (Movimento.FormaPgto).
+-- (InformadoCP = 1) stay; the part of the order's total they do not cover goes to one row of the order's payment
+-- condition (Movimento.FormaPgto): the one already there keeps its Controle, so the instalments edited on it stay,
+-- and takes the new value; the other rows are dropped.
 CREATE PROCEDURE CriarMovimentoCondicaoPgto
     @Controle FLOAT,
     @Operador INT,
@@ -2186,11 +2187,15 @@ CREATE PROCEDURE CriarMovimentoCondicaoPgto
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @FormaPgto INT, @ValorNota DECIMAL(18,2), @Informado DECIMAL(18,2), @Parcelas INT, @NovoControle FLOAT
+    DECLARE @FormaPgto INT, @ValorNota DECIMAL(18,2), @Informado DECIMAL(18,2), @Parcelas INT, @NovoControle FLOAT, @Automatico FLOAT
     SELECT @FormaPgto = ISNULL(FormaPgto, 0), @ValorNota = ISNULL(ValorNota, 0) FROM Movimento WHERE Controle = @Controle
-    DELETE FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND ISNULL(InformadoCP, 0) = 0
-    SELECT @Informado = ISNULL(SUM(Valor), 0) FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle
-    IF ISNULL(@FormaPgto, 0) > 0 AND ISNULL(@ValorNota, 0) - @Informado > 0
+    SELECT TOP 1 @Automatico = Controle FROM MovimentoCondicaoPgto
+    WHERE ItemControle = @Controle AND ISNULL(InformadoCP, 0) = 0 AND CondicaoPgto = @FormaPgto ORDER BY Controle
+    DELETE FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND ISNULL(InformadoCP, 0) = 0 AND Controle <> ISNULL(@Automatico, -1)
+    SELECT @Informado = ISNULL(SUM(Valor), 0) FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND Controle <> ISNULL(@Automatico, -1)
+    IF ISNULL(@FormaPgto, 0) > 0 AND ISNULL(@ValorNota, 0) - @Informado > 0 AND @Automatico IS NOT NULL
+        UPDATE MovimentoCondicaoPgto SET Valor = @ValorNota - @Informado, OperadorAlt = @Operador, DataAlt = GETDATE() WHERE Controle = @Automatico
+    ELSE IF ISNULL(@FormaPgto, 0) > 0 AND ISNULL(@ValorNota, 0) - @Informado > 0
     BEGIN
         SELECT @Parcelas = ISNULL(Parcelas, 1) FROM CondicoesPgto WHERE Codigo = @FormaPgto
         EXEC RetornaID @NovoControle OUTPUT
@@ -2199,6 +2204,8 @@ BEGIN
         VALUES (@NovoControle, @Controle, @FormaPgto, @ValorNota - @Informado, 0, CONVERT(DATE, GETDATE()), ISNULL(@Parcelas, 1), 0,
             0, 0, 0, 0, 0, @Operador, GETDATE(), GETDATE())
     END
+    ELSE
+        DELETE FROM MovimentoCondicaoPgto WHERE Controle = @Automatico
 END
 GO
 
