@@ -792,7 +792,7 @@ namespace PedidoLojas.Net.Telas
             AdicionarColuna(fGridCheque, "Agencia", "Agência", 70, DataGridViewContentAlignment.MiddleRight);
             AdicionarColuna(fGridCheque, "Conta", "Conta", 100, DataGridViewContentAlignment.MiddleRight);
             AdicionarColuna(fGridCheque, "Cheque", "Cheque", 80, DataGridViewContentAlignment.MiddleRight);
-            AdicionarColuna(fGridCheque, "Data", "Bom Para", 90, DataGridViewContentAlignment.MiddleCenter, "dd/MM/yyyy");
+            AdicionarColuna(fGridCheque, "DataVcto", "Bom Para", 90, DataGridViewContentAlignment.MiddleCenter, "dd/MM/yyyy");
             AdicionarColuna(fGridCheque, "Valor", "R$ Valor", 100, DataGridViewContentAlignment.MiddleRight, "N2");
             fGridCheque.Columns["Valor"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
