@@ -136,7 +136,7 @@ namespace PedidoLojas.Net.Telas
             ZerarSeExiste(fTbl, "StatusPedido", vStatus);
             ZerarSeExiste(fTbl, "StatusPedidoData", Funcoes.CDate(DateTime.Now.ToString("dd/MM/yyyy")));
             ZerarSeExiste(fTbl, "StatusPedidoOperador", Funcoes.glOperCodigo);
-            foreach (string vCampo in new string[] { "Nota", "ECF", "ECFStatus", "ControleNFE", "PedidoFinalizado", "Impresso", "ValorPago", "ValorVale", "ValorDevolucao", "ControleOrigem" })
+            foreach (string vCampo in new string[] { "Nota", "ECF", "ECFStatus", "ControleNFE", "PedidoFinalizado", "Impresso", "ValorPago", "ValorVale", "ValorDevolucao", "ControleOrigem", "LiberadoEst" })
                 ZerarSeExiste(fTbl, vCampo, 0);
             Funcoes.glCommander.AtribuirDataOperador(fTbl);
             fTbl.Add("Controle", "@Controle", false);
