@@ -341,7 +341,7 @@ CREATE TABLE Produto (
     ControlarNumSerie INT,
     NaoPermitirDesconto INT,
     AlterarNome INT,
-    BalancaTipo INT,
+    BalancaTipo VARCHAR(10),
     ClienteObrigatorio INT,
     GrupoPreco INT,
     IgnorarNFe INT,
