@@ -511,7 +511,10 @@ namespace PedidoLojas.Net.Telas
 			tblMovimento.Add("DataPedido", string.Format("{0:MM/dd/yyyy}", Dat), false);
 			tblMovimento.Add("Data", string.Format("{0:MM/dd/yyyy}", Dat), false);
 			tblMovimento.Add("Forcli", fForcli);
-			tblMovimento.Add("Representante", Funcoes.CInt(fVendaRapida.txtVendedor.Text));
+			// The seller box keeps its default until it gets focus, which then puts the operator's
+			// seller there; the order gets that seller and the agreement chosen for it.
+			tblMovimento.Add("Representante", Funcoes.CInt(fVendaRapida.txtVendedor.Text != fVendaRapida.txtVendedor.ValorPadrao ? fVendaRapida.txtVendedor.Text : Funcoes.glOperVendedor.ToString()));
+			tblMovimento.Add("Convenio", fVendaRapida.pbConvenio);
 			tblMovimento.Add("Hora", "GETDATE()", true);
 			tblMovimento.Add("ValorProdutos", 0);
 			tblMovimento.Add("ValorAcrescimo", 0);

@@ -108,7 +108,9 @@ namespace PedidoLojas.Net.Tests
             double vControle = 0;
             int vItensAbertos = 0;
             string vClienteNaTela = "", vVendedorNaTela = "";
+            int vConvenioNaTela = 0;
             var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => SalvarItem(f));
+            var vConvenio = new Tela.Resposta<FrmConvenio>(f => Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty));
             var vTela = Tela.Rodar(t =>
             {
                 var vPedido = AbrirPedido(t);
@@ -116,7 +118,11 @@ namespace PedidoLojas.Net.Tests
                 var vCliente = Tela.Campo<TextBoxEx>(vPedido, "txtCliente");
                 vCliente.Text = "2";
                 Tela.Chamar(vPedido, "TxtCliente_LostFocus", vCliente, EventArgs.Empty);
-                Tela.Campo<TextBoxEx>(vPedido, "txtVendedor").Text = "1";
+                // The seller box is left untouched (at its default); the crediário condition (index 5) asks for the
+                // agreement, left with Enter.
+                Tela.Campo<TextBoxEx>(vPedido, "txtFormaPgto").Text = "3";
+                Tela.Chamar(vPedido, "FrmVendaRapida_KeyDown", vPedido, new KeyEventArgs(Keys.Return));
+                Tela.Chamar(vPedido, "TxtFormaPgto_LostFocus", null, EventArgs.Empty);
                 Tela.Campo<TextBoxEx>(vPedido, "txtListaPreco").Text = "2";
                 // A scanner types the barcode of product 1 on the product grid, a few ms a key, and Enter.
                 foreach (char c in "7890000000017")
@@ -128,6 +134,7 @@ namespace PedidoLojas.Net.Tests
                 vControle = vPedido.pbCtrlMovimento;
                 vClienteNaTela = vCliente.Text;
                 vVendedorNaTela = Tela.Campo<TextBoxEx>(vPedido, "txtVendedor").Text;
+                vConvenioNaTela = vPedido.pbConvenio;
                 // Then the operator presses Enter on the grid (slower than a scanner): the item screen opens again.
                 System.Threading.Thread.Sleep(20);
                 Tela.Chamar(vPedido, "FGridLista_KeyDown", null, new KeyEventArgs(Keys.Return));
@@ -135,17 +142,22 @@ namespace PedidoLojas.Net.Tests
             {
                 if (f is frmVendaRapidaItem && vItensAbertos++ > 0)
                     return false;
-                return vItem.Responder(f);
+                return vItem.Responder(f) || vConvenio.Responder(f);
             });
             vItem.Verificar(vTela);
+            vConvenio.Verificar(vTela);
             Assert.True(vControle > 0, string.Join(" | ", vTela.Mensagens));
             var r = new Recordset();
-            r.OpenService("SELECT Forcli, Representante, ListaDePreco FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
+            r.OpenService("SELECT Forcli, Representante, ListaDePreco, FormaPgto, Convenio FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
             Assert.Equal(2, r.Field<int>("Forcli"));
+            // The operator's seller.
             Assert.Equal(1, r.Field<int>("Representante"));
             Assert.Equal(2, r.Field<int>("ListaDePreco"));
+            Assert.Equal(3, r.Field<int>("FormaPgto"));
+            Assert.Equal(1, r.Field<int>("Convenio"));
             Assert.Equal("2", vClienteNaTela);
             Assert.Equal("1", vVendedorNaTela);
+            Assert.Equal(1, vConvenioNaTela);
             r.OpenService("SELECT Produto, ValorUnitario FROM MovimentoItem WHERE ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
             Assert.Equal(1, r.RecordCount);
             Assert.Equal(1, r.Field<int>("Produto"));
