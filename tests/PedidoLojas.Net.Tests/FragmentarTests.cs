@@ -185,6 +185,24 @@ namespace PedidoLojas.Net.Tests
             });
         }
 
+        /// <summary>Sample order 1 (5 x rice at 24,90 paid in cash, customer 1) returns one bag: all of it becomes credit.</summary>
+        [Fact]
+        public void DevolucaoDoPedido1DoExemploGeraSeuValeCredito()
+        {
+            var vResposta = new Tela.Resposta<FrmFragmentar>(f =>
+            {
+                Ativar(f);
+                QtdeNova(f, "1", 1);
+                Tela.Chamar(f, "CmdGerar_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdCriar_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, 90201)), vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Contains("Devolução criada com Sucesso !", vTela.Mensagens);
+            Assert.Equal(24.90m, TelasTests.Ler<decimal>("SELECT ValeTroco.Valor FROM ValeTroco INNER JOIN Movimento ON Movimento.Controle = ValeTroco.ControleNotaEmissao" +
+                " WHERE Movimento.ControleOrigem = 90201 AND ValeTroco.Forcli = 1", "Valor"));
+        }
+
         [Fact]
         public void ExcluirGeradosApagaADevolucaoComSeuValeEVinculosEMantemOPedido()
         {
