@@ -121,8 +121,8 @@ namespace PedidoLojas.Net.Telas
             {
                 if (vpLista.Field<int>("Numero") == 1)
                 {
-                    // Header for the first column is prefixed with the Decimais value as text, so
-                    // the grid can read the decimal count from the header itself.
+                    // A numeric column's header is prefixed with the Decimais value as text, so
+                    // the grid (FormatarColunasLista) reads the decimal count from the header itself.
                     fvtColHead[I] = vpLista.Field<string>("Decimais") + vpLista.Field<string>("Descricao");
                     // Columns with decimals cannot be used as a text search target, so searching
                     // on them is disabled.

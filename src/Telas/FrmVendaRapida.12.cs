@@ -426,7 +426,33 @@ namespace PedidoLojas.Net.Telas
 
             if (!string.IsNullOrWhiteSpace(fGroup)) cmdSQL.Append(fGroup);
             ucGridLista.SetAtualizarGrid(cmdSQL.ToString(), fTabela, fBASE, Funcoes.glRegsPorPaginaGrid, " ORDER BY " + fColunaFiltro);
+            FormatarColunasLista();
             Funcoes.CursorMouseDefault();
+        }
+
+        /// <summary>
+        /// Gives the product list's columns the list's headers and widths (MontaListaSQL; the width
+        /// in the list's unit, 15 to a pixel): a width of 0 hides the column, as the price-list key
+        /// is, and a numeric column, whose header starts with its decimals, is right aligned and
+        /// shows them.
+        /// </summary>
+        private void FormatarColunasLista()
+        {
+            for (int i = 0; !string.IsNullOrEmpty(fvtColField[i]); i++)
+            {
+                DataGridViewColumn vColuna = fGridLista.Columns[fvtColField[i]];
+                if (vColuna == null) continue;
+                string vCabecalho = fvtColHead[i];
+                if (vCabecalho != "" && char.IsDigit(vCabecalho[0]))
+                {
+                    vColuna.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    if (vCabecalho[0] != '0') vColuna.DefaultCellStyle.Format = "N" + vCabecalho[0];
+                    vCabecalho = vCabecalho.Substring(1);
+                }
+                vColuna.HeaderText = vCabecalho.Trim();
+                vColuna.Visible = Funcoes.CInt(fvtColLargura[i]) > 0;
+                if (vColuna.Visible) vColuna.Width = Funcoes.CInt(fvtColLargura[i]) / 15;
+            }
         }
     }
 }

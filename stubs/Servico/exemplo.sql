@@ -150,12 +150,12 @@ GO
 
 -- search lists (FrmVendaRapida.MontaListaSQL, FrmPesquisa)
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)
-VALUES (1, 'VendaRapida', '', 'Produto LEFT JOIN ProdutoFilial ON ProdutoFilial.Produto = Produto.Codigo AND ProdutoFilial.Filial = 1', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome')
+VALUES (1, 'VendaRapida', '', 'Produto LEFT JOIN ProdutoFilial ON ProdutoFilial.Produto = Produto.Codigo AND ProdutoFilial.Filial = 1', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.[NOME]')
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1, 1, 1, 1, 0, 'Código', 'Produto.Codigo', 900)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (2, 1, 0, 2, 0, 'Descrição', 'Produto.Nome', 4500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (2, 1, 0, 2, 0, 'Nome', 'Produto.[NOME]', 4500)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (3, 1, 0, 3, 0, 'Referência', 'Produto.Referencia', 1350)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (4, 1, 0, 4, 0, 'UN', 'Produto.[Unidade]', 600)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (5, 1, 1, 5, 2, 'Preço', 'Produto.[EXPrecoVenda]', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (5, 1, 1, 5, 2, 'R$ Venda', 'Produto.[EXPRECOVENDA]', 1200)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (6, 1, 1, 6, 2, 'Estoque', 'ProdutoFilial.QuantidadeAtual', 1200)
 GO
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)

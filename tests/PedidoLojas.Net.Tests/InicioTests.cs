@@ -136,7 +136,7 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void JanelaPrincipalAbreComOperadorEmpresaEOPedidoOcioso()
         {
-            string vOperador = "", vTitulo = "";
+            string vOperador = "", vTitulo = "", vCabecalhos = "", vPreco = "", vPesquisarPor = "";
             int vProdutos = -1;
             bool vPedidoAberto = false;
             string vAbertas = "";
@@ -169,6 +169,10 @@ namespace PedidoLojas.Net.Tests
                         System.Threading.Thread.Sleep(100);
                     }
                     vProdutos = vGrid.Rows.Count;
+                    // The list's headers on the visible columns (the price-list key hidden), its price with two decimals.
+                    vCabecalhos = string.Join(",", vGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                    vPreco = vProdutos > 0 ? Convert.ToString(vGrid.Rows[0].Cells[4].FormattedValue) : "";
+                    vPesquisarPor = Tela.Campo<ComboBox>(vPedido, "cmbPesquisarPor").Text;
                 }
                 vPrincipal.Dispose();
             });
@@ -176,6 +180,9 @@ namespace PedidoLojas.Net.Tests
             Assert.Contains(Funcoes.glTblEmp.Field<string>("Nome"), vTitulo);
             Assert.True(vPedidoAberto, vAbertas);
             Assert.Equal(1, vProdutos);
+            Assert.Equal("Código,Nome,Referência,UN,R$ Venda,Estoque,Promocao", vCabecalhos);
+            Assert.Equal("24,90", vPreco);
+            Assert.Equal("Nome", vPesquisarPor);
         }
     }
 }
