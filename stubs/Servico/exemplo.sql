@@ -150,12 +150,12 @@ GO
 
 -- search lists (FrmVendaRapida.MontaListaSQL, FrmPesquisa)
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)
-VALUES (1, 'VendaRapida', '', 'Produto LEFT JOIN ProdutoFilial ON ProdutoFilial.Produto = Produto.Codigo AND ProdutoFilial.Filial = 1', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.Nome')
+VALUES (1, 'VendaRapida', '', 'Produto LEFT JOIN ProdutoFilial ON ProdutoFilial.Produto = Produto.Codigo AND ProdutoFilial.Filial = 1', 3, 'Produto.Inativo = 0', '', '', 'Produto.Nome', 'GERAL', 'Produto.[NOME]')
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (1, 1, 1, 1, 0, 'Código', 'Produto.Codigo', 900)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (2, 1, 0, 2, 0, 'Descrição', 'Produto.Nome', 4500)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (2, 1, 0, 2, 0, 'Nome', 'Produto.[NOME]', 4500)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (3, 1, 0, 3, 0, 'Referência', 'Produto.Referencia', 1350)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (4, 1, 0, 4, 0, 'UN', 'Produto.[Unidade]', 600)
-INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (5, 1, 1, 5, 2, 'Preço', 'Produto.[EXPrecoVenda]', 1200)
+INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (5, 1, 1, 5, 2, 'R$ Venda', 'Produto.[EXPRECOVENDA]', 1200)
 INSERT INTO ListaPesquisaItem (Controle, CodigoLista, Numero, Ordem, Decimais, Descricao, Campo, Tamanho) VALUES (6, 1, 1, 6, 2, 'Estoque', 'ProdutoFilial.QuantidadeAtual', 1200)
 GO
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor)
@@ -350,9 +350,9 @@ GO
 -- the sales of two closed days at terminal 1 (the 1st of October also has the receipt of title 1002, below) and
 -- the branch's bulletins (terminal 0: the screen's terminal field is off by setting) of 29 and 30 September:
 -- 30 September closes at 74,50, the 1st of October's previous balance
-INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90201, 1, 1, 0, 7, 1, 1, 0, 0, 0, 1, 1, 1, 1, '2026-09-30', '2026-09-30', 1, 124.5, 124.5, '', 1, 1, 1, '2026-09-30 10:15:00', 1)
-INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90202, 1, 2, 0, 7, 1, 1, 0, 0, 0, 1, 1, 1, 1, '2026-10-01', '2026-10-01', 1, 74, 74, '', 1, 1, 1, '2026-10-01 09:40:00', 1)
-INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90203, 1, 3, 0, 7, 1, 1, 0, 0, 0, 1, 1, 1, 1, '2026-10-01', '2026-10-01', 1, 42.45, 42.45, '', 1, 1, 1, '2026-10-01 16:05:00', 1)
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Natureza, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90201, 1, 1, 0, 7, 1, 1, '5102', 0, 0, 0, 1, 1, 1, 1, '2026-09-30', '2026-09-30', 1, 124.5, 124.5, '', 1, 1, 1, '2026-09-30 10:15:00', 1)
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Natureza, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90202, 1, 2, 0, 7, 1, 1, '5102', 0, 0, 0, 1, 1, 1, 1, '2026-10-01', '2026-10-01', 1, 74, 74, '', 1, 1, 1, '2026-10-01 09:40:00', 1)
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Natureza, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90203, 1, 3, 0, 7, 1, 1, '5102', 0, 0, 0, 1, 1, 1, 1, '2026-10-01', '2026-10-01', 1, 42.45, 42.45, '', 1, 1, 1, '2026-10-01 16:05:00', 1)
 INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90211, 90201, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 5, 24.9, 24.9, 124.5, 0)
 INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90212, 90202, 1, 4, 'CAFE TORRADO E MOIDO 500G', 'UN', 4, 18.5, 18.5, 74, 0)
 INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90213, 90203, 1, 2, 'FEIJAO PRETO 1KG', 'UN', 5, 8.49, 8.49, 42.45, 0)
