@@ -1959,6 +1959,9 @@ CREATE TABLE MovtoBanco (
     Valor DECIMAL(18,2),
     ValorAbatimento DECIMAL(18,2),
     Acrescimo DECIMAL(18,2),
+    ValorPago DECIMAL(18,2),
+    AcrecimosPago DECIMAL(18,2),
+    DataPgto DATETIME,
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
@@ -1968,6 +1971,8 @@ GO
 CREATE TABLE MovtoBancoTitulos (
     Codigo FLOAT,
     ControleParcela FLOAT,
+    Parcela INT,
+    Titulo VARCHAR(100),
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME
@@ -2037,9 +2042,10 @@ GO
 -- comProduto, vinculadoACheques, 'barra', somenteAberto, 0: writes the customer's instalments into CRP0001..ExtratoCC
 -- for the statement screen (one row per instalment of the customer's titles issued in the period, or every open
 -- one with somenteAberto). Amount = the instalment's rows that add (TipoContas.TipoAcao > 0), payment = those
--- that subtract; an overdue balance bears the fine (multa %) and the monthly rate pro rata per day after the grace days,
--- unless juros = 0. Cor holds the situation code that the screen turns into the colour of its totals box of the
--- same code (ExtratoClienteTotais: 3 paid on time, 4 paid late, 5 overdue, 6 to fall due).
+-- that subtract; an overdue balance bears the fine (multa %) and the monthly rate pro rata per day after the grace days
+-- as juros (the screen's cmbJurosMulta) asks: 0 both, 1 neither, 2 the rate without the fine; a customer marked
+-- Forcli.NaoCobrarJuros bears neither. Cor holds the situation code that the screen turns into the colour of its
+-- totals box of the same code (ExtratoClienteTotais: 3 paid on time, 4 paid late, 5 overdue, 6 to fall due).
 CREATE PROCEDURE ExtratoCliente
     @IDTerminal FLOAT,
     @Filial INT,
@@ -2062,8 +2068,9 @@ CREATE PROCEDURE ExtratoCliente
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Hoje DATETIME
+    DECLARE @Hoje DATETIME, @NaoCobrarJuros INT
     SET @Hoje = CONVERT(DATE, GETDATE())
+    SELECT @NaoCobrarJuros = NaoCobrarJuros FROM Forcli WHERE Codigo = @Forcli
 
     SELECT Titulo.Controle AS ControleTitulo, TituloParcelas.Parcela,
         MIN(TituloParcelas.Controle) AS ControleParcela,
@@ -2107,9 +2114,9 @@ BEGIN
         OR (@SomenteAberto <> 1 AND (P.Data BETWEEN @DataI AND @DataF OR P.Valor > P.Pago))
 
     -- fine and interest of the overdue balance
-    IF @Juros <> 0
+    IF @Juros <> 1 AND ISNULL(@NaoCobrarJuros, 0) <> 1
         UPDATE CRP0001..ExtratoCC
-        SET JuroAtraso = ROUND(SaldoParcela * (ISNULL(@Multa, 0) / 100.0 + ISNULL(@TaxaJuro, 0) / 3000.0 * DiasAtraso), 2)
+        SET JuroAtraso = ROUND(SaldoParcela * (CASE WHEN @Juros = 2 THEN 0 ELSE ISNULL(@Multa, 0) / 100.0 END + ISNULL(@TaxaJuro, 0) / 3000.0 * DiasAtraso), 2)
         WHERE IDTerminal = @IDTerminal AND Forcli = @Forcli AND DiasAtraso > ISNULL(@Carencia, 0) AND SaldoParcela > 0
 
     UPDATE CRP0001..ExtratoCC

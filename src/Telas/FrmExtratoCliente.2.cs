@@ -254,9 +254,9 @@ WHERE Codigo = {fTbl.Field<string>("Codigo")}", "#temp", "CRP0001");
                 xHistorico = $"PGTO BOLETO {byCodigoBoleto}";
 
             xfTblTitulos.OpenService($@"
-SEELCT ControleParcela, Parcela, Titulo
+SELECT ControleParcela, Parcela, Titulo
 FROM MovtoBancoTitulos 
-WHERE Codigo = {1}", "MovtoBancoTitulos", "GERAL");
+WHERE Codigo = {byCodigoBoleto}", "MovtoBancoTitulos", "GERAL");
             if (!xfTblTitulos.EOF) {
                 while (!xfTblTitulos.EOF) {
                     if (Funcoes.glGERALConfig.NaoConsiderarComoDescontoLiquidacaoBoletoParcial == "1") {

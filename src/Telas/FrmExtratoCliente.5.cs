@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
 using ExtensionMethods;
@@ -100,6 +102,10 @@ namespace PedidoLojas.Net.Telas
             cmdBarraFechar.Click += CmdBarraFechar_Click;
             cmdBarraLimpar.Click += CmdBarraLimpar_Click;
             cmdFecharInformacao.Click += CmdFecharInformacao_Click;
+            cmdTodos.Click += CmdTodos_Click;
+            cmdNenhum.Click += CmdNenhum_Click;
+            cmdRatearJuro.Click += CmdRatearJuro_Click;
+            cmdMovimento.Click += CmdMovimento_Click;
             //-------------------------------------------
 
             chkSomenteAberto.Click += ChkSomenteAberto_Click;
@@ -227,9 +233,27 @@ namespace PedidoLojas.Net.Telas
             AbrirLiquidacao(false);
         }
 
+        /// <summary>
+        /// Settles the marked instalments as slips: each slip (MovtoBanco) of a marked instalment is
+        /// then paid with what the settlement paid of its instalments, their payments now less those
+        /// the statement showed.
+        /// </summary>
         private void LiquidarBloquetos()
         {
             AbrirLiquidacao(true);
+
+            Recordset vTbl = new Recordset();
+            vTbl.OpenService(" DECLARE @IDTerminal FLOAT = " + fRandom.ToString() + ";"
+                + " SELECT MovtoBancoTitulos.Codigo, SUM(ISNULL((SELECT SUM(TituloParcelas.Valor) FROM TituloParcelas"
+                + " INNER JOIN TipoContas ON TituloParcelas.Tipo = TipoContas.Codigo WHERE TipoContas.TipoAcao < 0"
+                + " AND TituloParcelas.ControleTitulo = ExtratoCC.ControleTitulo AND TituloParcelas.Parcela = ExtratoCC.Parcela), 0)"
+                + " - ISNULL(ExtratoCC.ValorPago, 0)) AS ValorPago"
+                + " FROM ExtratoCC INNER JOIN GERAL..MovtoBancoTitulos AS MovtoBancoTitulos ON MovtoBancoTitulos.ControleParcela = ExtratoCC.ControleTituloParcelas"
+                + " WHERE ExtratoCC.IDTerminal = @IDTerminal AND (ExtratoCC.PgtoComJuro <> 0 OR ExtratoCC.PgtoSemJuro <> 0)"
+                + " GROUP BY MovtoBancoTitulos.Codigo", "ExtratoCC", "CRP0001");
+            for (; !vTbl.EOF; vTbl.MoveNext())
+                if (vTbl.Field<decimal>("ValorPago") > 0)
+                    GravarPgtoBoleto(vTbl.Field<long>("Codigo"), vTbl.Field<decimal>("ValorPago"), fDataPgto.ToString("dd/MM/yyyy"), "");
         }
 
         /// <summary>
@@ -267,6 +291,78 @@ namespace PedidoLojas.Net.Telas
 
             AtualizaGrid();
             UpdateTotal();
+        }
+
+        private void CmdTodos_Click(object sender, EventArgs e)
+        {
+            MarcarTodos();
+        }
+
+        /// <summary>
+        /// Unmarks every installment of this terminal's statement: nothing is left to pay.
+        /// </summary>
+        private void CmdNenhum_Click(object sender, EventArgs e)
+        {
+            Funcoes.ExecuteService(" DECLARE @IDTerminal FLOAT = " + fRandom.ToString() + ";"
+                + " UPDATE ExtratoCC SET APagar = 0, PgtoComJuro = 0, PgtoSemJuro = 0 WHERE IDTerminal = @IDTerminal", "CRP0001", Guid.NewGuid());
+
+            AtualizaGrid();
+            UpdateTotal();
+        }
+
+        /// <summary>
+        /// Spreads the interest typed (proposed: the late interest of the installments marked to be
+        /// paid with it) over those installments in proportion to their own late interest: each is
+        /// to pay its balance without interest plus its share, the last one what is left of it.
+        /// </summary>
+        private void CmdRatearJuro_Click(object sender, EventArgs e)
+        {
+            Recordset vTbl = new Recordset();
+            vTbl.OpenService(" DECLARE @IDTerminal FLOAT = " + fRandom.ToString() + ";"
+                + " SELECT AutoNumero, SaldoParcela, JuroAtraso FROM ExtratoCC WHERE IDTerminal = @IDTerminal AND PgtoComJuro <> 0 AND JuroAtraso > 0"
+                + " ORDER BY DataVcto, AutoNumero", "ExtratoCC", "CRP0001");
+            decimal vJuros = vTbl.DataTable.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["JuroAtraso"]));
+            if (vJuros <= 0)
+                return;
+
+            string vTexto = Microsoft.VisualBasic.Interaction.InputBox("Juro a ratear nas parcelas PG c/Juro:", "Ratear Juro", vJuros.ToString("N2"));
+            if (!Funcoes.IsNumeric(vTexto))
+                return;
+
+            decimal vRatear = Funcoes.CDec(vTexto.Replace(".", ","));
+            decimal vResta = vRatear;
+            for (; !vTbl.EOF; vTbl.MoveNext())
+            {
+                decimal vParte = vTbl.AbsolutePosition == vTbl.RecordCount - 1 ? vResta : Math.Round(vRatear * vTbl.Field<decimal>("JuroAtraso") / vJuros, 2);
+                vResta -= vParte;
+                Funcoes.ExecuteService(" DECLARE @IDTerminal FLOAT = " + fRandom.ToString() + ";"
+                    + " DECLARE @AutoNumero INT = " + vTbl.Field<int>("AutoNumero").ToString() + ";"
+                    + " DECLARE @APagar DECIMAL(18,2) = " + Recordset.ValorSQL(vTbl.Field<decimal>("SaldoParcela") - vTbl.Field<decimal>("JuroAtraso") + vParte) + ";"
+                    + " UPDATE ExtratoCC SET APagar = @APagar WHERE IDTerminal = @IDTerminal AND AutoNumero = @AutoNumero", "CRP0001", Guid.NewGuid());
+            }
+
+            AtualizaGrid();
+            UpdateTotal();
+        }
+
+        /// <summary>
+        /// Opens the order screen in the main window on the order of the current row's title.
+        /// </summary>
+        private void CmdMovimento_Click(object sender, EventArgs e)
+        {
+            if (fGrid.CurrentRow == null)
+                return;
+
+            Recordset vTbl = new Recordset();
+            vTbl.OpenService(" DECLARE @Controle FLOAT = " + Funcoes.CDbl(fGrid.CurrentRow.Cells["Controle"].Value.ToString()).ToString("0") + ";"
+                + " SELECT ISNULL(ControleNota, 0) AS ControleNota FROM Titulo WHERE Controle = @Controle", "Titulo", "CRP0001");
+            if (vTbl.EOF || vTbl.Field<double>("ControleNota") == 0)
+                return;
+
+            fFrmPrincipal.FecharTelaEspecifica("FrmVendaRapida");
+            FrmVendaRapida vFrm = new FrmVendaRapida { pbFrmPrincpal = fFrmPrincipal, pbCtrlMovExtratoCliente = vTbl.Field<string>("ControleNota") };
+            vFrm.FormBorderStyle = FormBorderStyle.None;
+            fFrmPrincipal.AbrirAjustarFormulario(vFrm);
         }
 
         /// <summary>

@@ -87,7 +87,8 @@ namespace PedidoLojas.Net.Telas
         public string pbCtrlMovExtratoCliente
         {
             get { return fCtrlMovExtratoCliente; }
-            set { fCtrlMovExtratoCliente = value; }
+            // The statement's "Ir Venda": the screen opens on that order (loaded on activation).
+            set { fCtrlMovExtratoCliente = value; fCtrlMovimento = Funcoes.CDbl(value); }
         }
 
         private double fCtrlPedidoNovo = 0;

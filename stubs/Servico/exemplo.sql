@@ -402,6 +402,10 @@ VALUES (90108, 90107, 1, 12, 120, '2026-11-20', DATEADD(MONTH, 2, GETDATE()), 1,
 INSERT INTO MovtoBanco (Codigo, DataVcto, ForCli, Mensagem, DebitoEmConta, Situacao, Banco, Valor, ValorAbatimento, Acrescimo, DataAlt, OperadorAlt)
 VALUES (1, DATEADD(MONTH, 2, GETDATE()), 3, 'Título 1003 parcela 1', 0, 0, 2, 120, 0, 0, '2026-11-20', 1)
 INSERT INTO MovtoBancoTitulos (Codigo, ControleParcela, DataAlt, OperadorAlt) VALUES (1, 90108, '2026-11-20', 1)
+-- title 1001 is the receivable of customer 2's order 1001 (the order the statement's "Ir Venda" opens on its rows)
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Natureza, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, ValorProdutos, ValorNota, Especie, FormaPgto, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90121, 1, 1001, 0, 7, 1, 1, '5102', 0, 0, 0, 2, 1, 1, 1, '2026-10-10', '2026-10-10', 1, 200, 200, '', 5, 1, 1, '2026-10-10 11:00:00', 1)
+INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90122, 90121, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 8, 25, 25, 200, 0)
+UPDATE CRP0001..Titulo SET ControleNota = 90121 WHERE Controle = 90101
 GO
 
 -- CTB0001: a minimal chart of accounts (used only when a branch names an accounting company)

@@ -173,6 +173,17 @@ namespace PedidoLojas.Net.Tests
             return true;
         }
 
+        /// <summary>Answers an InputBox (under Mono a plain Form with one TextBox) with byTexto; false for any other form.</summary>
+        public static bool Entrada(Form byForm, string byTexto)
+        {
+            var vCaixa = byForm.Controls.OfType<System.Windows.Forms.TextBox>().FirstOrDefault();
+            if (byForm.GetType() != typeof(Form) || vCaixa == null)
+                return false;
+            vCaixa.Text = byTexto;
+            byForm.DialogResult = DialogResult.OK;
+            return true;
+        }
+
         /// <summary>
         /// A folder holding a stand-in `lp` (the non-fiscal printer): put first on PATH, it keeps
         /// each document it is sent as impresso-*.pdf in that folder.

@@ -96,9 +96,9 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
-        public void AteOValorDaParcelaDeBoletoLiquidaOQueMostraEPedeSenhaParaDescontoAcimaDoLimite()
+        public void AteOValorDaParcelaDeBoletoLiquidaOQueMostraPedeSenhaParaDescontoAcimaDoLimiteEPagaOBoleto()
         {
-            string vMostrado = "", vSugerido = "", vPagamentos = "", vSenha = "";
+            string vMostrado = "", vSugerido = "", vPagamentos = "", vSenha = "", vPagoNoBoleto = "";
             bool vBoleto = false, vLinhaLegivel = false;
             var vItem = new Tela.Resposta<FrmLiquidacaoItem>(f =>
             {
@@ -116,16 +116,8 @@ namespace PedidoLojas.Net.Tests
                 Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty);
             });
             var vSenhaResposta = new Tela.Resposta<FrmSenha>(f => vSenha = f.pbCodigoAutorizacao);
-            // Mono's InputBox is a plain Form with one TextBox: the mode (1, standard) and the amount.
-            Func<Form, bool> vInputBox = f =>
-            {
-                var vCaixa = f.Controls.OfType<System.Windows.Forms.TextBox>().FirstOrDefault();
-                if (f.GetType() != typeof(Form) || vCaixa == null)
-                    return false;
-                vCaixa.Text = f.Text.StartsWith("Modo") ? "1" : "50";
-                f.DialogResult = DialogResult.OK;
-                return true;
-            };
+            // The InputBoxes: the mode (1, standard) and the amount.
+            Func<Form, bool> vInputBox = f => Tela.Entrada(f, f.Text.StartsWith("Modo") ? "1" : "50");
             Tela vTela;
             try
             {
@@ -152,6 +144,8 @@ namespace PedidoLojas.Net.Tests
                     var r = new Recordset();
                     r.OpenService("DECLARE @Titulo FLOAT = 9150101; SELECT Tipo, Valor FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo <> 12", "T", "CRP0001");
                     for (; !r.EOF; r.MoveNext()) vPagamentos += r.Field<int>("Tipo") + " " + r.Field<decimal>("Valor").ToString("N2") + ";";
+                    r.OpenService("DECLARE @Codigo FLOAT = 91501; SELECT ValorPago, Situacao FROM MovtoBanco WHERE Codigo = @Codigo", "T", "GERAL");
+                    vPagoNoBoleto = r.Field<decimal>("ValorPago").ToString("N2") + " " + r.Field<int>("Situacao");
                     vPrincipal.Dispose();
                 }, f => vInputBox(f) || Tela.Sim(f, m => m == "Confirma Liquidação ?") || vItem.Responder(f) || vSenhaResposta.Responder(f)
                     || (f is FrmLiquidacao && (!vItem.Atendeu || Application.OpenForms.OfType<FrmLiquidacaoItem>().Any(x => x.Visible) || vLiquidacao.Responder(f))));
@@ -173,6 +167,8 @@ namespace PedidoLojas.Net.Tests
             Assert.True(vLinhaLegivel);
             Assert.Equal("22", vSenha);
             Assert.Equal("2 40,00;", vPagamentos);
+            // The slip is paid (situation 3) with the 40,00.
+            Assert.Equal("40,00 3", vPagoNoBoleto);
         }
 
         [Fact]

@@ -205,10 +205,11 @@ namespace PedidoLojas.Net.Tests
 
         #region Extrato C.C.
         [Fact]
-        public void ExtratoCCDoMenuAchaOClientePeloCPFMostraOsTotaisSobSeusTitulosEMarcaTodasParaLiquidar()
+        public void ExtratoCCDoMenuAchaOClientePeloCPFMostraOsTotaisSobSeusTitulosMarcaTodasRateiaOJuroEAbreAVenda()
         {
-            string vTitulos = "", vTotal = "", vCliente = "", vTotais = "", vPizza = "";
-            decimal vSaldo = -1;
+            string vTitulos = "", vTotal = "", vCliente = "", vTotais = "", vPizza = "", vRateado = "", vNenhum = "", vPedido = "";
+            decimal vSaldo = -1, vSaldoComJuro = 0, vJuros = 0;
+            int vMarcadas = -1, vDesmarcadas = -1;
             var vTela = Tela.Rodar(t =>
             {
                 var vPrincipal = AbrirPrincipal(t);
@@ -231,10 +232,23 @@ namespace PedidoLojas.Net.Tests
                 vTotais = string.Join(" | ", vCaixas.OfType<Label>().OrderBy(l => l.Top).Select(l =>
                     l.Text + " " + vCaixas.OfType<TextBox.Net.TextBoxEx>().Where(c => c.Name.StartsWith("txtVal") && Math.Abs(c.Top - l.Top) < 10).Single().Text));
                 vPizza = string.Join(" | ", Tela.Campo<System.Windows.Forms.DataVisualization.Charting.Chart>(vExtrato, "chart1").Series[0].Points.Select(p => p.LegendText + " " + p.Label));
-                Tela.Chamar(vExtrato, "MarcarTodos");
-                vTotal = Tela.Campo<Label>(vExtrato, "lblTotalLiquidar").Text;
+                Func<string, string> vBotao = b => { Tela.Campo<Namtuk.MyCommandButtonNET>(vExtrato, b).PerformClick(); return Tela.Campo<Label>(vExtrato, "lblTotalLiquidar").Text; };
+                Func<int> vMarcados = () => vGrid.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToBoolean(r.Cells["PgtoComJuro"].Value));
+                vTotal = vBotao("cmdTodos");
+                vMarcadas = vMarcados();
+                vSaldoComJuro = vGrid.Rows.Cast<DataGridViewRow>().Sum(r => Funcoes.CDec(r.Cells["SaldoParcela"].Value));
+                vJuros = vGrid.Rows.Cast<DataGridViewRow>().Sum(r => Funcoes.CDec(r.Cells["JuroAtraso"].Value));
+                // Ratear Juro: 1,00 of interest typed over the instalments marked to pay with it.
+                vRateado = vBotao("cmdRatearJuro");
+                vNenhum = vBotao("cmdNenhum");
+                vDesmarcadas = vMarcados();
+                // Ir Venda on instalment 1001-1: the order screen shows the title's order.
+                vGrid.CurrentCell = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Titulo"].Value) == "1001").Cells["Titulo"];
+                vBotao("cmdMovimento");
+                Application.DoEvents();
+                vPedido = Tela.Campo<TextBox.Net.TextBoxEx>(vPrincipal.MdiChildren.OfType<FrmVendaRapida>().Last(), "txtPedido").Text;
                 vPrincipal.Dispose();
-            });
+            }, f => Tela.Entrada(f, "1,00"));
             // Sample customer 2 (CPF 123.456.789-09): title 1001 with two open instalments of 100, one overdue, one to
             // fall due; title 1002 of 50 paid on its due date.
             Assert.Equal("2", vCliente);
@@ -243,7 +257,51 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("Total de Compras: 250,00 | À Vista/Outros: 0,00 | A Prazo: 250,00 | Pago no Prazo: 50,00 | Pago em Atraso: 0,00"
                 + " | Vencido não Pago: 100,00 | A Vencer: 100,00", vTotais);
             Assert.Equal("Pago no Prazo 50,00 | Vencido não Pago 100,00 | A Vencer 100,00", vPizza);
-            Assert.True(Funcoes.CDec(vTotal) >= 200m, vTotal + " | " + string.Join(" | ", vTela.Mensagens));
+            // Todos marks both open instalments and totals their balances with the overdue one's interest; Ratear Juro
+            // leaves their balances without interest plus the 1,00 typed; Nenhum unmarks them all.
+            Assert.True(vJuros > 0);
+            Assert.Equal(2, vMarcadas);
+            Assert.Equal(vSaldoComJuro.ToString("N2", new CultureInfo("pt-BR")), vTotal);
+            Assert.Equal((vSaldoComJuro - vJuros + 1).ToString("N2", new CultureInfo("pt-BR")), vRateado);
+            Assert.Equal("0,00", vNenhum);
+            Assert.Equal(0, vDesmarcadas);
+            Assert.Equal("1001", vPedido);
+        }
+
+        [Fact]
+        public void ExtratoCCCobraMultaEJurosDaParcelaVencidaConformeAOpcaoENadaAoClienteQueNaoPagaJuros()
+        {
+            var vJuros = new System.Collections.Generic.List<decimal>();
+            int vDias = 0;
+            try
+            {
+                Tela.Rodar(t =>
+                {
+                    var vPrincipal = AbrirPrincipal(t);
+                    var vExtrato = AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
+                    Tela.Campo<TextBox.Net.TextBoxEx>(vExtrato, "txtForcli").Text = "2";
+                    Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                    // Com Juros e Multa, Sem Juros e Multa, Sem Multa; then Com Juros e Multa for a customer marked NaoCobrarJuros.
+                    foreach (int vOpcao in new[] { 0, 1, 2, 0 })
+                    {
+                        if (vJuros.Count == 3)
+                            Funcoes.ExecuteService("UPDATE Forcli SET NaoCobrarJuros = 1 WHERE Codigo = 2", "GERAL", Guid.NewGuid());
+                        Tela.Campo<ComboBox>(vExtrato, "cmbJurosMulta").SelectedIndex = vOpcao;
+                        Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                        var vLinha = Tela.Campo<DataGridView>(vExtrato, "fGrid").Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["DiasAtraso"].Value) > 0);
+                        vDias = Convert.ToInt32(vLinha.Cells["DiasAtraso"].Value);
+                        vJuros.Add(Funcoes.CDec(vLinha.Cells["JuroAtraso"].Value));
+                    }
+                    vPrincipal.Dispose();
+                });
+            }
+            finally
+            {
+                Funcoes.ExecuteService("UPDATE Forcli SET NaoCobrarJuros = NULL WHERE Codigo = 2", "GERAL", Guid.NewGuid());
+            }
+            // Customer 2's overdue 100,00: the sample company's 2% fine and 1% a month pro rata per day late.
+            decimal vJuro = Math.Round(100m * vDias / 3000m, 2, MidpointRounding.AwayFromZero);
+            Assert.Equal(new[] { 2m + vJuro, 0m, vJuro, 0m }, vJuros);
         }
         #endregion
 
