@@ -357,14 +357,14 @@ namespace PedidoLojas.Net.Telas
             //--Neste passo são gravados os tipos, cliente ou fornecedor
             Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'ForcliTipo', ' WHERE Forcli = " + fCodigo.ToString() + "', " + Funcoes.glOperCodigo.ToString() + ", 1", "GERAL", Guid.NewGuid());
             // Clears any ForcliTipo rows for this code first, then adds one row per selected item
-            // using its display name.
+            // with its type's code.
             for (var i = 0; i < this.listTipo.Items.Count; i++)
             {
                 if (this.listTipo.GetSelected(i))
                 {
                     TabelaGERAL.Clear();
                     TabelaGERAL.Add("Forcli", fCodigo);
-                    TabelaGERAL.Add("TipoForcli", listTipo.Items[i].ToString(), false);
+                    TabelaGERAL.Add("TipoForcli", Funcoes.CInt(fTipoForcliVetor[i]));
                     Funcoes.glCommander.AtribuirDataOperador(TabelaGERAL);
                     TabelaGERAL.Add("Controle", "@Controle", false);
                     // Insert(true) quotes the value. The Replace strips those quotes so @Controle

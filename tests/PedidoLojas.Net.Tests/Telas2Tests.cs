@@ -26,7 +26,7 @@ namespace PedidoLojas.Net.Tests
         {
             string vNome = "TESTE CONTATO " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             string vCliente = "CLIENTE F7 " + vNome.Substring(14);
-            int vContatos = -1;
+            int vContatos = -1, vTipo = -1;
             string vFone = "";
             bool vContatosDoCliente = false;
             // F7 on the order screen: the quick customer; saving it opens its contacts, which open a new contact.
@@ -60,12 +60,17 @@ namespace PedidoLojas.Net.Tests
                 r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; SELECT Fone FROM Contato WHERE Contato = @Contato", "T", "GERAL");
                 if (!r.EOF)
                     vFone = r.Field<string>("Fone");
+                // The first type listed, Cliente, is kept by its code.
+                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT TipoForcli FROM ForcliTipo WHERE Forcli IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente)", "T", "GERAL");
+                if (!r.EOF)
+                    vTipo = r.Field<int>("TipoForcli");
             }, f => vSimplificado.Responder(f) || vResposta.Responder(f) || (f is FrmClienteContato && (vContatosDoCliente = true)));
             vSimplificado.Verificar(vTela);
             Assert.True(vContatosDoCliente);
             vResposta.Verificar(vTela);
             Assert.Equal(1, vContatos);
             Assert.Equal("99998888", vFone);
+            Assert.Equal(1, vTipo);
         }
             [Fact]
         public void AutorizadoresDaSenhaGravamOPedidoAoOperadorEscolhido()
