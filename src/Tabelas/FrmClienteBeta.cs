@@ -133,9 +133,8 @@ namespace PedidoLojas.Net.Tabelas
                 xVLR++;
             }
 
-            // The chosen code is written to the ClienteINCLUSAOCLIENTEFILIAL entry, while the
-            // start value is read from ClientePROXIMOCLIENTE.
-            Funcoes.GravaEntradaPadrao("ClienteINCLUSAOCLIENTEFILIAL", xVLR.ToString());
+            // The chosen code is stored as ClientePROXIMOCLIENTE, where the next search starts.
+            Funcoes.GravaEntradaPadrao("ClientePROXIMOCLIENTE", xVLR.ToString());
             return xVLR;
         }
 

@@ -144,6 +144,7 @@ namespace PedidoLojas.Net.Tests
             string vNome = "CLIENTE NOVO " + new Random().Next(100000, 999999);
             string vCodigo = "";
             string[] vPeloNome = null, vPelaCidade = null;
+            string vFaixaFilial = Funcoes.BuscaEntradaPadrao("ClienteINCLUSAOCLIENTEFILIAL");
             var vTela = Tela.Rodar(t =>
             {
                 var vPrincipal = TelasTests.AbrirPrincipal(t);
@@ -176,6 +177,8 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(1, r.Field<int>("Tipo"));
             Assert.Equal(4304606, r.Field<int>("CodigoCidade"));
             Assert.Equal(1, r.Field<int>("TipoForcli"));
+            // The code handed out is kept as the next customer code; the per-branch range setting stays as it was.
+            Assert.Equal(vFaixaFilial, Funcoes.BuscaEntradaPadrao("ClienteINCLUSAOCLIENTEFILIAL"));
         }
 
         [Fact]
