@@ -366,12 +366,14 @@ namespace PedidoLojas.Net.Telas
             // Saves the party from the answer of this request (unless the document is already
             // registered) and hands its code to the customer list, which opens it for editing.
             CentralCompumateCS.net.Recordset vTbl = new CentralCompumateCS.net.Recordset();
-            // The party is saved active (the customer list shows only those) with the document type chosen here.
+            // The party is saved active (the customer list shows only those) with the document type chosen here,
+            // and with the code of the answer's city, which the customer form reads the city's name by.
             vTbl.OpenService($"DECLARE @Controle FLOAT = {fCtrlForcliConsulta}; DECLARE @Documento VARCHAR(18) = '{txtDocumento.Text.Replace("'", "''")}';"
                 + $" DECLARE @TipoDocumento INT = {Funcoes.CInt(cmbTipoDoc.Text.Substring(0, 1))};"
                 + " IF NOT EXISTS (SELECT 1 FROM Forcli WHERE Documento = @Documento)"
-                + " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, TipoDocumento, Documento, IE, Endereco, NumeroEndereco, EnderecoComplemento, Bairro, CEP, Cidade, UF, CodigoCNAE, Inativo, DataCadastro)"
-                + " SELECT TOP 1 (SELECT ISNULL(MAX(Codigo), 0) + 1 FROM Forcli), ISNULL(NULLIF(xFant, ''), xNome), xNome, @TipoDocumento, @Documento, IE, xLgr, nro, xCpl, xBairro, CEP, xMun, UF, CNAE, 0, GETDATE()"
+                + " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, TipoDocumento, Documento, IE, Endereco, NumeroEndereco, EnderecoComplemento, Bairro, CEP, Cidade, CodigoCidade, UF, CodigoCNAE, Inativo, DataCadastro)"
+                + " SELECT TOP 1 (SELECT ISNULL(MAX(Codigo), 0) + 1 FROM Forcli), ISNULL(NULLIF(xFant, ''), xNome), xNome, @TipoDocumento, @Documento, IE, xLgr, nro, xCpl, xBairro, CEP, xMun,"
+                + " (SELECT TOP 1 Cidade.Codigo FROM Cidade WHERE Cidade.Nome = xMun COLLATE Latin1_General_CI_AI AND Cidade.UF = ForcliConsultaCadastroRetorno.UF), UF, CNAE, 0, GETDATE()"
                 + " FROM ForcliConsultaCadastroRetorno WHERE ControleConsulta = @Controle ORDER BY DBaixa;"
                 + " SELECT Codigo FROM Forcli WHERE Documento = @Documento", "Forcli", "GERAL");
             if (!vTbl.EOF) pbFrmListaCliente.pbNovoCodigo = vTbl.Field<long>("Codigo");

@@ -1,5 +1,5 @@
-// Stand-in of SQL Server (part of stubs/Servico): the T-SQL built-in functions SQLite lacks, registered as SQLite
-// functions under the names the rewriter (Reescrita.cs) gives them.
+// Stand-in of SQL Server (part of stubs/Servico): the T-SQL built-in functions SQLite lacks, and the accent-
+// insensitive collation, registered as SQLite functions under the names the rewriter (Reescrita.cs) gives them.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -74,6 +74,14 @@ namespace Servico
             if (v is DateTime t) return Iso(t);
             if (v is byte[] b) return System.Text.Encoding.UTF8.GetString(b);
             return Convert.ToString(v, Inv);
+        }
+
+        /// <summary>SQL Server's accent-insensitive collations (Latin1_General_CI_AI): "SAO PAULO" equals "São Paulo".</summary>
+        [SqliteFunction(Name = "SEMACENTO", FuncType = FunctionType.Collation)]
+        public class CSemAcento : SqliteFunction
+        {
+            static string Base(string s) => new string(s.Normalize(System.Text.NormalizationForm.FormD).Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray());
+            public override int Compare(string a, string b) => string.Compare(Base(a), Base(b), StringComparison.OrdinalIgnoreCase);
         }
 
         [SqliteFunction(Name = "normdate", Arguments = 1, FuncType = FunctionType.Scalar)]

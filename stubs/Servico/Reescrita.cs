@@ -212,9 +212,11 @@ namespace Servico
                     i = f;
                     continue;
                 }
-                // COLLATE Latin1_General_CI_AI / SQL_Latin1_...: SQL Server's collations; text already compares without case
+                // COLLATE Latin1_General_CI_AI / SQL_Latin1_...: SQL Server's collations; text already compares without case,
+                // an accent-insensitive one (_AI) compares without accents too (FuncoesSqlite.CSemAcento)
                 if (k.E("COLLATE") && i + 1 < byTokens.Count && (byTokens[i + 1].Valor.StartsWith("Latin1_", StringComparison.OrdinalIgnoreCase) || byTokens[i + 1].Valor.StartsWith("SQL_", StringComparison.OrdinalIgnoreCase)))
                 {
+                    if (byTokens[i + 1].Valor.EndsWith("_AI", StringComparison.OrdinalIgnoreCase)) { t.Add(k); t.Add(P("SEMACENTO")); }
                     i++;
                     continue;
                 }

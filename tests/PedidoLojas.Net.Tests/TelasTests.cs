@@ -255,7 +255,7 @@ namespace PedidoLojas.Net.Tests
             string vCNPJ = "45.997.418/0001-53";
             double vConsulta = 0;
             int vAberto = -1;
-            string vNomeNaTela = "", vTipoNaTela = "";
+            string vNomeNaTela = "", vTipoNaTela = "", vCidadeNaTela = "";
             var vRespostas = new string[2];
             var vCadastrarVisivel = new bool[2];
             var vComparacao = new string[0];
@@ -298,6 +298,14 @@ namespace PedidoLojas.Net.Tests
                 }
                 // The same CNPJ again, now registered: the answer is compared with the record.
                 Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
+                if (vCadastro != null)
+                {
+                    // The registered customer, given a type and ICMS class, is saved with the city it shows.
+                    vCidadeNaTela = Tela.Campo<TextBox.Net.TextBoxEx>(vCadastro, "txtNomeCidade").Text;
+                    Tela.Campo<CheckedListBox>(vCadastro, "listTipo").SetItemChecked(0, true);
+                    Tela.Campo<ComboBox>(vCadastro, "cmbClassICMS").SelectedIndex = 1;
+                    Tela.Chamar(vCadastro, "CmdSalvar_Click", null, EventArgs.Empty);
+                }
                 vPrincipal.Dispose();
             }, f => vPrimeira.Responder(f) || vSegunda.Responder(f));
             vPrimeira.Verificar(vTela);
@@ -314,6 +322,8 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("1-CNPJ", vTipoNaTela);
             Assert.Contains("Razão Social|DISTRIBUIDORA MODELO S.A.|DISTRIBUIDORA MODELO S.A.", vComparacao);
             Assert.Contains("Cidade|SAO PAULO|SAO PAULO", vComparacao);
+            Assert.Equal("São Paulo", vCidadeNaTela);
+            Assert.Equal(3550308, Ler<int>("SELECT CodigoCidade FROM Forcli WHERE Codigo = " + vCodigo + " AND Cidade = 'São Paulo'", "CodigoCidade"));
         }
 
         [Fact]
