@@ -392,9 +392,9 @@ GO
 
 CREATE TABLE Forcli (
     Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
     CodigoCNAE VARCHAR(20),
     RamoAtividade INT,
-    Nome VARCHAR(100),
     RazaoSocial VARCHAR(100),
     Tipo INT,
     TipoDocumento INT,
@@ -1196,9 +1196,9 @@ GO
 
 CREATE TABLE TipoContasGeral (
     Codigo INT NOT NULL PRIMARY KEY,
+    Nome VARCHAR(100),
     FormaPgtoVinculada INT,
     Grupo INT,
-    Nome VARCHAR(100),
     DataAlt DATETIME,
     OperadorAlt INT,
     DataTransmissao DATETIME,
