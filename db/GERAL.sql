@@ -2678,7 +2678,8 @@ GO
 
 -- ImprimirCupomGerar empresa, terminal, operador, controle, 0, 'NFCe' | 'NFe': numbers the order's document (the
 -- terminal's next NFC-e number and series; for an NF-e the branch's next number in MovimentoNFE) and queues it for
--- the NF-e server (MovimentoNFE, Status 0, DataNFE the day without a time, as the program writes it and lists it).
+-- the NF-e server (MovimentoNFE, Status 0, DataNFE the day without a time, as the program writes it and lists it; its
+-- ControleOriginal the order's Controle, by which the NFC-e maintenance finds the note's order, customer and total).
 -- The order's receivable is then written again from its instalments (GravaTituloPedido), unless something of it is
 -- paid: FrmImpCupom has warned that such a title is not changed.
 CREATE PROCEDURE ImprimirCupomGerar
@@ -2712,9 +2713,9 @@ BEGIN
         OperadorAlt = @Operador, DataAlt = GETDATE(), DataTransmissao = GETDATE()
     WHERE Controle = @Ctrl
     DELETE FROM MovimentoNFE WHERE Controle = @Ctrl
-    INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, Ambiente, Versao, DataNFE,
+    INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, Ambiente, Versao, DataNFE,
         Tentativa, Servico, MensagemErro, OperadorAlt, DataAlt, DataTransmissao)
-    VALUES (@Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, CONVERT(DATE, GETDATE()), 0, 0, '', @Operador, GETDATE(), GETDATE())
+    VALUES (@Ctrl, @Ctrl, @ModeloNFE, 0, 0, @tpEmis, @Empresa, @Serie, @Nota, @Terminal, @Ambiente, @Versao, CONVERT(DATE, GETDATE()), 0, 0, '', @Operador, GETDATE(), GETDATE())
     EXEC TemPagamento 'CRP0001', @Ctrl, @TemPagamento OUTPUT
     IF ISNULL(@TemPagamento, 0) = 0
         EXEC GravaTituloPedido @Ctrl, @Operador, @Terminal

@@ -60,7 +60,7 @@ namespace PedidoLojas.Net.Tests
             string vPasta = Tela.PastaImpressora();
             string vPath = Environment.GetEnvironmentVariable("PATH");
             bool vListada = false;
-            string vNaVisualizacao = "";
+            string vNaVisualizacao = "", vNaLista = "";
             var vVisualizar = new Tela.Resposta<FrmVisualizar>(f =>
             {
                 vNaVisualizacao = f.Text + " " + string.Join(",", Tela.Campo<ListBox>(f, "List1").Items.Cast<object>());
@@ -112,6 +112,7 @@ namespace PedidoLojas.Net.Tests
                     var vLinha = vGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(l => Convert.ToDouble(l.Cells["ControleNFE"].Value) == cControle);
                     vListada = vLinha != null;
                     if (!vListada) return;
+                    vNaLista = vLinha.Cells["Pedido"].Value + " " + vLinha.Cells["CodCliente"].Value + " " + vLinha.Cells["NomeCliente"].Value;
                     vLinha.Cells["Selecao"].Value = true;
                     vGrid.CurrentCell = vLinha.Cells["Nota"];
                     Tela.Chamar(vManutencao, "CmdImprimir_Click", null, EventArgs.Empty);
@@ -140,6 +141,8 @@ namespace PedidoLojas.Net.Tests
             // Listed the day it was issued; one copy printed (the sample's NumerosCopiasNFCE); the XML
             // shown and saved as the note joined with its authorisation.
             Assert.True(vListada, "a NFC-e de hoje não foi listada");
+            // with the order it was issued for and that order's customer
+            Assert.Equal("91340 2 MARIA DA SILVA", vNaLista);
             vVisualizar.Verificar(vTela);
             Assert.Contains("NF-e: " + vNotaNFE + " - Visualização XML", vNaVisualizacao);
             Assert.Contains("infNFe", vNaVisualizacao);
