@@ -13,10 +13,11 @@ VALUES (1, 'Loja Exemplo', 'Loja Exemplo Comercio Ltda', 0, 1058, 1, 2, 1, 'RS',
     'Rua Exemplo', '90000000', '5130000000', 4314902, 0, '11222333000181', 2, 1, 2.0, 1.0,
     'EXEMPLO-0001', 0, '', GETDATE(), 1)
 GO
+-- the branch's NFC-e CSC token and QR-code version are test values (the stand-in's NF-e server signs the QR code with the token)
 INSERT INTO CRP0001..Filial (Codigo, Nome, RazaoSocial, UF, Documento, IE, Cidade, Endereco, NumeroEndereco, Bairro, Fone, LogoBase64, Inativo,
     NFCeToken, NFCeQRCodeVersao, RemotoSerie, UsarNFE, DataAlt, OperadorAlt)
 VALUES (1, 'Loja Exemplo - Matriz', 'Loja Exemplo Comercio Ltda', 'RS', '11222333000181', '0960000000', 'Porto Alegre', 'Rua Exemplo', '100', 'Centro',
-    '5130000000', '', 0, '', '', 'SERIE-0001', 1, GETDATE(), 1)
+    '5130000000', '', 0, 'CSC-EXEMPLO', '2', 'SERIE-0001', 1, GETDATE(), 1)
 GO
 INSERT INTO CRPEmpresa (Codigo, EmpresaCTB) VALUES (1, 0)
 GO

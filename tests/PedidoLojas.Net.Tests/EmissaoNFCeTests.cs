@@ -74,7 +74,7 @@ namespace PedidoLojas.Net.Tests
                 {
                     var vPedido = PedidoTests.AbrirPedido(t);
                     Funcoes.glPedidoLojasConfig.SolicitarValorRecebidoCupom = "1";
-                    // A finalized order of 39,90 paid in cash, and the branch's CSC token.
+                    // A finalized order of 39,90 paid in cash (the sample's branch has its CSC token).
                     Funcoes.ExecuteService(
                         "DECLARE @Controle FLOAT = 9134010; DECLARE @Pedido INT = 91340; DECLARE @Valor DECIMAL(18,2) = 39.90;" +
                         " DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + "; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
@@ -84,9 +84,7 @@ namespace PedidoLojas.Net.Tests
                         " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 1, 0, 0, 2, 1, @Terminal, 2, @Data, @Data, 1, @Valor, @Valor, 0, 0, 0, 0, 0, 0, 1, '', 1, 1, 1)" +
                         " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem)" +
                         " VALUES (@Controle + 1, @Controle, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 1, @Valor, @Valor, @Valor, 0)" +
-                        " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, 1, @Valor, 0, 1) END" +
-                        " DECLARE @Token VARCHAR(100) = 'CSC-EXEMPLO';" +
-                        " UPDATE CRP0001..Filial SET NFCeToken = @Token, NFCeQRCodeVersao = '2' WHERE Codigo = 1",
+                        " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, 1, @Valor, 0, 1) END",
                         "GERAL", Guid.NewGuid());
                     vPedido.pbCtrlMovimento = cControle;
                     Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
@@ -125,7 +123,6 @@ namespace PedidoLojas.Net.Tests
             {
                 Environment.SetEnvironmentVariable("PATH", vPath);
                 Funcoes.glPedidoLojasConfig.SolicitarValorRecebidoCupom = vAntes;
-                Funcoes.ExecuteService("UPDATE CRP0001..Filial SET NFCeToken = '', NFCeQRCodeVersao = '' WHERE Codigo = 1", "GERAL", Guid.NewGuid());
             }
             vCupom.Verificar(vTela);
             vTroco.Verificar(vTela);

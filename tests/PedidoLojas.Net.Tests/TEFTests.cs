@@ -133,45 +133,35 @@ namespace PedidoLojas.Net.Tests
                 Funcoes.glImprimirCupom = true;
                 f.Close();
             });
-            Tela vTela;
-            try
+            var vTela = Tela.Rodar(t =>
             {
-                vTela = Tela.Rodar(t =>
+                var vPedido = PedidoTests.AbrirPedido(t);
+                // A finalized order of 39,90 paid by credit card (IndiceFormaPgto 8).
+                Funcoes.ExecuteService(
+                    "DECLARE @Controle FLOAT = 9140510; DECLARE @Pedido INT = 91405; DECLARE @Valor DECIMAL(18,2) = 39.90; DECLARE @Cartao INT = 915;" +
+                    " DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + "; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
+                    " INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)" +
+                    " VALUES (@Cartao, 'Cartao Credito TEF', 0, 1, 1, 8, 3, 1, 0, 2, 1);" +
+                    " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido," +
+                    " PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie, FormaPgto, ListaDePreco, Representante)" +
+                    " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 1, 0, 0, 2, 1, @Terminal, 2, @Data, @Data, 1, @Valor, @Valor, 0, 0, 0, 0, 0, 0, 1, '', @Cartao, 1, 1)" +
+                    " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem)" +
+                    " VALUES (@Controle + 1, @Controle, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 1, @Valor, @Valor, @Valor, 0)" +
+                    " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, @Cartao, @Valor, 0, 1)",
+                    "GERAL", Guid.NewGuid());
+                vPedido.pbCtrlMovimento = cControle;
+                Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
+                Tela.Chamar(vPedido, "CupomClick");
+                var r = new Recordset();
+                r.OpenService("DECLARE @Controle FLOAT = 9140510; SELECT TEFTransacao.Valor, TEFTransacao.NomeModalidade, MovimentoNFE.Status FROM TEFTransacao" +
+                    " INNER JOIN MovimentoCondicaoPgto ON MovimentoCondicaoPgto.Controle = TEFTransacao.ControleOrigem" +
+                    " LEFT JOIN MovimentoNFE ON MovimentoNFE.Controle = MovimentoCondicaoPgto.ItemControle WHERE MovimentoCondicaoPgto.ItemControle = @Controle", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
                 {
-                    var vPedido = PedidoTests.AbrirPedido(t);
-                    // A finalized order of 39,90 paid by credit card (IndiceFormaPgto 8), and the branch's CSC token.
-                    Funcoes.ExecuteService(
-                        "DECLARE @Controle FLOAT = 9140510; DECLARE @Pedido INT = 91405; DECLARE @Valor DECIMAL(18,2) = 39.90; DECLARE @Cartao INT = 915;" +
-                        " DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + "; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
-                        " INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)" +
-                        " VALUES (@Cartao, 'Cartao Credito TEF', 0, 1, 1, 8, 3, 1, 0, 2, 1);" +
-                        " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, TipoOperacaoCod, Origem, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido," +
-                        " PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie, FormaPgto, ListaDePreco, Representante)" +
-                        " VALUES (@Controle, 1, @Pedido, 0, 7, 1, 1, 0, 0, 2, 1, @Terminal, 2, @Data, @Data, 1, @Valor, @Valor, 0, 0, 0, 0, 0, 0, 1, '', @Cartao, 1, 1)" +
-                        " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem)" +
-                        " VALUES (@Controle + 1, @Controle, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 1, @Valor, @Valor, @Valor, 0)" +
-                        " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, @Cartao, @Valor, 0, 1)" +
-                        " DECLARE @Token VARCHAR(100) = 'CSC-EXEMPLO';" +
-                        " UPDATE CRP0001..Filial SET NFCeToken = @Token, NFCeQRCodeVersao = '2' WHERE Codigo = 1",
-                        "GERAL", Guid.NewGuid());
-                    vPedido.pbCtrlMovimento = cControle;
-                    Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
-                    Tela.Chamar(vPedido, "CupomClick");
-                    var r = new Recordset();
-                    r.OpenService("DECLARE @Controle FLOAT = 9140510; SELECT TEFTransacao.Valor, TEFTransacao.NomeModalidade, MovimentoNFE.Status FROM TEFTransacao" +
-                        " INNER JOIN MovimentoCondicaoPgto ON MovimentoCondicaoPgto.Controle = TEFTransacao.ControleOrigem" +
-                        " LEFT JOIN MovimentoNFE ON MovimentoNFE.Controle = MovimentoCondicaoPgto.ItemControle WHERE MovimentoCondicaoPgto.ItemControle = @Controle", "T", "GERAL");
-                    for (; !r.EOF; r.MoveNext())
-                    {
-                        vTransacao += r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + " " + r.Field<string>("NomeModalidade") + ";";
-                        vStatus = r.Field<int>("Status");
-                    }
-                }, f => vCupom.Responder(f) || vDados.Responder(f));
-            }
-            finally
-            {
-                Funcoes.ExecuteService("UPDATE CRP0001..Filial SET NFCeToken = '', NFCeQRCodeVersao = '' WHERE Codigo = 1", "GERAL", Guid.NewGuid());
-            }
+                    vTransacao += r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + " " + r.Field<string>("NomeModalidade") + ";";
+                    vStatus = r.Field<int>("Status");
+                }
+            }, f => vCupom.Responder(f) || vDados.Responder(f));
             vCupom.Verificar(vTela);
             vDados.Verificar(vTela);
             Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou") || m.Contains("cupom da operação TEF"));
