@@ -410,6 +410,29 @@ INSERT INTO CTB0001..PlanoContas (Reduzido, Nome, SA) VALUES (1, 'CAIXA', 0)
 INSERT INTO CTB0001..PlanoContas (Reduzido, Nome, SA) VALUES (2, 'CLIENTES', 0)
 GO
 
+-- order 4, invoiced: customer 1's sale on the "3x Boleto 30/60/90" plan, its NF-e (model 55, number 1) authorised on
+-- 1 December 2026 (ControleOriginal the order, as ImprimirCupomGerar writes it), the receivable its instalments made
+-- (title 4) and the slips issued for them on bank 2, which Opções > Imprimir Boleto on the order screen prints
+INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Serie, Nivel, TipoES, TipoOperacaoCod, Natureza, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, DataHoraEmissao, PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Especie, FormaPgto, Parcelas, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90401, 1, 4, 1, '1', 7, 1, 1, '5102', 0, 1, 2, 1, 1, 1, 2, '2026-12-01', '2026-12-01', '2026-12-01 10:30:00', 1, 124.5, 124.5, 0, 0, 0, 0, 0, 0, 'NFe', 12, 3, 1, 1, '2026-12-01 10:30:00', 1)
+INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90411, 90401, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 5, 24.9, 24.9, 124.5, 0)
+INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas, InformadoCP, DataAlt, OperadorAlt) VALUES (90412, 90401, 12, 124.5, 0, 3, 1, '2026-12-01 10:30:00', 1)
+INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, CondicaoPgto, Informado, Portador, Troco, ControleOrigemMC, DataAlt, OperadorAlt) VALUES (90401, '2026-12-01', '2026-12-31', 1, 30, 12, 41.5, 12, 0, 0, 0, 90412, '2026-12-01 10:30:00', 1)
+INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, CondicaoPgto, Informado, Portador, Troco, ControleOrigemMC, DataAlt, OperadorAlt) VALUES (90401, '2026-12-01', '2027-01-30', 2, 60, 12, 41.5, 12, 0, 0, 0, 90412, '2026-12-01 10:30:00', 1)
+INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, CondicaoPgto, Informado, Portador, Troco, ControleOrigemMC, DataAlt, OperadorAlt) VALUES (90401, '2026-12-01', '2027-03-01', 3, 90, 12, 41.5, 12, 0, 0, 0, 90412, '2026-12-01 10:30:00', 1)
+INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, Ambiente, Versao, DataNFE, Chave, Protocolo, DataProtocolo, recibo, datarecibo, Tentativa, Servico, finNFE, MensagemErro, DataAlt, OperadorAlt)
+VALUES (90401, 90401, '55', 3, 0, 1, 1, '1', 1, 1, 2, '4.00', '2026-12-01', '43261211222333000181550010000000011000904016', '143260000000001', '2026-12-01 10:31:00', '143260000000001', '2026-12-01 10:31:00', 1, 0, 1, 'Autorizado o uso da NF-e', '2026-12-01 10:31:00', 1)
+INSERT INTO CRP0001..Titulo (Controle, ControleNota, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt) VALUES (90421, 90401, '4', '', 1, 1, 0, 3, 0, 124.5, 1, 0, '2026-12-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal, ECF, DataAlt, OperadorAlt) VALUES (90422, 90421, 1, 12, 41.5, '2026-12-01', '2026-12-31', 1, 2, 1, 1, 1, '2026-12-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal, ECF, DataAlt, OperadorAlt) VALUES (90423, 90421, 2, 12, 41.5, '2026-12-01', '2027-01-30', 1, 2, 1, 1, 1, '2026-12-01', 1)
+INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, Terminal, ECF, DataAlt, OperadorAlt) VALUES (90424, 90421, 3, 12, 41.5, '2026-12-01', '2027-03-01', 1, 2, 1, 1, 1, '2026-12-01', 1)
+INSERT INTO MovtoBanco (Codigo, DataVcto, ForCli, Mensagem, DebitoEmConta, Situacao, Banco, Valor, ValorAbatimento, Acrescimo, DataAlt, OperadorAlt) VALUES (2, '2026-12-31', 1, 'Título 4 parcela 1', 0, 0, 2, 41.5, 0, 0, '2026-12-01', 1)
+INSERT INTO MovtoBanco (Codigo, DataVcto, ForCli, Mensagem, DebitoEmConta, Situacao, Banco, Valor, ValorAbatimento, Acrescimo, DataAlt, OperadorAlt) VALUES (3, '2027-01-30', 1, 'Título 4 parcela 2', 0, 0, 2, 41.5, 0, 0, '2026-12-01', 1)
+INSERT INTO MovtoBanco (Codigo, DataVcto, ForCli, Mensagem, DebitoEmConta, Situacao, Banco, Valor, ValorAbatimento, Acrescimo, DataAlt, OperadorAlt) VALUES (4, '2027-03-01', 1, 'Título 4 parcela 3', 0, 0, 2, 41.5, 0, 0, '2026-12-01', 1)
+INSERT INTO MovtoBancoTitulos (Codigo, ControleParcela, DataAlt, OperadorAlt) VALUES (2, 90422, '2026-12-01', 1)
+INSERT INTO MovtoBancoTitulos (Codigo, ControleParcela, DataAlt, OperadorAlt) VALUES (3, 90423, '2026-12-01', 1)
+INSERT INTO MovtoBancoTitulos (Codigo, ControleParcela, DataAlt, OperadorAlt) VALUES (4, 90424, '2026-12-01', 1)
+GO
+
 -- search lists of the F4 lookups (FrmPesquisa, FrmVendaRapida.MontaListaSQL): Numero = 1 marks a numeric column,
 -- Tamanho is in twips (15 a pixel), the first column titled 'Código' gives the code returned.
 INSERT INTO ListaPesquisa (Codigo, NomeLista, FromSQL, [From], NDigitosPesquisa, [WHERE], WHEREParam, [GROUP], [Order], [Base], PesquisarPor, Tabela)
