@@ -405,7 +405,7 @@ CREATE TABLE Forcli (
     RGDataExpedicao DATETIME,
     RGOrgaoExpedidor VARCHAR(20),
     RGUF VARCHAR(20),
-    Inativo INT,
+    Inativo INT DEFAULT 0,
     BloquearVenda INT,
     Endereco VARCHAR(100),
     NumeroEndereco VARCHAR(20),

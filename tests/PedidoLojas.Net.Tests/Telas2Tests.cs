@@ -60,8 +60,8 @@ namespace PedidoLojas.Net.Tests
                 r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; SELECT Fone FROM Contato WHERE Contato = @Contato", "T", "GERAL");
                 if (!r.EOF)
                     vFone = r.Field<string>("Fone");
-                // The first type listed, Cliente, is kept by its code.
-                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT TipoForcli FROM ForcliTipo WHERE Forcli IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente)", "T", "GERAL");
+                // The first type listed, Cliente, is kept by its code; the customer is active, as the customer list shows it.
+                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT TipoForcli FROM ForcliTipo WHERE Forcli IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente AND Inativo = 0)", "T", "GERAL");
                 if (!r.EOF)
                     vTipo = r.Field<int>("TipoForcli");
             }, f => vSimplificado.Responder(f) || vResposta.Responder(f) || (f is FrmClienteContato && (vContatosDoCliente = true)));
