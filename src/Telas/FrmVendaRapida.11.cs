@@ -423,10 +423,11 @@ namespace PedidoLojas.Net.Telas
             if (fGridLista.CurrentCell == null)
                 return;
 
-            if ((e.KeyCode == Keys.Left) && (fGridLista.CurrentCell.ColumnIndex != 0))
+            if ((e.KeyCode == Keys.Left) && (fGridLista.CurrentCell.ColumnIndex != 0) && (fGridLista.CurrentCell.ColumnIndex < cmbPesquisarPor.Items.Count))
             {
                 // The current column index is mapped to a position in the filter arrays through
-                // the combo text; Left/Right then move the search and sort column one step.
+                // the combo text; Left/Right then move the search and sort column one step, within the
+                // combo's columns (the grid's own columns, ChaveUN and Promocao, come after them).
                 int atu = Array.IndexOf(fArrayFiltroDescricao, cmbPesquisarPor.Items[fGridLista.CurrentCell.ColumnIndex].ToString());
                 fColunaFiltro = fArrayFiltro[(atu - 1)].Trim();
                 // Ordenacao padrão ao alterar coluna do grid
@@ -434,7 +435,7 @@ namespace PedidoLojas.Net.Telas
                 cmbPesquisarPor.Text = fArrayFiltroDescricao[(atu - 1)];
                 AtualizarGrid(fSelectGrid);
             }
-            if ((e.KeyCode == Keys.Right) && (!((fGridLista.CurrentCell.ColumnIndex == fGridLista.ColumnCount - 1))))
+            if ((e.KeyCode == Keys.Right) && (fGridLista.CurrentCell.ColumnIndex < cmbPesquisarPor.Items.Count - 1))
             {
                 int atu = Array.IndexOf(fArrayFiltroDescricao, cmbPesquisarPor.Items[fGridLista.CurrentCell.ColumnIndex].ToString());
                 fColunaFiltro = fArrayFiltro[(atu + 1)].Trim();

@@ -173,6 +173,13 @@ namespace PedidoLojas.Net.Tests
                     vCabecalhos = string.Join(",", vGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                     vPreco = vProdutos > 0 ? Convert.ToString(vGrid.Rows[0].Cells[4].FormattedValue) : "";
                     vPesquisarPor = Tela.Campo<ComboBox>(vPedido, "cmbPesquisarPor").Text;
+                    // Right on the last search column (Estoque) searches (and throws) nothing; on Nome it searches by the next one.
+                    foreach (int vColuna in new[] { 5, 1 })
+                    {
+                        vGrid.CurrentCell = vGrid.Rows[0].Cells[vColuna];
+                        Tela.Chamar(vPedido, "FGridLista_KeyDown", vGrid, new KeyEventArgs(Keys.Right));
+                        vPesquisarPor += "," + Tela.Campo<ComboBox>(vPedido, "cmbPesquisarPor").Text;
+                    }
                 }
                 vPrincipal.Dispose();
             });
@@ -182,7 +189,7 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(1, vProdutos);
             Assert.Equal("Código,Nome,Referência,UN,R$ Venda,Estoque,Promocao", vCabecalhos);
             Assert.Equal("24,90", vPreco);
-            Assert.Equal("Nome", vPesquisarPor);
+            Assert.Equal("Nome,Nome,Referência", vPesquisarPor);
         }
     }
 }
