@@ -79,6 +79,10 @@ namespace PedidoLojas.Net.Tests
 
         public void Dispose()
         {
+            // What the tests left to the finalizer is finalized now, while Mono's X11 driver is still open, and not
+            // when the test domain unloads: the runner crashed there now and then (SIGSEGV after the last test).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             try { if (!fProcesso.HasExited) fProcesso.Kill(); } catch (Exception) { }
         }
     }
