@@ -2200,9 +2200,11 @@ BEGIN
     WHERE ItemControle = @Controle AND ISNULL(InformadoCP, 0) = 0 AND CondicaoPgto = @FormaPgto ORDER BY Controle
     DELETE FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND ISNULL(InformadoCP, 0) = 0 AND Controle <> ISNULL(@Automatico, -1)
     SELECT @Informado = ISNULL(SUM(Valor), 0) FROM MovimentoCondicaoPgto WHERE ItemControle = @Controle AND Controle <> ISNULL(@Automatico, -1)
-    IF ISNULL(@FormaPgto, 0) > 0 AND ISNULL(@ValorNota, 0) - @Informado > 0 AND @Automatico IS NOT NULL
+    IF ISNULL(@FormaPgto, 0) <= 0 OR ISNULL(@ValorNota, 0) - @Informado <= 0
+        DELETE FROM MovimentoCondicaoPgto WHERE Controle = @Automatico
+    ELSE IF @Automatico IS NOT NULL
         UPDATE MovimentoCondicaoPgto SET Valor = @ValorNota - @Informado, OperadorAlt = @Operador, DataAlt = GETDATE() WHERE Controle = @Automatico
-    ELSE IF ISNULL(@FormaPgto, 0) > 0 AND ISNULL(@ValorNota, 0) - @Informado > 0
+    ELSE
     BEGIN
         SELECT @Parcelas = ISNULL(Parcelas, 1) FROM CondicoesPgto WHERE Codigo = @FormaPgto
         EXEC RetornaID @NovoControle OUTPUT
@@ -2211,8 +2213,6 @@ BEGIN
         VALUES (@NovoControle, @Controle, @FormaPgto, @ValorNota - @Informado, 0, CONVERT(DATE, GETDATE()), ISNULL(@Parcelas, 1), 0,
             0, 0, 0, 0, 0, @Operador, GETDATE(), GETDATE())
     END
-    ELSE
-        DELETE FROM MovimentoCondicaoPgto WHERE Controle = @Automatico
 END
 GO
 

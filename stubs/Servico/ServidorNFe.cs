@@ -198,7 +198,6 @@ namespace Servico
             return "1" + vUF + DateTime.Now.ToString("yy") + vProximo.ToString("D10");
         }
 
-
         static string Preencher(string byTexto, int byTamanho) =>
             byTexto.Length > byTamanho ? byTexto.Substring(byTexto.Length - byTamanho) : byTexto.PadLeft(byTamanho, '0');
 
