@@ -177,6 +177,8 @@ GO
 -- and 4 Pago em Atraso (paid instalments by their last payment date against the due date), 5 Vencido não Pago and
 -- 6 A Vencer (the balance of the open ones by due date). An instalment's amount is the sum of its rows that add
 -- (TipoContas.TipoAcao > 0), its payment the sum of those that subtract. The same codes 3-6 colour the statement's rows.
+-- The late interest a settlement books on an instalment (Liquidar's rows of kind 3) is owed with it, but is no
+-- purchase: 0 and 1 leave it out.
 CREATE PROCEDURE ExtratoClienteTotais
     @Periodo INT,
     @Filial INT,
@@ -191,6 +193,7 @@ BEGIN
         MIN(TituloParcelas.DataVcto) AS DataVcto, MIN(TituloParcelas.Data) AS Data,
         SUM(CASE WHEN TipoContas.TipoAcao > 0 THEN TituloParcelas.Valor ELSE 0 END) AS Valor,
         SUM(CASE WHEN TipoContas.TipoAcao > 0 AND TipoContas.Grupo = 1 THEN TituloParcelas.Valor ELSE 0 END) AS Prazo,
+        SUM(CASE WHEN TipoContas.TipoAcao > 0 AND TituloParcelas.Tipo <> 3 THEN TituloParcelas.Valor ELSE 0 END) AS Compra,
         SUM(CASE WHEN TipoContas.TipoAcao < 0 THEN TituloParcelas.Valor ELSE 0 END) AS Pago,
         MAX(CASE WHEN TipoContas.TipoAcao < 0 THEN CONVERT(DATE, TituloParcelas.Data) END) AS DataPgto
     INTO #Parcelas
@@ -202,9 +205,9 @@ BEGIN
         AND ISNULL(Titulo.RecPag, 0) = @RecPag
     GROUP BY Titulo.Controle, TituloParcelas.Parcela
 
-    SELECT '0' AS Codigo, COUNT(0) AS Cont, ISNULL(SUM(Valor), 0) AS Valor FROM #Parcelas
+    SELECT '0' AS Codigo, COUNT(0) AS Cont, ISNULL(SUM(Compra), 0) AS Valor FROM #Parcelas
     UNION ALL
-    SELECT '1', COUNT(0), ISNULL(SUM(Valor - Prazo), 0) FROM #Parcelas WHERE Valor > Prazo
+    SELECT '1', COUNT(0), ISNULL(SUM(Compra - Prazo), 0) FROM #Parcelas WHERE Compra > Prazo
     UNION ALL
     SELECT '2', COUNT(0), ISNULL(SUM(Prazo), 0) FROM #Parcelas WHERE Prazo > 0
     UNION ALL
@@ -260,6 +263,10 @@ GO
 -- all when ConfigRelatorio TerminalPDVUnicoComprovanteParcelasLiquidadas is not 0. A payment of a line paid through TEF
 -- (autoNumeros: the lines, nsus: their transactions, in the same order) is linked to its transaction
 -- (TEFTransacaoTituloParcelas). The typed payments are then cleared.
+-- An instalment paid in part (less than its balance with interest) books the interest of that part only, in
+-- proportion (interest x part paid / balance with interest): the balance it leaves is the part of its amount still
+-- owed, on which the statement (ExtratoCliente) charges the fine and interest from the due date, so the fine is charged
+-- once per instalment and no day's interest twice on the same amount.
 CREATE PROCEDURE Liquidar
     @Terminal INT,
     @FilialOrigem INT,
@@ -275,7 +282,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @Resta DECIMAL(18,2), @Excesso DECIMAL(18,2), @Linha FLOAT, @Parte DECIMAL(18,2), @Pago DECIMAL(18,2)
-    DECLARE @ControleTitulo FLOAT, @Parcela INT, @Valor DECIMAL(18,2), @Juro DECIMAL(18,2), @ComJuro INT
+    DECLARE @ControleTitulo FLOAT, @Parcela INT, @Valor DECIMAL(18,2), @Juro DECIMAL(18,2), @ComJuro INT, @Saldo DECIMAL(18,2)
     DECLARE @Titulo VARCHAR(100), @FilialTitulo INT, @Vcto DATETIME, @Forcli INT, @Nome VARCHAR(100)
     DECLARE @Pgto INT, @PgtoResta DECIMAL(18,2), @Tipo INT, @DataPgto DATETIME, @Portador INT, @Situacao INT, @Comentario VARCHAR(100), @Debito INT, @Credito INT
     DECLARE @NL VARCHAR(2), @Cabecalho VARCHAR(MAX), @Texto VARCHAR(MAX), @Unico VARCHAR(100), @TotalRecibo DECIMAL(18,2)
@@ -295,17 +302,19 @@ BEGIN
     DECLARE cParcelas CURSOR FOR
         SELECT ControleTitulo, Parcela, ISNULL(JuroAtraso, 0), CASE WHEN PgtoComJuro <> 0 THEN 1 ELSE 0 END,
             CASE WHEN ISNULL(APagar, 0) > 0 THEN APagar WHEN PgtoComJuro <> 0 THEN SaldoParcela ELSE SaldoParcela - ISNULL(JuroAtraso, 0) END,
-            Titulo, Filial, DataVcto, Forcli, NomeForcli
+            Titulo, Filial, DataVcto, Forcli, NomeForcli, ISNULL(SaldoParcela, 0)
         FROM ExtratoCC
         WHERE IDTerminal = @IDTerminal AND (PgtoComJuro <> 0 OR PgtoSemJuro <> 0)
         ORDER BY DataVcto, AutoNumero
     OPEN cParcelas
-    FETCH NEXT FROM cParcelas INTO @ControleTitulo, @Parcela, @Juro, @ComJuro, @Valor, @Titulo, @FilialTitulo, @Vcto, @Forcli, @Nome
+    FETCH NEXT FROM cParcelas INTO @ControleTitulo, @Parcela, @Juro, @ComJuro, @Valor, @Titulo, @FilialTitulo, @Vcto, @Forcli, @Nome, @Saldo
     WHILE @@FETCH_STATUS = 0 AND @Resta > 0
     BEGIN
         IF @Valor > 0
         BEGIN
             IF @ComJuro = 0 SET @Juro = 0
+            IF @Valor > @Resta SET @Valor = @Resta
+            IF @Valor < @Saldo SET @Juro = ROUND(@Juro * @Valor / @Saldo, 2)
             IF @TrocoJuro = 1 AND @Excesso > 0
             BEGIN
                 SET @Juro = @Juro + @Excesso
@@ -378,7 +387,7 @@ BEGIN
             END
             IF @Tipo IS NULL BREAK
         END
-        FETCH NEXT FROM cParcelas INTO @ControleTitulo, @Parcela, @Juro, @ComJuro, @Valor, @Titulo, @FilialTitulo, @Vcto, @Forcli, @Nome
+        FETCH NEXT FROM cParcelas INTO @ControleTitulo, @Parcela, @Juro, @ComJuro, @Valor, @Titulo, @FilialTitulo, @Vcto, @Forcli, @Nome, @Saldo
     END
     CLOSE cParcelas
     DEALLOCATE cParcelas

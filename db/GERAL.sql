@@ -2046,6 +2046,9 @@ GO
 -- as juros (the screen's cmbJurosMulta) asks: 0 both, 1 neither, 2 the rate without the fine; a customer marked
 -- Forcli.NaoCobrarJuros bears neither. Cor holds the situation code that the screen turns into the colour of its
 -- totals box of the same code (ExtratoClienteTotais: 3 paid on time, 4 paid late, 5 overdue, 6 to fall due).
+-- The interest a settlement books on an instalment (Liquidar: kind 3, in its amount) is that of the part it paid, in
+-- proportion: the balance left is the part still owed, none of whose fine or days was charged, so it bears them from
+-- the due date, and the fine is charged once per instalment and no day's interest twice on the same amount.
 CREATE PROCEDURE ExtratoCliente
     @IDTerminal FLOAT,
     @Filial INT,

@@ -236,6 +236,85 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void ParcelaVencidaPagaEmParteComValeEDepoisAteOValorCobraMultaEJurosUmaVez()
+        {
+            decimal vJuro = 0, vResto = 0, vPago = 0, vJurosLancados = 0;
+            string vCompras = "";
+            var vVale = new Tela.Resposta<FrmValeCredito>(f =>
+            {
+                Tela.Chamar(f, "FrmValeCredito_Activated", f, EventArgs.Empty);
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            var vLiquidacaoVale = new Tela.Resposta<FrmLiquidacao>(f =>
+            {
+                Tela.Chamar(f, "FrmLiquidacao_Activated", f, EventArgs.Empty);
+                Application.DoEvents();
+                Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty);
+            });
+            var vItem = new Tela.Resposta<FrmLiquidacaoItem>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "2";
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            });
+            var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f => Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty));
+            // Até o Valor: the standard mode, then the balance the statement shows after the voucher.
+            Func<Form, bool> vInputBox = f => Tela.Entrada(f, f.Text.StartsWith("Modo") ? "1" : vResto.ToString("N2"));
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    // Customer 93101 owes an instalment of 100,00 due 33 days ago and has a voucher of 15,00.
+                    Funcoes.ExecuteService("DECLARE @Forcli INT = 93101; DECLARE @Titulo FLOAT = 9310101; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                        " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
+                        " VALUES (@Forcli, 'CLIENTE JUROS PARCIAL', 'CLIENTE JUROS PARCIAL', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
+                        " INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, Data, Valor, ValorUtilizado, GeradoPor, FilialRetorno) VALUES (93101, 1, @Forcli, 1, 0, DATEADD(DAY, -1, @Hoje), 15, 0, '0', 0);" +
+                        " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
+                        " VALUES (@Titulo, '93101', '1', 1, @Forcli, 0, 1, 0, 100, 1, 0, @Hoje, 1);" +
+                        " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
+                        " VALUES (@Titulo + 1, @Titulo, 1, 1, 100, DATEADD(DAY, -63, @Hoje), DATEADD(DAY, -33, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
+                    var vPrincipal = TelasTests.AbrirPrincipal(t);
+                    var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
+                    Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "93101";
+                    Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                    Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
+                    Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                    Func<string, decimal> vNaLinha = c => Funcoes.CDec(Tela.Campo<DataGridView>(vExtrato, "fGrid").Rows[0].Cells[c].Value);
+                    vJuro = vNaLinha("JuroAtraso");
+                    // The voucher pays 15,00 of the instalment marked with interest; then Até o Valor pays what is left.
+                    Tela.Chamar(vExtrato, "MarcarTodos");
+                    Tela.Chamar(vExtrato, "CmdValeCredito_Click", null, EventArgs.Empty);
+                    vResto = vNaLinha("SaldoParcela");
+                    Tela.Chamar(vExtrato, "CmdAteValor_Click", null, EventArgs.Empty);
+                    vCompras = Tela.Campo<TextBoxEx>(vExtrato, "txtVal0").Text;
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Titulo FLOAT = 9310101; SELECT SUM(CASE WHEN Tipo = 3 THEN Valor ELSE 0 END) AS Juros, SUM(CASE WHEN Tipo NOT IN (1, 3) THEN Valor ELSE 0 END) AS Pago" +
+                        " FROM TituloParcelas WHERE ControleTitulo = @Titulo", "T", "CRP0001");
+                    vJurosLancados = r.Field<decimal>("Juros");
+                    vPago = r.Field<decimal>("Pago");
+                    vPrincipal.Dispose();
+                }, f => vInputBox(f) || Tela.Sim(f, m => m == "Considerar o Juro por Atraso ?" || m == "Confirma Liquidação ?") || vVale.Responder(f)
+                    || vItem.Responder(f) || vLiquidacaoVale.Responder(f)
+                    || (f is FrmLiquidacao && (!vItem.Atendeu || Application.OpenForms.OfType<FrmLiquidacaoItem>().Any(x => x.Visible) || vLiquidacao.Responder(f))));
+            }
+            finally
+            {
+                Funcoes.ExecuteService("DECLARE @Forcli INT = 93101; DECLARE @Titulo FLOAT = 9310101; DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo = @Titulo;" +
+                    " DELETE FROM CRP0001..Titulo WHERE Controle = @Titulo; DELETE FROM ValeTroco WHERE NumVale = @Forcli; DELETE FROM Forcli WHERE Codigo = @Forcli", "GERAL", Guid.NewGuid());
+            }
+            vVale.Verificar(vTela);
+            vLiquidacaoVale.Verificar(vTela);
+            vItem.Verificar(vTela);
+            vLiquidacao.Verificar(vTela);
+            // The fine and interest shown before (2% and 1% a month, as the sample company charges) are paid once: the
+            // voucher books the interest of its 15,00, the rest that of the balance it left. The purchase stays 100,00.
+            Assert.True(vJuro > 2);
+            Assert.InRange(vPago, 100 + vJuro - 0.01m, 100 + vJuro + 0.01m);
+            Assert.InRange(vJurosLancados, vJuro - 0.01m, vJuro + 0.01m);
+            Assert.Equal("100,00", vCompras);
+        }
+
+        [Fact]
         public void LiquidacaoAvancadaComContabilidadeGravaORecebimentoComAsContasEFaturaAoConvenio()
         {
             string vPagamento = "", vContas = "", vFatura = "";
