@@ -70,8 +70,8 @@ namespace Servico
         static string Cortar(string byTexto, int byTamanho) => byTexto.Length > byTamanho ? byTexto.Substring(0, byTamanho) : byTexto;
 
         /// <summary>A one-page A4 PDF of the lines in Courier (WinAnsi), one character per byte: the text is the file's
-        /// bytes read as code page 1252, as the program writes it back.</summary>
-        static string Pdf(List<string> byLinhas)
+        /// bytes read as code page 1252, as the program writes it back. Also the NF-e's (ServidorNFe).</summary>
+        internal static string Pdf(List<string> byLinhas)
         {
             var vConteudo = new StringBuilder("BT /F1 9 Tf 40 800 Td 11 TL\n");
             foreach (var l in byLinhas)

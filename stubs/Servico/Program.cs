@@ -49,7 +49,12 @@ namespace Servico
             vDados = vDados ?? Path.Combine(vBase, "dados");
 
             var vBancos = new Bancos(vDados, vScripts, vExemplo);
+            bool vNovo = !File.Exists(vBancos.Arquivo("GERAL"));
             vBancos.Iniciar();
+            // a new data folder: the sample's authorised notes get what the NF-e server writes when it authorises one
+            if (vNovo)
+                using (var s = new Sessao(vBancos, "GERAL"))
+                    ServidorNFe.Completar(s);
 
             string vUrl = "http://127.0.0.1:" + vPorta + "/Servico.svc";
             var vBinding = new BasicHttpBinding

@@ -5,12 +5,17 @@
 // - a queued note (Status 0, StatusCancelar 0) gets its 44-digit access key (cUF, AAMM, CNPJ, model, series, number,
 //   tpEmis, code, mod-11 check digit), its XML in NFE..NFE (NFe: infNFe from Movimento / MovimentoItem /
 //   CRP0001..Filial / Forcli, infNFeSupl with the QR code; the protNFe in RetConsReciNFE), a protocol number from a
-//   counter and the QR code link (pointing at 127.0.0.1), and is authorised: Status 3;
+//   counter and the QR code link (pointing at 127.0.0.1), and is authorised: Status 3; an NF-e (model 55) also gets, in
+//   DOCE..PDF (Tipo 'NF-e'), a one-page PDF that says it is the stand-in's and not the DANFE, with the note's number,
+//   series, key, protocol and total (DocServer.Pdf);
+// - a new data folder's authorised notes (the sample's order 4) get the same rows at start (Program.cs), with their own
+//   key, protocol and its date;
 // - a note in offline contingency (tpEmis 9) first gets its key and XML only (Status stays 0, OperadorAlt 0: the
 //   terminal prints it and writes Status 0 back with its operator), and is authorised on a later pass;
 // - a cancellation (StatusCancelar 1) is homologated: StatusCancelar 4 with its protocol;
 // - a number being voided (Status 7) is voided: StatusCancelar 7.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -37,6 +42,7 @@ namespace Servico
             if (vFila.Rows.Count == 0) return;
             s.Anexar("CRP0001");
             s.Anexar("NFE");
+            s.Anexar("DOCE");
             foreach (DataRow vNota in vFila.Rows)
             {
                 double vControle = Trabalhos.Numero(vNota, "Controle");
@@ -69,8 +75,22 @@ namespace Servico
             }
         }
 
+        /// <summary>The authorised notes of a new data folder (the sample's) get the rows written when a note is authorised.</summary>
+        public static void Completar(Sessao s)
+        {
+            var vNotas = Trabalhos.Ler(s, "SELECT Controle, ModeloNFE, TpEmis, FilialNFE, SerieNFE, NotaNFE, Ambiente, Versao, Chave, Protocolo, DataProtocolo, Status FROM MovimentoNFE"
+                                        + " WHERE Status = 3 AND IFNULL(StatusCancelar, 0) = 0");
+            s.Anexar("CRP0001");
+            s.Anexar("NFE");
+            s.Anexar("DOCE");
+            foreach (DataRow vNota in vNotas.Rows)
+                Emitir(s, vNota, true);
+        }
+
         static void Emitir(Sessao s, DataRow byNota, bool byAutorizar)
         {
+            // a note already authorised (Completar) keeps its key, protocol and protocol date
+            bool vAutorizada = Trabalhos.Numero(byNota, "Status") == 3;
             double vControle = Trabalhos.Numero(byNota, "Controle");
             var vMov = Trabalhos.Ler(s, "SELECT * FROM Movimento WHERE Controle = @p0", vControle).Rows.Cast<DataRow>().FirstOrDefault();
             int vFilial = (int)Trabalhos.Numero(byNota, "FilialNFE");
@@ -93,7 +113,7 @@ namespace Servico
             string vCodigo = ((long)Math.Abs(vControle) % 100000000).ToString("D8");
             string vCorpo = vCodigoUF.ToString("D2") + vEmissao.ToString("yyMM") + Preencher(Trabalhos.Digitos(Trabalhos.Texto(vEmit, "Documento")), 14)
                             + vModelo + Preencher(vSerie, 3) + Preencher(vNumero.ToString(), 9) + vTpEmis.ToString() + vCodigo;
-            string vChave = vCorpo + DigitoMod11(vCorpo);
+            string vChave = vAutorizada ? Trabalhos.Texto(byNota, "Chave") : vCorpo + DigitoMod11(vCorpo);
 
             // QR code (version 2): chave|2|tpAmb|idCSC|SHA-1 of that text followed by the CSC (the branch's token)
             string vParametros = vChave + "|2|" + vAmbiente + "|1";
@@ -157,12 +177,12 @@ namespace Servico
             var vNFe = new XElement(fNFe + "NFe", vInf,
                 new XElement(fNFe + "infNFeSupl", new XElement(fNFe + "qrCode", vQRCode), new XElement(fNFe + "urlChave", vUrlChave)));
 
-            DateTime vAgora = DateTime.Now;
+            DateTime vAgora = vAutorizada ? FuncoesSqlite.ParaData(Trabalhos.Texto(byNota, "DataProtocolo")) ?? DateTime.Now : DateTime.Now;
             string vProtocolo = "";
             string vXml, vRetorno = "";
             if (byAutorizar)
             {
-                vProtocolo = NovoProtocolo(s, vChave);
+                vProtocolo = vAutorizada ? Trabalhos.Texto(byNota, "Protocolo") : NovoProtocolo(s, vChave);
                 var vProt = new XElement(fNFe + "protNFe", new XAttribute("versao", "4.00"),
                     new XElement(fNFe + "infProt",
                         new XElement(fNFe + "tpAmb", vAmbiente), new XElement(fNFe + "verAplic", "SERVICO"), new XElement(fNFe + "chNFe", vChave),
@@ -173,9 +193,10 @@ namespace Servico
                 vRetorno = new XElement(fNFe + "retConsReciNFe", new XAttribute("versao", "4.00"),
                     new XElement(fNFe + "tpAmb", vAmbiente), new XElement(fNFe + "cStat", 104), new XElement(fNFe + "xMotivo", "Lote processado"),
                     new XElement(fNFe + "cUF", vCodigoUF), new XElement(vProt)).ToString(SaveOptions.DisableFormatting);
-                Trabalhos.Executar(s, "UPDATE MovimentoNFE SET Status = 3, Chave = @p0, Protocolo = @p1, DataProtocolo = @p2, recibo = @p1, datarecibo = @p2, QRCodeLink = @p3,"
-                                      + " MensagemErro = 'Autorizado o uso da NF-e', Tentativa = IFNULL(Tentativa, 0) + 1, DataAlt = @p2 WHERE Controle = @p4",
-                                   vChave, vProtocolo, vAgora, vQRCode, vControle);
+                if (!vAutorizada)
+                    Trabalhos.Executar(s, "UPDATE MovimentoNFE SET Status = 3, Chave = @p0, Protocolo = @p1, DataProtocolo = @p2, recibo = @p1, datarecibo = @p2, QRCodeLink = @p3,"
+                                          + " MensagemErro = 'Autorizado o uso da NF-e', Tentativa = IFNULL(Tentativa, 0) + 1, DataAlt = @p2 WHERE Controle = @p4",
+                                       vChave, vProtocolo, vAgora, vQRCode, vControle);
             }
             else
             {
@@ -186,6 +207,24 @@ namespace Servico
             Trabalhos.Executar(s, "DELETE FROM NFE.NFE WHERE Controle = @p0", vControle);
             Trabalhos.Executar(s, "INSERT INTO NFE.NFE (Controle, XML, RetConsReciNFE, RetConsSitNFE, DataAlt, OperadorAlt, DataTransmissao) VALUES (@p0, @p1, @p2, '', @p3, 0, @p3)",
                                vControle, vXml, vRetorno, vAgora);
+            if (!byAutorizar || vModelo != "55") return;
+
+            // the NF-e's PDF, where the program reads its DANFE (FrmVendaRapida.VisualizarPDF_NF)
+            var vLinhas = new List<string>
+            {
+                "PDF do stand-in do servidor de NF-e (stubs/Servico): nao e o DANFE, so os dados da nota",
+                "",
+                Trabalhos.Texto(vEmit, "Nome") + "  CNPJ " + Trabalhos.Texto(vEmit, "Documento"),
+                "NF-e numero " + vNumero + "   Serie " + Trabalhos.Texto(byNota, "SerieNFE") + "   Emissao " + vEmissao.ToString("dd/MM/yyyy HH:mm", Inv),
+                "Chave de acesso " + vChave,
+                "Protocolo " + vProtocolo + "   " + vAgora.ToString("dd/MM/yyyy HH:mm:ss", Inv),
+                "Destinatario " + Trabalhos.Texto(vDest, "Nome") + "  " + Trabalhos.Texto(vDest, "Documento"),
+                "",
+                "Valor total da nota " + vNF.ToString("0.00", Inv)
+            };
+            Trabalhos.Executar(s, "DELETE FROM DOCE.PDF WHERE Tipo = 'NF-e' AND ControleOrigem = @p0", vControle);
+            Trabalhos.Executar(s, "INSERT INTO DOCE.PDF (Controle, ControleOrigem, Tipo, Arquivo, DataAlt, OperadorAlt, DataTransmissao) VALUES (@p0, @p1, 'NF-e', @p2, @p3, 0, @p3)",
+                               new Interpretador(s).NovoControle(), vControle, DocServer.Pdf(vLinhas), vAgora);
         }
 
         /// <summary>The next protocol number: 1, cUF, year, then a 10-digit counter over the protocols already given.</summary>

@@ -417,7 +417,8 @@ GO
 
 -- order 4, invoiced: customer 1's sale on the "3x Boleto 30/60/90" plan, its NF-e (model 55, number 1) authorised on
 -- 1 December 2026 (ControleOriginal the order, as ImprimirCupomGerar writes it), the receivable its instalments made
--- (title 4) and the slips issued for them on bank 2, which Opções > Imprimir Boleto on the order screen prints
+-- (title 4) and the slips issued for them on bank 2, which Opções > Imprimir Boleto on the order screen prints; the
+-- stand-in's NF-e server gives the note its XML and PDF as the data folder is made (ServidorNFe.Completar)
 INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Serie, Nivel, TipoES, TipoOperacaoCod, Natureza, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, DataHoraEmissao, PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Especie, FormaPgto, Parcelas, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90401, 1, 4, 1, '1', 7, 1, 1, '5102', 0, 1, 2, 1, 1, 1, 2, '2026-12-01', '2026-12-01', '2026-12-01 10:30:00', 1, 124.5, 124.5, 0, 0, 0, 0, 0, 0, 'NFe', 12, 3, 1, 1, '2026-12-01 10:30:00', 1)
 INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90411, 90401, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 5, 24.9, 24.9, 124.5, 0)
 INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas, InformadoCP, DataAlt, OperadorAlt) VALUES (90412, 90401, 12, 124.5, 0, 3, 1, '2026-12-01 10:30:00', 1)

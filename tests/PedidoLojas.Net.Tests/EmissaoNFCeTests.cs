@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
 using PedidoLojas.Net.Telas;
+using PedidoLojas.Net.UserControls;
 using TextBox.Net;
 using Xunit;
 
@@ -12,7 +13,8 @@ namespace PedidoLojas.Net.Tests
 {
     /// <summary>
     /// The NFC-e of a finalized order, issued from the coupon screen that F9 opens on the order
-    /// screen, up to the NF-e server's answer; and the discount rule of a payment condition that
+    /// screen, up to the NF-e server's answer; the sample's NF-e (order 4) viewed from the order
+    /// screen and in the maintenance; and the discount rule of a payment condition that
     /// finishing the order applies (DescontoAcrescimoItem).
     /// </summary>
     [Collection("Servico")]
@@ -147,6 +149,51 @@ namespace PedidoLojas.Net.Tests
             var vXml = System.Xml.Linq.XDocument.Load(Directory.GetFiles(vPasta, "*-procNFe.xml").Single()).Root;
             Directory.Delete(vPasta, true);
             Assert.Equal("nfeProc NFe protNFe", vXml.Name.LocalName + " " + string.Join(" ", vXml.Elements().Select(x => x.Name.LocalName)));
+        }
+
+        [Fact]
+        public void VisualizarNFDoPedido4GravaOPDFDaNFeEAManutencaoMostraSeuXML()
+        {
+            // The sample's order 4 and its NF-e 1, with the PDF and XML the stand-in's NF-e server gave it.
+            const double cControle = 90401;
+            const string cChave = "43261211222333000181550010000000011000904016";
+            string vArquivo = Path.Combine(Funcoes.GetCurrentPathExeOrCreate("Repositorio"), "11222333000181", "2026-12", "NF-e", cChave + ".pdf");
+            if (File.Exists(vArquivo)) File.Delete(vArquivo);
+            string vNaVisualizacao = "";
+            var vVisualizar = new Tela.Resposta<FrmVisualizar>(f =>
+            {
+                vNaVisualizacao = f.Text + " " + string.Join(",", Tela.Campo<ListBox>(f, "List1").Items.Cast<object>());
+                f.Close();
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = PedidoTests.AbrirPedido(t);
+                vPedido.pbCtrlMovimento = cControle;
+                Assert.True((bool)Tela.Chamar(vPedido, "AtualizarDadosPedido"), "pedido não carregou: " + string.Join(" | ", t.Mensagens));
+                // NF > Visualizar NF: the PDF is written under Repositorio; the viewer then fails under Mono (README).
+                Tela.Chamar(vPedido, "FMenuNF_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Visualizar NF")));
+                // NF > Transmitir NF: the maintenance on the note's day, XML on NF-e 1
+                var vManutencao = new FrmManutencaoNFCe();
+                t.Manter(vManutencao);
+                vManutencao.Show();
+                Tela.Campo<ucData>(vManutencao, "ucDataInicio").SetData("01/12/2026");
+                Tela.Campo<ucData>(vManutencao, "ucDataFinal").SetData("01/12/2026");
+                Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                var vGrid = Tela.Campo<DataGridView>(vManutencao, "fGrid");
+                var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(l => Convert.ToDouble(l.Cells["ControleNFE"].Value) == cControle);
+                vGrid.CurrentCell = vLinha.Cells["Nota"];
+                Tela.Chamar(vManutencao, "CmdXML_Click", null, EventArgs.Empty);
+            }, f => vVisualizar.Responder(f));
+            Assert.DoesNotContain(vTela.Mensagens, m => m.StartsWith("Nota não encontrada") || m.StartsWith("Erro ao mesclar") || m.StartsWith("Não foi possível"));
+            Assert.True(File.Exists(vArquivo), "o PDF da NF-e não foi gravado. Mensagens: " + string.Join(" | ", vTela.Mensagens));
+            string vPdf = File.ReadAllText(vArquivo);
+            Assert.StartsWith("%PDF-", vPdf);
+            Assert.Contains("NF-e numero 1   Serie 1", vPdf);
+            Assert.Contains(cChave, vPdf);
+            Assert.Contains("Valor total da nota 124.50", vPdf);
+            vVisualizar.Verificar(vTela);
+            Assert.Contains("NF-e: 1 - Visualização XML", vNaVisualizacao);
+            Assert.Contains("infNFe", vNaVisualizacao);
         }
 
         [Fact]
