@@ -251,7 +251,7 @@ namespace PedidoLojas.Net.Telas
             int intTipoN = 0;
             for (var i = 0; i < this.listTipo.Items.Count; i++)
             {
-                if (this.listTipo.GetSelected(i))
+                if (this.listTipo.GetItemChecked(i))
                 {
                     iSelectedCount = iSelectedCount + 1;
                     // If the text does not parse, intTipoN becomes 0. The item still counts as
@@ -360,7 +360,7 @@ namespace PedidoLojas.Net.Telas
             // with its type's code.
             for (var i = 0; i < this.listTipo.Items.Count; i++)
             {
-                if (this.listTipo.GetSelected(i))
+                if (this.listTipo.GetItemChecked(i))
                 {
                     TabelaGERAL.Clear();
                     TabelaGERAL.Add("Forcli", fCodigo);

@@ -171,10 +171,10 @@ namespace PedidoLojas.Net.Telas
                                 }
                             }
 
-                            // Checked against the customer name joined into fTblMov. Both
+                            // Checked against the customer name joined into fTbl. Both
                             // spellings are tested because the name may be stored with or without
                             // the cedilla.
-                            if (fTblMov.Field<string>("Nome").IndexOf("ORCAMENTO") >= 0 || fTblMov.Field<string>("Nome").IndexOf("ORÇAMENTO") >= 0)
+                            if (fTbl.Field<string>("Nome").IndexOf("ORCAMENTO") >= 0 || fTbl.Field<string>("Nome").IndexOf("ORÇAMENTO") >= 0)
                             {
                                 if (fTblMov.Field<int>("Nota") == 0)
                                 {
@@ -196,10 +196,10 @@ namespace PedidoLojas.Net.Telas
                                     if (fTblMov.Field<string>("Especie") == "ORC")
                                         loTbl700.Add("Especie", "", false);
 
-                                    if (fTblMov.Field<DateTime>("DataEntrega") == fTblMov.Field<DateTime>("DataPedido"))
+                                    if (fTbl.Field<DateTime>("DataEntrega") == fTblMov.Field<DateTime>("DataPedido"))
                                         loTbl700.Add("DataEntrega", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
 
-                                    if (fTblMov.Field<DateTime>("DataBase") == fTblMov.Field<DateTime>("DataPedido"))
+                                    if (fTbl.Field<DateTime>("DataBase") == fTblMov.Field<DateTime>("DataPedido"))
                                     {
                                         loTbl700.Add("[DataBase]", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
                                         // The instalment dates are recomputed from today plus each
@@ -268,15 +268,17 @@ namespace PedidoLojas.Net.Telas
 
             if (!fTbl2.EOF)
             {
+                // Not fTbl: CmdStatusPedido_Click reads the order's row from it after this call.
+                CentralCompumateCS.net.Recordset loTblTitulo = new CentralCompumateCS.net.Recordset();
                 // For a movement with Origem 4 at Nivel 1, the title is looked up under
                 // ControleOrigem, the controle of the order it came from, instead of its own.
                 if (fTbl2.Field<int>("Origem") == 4 && fTbl2.Field<int>("Nivel") == 1)
-                    fTbl.OpenService("SELECT Controle FROM Titulo WHERE ControleNota = " + fTbl2.Field<string>("ControleOrigem"), "Titulo", "CRP0001");
+                    loTblTitulo.OpenService("SELECT Controle FROM Titulo WHERE ControleNota = " + fTbl2.Field<string>("ControleOrigem"), "Titulo", "CRP0001");
                 else
-                    fTbl.OpenService("SELECT Controle FROM Titulo WHERE ControleNota = " + fTbl2.Field<string>("Controle"), "Titulo", "CRP0001");
+                    loTblTitulo.OpenService("SELECT Controle FROM Titulo WHERE ControleNota = " + fTbl2.Field<string>("Controle"), "Titulo", "CRP0001");
 
-                if (!fTbl.EOF)
-                    return fTbl.Field<double>("Controle");
+                if (!loTblTitulo.EOF)
+                    return loTblTitulo.Field<double>("Controle");
             }
 
             return 0;

@@ -26,14 +26,18 @@ namespace PedidoLojas.Net.Tests
         {
             string vNome = "TESTE CONTATO " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             string vCliente = "CLIENTE F7 " + vNome.Substring(14);
-            int vContatos = -1, vTipo = -1;
-            string vFone = "";
+            int vContatos = -1;
+            string vFone = "", vTipos = "";
             bool vContatosDoCliente = false;
             // F7 on the order screen: the quick customer; saving it opens its contacts, which open a new contact.
             var vSimplificado = new Tela.Resposta<FrmClienteSimplificado>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtNome").Text = vCliente;
-                Tela.Campo<CheckedListBox>(f, "listTipo").SetSelected(0, true);
+                // Cliente and Fornecedor ticked, Despesa only highlighted.
+                var vTipo = Tela.Campo<CheckedListBox>(f, "listTipo");
+                vTipo.SetItemChecked(0, true);
+                vTipo.SetItemChecked(1, true);
+                vTipo.SetSelected(2, true);
                 Tela.Campo<Control>(f, "cmdSalvar").Focus();
                 Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
                 f.Close();
@@ -60,17 +64,17 @@ namespace PedidoLojas.Net.Tests
                 r.OpenService("DECLARE @Contato VARCHAR(50) = '" + vNome + "'; SELECT Fone FROM Contato WHERE Contato = @Contato", "T", "GERAL");
                 if (!r.EOF)
                     vFone = r.Field<string>("Fone");
-                // The first type listed, Cliente, is kept by its code; the customer is active, as the customer list shows it.
-                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT TipoForcli FROM ForcliTipo WHERE Forcli IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente AND Inativo = 0)", "T", "GERAL");
-                if (!r.EOF)
-                    vTipo = r.Field<int>("TipoForcli");
+                // The ticked types, Cliente and Fornecedor, are kept by their codes; the customer is active, as the customer list shows it.
+                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT TipoForcli FROM ForcliTipo WHERE Forcli IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente AND Inativo = 0) ORDER BY TipoForcli", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vTipos += r.Field<string>("TipoForcli") + ";";
             }, f => vSimplificado.Responder(f) || vResposta.Responder(f) || (f is FrmClienteContato && (vContatosDoCliente = true)));
             vSimplificado.Verificar(vTela);
             Assert.True(vContatosDoCliente);
             vResposta.Verificar(vTela);
             Assert.Equal(1, vContatos);
             Assert.Equal("99998888", vFone);
-            Assert.Equal(1, vTipo);
+            Assert.Equal("1;2;", vTipos);
         }
             [Fact]
         public void AutorizadoresDaSenhaGravamOPedidoAoOperadorEscolhido()

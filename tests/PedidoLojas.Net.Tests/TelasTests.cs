@@ -180,26 +180,49 @@ namespace PedidoLojas.Net.Tests
         {
             double vControle = 0;
             string vOfertados = "";
-            var vResposta = new Tela.Resposta<FrmStatusPedido>(f =>
-            {
-                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
-                vOfertados = string.Join(",", vGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Codigo"].Value.ToString()).OrderBy(c => c));
-                vGrid.CurrentCell = vGrid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Codigo"].Value.ToString() == "2").Cells["Nome"];
-                Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty);
-            });
+            var vGravados = new System.Collections.Generic.List<string>();
+            Tela.Resposta<FrmStatusPedido> vResposta = null;
             var vTela = Tela.Rodar(t =>
             {
                 vControle = CriarPedido(1, 50m, 1, out _);
                 var vPedido = AbrirPedido(t, vControle);
-                Tela.Chamar(vPedido, "CmdStatusPedido_Click", null, EventArgs.Empty);
-            }, vResposta.Responder);
-            vResposta.Verificar(vTela);
+                var vTbl = new Recordset();
+                // STATUS, the status chosen in its dialog, and the status the order then has.
+                Action<string> vAlterar = c =>
+                {
+                    vResposta = new Tela.Resposta<FrmStatusPedido>(f =>
+                    {
+                        var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                        if (vOfertados == "")
+                            vOfertados = string.Join(",", vGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Codigo"].Value.ToString()).OrderBy(x => x));
+                        vGrid.CurrentCell = vGrid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Codigo"].Value.ToString() == c).Cells["Nome"];
+                        Tela.Chamar(f, "CmdConfirmar_Click", null, EventArgs.Empty);
+                    });
+                    Tela.Chamar(vPedido, "CmdStatusPedido_Click", null, EventArgs.Empty);
+                    vResposta.Verificar(t);
+                    vTbl.OpenService("SELECT StatusPedido FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "Movimento", "GERAL");
+                    vGravados.Add(vTbl.Field<string>("StatusPedido"));
+                };
+                vAlterar("2");
+                // Something paid: the order's receivable has a received line (RECEBIMENTO, TipoAcao -1).
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = " + vControle.ToString(CultureInfo.InvariantCulture) + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                    " INSERT INTO CRP0001..Titulo (Controle, ControleNota, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado) VALUES (@Controle, @Controle, '', '', 1, 1, 0, 1, 0, 50, 1, 0)" +
+                    " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao) VALUES (@Controle + 1, @Controle, 1, 2, 50, @Hoje, @Hoje, 1, 1, 1)",
+                    "GERAL", Guid.NewGuid());
+                // Cancelado (type 3) once something is paid, and back to Finalizado.
+                vAlterar("3");
+                vAlterar("2");
+                vTbl.OpenService("SELECT COUNT(*) AS Qtd FROM Titulo WHERE ControleNota = " + vControle.ToString(CultureInfo.InvariantCulture), "Titulo", "CRP0001");
+                vGravados.Add(vTbl.Field<string>("Qtd"));
+            }, f => vResposta != null && vResposta.Responder(f));
             // Every status but the order's own (1) is offered.
             Assert.DoesNotContain("1", vOfertados.Split(','));
             Assert.Contains("2", vOfertados.Split(','));
             Assert.Contains("3", vOfertados.Split(','));
             Assert.Contains("Alterar status do pedido para Finalizado ?", vTela.Mensagens);
-            Assert.Equal(2, Ler<int>("SELECT StatusPedido FROM Movimento WHERE Controle = " + vControle.ToString(CultureInfo.InvariantCulture), "StatusPedido"));
+            Assert.Contains("Alterar status do pedido para Cancelado ?", vTela.Mensagens);
+            // Each status is written; the paid receivable stays through the cancel.
+            Assert.Equal(new[] { "2", "3", "2", "1" }, vGravados);
         }
         #endregion
 
