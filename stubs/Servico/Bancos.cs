@@ -304,7 +304,7 @@ namespace Servico
                 {
                     if (tab.StartsWith("cat_")) continue;
                     if (tab != vAnt) { n = 0; vAnt = tab; }
-                    vColunas.Add((b, tab, col, ++n, tipo.Split('(')[0].ToLowerInvariant()));
+                    vColunas.Add((b, tab, col, ++n, tipo.Split('(', ' ')[0].ToLowerInvariant()));
                 }
             }
             foreach (var p in Procedimentos.Values)

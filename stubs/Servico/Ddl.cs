@@ -1,6 +1,7 @@
 // Stand-in of SQL Server (part of stubs/Servico): CREATE TABLE in T-SQL made SQLite's: IDENTITY columns become
-// INTEGER PRIMARY KEY AUTOINCREMENT, text columns compare without case (COLLATE NOCASE), #temp tables go to the
-// temp schema, CLUSTERED / ON [PRIMARY] / WITH (...) options are dropped, DEFAULT GETDATE() works.
+// INTEGER PRIMARY KEY AUTOINCREMENT, text columns compare without case (COLLATE NOCASE), DECIMAL / NUMERIC / MONEY
+// columns take REAL affinity (DECIMAL REAL(18,2)), #temp tables go to the temp schema, CLUSTERED / ON [PRIMARY] /
+// WITH (...) options are dropped, DEFAULT GETDATE() works.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,6 +91,8 @@ namespace Servico
                 {
                     int c = vLimpo.FindIndex(x => x.E("COLLATE"));
                     if (c > 0 && c + 1 < vLimpo.Count && !vLimpo[c + 1].E("NOCASE") && !vLimpo[c + 1].E("BINARY")) vLimpo[c + 1] = P("NOCASE");
+                    // DECIMAL / NUMERIC / MONEY column: DECIMAL REAL(18,2), REAL affinity (74,00 stays 74.0, divided as a decimal)
+                    if (vLimpo.Count > 1 && Resultado.TipoDeclarado(vLimpo[1].Valor.Trim('[', ']')) == typeof(decimal)) vLimpo.Insert(2, P("REAL"));
                 }
                 vSaida.Add(vLimpo);
             }

@@ -80,8 +80,15 @@ namespace Servico
         [SqliteFunction(Name = "SEMACENTO", FuncType = FunctionType.Collation)]
         public class CSemAcento : SqliteFunction
         {
-            static string Base(string s) => new string(s.Normalize(System.Text.NormalizationForm.FormD).Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray());
+            internal static string Base(string s) => new string(s.Normalize(System.Text.NormalizationForm.FormD).Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray());
             public override int Compare(string a, string b) => string.Compare(Base(a), Base(b), StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>The text without accents: LIKE under an accent-insensitive collation (Reescrita.Nomes) compares both sides so.</summary>
+        [SqliteFunction(Name = "semacento", Arguments = 1, FuncType = FunctionType.Scalar)]
+        public class FSemAcento : SqliteFunction
+        {
+            public override object Invoke(object[] a) { var s = ParaTexto(a[0]); return s == null ? null : CSemAcento.Base(s); }
         }
 
         [SqliteFunction(Name = "normdate", Arguments = 1, FuncType = FunctionType.Scalar)]

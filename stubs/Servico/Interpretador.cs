@@ -1107,7 +1107,7 @@ namespace Servico
         {
             if (byTipo == typeof(int) || byTipo == typeof(short) || byTipo == typeof(byte)) return "INT";
             if (byTipo == typeof(long)) return "BIGINT";
-            if (byTipo == typeof(decimal)) return "DECIMAL";
+            if (byTipo == typeof(decimal)) return "DECIMAL REAL";
             if (byTipo == typeof(double) || byTipo == typeof(float)) return "FLOAT";
             if (byTipo == typeof(DateTime)) return "DATETIME";
             if (byTipo == typeof(byte[])) return "BLOB";

@@ -213,9 +213,25 @@ namespace Servico
                     continue;
                 }
                 // COLLATE Latin1_General_CI_AI / SQL_Latin1_...: SQL Server's collations; text already compares without case,
-                // an accent-insensitive one (_AI) compares without accents too (FuncoesSqlite.CSemAcento)
+                // an accent-insensitive one (_AI) compares without accents too (FuncoesSqlite.CSemAcento); LIKE ignores
+                // collations: x COLLATE .._AI [NOT] LIKE y -> semacento(x) [NOT] LIKE semacento(y)
                 if (k.E("COLLATE") && i + 1 < byTokens.Count && (byTokens[i + 1].Valor.StartsWith("Latin1_", StringComparison.OrdinalIgnoreCase) || byTokens[i + 1].Valor.StartsWith("SQL_", StringComparison.OrdinalIgnoreCase)))
                 {
+                    int l = i + 2 < byTokens.Count && byTokens[i + 2].E("NOT") ? i + 3 : i + 2;
+                    if (byTokens[i + 1].Valor.EndsWith("_AI", StringComparison.OrdinalIgnoreCase) && l + 1 < byTokens.Count && byTokens[l].E("LIKE"))
+                    {
+                        t.InsertRange(InicioOperando(t, t.Count - 1), new[] { P("semacento"), Sb("(") });
+                        t.Add(Sb(")"));
+                        t.AddRange(byTokens.GetRange(i + 2, l - i - 1));
+                        int f = FimOperando(byTokens, l + 1);
+                        while (f < byTokens.Count && byTokens[f].S("+")) f = FimOperando(byTokens, f + 1);
+                        t.Add(P("semacento"));
+                        t.Add(Sb("("));
+                        t.AddRange(Nomes(byTokens.GetRange(l + 1, f - l - 1)));
+                        t.Add(Sb(")"));
+                        i = f - 1;
+                        continue;
+                    }
                     if (byTokens[i + 1].Valor.EndsWith("_AI", StringComparison.OrdinalIgnoreCase)) { t.Add(k); t.Add(P("SEMACENTO")); }
                     i++;
                     continue;

@@ -24,6 +24,8 @@ namespace Servico
             int p = u.IndexOf('(');
             if (p > 0) u = u.Substring(0, p);
             u = u.Trim();
+            p = u.IndexOf(' ');
+            if (p > 0) u = u.Substring(0, p);   // DECIMAL REAL (Ddl.cs)
             switch (u)
             {
                 case "INT": case "INTEGER": case "SMALLINT": case "TINYINT": case "BIT": return typeof(int);

@@ -143,7 +143,7 @@ namespace PedidoLojas.Net.Tests
         {
             string vNome = "CLIENTE NOVO " + new Random().Next(100000, 999999);
             string vCodigo = "";
-            string[] vPeloNome = null, vPelaCidade = null;
+            string[] vPeloNome = null, vPelaCidade = null, vPelaCidadeAcentuada = null;
             string vFaixaFilial = Funcoes.BuscaEntradaPadrao("ClienteINCLUSAOCLIENTEFILIAL");
             var vTela = Tela.Rodar(t =>
             {
@@ -158,24 +158,27 @@ namespace PedidoLojas.Net.Tests
                 Tela.Campo<TextBoxEx>(vCadastro, "txtDocumento").Text = "529.982.247-25";
                 Tela.Campo<ComboBox>(vCadastro, "cmbClassICMS").SelectedIndex = 1;
                 var vCidade = Tela.Campo<TextBoxEx>(vCadastro, "txtCidade");
-                vCidade.Text = "4304606";
+                vCidade.Text = "3550308";
                 Tela.Chamar(vCidade, "OnLostFocus", EventArgs.Empty);
                 Tela.Campo<CheckedListBox>(vCadastro, "listTipo").SetItemChecked(0, true);
                 Tela.Chamar(vCadastro, "CmdSalvar_Click", null, EventArgs.Empty);
                 // The list is refreshed by the save; the form closes a moment later.
                 vPeloNome = Filtrar(vLista, "Nome", vNome.Substring(8).ToLower());
-                vPelaCidade = Filtrar(vLista, "Cidade", "canoas");
+                // the filter compares without accents and case (COLLATE Latin1_General_CI_AI)
+                vPelaCidade = Filtrar(vLista, "Cidade", "sao");
+                vPelaCidadeAcentuada = Filtrar(vLista, "Cidade", "SÃO");
                 vPrincipal.Dispose();
             });
-            Assert.Equal(new[] { vCodigo + "|" + vNome + "|Canoas" }, vPeloNome);
-            Assert.Contains(vCodigo + "|" + vNome + "|Canoas", vPelaCidade);
-            Assert.All(vPelaCidade, c => Assert.EndsWith("|Canoas", c));
+            Assert.Equal(new[] { vCodigo + "|" + vNome + "|São Paulo" }, vPeloNome);
+            Assert.Contains(vCodigo + "|" + vNome + "|São Paulo", vPelaCidade);
+            Assert.All(vPelaCidade, c => Assert.EndsWith("|São Paulo", c));
+            Assert.Equal(vPelaCidade, vPelaCidadeAcentuada);
             var r = new Recordset();
             r.OpenService("DECLARE @Codigo INT = " + Funcoes.CInt(vCodigo) + "; SELECT Forcli.Tipo, Forcli.CodigoCidade, ForcliTipo.TipoForcli FROM Forcli" +
                 " INNER JOIN ForcliTipo ON ForcliTipo.Forcli = Forcli.Codigo WHERE Forcli.Codigo = @Codigo", "T", "GERAL");
             Assert.False(r.EOF, string.Join(" | ", vTela.Mensagens));
             Assert.Equal(1, r.Field<int>("Tipo"));
-            Assert.Equal(4304606, r.Field<int>("CodigoCidade"));
+            Assert.Equal(3550308, r.Field<int>("CodigoCidade"));
             Assert.Equal(1, r.Field<int>("TipoForcli"));
             // The code handed out is kept as the next customer code; the per-branch range setting stays as it was.
             Assert.Equal(vFaixaFilial, Funcoes.BuscaEntradaPadrao("ClienteINCLUSAOCLIENTEFILIAL"));

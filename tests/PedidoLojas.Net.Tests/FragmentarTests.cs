@@ -60,11 +60,12 @@ namespace PedidoLojas.Net.Tests
                 Tela.Chamar(byFrm, "FrmFragmentar_Activated", byFrm, EventArgs.Empty);
         }
 
-        private static void QtdeNova(FrmFragmentar byFrm, string byProduto, decimal byQtde)
+        private static DataGridViewRow QtdeNova(FrmFragmentar byFrm, string byProduto, decimal byQtde)
         {
             var vGrid = Tela.Campo<DataGridView>(byFrm, "fGrid");
             var vLinha = vGrid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Produto"].Value.ToString() == byProduto);
             vLinha.Cells["QtdeNova"].Value = byQtde;
+            return vLinha;
         }
 
         private static Recordset Ler(string bySQL, string byBase = "GERAL")
@@ -185,22 +186,25 @@ namespace PedidoLojas.Net.Tests
             });
         }
 
-        /// <summary>Sample order 1 (5 x rice at 24,90 paid in cash, customer 1) returns one bag: all of it becomes credit.</summary>
+        /// <summary>Sample order 2 (4 x coffee at 18,50 = 74,00 paid in cash, customer 1) returns one: the screen shows the coffee
+        /// at 18,50 (the item's total over its quantity, a decimal division) and all of it becomes credit.</summary>
         [Fact]
-        public void DevolucaoDoPedido1DoExemploGeraSeuValeCredito()
+        public void DevolucaoDoPedido2DoExemploGeraSeuValeCreditoPeloValorDoItem()
         {
+            decimal vUnitario = 0;
             var vResposta = new Tela.Resposta<FrmFragmentar>(f =>
             {
                 Ativar(f);
-                QtdeNova(f, "1", 1);
+                vUnitario = Convert.ToDecimal(QtdeNova(f, "4", 1).Cells["ValorUnitario"].Value);
                 Tela.Chamar(f, "CmdGerar_Click", null, EventArgs.Empty);
                 Tela.Chamar(f, "CmdCriar_Click", null, EventArgs.Empty);
             });
-            var vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, 90201)), vResposta.Responder);
+            var vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, 90202)), vResposta.Responder);
             vResposta.Verificar(vTela);
             Assert.Contains("Devolução criada com Sucesso !", vTela.Mensagens);
-            Assert.Equal(24.90m, TelasTests.Ler<decimal>("SELECT ValeTroco.Valor FROM ValeTroco INNER JOIN Movimento ON Movimento.Controle = ValeTroco.ControleNotaEmissao" +
-                " WHERE Movimento.ControleOrigem = 90201 AND ValeTroco.Forcli = 1", "Valor"));
+            Assert.Equal(18.50m, vUnitario);
+            Assert.Equal(18.50m, TelasTests.Ler<decimal>("SELECT ValeTroco.Valor FROM ValeTroco INNER JOIN Movimento ON Movimento.Controle = ValeTroco.ControleNotaEmissao" +
+                " WHERE Movimento.ControleOrigem = 90202 AND ValeTroco.Forcli = 1", "Valor"));
         }
 
         [Fact]
