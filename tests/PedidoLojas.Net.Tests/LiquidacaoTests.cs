@@ -211,11 +211,8 @@ namespace PedidoLojas.Net.Tests
                     " VALUES (@Titulo + 1, @Titulo, 1, 1, 10, @Hoje, DATEADD(DAY, 10, @Hoje), 1, 1, 1, @Hoje, 1), (@Titulo + 2, @Titulo, 2, 1, 10, @Hoje, DATEADD(DAY, 20, @Hoje), 1, 1, 1, @Hoje, 1)," +
                     " (@Titulo + 3, @Titulo, 3, 1, 10, @Hoje, DATEADD(DAY, 30, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
                 var vPrincipal = TelasTests.AbrirPrincipal(t);
-                var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
-                Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91601";
-                Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                var vExtrato = ConsultarEmAberto(t, vPrincipal, "91601");
                 Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
-                Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
                 Tela.Chamar(vExtrato, "MarcarTodos");
                 Tela.Chamar(vExtrato, "CmdValeCredito_Click", null, EventArgs.Empty);
                 var r = new Recordset();
@@ -274,11 +271,8 @@ namespace PedidoLojas.Net.Tests
                         " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
                         " VALUES (@Titulo + 1, @Titulo, 1, 1, 100, DATEADD(DAY, -63, @Hoje), DATEADD(DAY, -33, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
                     var vPrincipal = TelasTests.AbrirPrincipal(t);
-                    var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
-                    Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "93101";
-                    Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+                    var vExtrato = ConsultarEmAberto(t, vPrincipal, "93101");
                     Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
-                    Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
                     Func<string, decimal> vNaLinha = c => Funcoes.CDec(Tela.Campo<DataGridView>(vExtrato, "fGrid").Rows[0].Cells[c].Value);
                     vJuro = vNaLinha("JuroAtraso");
                     // The voucher pays 15,00 of the instalment marked with interest; then Até o Valor pays what is left.
@@ -356,10 +350,7 @@ namespace PedidoLojas.Net.Tests
                         " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
                         " VALUES (@Parcela, @Titulo, 1, 1, 60, @Hoje, @Vcto, 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
                     var vPrincipal = TelasTests.AbrirPrincipal(t);
-                    var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
-                    Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91311";
-                    Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
-                    Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                    var vExtrato = ConsultarEmAberto(t, vPrincipal, "91311");
                     Tela.Chamar(vExtrato, "MarcarTodos");
                     Tela.Chamar(vExtrato, "FMenuLiquidar_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Liquidação Avançada")));
                     var r = new Recordset();
@@ -381,6 +372,16 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("9131 60,00 1/2 1;", vPagamento);
             // The agreement's customer now owes the 60,00 (kind 1), less its 5% fee.
             Assert.Equal("1 60,00;9132 3,00;", vFatura);
+        }
+
+        /// <summary>MENU > Extrato C.C.: the customer's open instalments, consulted.</summary>
+        internal static FrmExtratoCliente ConsultarEmAberto(Tela byTela, FrmPrincipal byPrincipal, string byForcli)
+        {
+            var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(byTela, byPrincipal, "FrmExtratoCliente");
+            Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = byForcli;
+            Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
+            Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+            return vExtrato;
         }
 
         /// <summary>The text lines of the receipt PDF (its one content stream, deflated).</summary>

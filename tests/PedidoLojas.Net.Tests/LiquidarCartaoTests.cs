@@ -57,10 +57,7 @@ namespace PedidoLojas.Net.Tests
                     " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
                     " VALUES (@Parcela, @Titulo, 1, 1, 80, @Hoje, @Vcto, 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
                 var vPrincipal = TelasTests.AbrirPrincipal(t);
-                var vExtrato = TelasTests.AbrirDoMenu<FrmExtratoCliente>(t, vPrincipal, "FrmExtratoCliente");
-                Tela.Campo<TextBoxEx>(vExtrato, "txtForcli").Text = "91201";
-                Tela.Campo<CheckBox>(vExtrato, "chkSomenteAberto").Checked = true;
-                Tela.Chamar(vExtrato, "CmdConsultar_Click", null, EventArgs.Empty);
+                var vExtrato = LiquidacaoTests.ConsultarEmAberto(t, vPrincipal, "91201");
                 Tela.Chamar(vExtrato, "MarcarTodos");
                 Tela.Chamar(vExtrato, "FMenuLiquidar_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Liquidação Avançada")));
                 var r = new Recordset();
