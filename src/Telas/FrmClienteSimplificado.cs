@@ -327,7 +327,7 @@ namespace PedidoLojas.Net.Telas
             TabelaGERAL.Add("Email", txtEmail.Text, false);
             TabelaGERAL.Add("DataNasc", txtDataNasc.Text, false);
             TabelaGERAL.Add("Grupo", txtGrupo.Text, false);
-            TabelaGERAL.Add("LimiteCredito", txtLimiteCredito.Text, false);
+            TabelaGERAL.Add("LimiteCredito", Funcoes.CDec(txtLimiteCredito.Text));
             TabelaGERAL.Add("ClassificacaoICMS", cmbClassICMS.Text.Substring(0, 1), false);
             TabelaGERAL.Add("PCC", 1);
             TabelaGERAL.Add("DataCadastro", "GETDATE()", true);

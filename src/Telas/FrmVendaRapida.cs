@@ -602,10 +602,12 @@ namespace PedidoLojas.Net.Telas
             cmdVinculado.TextFading_Stop ( ) ;
             // FrmVinculados writes the chosen control back through pbFrmVendaRapida into
             // fControleVinculado. A non-zero value replaces the current movement control and
-            // reloads the order. If it stays 0, the current order remains on screen.
+            // reloads the order. If it stays 0, the current order remains on screen. The key that
+            // loaded the current order is forgotten, so leaving the order number keeps the chosen one.
             if ( fControleVinculado != 0 )
             {
                 fCtrlMovimento = fControleVinculado;
+                fTecla = Keys.None;
                 LostFocusPedido ( ) ;
             }
         }

@@ -186,12 +186,15 @@ namespace PedidoLojas.Net.Tests
             });
         }
 
-        /// <summary>Sample order 2 (4 x coffee at 18,50 = 74,00 paid in cash, customer 1) returns one: the screen shows the coffee
-        /// at 18,50 (the item's total over its quantity, a decimal division) and all of it becomes credit.</summary>
+        /// <summary>Sample order 2 (4 x coffee at 18,50 = 74,00 paid in cash, customer 1), typed into the order number and left
+        /// with Enter, returns one: the screen shows the coffee at 18,50 (the item's total over its quantity, a decimal
+        /// division) and all of it becomes credit. Vinculado > Abrir Pedido then shows the return, which stays when the focus
+        /// leaves the order number.</summary>
         [Fact]
-        public void DevolucaoDoPedido2DoExemploGeraSeuValeCreditoPeloValorDoItem()
+        public void DevolucaoDoPedido2DoExemploGeraSeuValeCreditoPeloValorDoItemEOVinculadoAbreADevolucao()
         {
             decimal vUnitario = 0;
+            double vAberto = 0, vDepois = 0;
             var vResposta = new Tela.Resposta<FrmFragmentar>(f =>
             {
                 Ativar(f);
@@ -199,12 +202,35 @@ namespace PedidoLojas.Net.Tests
                 Tela.Chamar(f, "CmdGerar_Click", null, EventArgs.Empty);
                 Tela.Chamar(f, "CmdCriar_Click", null, EventArgs.Empty);
             });
-            var vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, 90202)), vResposta.Responder);
+            var vVinculados = new Tela.Resposta<FrmVinculados>(f =>
+            {
+                var vGrid = Tela.Campo<DataGridView>(f, "fGrid");
+                vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Tela.Chamar(f, "CmdAbrir_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vFrm = TelasTests.AbrirPrincipal(t).MdiChildren.OfType<FrmVendaRapida>().First();
+                t.Manter(vFrm);
+                var vNumero = Tela.Campo<TextBox.Net.TextBoxEx>(vFrm, "txtPedido");
+                vNumero.Text = "2";
+                Tela.Chamar(vFrm, "FrmVendaRapida_KeyDown", vFrm, new KeyEventArgs(Keys.Return));
+                Tela.Chamar(vFrm, "TxtPedido_LostFocus", vNumero, EventArgs.Empty);
+                AbrirFragmentar(vFrm);
+                Tela.Chamar(vFrm, "CmdVinculado_Click", null, EventArgs.Empty);
+                vAberto = vFrm.pbCtrlMovimento;
+                Tela.Chamar(vFrm, "TxtPedido_LostFocus", vNumero, EventArgs.Empty);
+                vDepois = vFrm.pbCtrlMovimento;
+            }, f => vResposta.Responder(f) || vVinculados.Responder(f));
             vResposta.Verificar(vTela);
+            vVinculados.Verificar(vTela);
             Assert.Contains("Devolução criada com Sucesso !", vTela.Mensagens);
             Assert.Equal(18.50m, vUnitario);
             Assert.Equal(18.50m, TelasTests.Ler<decimal>("SELECT ValeTroco.Valor FROM ValeTroco INNER JOIN Movimento ON Movimento.Controle = ValeTroco.ControleNotaEmissao" +
                 " WHERE Movimento.ControleOrigem = 90202 AND ValeTroco.Forcli = 1", "Valor"));
+            Assert.DoesNotContain("Pedido não Encontrado !", vTela.Mensagens);
+            Assert.Equal(TelasTests.Ler<double>("SELECT Controle FROM Movimento WHERE ControleOrigem = 90202 AND Especie = 'DEV'", "Controle"), vAberto);
+            Assert.Equal(vAberto, vDepois);
         }
 
         [Fact]

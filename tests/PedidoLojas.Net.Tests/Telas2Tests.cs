@@ -28,11 +28,13 @@ namespace PedidoLojas.Net.Tests
             string vCliente = "CLIENTE F7 " + vNome.Substring(14);
             int vContatos = -1;
             string vFone = "", vTipos = "";
+            object vLimite = null;
             bool vContatosDoCliente = false;
             // F7 on the order screen: the quick customer; saving it opens its contacts, which open a new contact.
             var vSimplificado = new Tela.Resposta<FrmClienteSimplificado>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtNome").Text = vCliente;
+                Tela.Campo<TextBoxEx>(f, "txtLimiteCredito").Text = "1.500,00";
                 // Cliente and Fornecedor ticked, Despesa only highlighted.
                 var vTipo = Tela.Campo<CheckedListBox>(f, "listTipo");
                 vTipo.SetItemChecked(0, true);
@@ -68,6 +70,9 @@ namespace PedidoLojas.Net.Tests
                 r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT TipoForcli FROM ForcliTipo WHERE Forcli IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente AND Inativo = 0) ORDER BY TipoForcli", "T", "GERAL");
                 for (; !r.EOF; r.MoveNext())
                     vTipos += r.Field<string>("TipoForcli") + ";";
+                // The credit limit is kept as the number, not as the box's text.
+                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT LimiteCredito FROM Forcli WHERE Nome = @Cliente", "T", "GERAL");
+                vLimite = r.Field<object>("LimiteCredito");
             }, f => vSimplificado.Responder(f) || vResposta.Responder(f) || (f is FrmClienteContato && (vContatosDoCliente = true)));
             vSimplificado.Verificar(vTela);
             Assert.True(vContatosDoCliente);
@@ -75,6 +80,7 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(1, vContatos);
             Assert.Equal("99998888", vFone);
             Assert.Equal("1;2;", vTipos);
+            Assert.Equal(1500m, vLimite);
         }
             [Fact]
         public void AutorizadoresDaSenhaGravamOPedidoAoOperadorEscolhido()
