@@ -92,7 +92,7 @@ INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimVal
 INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimValidade) VALUES (2, 7, 7.49, NULL, NULL)
 GO
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
-VALUES (1, 'A Vista - Dinheiro', 0, 1, 1, 1, 1, 1, 0, 0, 0)
+VALUES (1, 'A Vista - Dinheiro', 0, 1, 0, 1, 1, 1, 0, 0, 0)
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
 VALUES (2, 'Cheque a Vista', 0, 1, 1, 2, 2, 0, 0, 0, 0)
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
@@ -197,7 +197,7 @@ GO
 -- CondPgtoValeCredito names the store-credit condition (4 'Vale Credito' below)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoValeCredito', '4', GETDATE(), 1)
 -- store credit settles instalments from the statement (Vale Crédito) as a payment of kind 59 'VALE CREDITO' below
-INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('TipoBaixaValeCredito', '59', GETDATE(), 1)
+INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('TIPOBAIXAVALECREDITO', '59', GETDATE(), 1)
 -- no condition set aside for returns, down payments or freight paid in cash (0 = none)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoDevolucao', '0', GETDATE(), 1)
 INSERT INTO ConfigRelatorio (Chave, Dado, DataAlt, OperadorAlt) VALUES ('CondPgtoEntrada', '0', GETDATE(), 1)
@@ -257,7 +257,7 @@ GO
 
 -- payment conditions: store credit (the voucher condition above) and instalment plans for FrmParcelamento
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
-VALUES (4, 'Vale Credito', 0, 1, 1, 1, 5, 0, 0, 0, 0)
+VALUES (4, 'Vale Credito', 0, 1, 0, 1, 5, 0, 0, 0, 0)
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
 VALUES (5, '3x Crediario 30/60/90', 0, 0, 3, 5, 5, 0, 0, 0, 0)
 INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre)
@@ -420,7 +420,7 @@ GO
 -- (title 4) and the slips issued for them on bank 2, which Opções > Imprimir Boleto on the order screen prints; the
 -- stand-in's NF-e server gives the note its XML and PDF as the data folder is made (ServidorNFe.Completar)
 INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Serie, Nivel, TipoES, TipoOperacaoCod, Natureza, Origem, ECF, ECFStatus, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, DataHoraEmissao, PedidoFinalizado, ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Especie, FormaPgto, Parcelas, ListaDePreco, Representante, DataAlt, OperadorAlt) VALUES (90401, 1, 4, 1, '1', 7, 1, 1, '5102', 0, 1, 2, 1, 1, 1, 2, '2026-12-01', '2026-12-01', '2026-12-01 10:30:00', 1, 124.5, 124.5, 0, 0, 0, 0, 0, 0, 'NFe', 12, 3, 1, 1, '2026-12-01 10:30:00', 1)
-INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem) VALUES (90411, 90401, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 5, 24.9, 24.9, 124.5, 0)
+INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, ValorUnitario, PrecoVenda, TotalItem, ECFStatusItem, NCM) VALUES (90411, 90401, 1, 1, 'ARROZ BRANCO TIPO 1 5KG', 'UN', 5, 24.9, 24.9, 124.5, 0, '10063021')
 INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas, InformadoCP, DataAlt, OperadorAlt) VALUES (90412, 90401, 12, 124.5, 0, 3, 1, '2026-12-01 10:30:00', 1)
 INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, CondicaoPgto, Informado, Portador, Troco, ControleOrigemMC, DataAlt, OperadorAlt) VALUES (90401, '2026-12-01', '2026-12-31', 1, 30, 12, 41.5, 12, 0, 0, 0, 90412, '2026-12-01 10:30:00', 1)
 INSERT INTO NotaSaidaParcela (Controle, Data, DataVcto, Parcela, Prazo, TipoContas, Valor, CondicaoPgto, Informado, Portador, Troco, ControleOrigemMC, DataAlt, OperadorAlt) VALUES (90401, '2026-12-01', '2027-01-30', 2, 60, 12, 41.5, 12, 0, 0, 0, 90412, '2026-12-01 10:30:00', 1)
