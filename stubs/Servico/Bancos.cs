@@ -26,6 +26,7 @@ namespace Servico
         public HashSet<string> ColunasTexto = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public HashSet<string> ColunasData = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public HashSet<string> ColunasNumero = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public Dictionary<string, int> EscalaColunas = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
         public Bancos(string byPastaDados, string byPastaScripts, string byExemplo)
         {
@@ -128,6 +129,7 @@ namespace Servico
             var vTexto = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             var vNumero = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             var vData = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var vEscalas = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);   // -1: not DECIMAL(p, s) alike in every table
             foreach (var f in Directory.GetFiles(fPastaDados, "*.db"))
             {
                 try
@@ -140,6 +142,8 @@ namespace Servico
                             var t = Resultado.TipoDeclarado(tipo);
                             if (t == typeof(string)) vTexto.Add(col); else vNumero.Add(col);
                             if (t == typeof(DateTime)) vData.Add(col);
+                            int e = Resultado.Escala(tipo);
+                            vEscalas[col] = vEscalas.TryGetValue(col, out var x) && x != e ? -1 : e;
                         }
                     }
                 }
@@ -153,6 +157,7 @@ namespace Servico
             ColunasTexto = vTexto;
             ColunasData = vData;
             ColunasNumero = vSoNumero;
+            EscalaColunas = vEscalas;
         }
 
         static List<(string, string, string)> Colunas(SqliteConnection c, string bySchema)

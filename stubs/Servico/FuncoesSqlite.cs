@@ -109,6 +109,35 @@ namespace Servico
             public override object Invoke(object[] a) => ParaTexto(a[0]);
         }
 
+        /// <summary>A DECIMAL(p, s) value as SQL Server keeps it: rounded to s decimals (9.999999999999986 is 10).</summary>
+        public static double Decimal(double d, int s) => Math.Abs(d) < 1e15 ? (double)Math.Round((decimal)d, s, MidpointRounding.AwayFromZero) : d;
+
+        [SqliteFunction(Name = "sqldecimal", Arguments = 2, FuncType = FunctionType.Scalar)]
+        public class FDecimal : SqliteFunction
+        {
+            public override object Invoke(object[] a) => a[0] is double d ? Decimal(d, Convert.ToInt32(a[1])) : a[0];
+        }
+
+        /// <summary>CONVERT(VARCHAR, x) of a DECIMAL(p, s) column or variable: with its s decimals ("2.10").</summary>
+        [SqliteFunction(Name = "sqltexto", Arguments = 2, FuncType = FunctionType.Scalar)]
+        public class FTextoDecimal : SqliteFunction
+        {
+            public override object Invoke(object[] a) => a[0] is double || a[0] is long ? Decimal(Convert.ToDouble(a[0]), Convert.ToInt32(a[1])).ToString("F" + a[1], Inv) : ParaTexto(a[0]);
+        }
+
+        /// <summary>SUM added as decimals, as SQL Server adds DECIMAL values: 32.01 + 50 + 17.99 is 100, not 99.99999999999999.</summary>
+        [SqliteFunction(Name = "sum", Arguments = 1, FuncType = FunctionType.Aggregate)]
+        public class FSoma : SqliteFunction
+        {
+            public override void Step(object[] a, int n, ref object c)
+            {
+                if (a[0] is long i && !(c is decimal)) c = (c is long s ? s : 0L) + i;
+                else if (!(a[0] is DBNull)) c = (c is long l ? l : c is decimal m ? m : 0m) + (decimal)(ParaNumero(a[0]) ?? 0);
+            }
+
+            public override object Final(object c) => c is decimal m ? (double)m : c;
+        }
+
         [SqliteFunction(Name = "sqlint", Arguments = 1, FuncType = FunctionType.Scalar)]
         public class FInt : SqliteFunction
         {

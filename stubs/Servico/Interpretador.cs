@@ -189,6 +189,7 @@ namespace Servico
         public string Nome;
         public string Tipo;
         public int Tamanho;
+        public int Escala = -1;            // DECIMAL(p, s): s (Resultado.Escala)
         public List<Token> Padrao;
         public bool Saida;
     }
@@ -234,13 +235,14 @@ namespace Servico
                 i++;
                 if (t[i].E("AS")) i++;
                 vPar.Tipo = t[i].Valor.Trim('[', ']').ToUpperInvariant();
-                i++;
+                int vTipo = i++;
                 if (i < t.Count && t[i].S("("))
                 {
                     int f = Reescrita.Fecha(t, i);
                     if (t[i + 1].Tipo == TipoToken.Numero) int.TryParse(t[i + 1].Valor, out vPar.Tamanho);
                     i = f + 1;
                 }
+                vPar.Escala = Resultado.Escala(Lexico.Juntar(t, vTipo, i));
                 if (i < t.Count && t[i].S("="))
                 {
                     int vIni = ++i, d = 0;
@@ -310,6 +312,7 @@ namespace Servico
     {
         public string Tipo = "";
         public int Tamanho;
+        public int Escala = -1;     // DECIMAL(p, s): s (Resultado.Escala)
         public object Valor;
         public string TabelaTemp;   // table variable: the temp table that holds it
     }
@@ -395,7 +398,9 @@ namespace Servico
                 ColunasNumero = bySessao.Bancos.ColunasNumero,
                 Bancos = bySessao.Bancos.Nomes,
                 BancoPrincipal = bySessao.BancoPrincipal,
-                VariavelTexto = v => fVars.TryGetValue(v, out var x) && Reescrita.TipoEhTexto(x.Tipo)
+                VariavelTexto = v => fVars.TryGetValue(v, out var x) && Reescrita.TipoEhTexto(x.Tipo),
+                EscalaColunas = bySessao.Bancos.EscalaColunas,
+                EscalaVariavel = v => fVars.TryGetValue(v, out var x) ? x.Escala : -1
             };
         }
 
@@ -565,7 +570,7 @@ namespace Servico
                 }
                 if (i >= t.Count) break;
                 var v = new Variavel { Tipo = t[i].Valor.Trim('[', ']').ToUpperInvariant() };
-                i++;
+                int vTipo = i++;
                 if (v.Tipo == "TABLE")
                 {
                     int f = Reescrita.Fecha(t, i);
@@ -584,6 +589,7 @@ namespace Servico
                         if (t[i + 1].Tipo == TipoToken.Numero) int.TryParse(t[i + 1].Valor, out v.Tamanho);
                         i = f + 1;
                     }
+                    v.Escala = Resultado.Escala(Lexico.Juntar(t, vTipo, i));
                     fVars[vNome.Valor] = v;
                     if (i < t.Count && t[i].S("="))
                     {
@@ -624,10 +630,10 @@ namespace Servico
         {
             if (!fVars.TryGetValue(byNome, out var v))
                 throw new ErroSql("Must declare the scalar variable \"" + byNome + "\".");
-            v.Valor = Converter(byValor, v.Tipo, v.Tamanho);
+            v.Valor = Converter(byValor, v.Tipo, v.Tamanho, v.Escala);
         }
 
-        public static object Converter(object byValor, string byTipo, int byTamanho)
+        public static object Converter(object byValor, string byTipo, int byTamanho, int byEscala = -1)
         {
             if (byValor == null || byValor is DBNull) return null;
             switch (byTipo)
@@ -644,7 +650,7 @@ namespace Servico
                         if (byValor is bool b) return b ? 1.0 : 0.0;
                         var n = FuncoesSqlite.ParaNumero(byValor);
                         if (n == null) throw new ErroSql("Error converting data type varchar to " + byTipo.ToLowerInvariant() + ".");
-                        return n.Value;
+                        return byEscala < 0 ? n.Value : FuncoesSqlite.Decimal(n.Value, byEscala);
                     }
                 case "DATETIME": case "DATE": case "SMALLDATETIME": case "DATETIME2":
                     {
@@ -810,7 +816,7 @@ namespace Servico
             var vInt = new Interpretador(fSessao);
             var vLigacao = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);   // param -> caller variable (OUTPUT)
             foreach (var vPar in p.Parametros)
-                vInt.fVars[vPar.Nome] = new Variavel { Tipo = vPar.Tipo, Tamanho = vPar.Tamanho };
+                vInt.fVars[vPar.Nome] = new Variavel { Tipo = vPar.Tipo, Tamanho = vPar.Tamanho, Escala = vPar.Escala };
             for (int n = 0; n < vArgs.Count; n++)
             {
                 var a = vArgs[n];
@@ -1195,7 +1201,7 @@ namespace Servico
             for (int n = 0; n < p.Parametros.Count; n++)
             {
                 var vPar = p.Parametros[n];
-                vInt.fVars[vPar.Nome] = new Variavel { Tipo = vPar.Tipo, Tamanho = vPar.Tamanho };
+                vInt.fVars[vPar.Nome] = new Variavel { Tipo = vPar.Tipo, Tamanho = vPar.Tamanho, Escala = vPar.Escala };
                 if (n < byValores.Count && !(byValores[n] is string s && s.Equals("DEFAULT", StringComparison.OrdinalIgnoreCase)))
                     vInt.Definir(vPar.Nome, byValores[n]);
                 else if (vPar.Padrao != null)
@@ -1282,6 +1288,8 @@ namespace Servico
                             fSessao.UltimaIdentidade = Convert.ToInt64(c2.ExecuteScalar());
                         }
                     }
+                    if (byOriginal.Count > 1 && (byOriginal[0].E("INSERT") || byOriginal[0].E("UPDATE")))
+                        Arredondar(byTokens);
                     if (byOriginal.Count > 1 && (byOriginal[0].E("CREATE") || byOriginal[0].E("ALTER") || byOriginal[0].E("DROP")))
                         fSessao.Bancos.CatalogoMudou();
                 }
@@ -1289,6 +1297,26 @@ namespace Servico
                 {
                     throw new ErroSql(MensagemSqlite(ex) + " [" + cmd.CommandText + "]");
                 }
+            }
+        }
+
+        /// <summary>After an INSERT / UPDATE: the DECIMAL(p, s) columns of the table written keep s decimals, as SQL Server
+        /// stores them (9.999999999999986 is 10.00).</summary>
+        void Arredondar(List<Token> t)
+        {
+            int i = t[1].E("INTO") ? 2 : 1;
+            string vEsquema = i + 2 < t.Count && t[i + 1].S(".") ? t[i].Sql() + "." : "", vTabela = t[vEsquema == "" ? i : i + 2].Sql();
+            var vColunas = new List<(string, int)>();
+            using (var cmd = fSessao.Conexao.CreateCommand())
+            {
+                cmd.CommandText = "PRAGMA " + vEsquema + "table_info(" + vTabela + ")";
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read())
+                        if (Resultado.Escala(Convert.ToString(r[2])) is int e && e >= 0) vColunas.Add(("\"" + r.GetString(1) + "\"", e));
+                if (vColunas.Count == 0) return;
+                cmd.CommandText = "UPDATE " + vEsquema + vTabela + " SET " + string.Join(", ", vColunas.Select(c => c.Item1 + " = sqldecimal(" + c.Item1 + ", " + c.Item2 + ")"))
+                    + " WHERE " + string.Join(" OR ", vColunas.Select(c => c.Item1 + " <> round(" + c.Item1 + ", " + c.Item2 + ")"));
+                cmd.ExecuteNonQuery();
             }
         }
 

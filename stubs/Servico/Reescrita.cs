@@ -22,6 +22,10 @@ namespace Servico
         public HashSet<string> ColunasData = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public HashSet<string> ColunasNumero = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>The scale of DECIMAL(p, s) columns and variables (-1: none), for their text ("2.10").</summary>
+        public Dictionary<string, int> EscalaColunas = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        public Func<string, int> EscalaVariavel = v => -1;
+
         public HashSet<string> Bancos = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>The call's database: SQLite knows it as main, so its name as a prefix is dropped.</summary>
@@ -486,7 +490,7 @@ namespace Servico
             return r;
         }
 
-        static List<Token> Converter(string byTipo, List<Token> byTipoTokens, List<Token> byExpr, string byEstilo)
+        List<Token> Converter(string byTipo, List<Token> byTipoTokens, List<Token> byExpr, string byEstilo)
         {
             var r = new List<Token>();
             string u = byTipo.ToUpperInvariant();
@@ -525,8 +529,14 @@ namespace Servico
                 }
                 else
                 {
+                    // a DECIMAL(p, s) column or variable: with its s decimals
+                    var k = byExpr[byExpr.Count - 1];
+                    int vEscala = byExpr.Count == 1 && k.Tipo == TipoToken.Variavel ? EscalaVariavel(k.Valor) : -1;
+                    if ((byExpr.Count == 1 || byExpr.Count == 3 && byExpr[1].S(".")) && k.Tipo == TipoToken.Palavra && !EscalaColunas.TryGetValue(k.Valor.Trim('[', ']'), out vEscala)) vEscala = -1;
+                    var vArgs = new List<List<Token>> { byExpr };
+                    if (vEscala >= 0) vArgs.Add(new List<Token> { new Token(TipoToken.Numero, vEscala.ToString()) });
                     vDentro.Add(P("sqltexto"));
-                    vDentro.AddRange(Envolver(new List<List<Token>> { byExpr }));
+                    vDentro.AddRange(Envolver(vArgs));
                 }
                 if (vTam > 0)
                 {
@@ -535,6 +545,14 @@ namespace Servico
                 }
                 else
                     r.AddRange(vDentro);
+                return r;
+            }
+            // DECIMAL(p, s): rounded to s decimals
+            int vEscalaTipo = Resultado.Escala(Lexico.Juntar(byTipoTokens));
+            if (vEscalaTipo >= 0)
+            {
+                r.Add(P("sqldecimal"));
+                r.AddRange(Envolver(new List<List<Token>> { Converter("FLOAT", new List<Token> { P("FLOAT") }, byExpr, ""), new List<Token> { new Token(TipoToken.Numero, vEscalaTipo.ToString()) } }));
                 return r;
             }
             string vSqlite;

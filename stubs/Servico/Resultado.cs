@@ -39,6 +39,14 @@ namespace Servico
             }
         }
 
+        /// <summary>The scale of a DECIMAL / NUMERIC (p, s) declared type (s, 0 without it), MONEY's 4, or -1 for other types.</summary>
+        public static int Escala(string byDecl)
+        {
+            if (TipoDeclarado(byDecl) != typeof(decimal)) return -1;
+            var m = System.Text.RegularExpressions.Regex.Match(byDecl, @",\s*(\d+)\s*\)");
+            return m.Success ? int.Parse(m.Groups[1].Value) : byDecl.ToUpperInvariant().Contains("MONEY") ? 4 : 0;
+        }
+
         public static DataTable Ler(SqliteDataReader r)
         {
             var vTab = new DataTable("Table");

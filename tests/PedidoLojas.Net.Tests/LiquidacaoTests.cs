@@ -309,6 +309,66 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void ParcelaPagaEmTresLinhasSaiDasEmAbertoEContaComoPaga()
+        {
+            string vAntes = "", vDepois = "";
+            var vItens = new[] { "32,01", "50,00", "17,99" }.Select(v => new Tela.Resposta<FrmLiquidacaoItem>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "2";
+                Tela.Campo<TextBoxEx>(f, "txtValor").Text = v;
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            })).ToArray();
+            int vLinha = 0;
+            var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f =>
+            {
+                Application.DoEvents();
+                // The second and third lines.
+                foreach (int n in new[] { 1, 2 })
+                {
+                    vLinha = n;
+                    Tela.Chamar(f, "CmdNovo_Click", null, EventArgs.Empty);
+                }
+                Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty);
+            });
+            // Até o Valor: the standard mode, then the whole instalment.
+            Func<Form, bool> vInputBox = f => Tela.Entrada(f, f.Text.StartsWith("Modo") ? "1" : "100,00");
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    // Customer 93601 owes an instalment of 100,00 falling due next month.
+                    Funcoes.ExecuteService("DECLARE @Forcli INT = 93601; DECLARE @Titulo FLOAT = 9360101; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                        " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
+                        " VALUES (@Forcli, 'CLIENTE TRES PAGAMENTOS', 'CLIENTE TRES PAGAMENTOS', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
+                        " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
+                        " VALUES (@Titulo, '93601', '1', 1, @Forcli, 0, 1, 0, 100, 1, 0, @Hoje, 1);" +
+                        " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
+                        " VALUES (@Titulo + 1, @Titulo, 1, 1, 100, @Hoje, DATEADD(DAY, 30, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
+                    var vPrincipal = TelasTests.AbrirPrincipal(t);
+                    var vExtrato = ConsultarEmAberto(t, vPrincipal, "93601");
+                    Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
+                    Func<string> vAbertasPagas = () => Tela.Campo<DataGridView>(vExtrato, "fGrid").Rows.Count + " " + Tela.Campo<TextBoxEx>(vExtrato, "txtCont3").Text + " " + Tela.Campo<TextBoxEx>(vExtrato, "txtVal3").Text;
+                    vAntes = vAbertasPagas();
+                    Tela.Chamar(vExtrato, "CmdAteValor_Click", null, EventArgs.Empty);
+                    vDepois = vAbertasPagas();
+                    vPrincipal.Dispose();
+                }, f => vInputBox(f) || Tela.Sim(f, m => m == "Confirma Liquidação ?") || vItens[vLinha].Responder(f)
+                    || (f is FrmLiquidacao && (!vItens[0].Atendeu || Application.OpenForms.OfType<FrmLiquidacaoItem>().Any(x => x.Visible) || vLiquidacao.Responder(f))));
+            }
+            finally
+            {
+                Funcoes.ExecuteService("DECLARE @Forcli INT = 93601; DECLARE @Titulo FLOAT = 9360101; DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo = @Titulo;" +
+                    " DELETE FROM CRP0001..Titulo WHERE Controle = @Titulo; DELETE FROM Forcli WHERE Codigo = @Forcli", "GERAL", Guid.NewGuid());
+            }
+            foreach (var vItem in vItens) vItem.Verificar(vTela);
+            vLiquidacao.Verificar(vTela);
+            // Paid in three lines, 32,01 + 50,00 + 17,99, the instalment leaves the open ones and counts as paid on time.
+            Assert.Equal("1 0 0,00", vAntes);
+            Assert.Equal("0 1 100,00", vDepois);
+        }
+
+        [Fact]
         public void LiquidacaoAvancadaComContabilidadeGravaORecebimentoComAsContasEFaturaAoConvenio()
         {
             string vPagamento = "", vContas = "", vFatura = "";
