@@ -262,14 +262,8 @@ namespace PedidoLojas.Net.Tests
                 vTela = Tela.Rodar(t =>
                 {
                     // Customer 93101 owes an instalment of 100,00 due 33 days ago and has a voucher of 15,00.
-                    Funcoes.ExecuteService("DECLARE @Forcli INT = 93101; DECLARE @Titulo FLOAT = 9310101; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
-                        " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
-                        " VALUES (@Forcli, 'CLIENTE JUROS PARCIAL', 'CLIENTE JUROS PARCIAL', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
-                        " INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, Data, Valor, ValorUtilizado, GeradoPor, FilialRetorno) VALUES (93101, 1, @Forcli, 1, 0, DATEADD(DAY, -1, @Hoje), 15, 0, '0', 0);" +
-                        " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
-                        " VALUES (@Titulo, '93101', '1', 1, @Forcli, 0, 1, 0, 100, 1, 0, @Hoje, 1);" +
-                        " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
-                        " VALUES (@Titulo + 1, @Titulo, 1, 1, 100, DATEADD(DAY, -63, @Hoje), DATEADD(DAY, -33, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
+                    InserirClienteComParcela(93101, "CLIENTE JUROS PARCIAL", -33,
+                        " INSERT INTO ValeTroco (NumVale, Filial, Forcli, Terminal, Caixa, Data, Valor, ValorUtilizado, GeradoPor, FilialRetorno) VALUES (93101, 1, @Forcli, 1, 0, DATEADD(DAY, -1, @Hoje), 15, 0, '0', 0);");
                     var vPrincipal = TelasTests.AbrirPrincipal(t);
                     var vExtrato = ConsultarEmAberto(t, vPrincipal, "93101");
                     Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
@@ -293,8 +287,7 @@ namespace PedidoLojas.Net.Tests
             }
             finally
             {
-                Funcoes.ExecuteService("DECLARE @Forcli INT = 93101; DECLARE @Titulo FLOAT = 9310101; DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo = @Titulo;" +
-                    " DELETE FROM CRP0001..Titulo WHERE Controle = @Titulo; DELETE FROM ValeTroco WHERE NumVale = @Forcli; DELETE FROM Forcli WHERE Codigo = @Forcli", "GERAL", Guid.NewGuid());
+                ApagarClienteComParcela(93101);
             }
             vVale.Verificar(vTela);
             vLiquidacaoVale.Verificar(vTela);
@@ -338,13 +331,7 @@ namespace PedidoLojas.Net.Tests
                 vTela = Tela.Rodar(t =>
                 {
                     // Customer 93601 owes an instalment of 100,00 falling due next month.
-                    Funcoes.ExecuteService("DECLARE @Forcli INT = 93601; DECLARE @Titulo FLOAT = 9360101; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
-                        " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
-                        " VALUES (@Forcli, 'CLIENTE TRES PAGAMENTOS', 'CLIENTE TRES PAGAMENTOS', 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" +
-                        " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
-                        " VALUES (@Titulo, '93601', '1', 1, @Forcli, 0, 1, 0, 100, 1, 0, @Hoje, 1);" +
-                        " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
-                        " VALUES (@Titulo + 1, @Titulo, 1, 1, 100, @Hoje, DATEADD(DAY, 30, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
+                    InserirClienteComParcela(93601, "CLIENTE TRES PAGAMENTOS", 30);
                     var vPrincipal = TelasTests.AbrirPrincipal(t);
                     var vExtrato = ConsultarEmAberto(t, vPrincipal, "93601");
                     Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
@@ -358,8 +345,7 @@ namespace PedidoLojas.Net.Tests
             }
             finally
             {
-                Funcoes.ExecuteService("DECLARE @Forcli INT = 93601; DECLARE @Titulo FLOAT = 9360101; DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo = @Titulo;" +
-                    " DELETE FROM CRP0001..Titulo WHERE Controle = @Titulo; DELETE FROM Forcli WHERE Codigo = @Forcli", "GERAL", Guid.NewGuid());
+                ApagarClienteComParcela(93601);
             }
             foreach (var vItem in vItens) vItem.Verificar(vTela);
             vLiquidacao.Verificar(vTela);
@@ -432,6 +418,27 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("9131 60,00 1/2 1;", vPagamento);
             // The agreement's customer now owes the 60,00 (kind 1), less its 5% fee.
             Assert.Equal("1 60,00;9132 3,00;", vFatura);
+        }
+
+        /// <summary>Customer byForcli with title byForcli of 100,00 (Controle byForcli * 100 + 1) in one instalment issued 30 days
+        /// before it falls due, byDiasVcto days from today; byMais (which may use @Forcli and @Hoje) runs in the same batch.</summary>
+        static void InserirClienteComParcela(int byForcli, string byNome, int byDiasVcto, string byMais = "")
+        {
+            Funcoes.ExecuteService("DECLARE @Forcli INT = " + byForcli + "; DECLARE @Titulo FLOAT = @Forcli * 100 + 1; DECLARE @Nome NVARCHAR(60) = " + Recordset.ValorSQL(byNome) + ";" +
+                " DECLARE @Dias INT = " + byDiasVcto + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, Inativo, BloquearVenda, Cidade, UF, CodPais, Filial, Vendedor, CondicaoPgto, LimiteCredito, DataCadastro)" +
+                " VALUES (@Forcli, @Nome, @Nome, 1, 1, '', 0, 0, 'Porto Alegre', 'RS', 1058, 1, 1, 1, 1000, @Hoje);" + byMais +
+                " INSERT INTO CRP0001..Titulo (Controle, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado, DataAlt, OperadorAlt)" +
+                " VALUES (@Titulo, CONVERT(NVARCHAR(10), @Forcli), '1', 1, @Forcli, 0, 1, 0, 100, 1, 0, @Hoje, 1);" +
+                " INSERT INTO CRP0001..TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
+                " VALUES (@Titulo + 1, @Titulo, 1, 1, 100, DATEADD(DAY, @Dias - 30, @Hoje), DATEADD(DAY, @Dias, @Hoje), 1, 1, 1, @Hoje, 1)", "GERAL", Guid.NewGuid());
+        }
+
+        /// <summary>What InserirClienteComParcela wrote, the payments on the instalment and a voucher numbered as the customer.</summary>
+        static void ApagarClienteComParcela(int byForcli)
+        {
+            Funcoes.ExecuteService("DECLARE @Forcli INT = " + byForcli + "; DECLARE @Titulo FLOAT = @Forcli * 100 + 1; DELETE FROM CRP0001..TituloParcelas WHERE ControleTitulo = @Titulo;" +
+                " DELETE FROM CRP0001..Titulo WHERE Controle = @Titulo; DELETE FROM ValeTroco WHERE NumVale = @Forcli; DELETE FROM Forcli WHERE Codigo = @Forcli", "GERAL", Guid.NewGuid());
         }
 
         /// <summary>MENU > Extrato C.C.: the customer's open instalments, consulted.</summary>
