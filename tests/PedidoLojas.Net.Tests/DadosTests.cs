@@ -1,6 +1,7 @@
 using System;
 using CentralCompumateCS.net;
 using ExtensionMethods;
+using TextBox.Net;
 using Xunit;
 
 namespace PedidoLojas.Net.Tests
@@ -20,6 +21,8 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void ConfiguracaoGravadaVoltaNasConfiguracoesDoPedido()
         {
+            string vCupomMostrado = "", vCupom = "";
+            decimal vMaximoCheque = 0;
             Tela.Rodar(t =>
             {
                 Funcoes.glCommander.Operador = 1;
@@ -27,10 +30,30 @@ namespace PedidoLojas.Net.Tests
                 Funcoes.GravaEntradaPadrao("PedidoLojasValoresOutros", "1");
                 Funcoes.GravaEntradaPadrao("TesteTextoComAspas", "D'Ávila");
                 Funcoes.BuscarConfiguracoesPedidoLojas();
+                // Configurações shows the sample's Cupom Fiscal; the Cupom Fiscal and the maximum per cheque saved
+                // there are read back where the program reads them; the settings the screen saves are put back after.
+                Funcoes.ExecuteService("SELECT * INTO ConfigRelatorioAntes FROM ConfigRelatorio", "GERAL", Guid.NewGuid());
+                var vConfig = new FrmConfig();
+                t.Manter(vConfig);
+                vConfig.Show();
+                vCupomMostrado = Tela.Campo<TextBoxEx>(vConfig, "txtPedidoConfig3CupomFiscal").Text;
+                Tela.Campo<TextBoxEx>(vConfig, "txtPedidoConfig3CupomFiscal").Text = "7";
+                Tela.Campo<TextBoxEx>(vConfig, "txtPedidoConfig3ValorMaximoCheque").Text = "50,00";
+                Tela.Chamar(vConfig, "CmdSalvar_Click", null, EventArgs.Empty);
+                Funcoes.BuscarConfiguracoesGERAL();
+                Funcoes.BuscarConfiguracoesPedidoLojas();
+                vCupom = Funcoes.glGERALConfig.CodTipoESCupomFiscal;
+                vMaximoCheque = Funcoes.CDec(Funcoes.glPedidoLojasConfig.ChequesValorMaximoCheque);
+                Funcoes.ExecuteService("DELETE FROM ConfigRelatorio; INSERT INTO ConfigRelatorio SELECT * FROM ConfigRelatorioAntes; DROP TABLE ConfigRelatorioAntes", "GERAL", Guid.NewGuid());
+                Funcoes.BuscarConfiguracoesGERAL();
+                Funcoes.BuscarConfiguracoesPedidoLojas();
             });
             Assert.Equal("3", Funcoes.glPedidoLojasConfig.StatusInicial);
             Assert.Equal("1", Funcoes.glPedidoLojasConfig.ValoresOutros);
             Assert.Equal("D'Ávila", Funcoes.BuscaEntradaPadrao("TesteTextoComAspas"));
+            Assert.Equal("1", vCupomMostrado);
+            Assert.Equal("7", vCupom);
+            Assert.Equal(50m, vMaximoCheque);
         }
 
         [Fact]
