@@ -284,7 +284,7 @@ UPDATE CondicoesPgto SET Dias1 = 30, Dias2 = 60, Dias3 = 90, PercDias1 = 33.3333
 UPDATE CondicoesPgto SET TipoContas = 11 WHERE Codigo = 11
 UPDATE CondicoesPgto SET TipoContas = 12 WHERE Codigo = 12
 GO
-INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (1, 'VENDA', 1, 0)
+INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (1, 'VENDA', -1, 0)
 INSERT INTO TipoES (Codigo, Sigla, Acao, Terceiros) VALUES (2, 'DEVOLUCAO', 1, 0)
 GO
 INSERT INTO GrupoProduto (Codigo, Nome, Nivel) VALUES (1, 'MERCEARIA', 1)

@@ -78,8 +78,16 @@ namespace PedidoLojas.Net.Tests
                 " INSERT INTO MovimentoItemAux (Controle, ControleDoItem, LoteNumero, Quantidade, Tipo) VALUES (9100412, 9100411, @Serie, 1, 10)" +
                 " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza, FormaPgto, ListaDePreco, Representante," +
                 " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
-                " VALUES (9100420, 1, 91005, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5949', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')", "GERAL", Guid.NewGuid());
-            var vItem = new Tela.Resposta<frmVendaRapidaItem>(f =>
+                " VALUES (9100420, 1, 91005, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5949', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')" +
+                // a second order that sells the product again
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza, FormaPgto, ListaDePreco, Representante," +
+                " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
+                " VALUES (9100430, 1, 91006, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5949', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')" +
+                // a second serial of the store's own stock, brought in by kind 2 (Acao 1, not a third party's)
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza) VALUES (9100415, 1, 91007, 4415, 7, 0, 2, 1, 1, 1, @Ontem, @Ontem, 1, '1202')" +
+                " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo) VALUES (9100416, 9100415, 1, 9100401, 'FURADEIRA SERIE TESTE', 'UN', 1, 2)" +
+                " INSERT INTO MovimentoItemAux (Controle, ControleDoItem, LoteNumero, Quantidade, Tipo) VALUES (9100417, 9100416, @Serie + 'B', 1, 10)", "GERAL", Guid.NewGuid());
+            Action<frmVendaRapidaItem> vLancar = f =>
             {
                 Tela.Chamar(f, "FrmVendaRapidaItem_Activated", f, EventArgs.Empty);
                 // Quantity 1, then the unit price field, which brings the product's price.
@@ -87,31 +95,46 @@ namespace PedidoLojas.Net.Tests
                 Tela.Chamar(f, "TxtValorUnitario_GotFocus", null, EventArgs.Empty);
                 Tela.Chamar(f, "TxtValorUnitario_LostFocus", null, EventArgs.Empty);
                 Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
-            });
+            };
+            var vItem = new Tela.Resposta<frmVendaRapidaItem>(vLancar);
             var vLote = new Tela.Resposta<FrmLoteSerieSaida>(f =>
             {
                 Tela.Campo<TextBoxEx>(f, "txtSerie").Text = vSerie;
                 Tela.Chamar(f, "CmdIncluir_Click", null, EventArgs.Empty);
                 Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
             });
+            // The second order's serial dialog: the serials it offers.
+            string[] vOferecidas = null;
+            var vItem2 = new Tela.Resposta<frmVendaRapidaItem>(vLancar);
+            var vLote2 = new Tela.Resposta<FrmLoteSerieSaida>(f =>
+            {
+                vOferecidas = Tela.Campo<DataGridView>(f, "fGrid2").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["LoteNumero"].Value)).ToArray();
+                Tela.Chamar(f, "CmdCancelar_Click", null, EventArgs.Empty);
+            });
             var vTela = Tela.Rodar(t =>
             {
                 var vPedido = PedidoTests.AbrirPedido(t);
-                vPedido.pbCtrlMovimento = 9100420;
-                Tela.Chamar(vPedido, "AtualizarDadosPedido");
-                Tela.Campo<TextBoxEx>(vPedido, "txtFiltro").Text = "FURADEIRA SERIE";
-                var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridLista");
-                var vLimite = DateTime.Now.AddSeconds(15);
-                while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
+                foreach (double vCtrlPedido in new double[] { 9100420, 9100430 })
                 {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
+                    vPedido.pbCtrlMovimento = vCtrlPedido;
+                    Tela.Chamar(vPedido, "AtualizarDadosPedido");
+                    Tela.Campo<TextBoxEx>(vPedido, "txtFiltro").Text = "FURADEIRA SERIE";
+                    var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridLista");
+                    var vLimite = DateTime.Now.AddSeconds(15);
+                    while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Tela.Chamar(vPedido, "ProdutoLancar");
                 }
-                vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                Tela.Chamar(vPedido, "ProdutoLancar");
-            }, f => vItem.Responder(f) || vLote.Responder(f));
+            }, f => vItem.Responder(f) || vLote.Responder(f) || vItem2.Responder(f) || vLote2.Responder(f));
             vItem.Verificar(vTela);
             vLote.Verificar(vTela);
+            vLote2.Verificar(vTela);
+            // The serial sold on the first order is no longer offered; the one in stock still is.
+            Assert.Equal(new[] { vSerie + "B" }, vOferecidas);
             var r = new Recordset();
             r.OpenService("SELECT MovimentoItem.Tipo, MovimentoItem.Quantidade, MovimentoItemAux.LoteNumero, Venda.Descricao FROM MovimentoItem" +
                 " INNER JOIN MovimentoItemAux ON MovimentoItem.ControleOrigemItem = MovimentoItemAux.Controle" +
