@@ -1030,7 +1030,7 @@ namespace PedidoLojas.Net
         // Método chamado para fechar o aplicativo
         private void Sair()
         {
-            // Closing the window asks first (FormClosing) and then ends the program (FormClosed); under Mono a question asked inside Application.Exit is not shown and the program stays running.
+            // Closing the window asks first (FormClosing) and then ends the program (FormClosed).
             Close();
         }
         // Método para fechar todos os formulários abertos

@@ -29,7 +29,12 @@ namespace PedidoLojas.Net
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FrmLogin());
+            // No main form: Mono's Application.Exit (its answer to any unhandled exception too) disposes the
+            // login before FrmPrincipal's "Deseja Realmente SAIR ?" can cancel it, and then every drop-down made
+            // asks for the disposed main form's handle and the quit goes nowhere. FrmLogin's and FrmPrincipal's
+            // FormClosed end the program (Application.Exit) in every case the login's closing did.
+            new FrmLogin().Show();
+            Application.Run();
         }
 
         public class FormularioDinamico

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
 using PedidoLojas.Net.Telas;
@@ -99,6 +100,9 @@ namespace PedidoLojas.Net.Tests
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtOperador").Text = "999991";
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtSenha").Text = "1234";
                 Tela.Chamar(f, "Acessar");
+                // Mono answers an unhandled exception in a window with Application.Exit, and the user
+                // answers No to "Deseja Realmente SAIR ?".
+                Application.Exit();
             });
             var vInutilizacao = new Tela.Resposta<frmNFCeInutilizacao>(f =>
             {
@@ -106,25 +110,62 @@ namespace PedidoLojas.Net.Tests
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtNumeroFinal").Text = "91202";
                 Tela.Chamar(f, "CmdOK_Click", null, EventArgs.Empty);
             });
-            string vInutilizadas = "";
+            string vInutilizadas = "", vMenu = "";
             var vTela = Tela.Rodar(t =>
             {
-                Tela.Entrar();
-                // Notes 91200 and 91203 of series 1 were issued; the numbers between them are voided.
-                Funcoes.ExecuteService("DECLARE @Nota INT = 91200; DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + ";" +
-                    " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = 9120001) INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal)" +
-                    " VALUES (9120001, '65', 3, 0, 1, 1, '1', @Nota, @Terminal), (9120031, '65', 3, 0, 1, 1, '1', @Nota + 3, @Terminal)", "GERAL", Guid.NewGuid());
-                var vManutencao = new FrmManutencaoNFCe();
-                t.Manter(vManutencao);
-                vManutencao.Show();
-                Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Inutilizar")));
-                vInutilizadas = Aguardar("SELECT NotaNFE, Status, StatusCancelar, MotivoCancelar FROM MovimentoNFE WHERE NotaNFE IN (91201, 91202) AND SerieNFE = '1' ORDER BY NotaNFE",
-                    r => r.Field<string>("NotaNFE") + " " + r.Field<string>("Status") + " " + r.Field<string>("StatusCancelar") + " " + r.Field<string>("MotivoCancelar"),
-                    "91201 7 7 FORA DE SEQUENCIA;91202 7 7 FORA DE SEQUENCIA;");
-            }, f => vLogin.Responder(f) || vInutilizacao.Responder(f));
+                // The program as Program.Main starts it: operator 1 logs in on its login window, and the
+                // rest runs from its message loop once the main window is up.
+                var vPasso = new Timer { Interval = 200 };
+                vPasso.Tick += (s, e) =>
+                {
+                    var vInicio = Application.OpenForms.OfType<FrmLogin>().FirstOrDefault(f => f.Visible);
+                    if (vInicio != null)
+                    {
+                        Tela.Campo<TextBox.Net.TextBoxEx>(vInicio, "txtOperador").Text = "1";
+                        Tela.Campo<TextBox.Net.TextBoxEx>(vInicio, "txtSenha").Text = "1234";
+                        Tela.Chamar(vInicio, "Acessar");
+                    }
+                    if (!Application.OpenForms.OfType<FrmPrincipal>().Any())
+                        return;
+                    vPasso.Stop();
+                    // Notes 91200 and 91203 of series 1 were issued; the numbers between them are voided.
+                    Funcoes.ExecuteService("DECLARE @Nota INT = 91200; DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + ";" +
+                        " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = 9120001) INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal)" +
+                        " VALUES (9120001, '65', 3, 0, 1, 1, '1', @Nota, @Terminal), (9120031, '65', 3, 0, 1, 1, '1', @Nota + 3, @Terminal)", "GERAL", Guid.NewGuid());
+                    var vManutencao = new FrmManutencaoNFCe();
+                    t.Manter(vManutencao);
+                    vManutencao.Show();
+                    Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Inutilizar")));
+                    vInutilizadas = Aguardar("SELECT NotaNFE, Status, StatusCancelar, MotivoCancelar FROM MovimentoNFE WHERE NotaNFE IN (91201, 91202) AND SerieNFE = '1' ORDER BY NotaNFE",
+                        r => r.Field<string>("NotaNFE") + " " + r.Field<string>("Status") + " " + r.Field<string>("StatusCancelar") + " " + r.Field<string>("MotivoCancelar"),
+                        "91201 7 7 FORA DE SEQUENCIA;91202 7 7 FORA DE SEQUENCIA;");
+                    // A drop-down made now must not reach a disposed login window.
+                    System.Threading.ThreadExceptionEventHandler vErro = (o, a) => vMenu = a.Exception.Message;
+                    Application.ThreadException += vErro;
+                    new ContextMenuStrip().Dispose();
+                    Application.ThreadException -= vErro;
+                    // The loop is left by an exception: Mono posts the quit of a loop without a main form to the
+                    // thread that made the X11 driver's first window, in the suite an earlier test's.
+                    throw new OperationCanceledException();
+                };
+                vPasso.Start();
+                try { Tela.Chamar(typeof(FrmLogin).Assembly.GetType("PedidoLojas.Net.Program"), "Main"); }
+                catch (TargetInvocationException ex) when (ex.InnerException is OperationCanceledException) { }
+            }, f =>
+            {
+                if (vLogin.Responder(f) || vInutilizacao.Responder(f))
+                    return true;
+                var vTexto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (vTexto == null || !Convert.ToString(vTexto.GetValue(f)).StartsWith("Deseja Realmente SAIR"))
+                    return false;
+                f.DialogResult = DialogResult.No;
+                return true;
+            });
             vLogin.Verificar(vTela);
             vInutilizacao.Verificar(vTela);
             Assert.Equal("91201 7 7 FORA DE SEQUENCIA;91202 7 7 FORA DE SEQUENCIA;", vInutilizadas);
+            Assert.Contains("Deseja Realmente SAIR ?", vTela.Mensagens);
+            Assert.Equal("", vMenu);
         }
 
         [Fact]
