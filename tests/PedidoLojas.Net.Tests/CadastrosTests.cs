@@ -78,11 +78,9 @@ namespace PedidoLojas.Net.Tests
                 " INSERT INTO MovimentoItemAux (Controle, ControleDoItem, LoteNumero, Quantidade, Tipo) VALUES (9100412, 9100411, @Serie, 1, 10)" +
                 " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza, FormaPgto, ListaDePreco, Representante," +
                 " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
-                " VALUES (9100420, 1, 91005, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5949', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')" +
+                " VALUES (9100420, 1, 91005, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5949', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')," +
                 // a second order that sells the product again
-                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza, FormaPgto, ListaDePreco, Representante," +
-                " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
-                " VALUES (9100430, 1, 91006, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5949', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')" +
+                " (9100430, 1, 91006, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5949', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')" +
                 // a second serial of the store's own stock, brought in by kind 2 (Acao 1, not a third party's)
                 " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza) VALUES (9100415, 1, 91007, 4415, 7, 0, 2, 1, 1, 1, @Ontem, @Ontem, 1, '1202')" +
                 " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo) VALUES (9100416, 9100415, 1, 9100401, 'FURADEIRA SERIE TESTE', 'UN', 1, 2)" +

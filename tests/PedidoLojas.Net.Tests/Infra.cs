@@ -168,12 +168,17 @@ namespace PedidoLojas.Net.Tests
         }
 
         /// <summary>Answers Yes to a message box whose text fits byTexto; false for any other form.</summary>
-        public static bool Sim(Form byForm, Func<string, bool> byTexto)
+        public static bool Sim(Form byForm, Func<string, bool> byTexto) => ResponderMensagem(byForm, byTexto, DialogResult.Yes);
+
+        /// <summary>Answers No to a message box whose text fits byTexto; false for any other form.</summary>
+        public static bool Nao(Form byForm, Func<string, bool> byTexto) => ResponderMensagem(byForm, byTexto, DialogResult.No);
+
+        private static bool ResponderMensagem(Form byForm, Func<string, bool> byTexto, DialogResult byResposta)
         {
             var vTexto = byForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             if (vTexto == null || !byTexto(Convert.ToString(vTexto.GetValue(byForm))))
                 return false;
-            byForm.DialogResult = DialogResult.Yes;
+            byForm.DialogResult = byResposta;
             return true;
         }
 

@@ -151,16 +151,7 @@ namespace PedidoLojas.Net.Tests
                 vPasso.Start();
                 try { Tela.Chamar(typeof(FrmLogin).Assembly.GetType("PedidoLojas.Net.Program"), "Main"); }
                 catch (TargetInvocationException ex) when (ex.InnerException is OperationCanceledException) { }
-            }, f =>
-            {
-                if (vLogin.Responder(f) || vInutilizacao.Responder(f))
-                    return true;
-                var vTexto = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (vTexto == null || !Convert.ToString(vTexto.GetValue(f)).StartsWith("Deseja Realmente SAIR"))
-                    return false;
-                f.DialogResult = DialogResult.No;
-                return true;
-            });
+            }, f => vLogin.Responder(f) || vInutilizacao.Responder(f) || Tela.Nao(f, m => m.StartsWith("Deseja Realmente SAIR")));
             vLogin.Verificar(vTela);
             vInutilizacao.Verificar(vTela);
             Assert.Equal("91201 7 7 FORA DE SEQUENCIA;91202 7 7 FORA DE SEQUENCIA;", vInutilizadas);
