@@ -182,9 +182,9 @@ namespace PedidoLojas.Net
 				if (vLogin.EOF)
 				{
 					if (!fAcessarConfig)
-						MessageBox.Show("Operador CCS NÃO CADASTRADO, SENHA INVÁLIDA OU INATIVO.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						MessageBox.Show(this, "Operador CCS NÃO CADASTRADO, SENHA INVÁLIDA OU INATIVO.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					else
-						MessageBox.Show("Acesso as Config. somente operador Administrativo (99999)", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						MessageBox.Show(this, "Acesso as Config. somente operador Administrativo (99999)", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 					txtOperador.Focus();
 					return false;
@@ -222,13 +222,13 @@ namespace PedidoLojas.Net
 			vLogin.OpenService("SELECT Codigo, Nome, Senha, Inativo, Super, Permitir, DescontoMaximo, ContaCorrente, Filial, NaoPermitirLiquidacaoSemJuros, TipoForcliPermitido, DescontoMaximoLiquidacao, NaoPermitirRenegociarValorAbaixo, NParcelasMaxReneg, Vendedor FROM Operador where codigo = " + Funcoes.CInt(txtOperador.Text) + " and senha = '" + txtSenha.Text.Replace("'", "''") + "'", "Operador", "Geral");
 			if (vLogin.EOF)
 			{
-				MessageBox.Show("Operador/Senha não conferem.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning); return false;
+				MessageBox.Show(this, "Operador/Senha não conferem.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning); return false;
 			}
 
 			//CHECA SE ESTA INATIVO
 			if (vLogin.Field<int>("Inativo") == 1)
 			{
-				MessageBox.Show("Operador Inativo." + Environment.NewLine + Environment.NewLine + "Entre em contato com a Exemplo Sistemas!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(this, "Operador Inativo." + Environment.NewLine + Environment.NewLine + "Entre em contato com a Exemplo Sistemas!", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return false;
 			}
 

@@ -228,6 +228,20 @@ namespace PedidoLojas.Net.Tests
             throw new MissingFieldException(byObjeto.GetType().Name, byNome);
         }
 
+        /// <summary>
+        /// Starts the program through Program.Main, until the test leaves its loop by throwing OperationCanceledException
+        /// from a timer: Mono posts the quit of a loop without a main form to the thread that made the X11 driver's
+        /// first window, in the suite an earlier test's.
+        /// </summary>
+        public static void Iniciar()
+        {
+            // An earlier start's single-instance mutex lives until it is collected.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            try { Chamar(typeof(FrmLogin).Assembly.GetType("PedidoLojas.Net.Program"), "Main"); }
+            catch (TargetInvocationException ex) when (ex.InnerException is OperationCanceledException) { }
+        }
+
         /// <summary>Logs in as the sample operator through FrmLogin's own Login.</summary>
         public static void Entrar()
         {

@@ -104,17 +104,38 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void SenhaErradaOuOperadorInativoNaoEntram()
         {
-            bool vSenhaErrada = true, vInativo = true;
+            bool vSenhaErrada = true, vInativo = true, vNaFrente = false;
+            FrmLogin vInicio = null;
             var vTela = Tela.Rodar(t =>
             {
-                Entrar(t, "1", "errada", out vSenhaErrada);
+                // The login window as Program.Main shows it: its message must be in front of it, owned by it.
+                var vPasso = new Timer { Interval = 200 };
+                vPasso.Tick += (s, e) =>
+                {
+                    vInicio = Application.OpenForms.OfType<FrmLogin>().FirstOrDefault(f => f.Visible);
+                    if (vInicio == null)
+                        return;
+                    vPasso.Stop();
+                    Tela.Campo<TextBox.Net.TextBoxEx>(vInicio, "txtOperador").Text = "1";
+                    Tela.Campo<TextBox.Net.TextBoxEx>(vInicio, "txtSenha").Text = "9999";
+                    vSenhaErrada = (bool)Tela.Chamar(vInicio, "Login");
+                    throw new OperationCanceledException();
+                };
+                vPasso.Start();
+                Tela.Iniciar();
                 Funcoes.ExecuteService("DECLARE @Codigo INT = 92; IF NOT EXISTS (SELECT 1 FROM Operador WHERE Codigo = @Codigo) " +
                     "INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, Filial) VALUES (@Codigo, 'Inativo', '22', 1, 0, '', 1)", "GERAL", Guid.NewGuid());
                 Entrar(t, "92", "22", out vInativo);
+            }, f =>
+            {
+                // Owned (Form.Owner, not only ShowDialog's own owner field): the window manager keeps it in front.
+                vNaFrente |= vInicio != null && vInicio.OwnedForms.Contains(f) && Tela.Campo<string>(f, "msgbox_text") == "Operador/Senha não conferem.";
+                return false;
             });
             Assert.False(vSenhaErrada);
             Assert.False(vInativo);
             Assert.Contains("Operador/Senha não conferem.", vTela.Mensagens);
+            Assert.True(vNaFrente);
             Assert.Contains(vTela.Mensagens, m => m.StartsWith("Operador Inativo."));
         }
 

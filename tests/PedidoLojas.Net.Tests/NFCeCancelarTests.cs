@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
 using PedidoLojas.Net.Telas;
@@ -144,13 +143,10 @@ namespace PedidoLojas.Net.Tests
                     Application.ThreadException += vErro;
                     new ContextMenuStrip().Dispose();
                     Application.ThreadException -= vErro;
-                    // The loop is left by an exception: Mono posts the quit of a loop without a main form to the
-                    // thread that made the X11 driver's first window, in the suite an earlier test's.
                     throw new OperationCanceledException();
                 };
                 vPasso.Start();
-                try { Tela.Chamar(typeof(FrmLogin).Assembly.GetType("PedidoLojas.Net.Program"), "Main"); }
-                catch (TargetInvocationException ex) when (ex.InnerException is OperationCanceledException) { }
+                Tela.Iniciar();
             }, f => vLogin.Responder(f) || vInutilizacao.Responder(f) || Tela.Nao(f, m => m.StartsWith("Deseja Realmente SAIR")));
             vLogin.Verificar(vTela);
             vInutilizacao.Verificar(vTela);
