@@ -229,12 +229,25 @@ namespace PedidoLojas.Net.Tests
         }
 
         /// <summary>
-        /// Starts the program through Program.Main, until the test leaves its loop by throwing OperationCanceledException
-        /// from a timer: Mono posts the quit of a loop without a main form to the thread that made the X11 driver's
-        /// first window, in the suite an earlier test's.
+        /// Starts the program through Program.Main and runs byPasso from its message loop every 200 ms until it returns true;
+        /// then the loop is left by an exception: Mono posts the quit of a loop without a main form to the thread that made
+        /// the X11 driver's first window, in the suite an earlier test's.
         /// </summary>
-        public static void Iniciar()
+        public static void Iniciar(Func<bool> byPasso)
         {
+            var vPasso = new System.Windows.Forms.Timer { Interval = 200 };
+            vPasso.Tick += (s, e) =>
+            {
+                // Stopped while byPasso runs: the dialogs it opens run their own loops, where the timer would tick again.
+                vPasso.Stop();
+                if (!byPasso())
+                {
+                    vPasso.Start();
+                    return;
+                }
+                throw new OperationCanceledException();
+            };
+            vPasso.Start();
             // An earlier start's single-instance mutex lives until it is collected.
             GC.Collect();
             GC.WaitForPendingFinalizers();

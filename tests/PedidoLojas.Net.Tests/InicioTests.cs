@@ -109,20 +109,16 @@ namespace PedidoLojas.Net.Tests
             var vTela = Tela.Rodar(t =>
             {
                 // The login window as Program.Main shows it: its message must be in front of it, owned by it.
-                var vPasso = new Timer { Interval = 200 };
-                vPasso.Tick += (s, e) =>
+                Tela.Iniciar(() =>
                 {
                     vInicio = Application.OpenForms.OfType<FrmLogin>().FirstOrDefault(f => f.Visible);
                     if (vInicio == null)
-                        return;
-                    vPasso.Stop();
+                        return false;
                     Tela.Campo<TextBox.Net.TextBoxEx>(vInicio, "txtOperador").Text = "1";
                     Tela.Campo<TextBox.Net.TextBoxEx>(vInicio, "txtSenha").Text = "9999";
                     vSenhaErrada = (bool)Tela.Chamar(vInicio, "Login");
-                    throw new OperationCanceledException();
-                };
-                vPasso.Start();
-                Tela.Iniciar();
+                    return true;
+                });
                 Funcoes.ExecuteService("DECLARE @Codigo INT = 92; IF NOT EXISTS (SELECT 1 FROM Operador WHERE Codigo = @Codigo) " +
                     "INSERT INTO Operador (Codigo, Nome, Senha, Inativo, Super, Permitir, Filial) VALUES (@Codigo, 'Inativo', '22', 1, 0, '', 1)", "GERAL", Guid.NewGuid());
                 Entrar(t, "92", "22", out vInativo);

@@ -114,8 +114,7 @@ namespace PedidoLojas.Net.Tests
             {
                 // The program as Program.Main starts it: operator 1 logs in on its login window, and the
                 // rest runs from its message loop once the main window is up.
-                var vPasso = new Timer { Interval = 200 };
-                vPasso.Tick += (s, e) =>
+                Tela.Iniciar(() =>
                 {
                     var vInicio = Application.OpenForms.OfType<FrmLogin>().FirstOrDefault(f => f.Visible);
                     if (vInicio != null)
@@ -125,8 +124,7 @@ namespace PedidoLojas.Net.Tests
                         Tela.Chamar(vInicio, "Acessar");
                     }
                     if (!Application.OpenForms.OfType<FrmPrincipal>().Any())
-                        return;
-                    vPasso.Stop();
+                        return false;
                     // Notes 91200 and 91203 of series 1 were issued; the numbers between them are voided.
                     Funcoes.ExecuteService("DECLARE @Nota INT = 91200; DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo.ToString() + ";" +
                         " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = 9120001) INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal)" +
@@ -143,10 +141,8 @@ namespace PedidoLojas.Net.Tests
                     Application.ThreadException += vErro;
                     new ContextMenuStrip().Dispose();
                     Application.ThreadException -= vErro;
-                    throw new OperationCanceledException();
-                };
-                vPasso.Start();
-                Tela.Iniciar();
+                    return true;
+                });
             }, f => vLogin.Responder(f) || vInutilizacao.Responder(f) || Tela.Nao(f, m => m.StartsWith("Deseja Realmente SAIR")));
             vLogin.Verificar(vTela);
             vInutilizacao.Verificar(vTela);
