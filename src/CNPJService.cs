@@ -372,7 +372,7 @@ public class CNPJService
             using (JsonDocument mDoc = JsonDocument.Parse(mJSONContent))
             {
 
-                if (mDoc.RootElement.TryGetProperty("Mensagem", out JsonElement mensagemElement))
+                if (mRetorno != null && mDoc.RootElement.TryGetProperty("Mensagem", out JsonElement mensagemElement))
                 {
                     mRetorno.MensagemCompumate = mensagemElement.GetString();
                 }
@@ -382,6 +382,8 @@ public class CNPJService
             // Verificar se a propriedade "Erro" corresponde "ERRO" que vem da api
             if (mRetorno == null || mRetorno.ErroApi?.ToUpper() == "ERRO")
             {
+                if (mRetorno == null)
+                    mRetorno = new CNPJAPIResponse();
                 mRetorno.MensagemErro = "Não foi possível pesquisar este documento!";
                 if (!string.IsNullOrEmpty(mRetorno.MensagemCompumate))
                 {
