@@ -108,7 +108,6 @@ namespace PedidoLojas.Net
 		{
 			InitializeComponent();
 			this.Activated += new System.EventHandler (FrmClienteContato_Activated);
-			this.Load += new System.EventHandler (FrmClienteContato_Load);
 			this.FormClosed += new FormClosedEventHandler (FrmClienteContato_FormClosed);
 			this.FormClosing += new FormClosingEventHandler (FrmClienteContato_FormClosing);
 			cmdIncluir.Click += new System.EventHandler (CmdIncluir_Click);
@@ -145,8 +144,8 @@ namespace PedidoLojas.Net
 								(Funcoes.glGERALConfig.ClienteObrigaEmailFornecedor == "1" && tbl.Field<int>("Tipo") == 2) ||
 								(Funcoes.glGERALConfig.ClienteObrigaEmailFornecedor == "1" && tbl.Field<int>("Tipo") == 3) )
 							{
-								tbl.OpenService("SELECT * FROM Contato WHERE Email = '' AND OrigemCodigo = "+ fCodigo, "Contato", "GERAL"); 
-								if( !tbl.EOF )
+								tbl.OpenService("SELECT * FROM Contato WHERE Email <> '' AND OrigemCodigo = "+ fCodigo, "Contato", "GERAL"); 
+								if( tbl.EOF )
 								{
 									MessageBox.Show("Obrigatório Informar E-mail", "Orbitec", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 									e.Cancel = true;
@@ -185,8 +184,8 @@ namespace PedidoLojas.Net
 			{
 				// Atualizar o telefone se o mesmo for informado corretamente
 				Funcoes.ExecuteService("UPDATE Forcli SET DataAlt = GETDATE(), DataTransmissao = GETDATE(), Fone = '"+ stFone.Replace("'", "''") +"' WHERE Codigo = "+ fCodigo, "GERAL", Guid.NewGuid()); 
-				Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Telefone', ' WHERE Codigo = "+ fCodigo +"', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
-				Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Contato', ' WHERE OrigemCodigo = "+ fCodigo +"', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
+				Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Telefone', ' WHERE Codigo = "+ fCodigo +" AND TabelaOrigem = ''Forcli''', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
+				Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Contato', ' WHERE OrigemCodigo = "+ fCodigo +" AND OrigemTabela = ''Forcli''', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
 				Funcoes.ExecuteService("EXEC ClienteCriaContato "+ fCodigo +", 'Forcli', 1", "GERAL", Guid.NewGuid());
 				GridAtualizar();
 			}
@@ -207,7 +206,7 @@ namespace PedidoLojas.Net
 			{
 				while(!tbl.EOF)
 				{
-					Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Telefone', ' WHERE Codigo = "+ fCodigo +"', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
+					Funcoes.ExecuteService("EXEC Exclusao 'GERAL', 'Telefone', ' WHERE Codigo = "+ tbl.Field<string>("Codigo") +" AND TabelaOrigem = ''Forcli''', "+ Funcoes.glOperCodigo +", 1", "GERAL", Guid.NewGuid());
 
 					fCmdSQL= "";
 					fCmdSQL += " SELECT OrigemCodigo, Contato, DDI, DDD, Fone, Tipo, ContatoTipoCad.Nome";
@@ -838,6 +837,7 @@ namespace PedidoLojas.Net
 		{
 			if(fAtivo)
 				return;
+			fAtivo = true;
 
 			fFlagUnload = true;
 			Funcoes.BuscarConfiguracoesGERAL();
