@@ -127,7 +127,7 @@ namespace PedidoLojas.Net
 						Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
 
 						fRefazer = true;
-						txtFormaPgto.Text = fTblMov.Field<string>("FormaPgto");
+						txtFormaPgto.Text = tbl_forcli.Field<string>("CondicaoPgto");
 						txtFormaPgto.ProcuraCadastro();
 						txtValor.Text = txtTotalVenda.Text;
 					}
@@ -264,7 +264,7 @@ namespace PedidoLojas.Net
 					fTbl.MoveNext();
 				}
 
-				if (!xLib)
+				if (!xLib && lblCondPgtoForcli != "")
                 {
 					MessageBox.Show("Permitido apenas Condições de Pgto informadas no Cliente: " + lblCondPgtoForcli.Substring(1), "Nortevia", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					txtFormaPgto.Focus();
@@ -357,7 +357,7 @@ namespace PedidoLojas.Net
 
 						dEnviarCartao = Convert.ToDouble((Convert.ToDouble(txtValor.Text) * (xPercentual / 100)).ToString("#,##0.00")); // valor em desconto/acrescimo dependendo do item selecionado
 
-						if (fValorInteiro || Convert.ToDouble(txtFormaPgto.Text) + Convert.ToDouble(txtValor.Text) == Convert.ToDouble(txtTotalVenda.Text))
+						if (fValorInteiro || Convert.ToDouble(txtValor.Text) == Convert.ToDouble(txtTotalVenda.Text))
 						{
 							if (xDescAcre == "Desconto") txtValor.Text = (Convert.ToDouble(txtValor.Text) - dEnviarCartao).ToString();
 							if (xDescAcre == "Acréscimo") txtValor.Text = (Convert.ToDouble(txtValor.Text) + dEnviarCartao).ToString();
@@ -468,7 +468,7 @@ namespace PedidoLojas.Net
 					{
 						if (cmbTipoFrete.SelectedIndex == 0 && !(Convert.ToDouble(txtFrete.Text) == 0))
 						{
-							Funcoes.ExecuteServiceID(string.Format("UPDATE GERAL..MovimentoCondicaoPgto SET Valor = Valor - {0} WHERE ItemControle = {1} AND CondicaoPgto = {2}", Funcoes.CDec(txtFrete.Text).ToString("0,00"), fCtrlMov, fTblMov.Field<string>("FormaPgto")), "GERAL", Guid.NewGuid()); // descontando valor à vista do total
+							Funcoes.ExecuteServiceID(string.Format("UPDATE GERAL..MovimentoCondicaoPgto SET Valor = Valor - {0} WHERE ItemControle = {1} AND CondicaoPgto = {2}", Funcoes.CDec(txtFrete.Text).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), fCtrlMov, fTblMov.Field<string>("FormaPgto")), "GERAL", Guid.NewGuid()); // descontando valor à vista do total
 							AdicionarFrete();
 							fCmdSQL = "";
 							fCmdSQL += " EXEC CriarMovimentoCondicaoPgto " + fCtrlMov + ", " + Funcoes.glOperCodigo + ", " + Funcoes.glTerminalCodigo + ", '', ''";
