@@ -35,6 +35,7 @@ namespace PedidoLojas.Net
                 {
                     MessageBox.Show("Pedido já foi FINALIZADO !", "Vendora", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     cmdFinalizar.Enabled = true;
+                    return;
                 }
 
                 // Position 3 of the operator permission string decides whether this operator may
@@ -191,7 +192,9 @@ namespace PedidoLojas.Net
                     bool vExisteCondicaoFrete = false;
                     for (int i = 1; i < fGrid.RowCount; i++)
                     {
-                        if (vCondParcelas == 0 && (vCondIndice != 2 || vCondIndice != 4 || vCondIndice != 5 || vCondIndice != 8))
+                        vCondParcelas = Convert.ToInt32(fGrid.Rows[i].Cells["Parcelas"].Value.ToString());
+                        vCondIndice = Convert.ToInt32(fGrid.Rows[i].Cells["IndiceFormaPgto"].Value.ToString());
+                        if (vCondParcelas == 0 && (vCondIndice != 2 && vCondIndice != 4 && vCondIndice != 5 && vCondIndice != 8))
                         {
                             if (fGrid.Rows[i].Cells["IndiceFormaPgto"].Value.ToString() == Funcoes.glGERALConfig.CondPgtoFreteAVista)
                             {
@@ -265,7 +268,7 @@ namespace PedidoLojas.Net
                     }
 
                     //VERIFICAR VALE SE É POR VALOR
-                    if (fGrid.Rows[vInd].Cells["Parcelas"].Value.ToString() == Funcoes.glGERALConfig.CondPgtoValeCredito && Funcoes.glGERALConfig.PermitirInformarValeCreditoPorValor == "0")
+                    if (fGrid.Rows[vInd].Cells["CondicaoPgto"].Value.ToString() == Funcoes.glGERALConfig.CondPgtoValeCredito && Funcoes.glGERALConfig.PermitirInformarValeCreditoPorValor == "0")
                     {
                         fTbl.OpenService("SELECT NumVale FROM ValeTroco WHERE ControleNotaRetorno = " + fCtrlMov, "ValeTroco", "GERAL");
                         if (fTbl.EOF)
@@ -419,7 +422,10 @@ namespace PedidoLojas.Net
                     if (fForcli > 0)
                     {
                         if (Funcoes.BoletoVerificaClienteCompleto(fForcli) == false)
+                        {
+                            cmdFinalizar.Enabled = true;
                             return;
+                        }
                     }
                 }
 
