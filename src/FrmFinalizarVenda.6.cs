@@ -141,8 +141,11 @@ namespace PedidoLojas.Net
                 else
                 {
                     if (Funcoes.glGERALConfig.CondPgtoValeCredito == "0")
+                    {
                         MessageBox.Show("Condição Pgto VALE CRÉDITO, não configurado !" + Environment.NewLine +
                                         "Contate Suporte Exemplo Sistemas", "Exemplo Sistemas", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
 
                     if (fTblMov.Field<double>("ValorVale") > 0)
                     {
