@@ -141,7 +141,7 @@ namespace PedidoLojas.Net
                         {
                             fDiasPre = txtFormaPgto.Tabela.Field<System.Int16>("Dias" + mI);
                             if (mEhEntreda)
-                                fDiasPre -= txtFormaPgto.Tabela.Field<System.Int16>("Dias" + mI);
+                                fDiasPre -= txtFormaPgto.Tabela.Field<System.Int16>("Dias" + (mI - 1));
                             else
                                 fDiasPre -= vtClass;
                         }
@@ -150,7 +150,7 @@ namespace PedidoLojas.Net
                     {
                         if (txtFormaPgto.Tabela.Field<System.Int16>("Dias10") > 0)
                         {
-                            fDiasPre -= txtFormaPgto.Tabela.Field<System.Int16>("Dias10") - txtFormaPgto.Tabela.Field<System.Int16>("Dias9");
+                            fDiasPre = txtFormaPgto.Tabela.Field<System.Int16>("Dias10") - txtFormaPgto.Tabela.Field<System.Int16>("Dias9");
                         }
                     }
                     vtClass += fDiasPre;
@@ -230,6 +230,7 @@ namespace PedidoLojas.Net
 
             int mDiasRef = 0;
             fGrid1.Rows.Clear();
+            fTotalSeguro = 0;
 
             if (!txtFormaPgto.Existe)
                 return;
