@@ -814,8 +814,8 @@ namespace PedidoLojas.Net
             System.Windows.Forms.FormCollection fc = System.Windows.Forms.Application.OpenForms;
             foreach (Form frm in fc)
             {
-                fFormAtual = (Program.FormularioDinamico)frm.Tag;
-                if (fFormAtual != null && fFormAtual.Titulo == obj.Titulo && fFormAtual.ProjetoNome == obj.ProjetoNome && fFormAtual.FormularioNome == obj.FormularioNome && fFormAtual.FormularioTitulo == obj.FormularioTitulo)
+                Program.FormularioDinamico tagForm = frm.Tag as Program.FormularioDinamico;
+                if (tagForm != null && tagForm.Titulo == obj.Titulo && tagForm.ProjetoNome == obj.ProjetoNome && tagForm.FormularioNome == obj.FormularioNome && tagForm.FormularioTitulo == obj.FormularioTitulo)
                 {
                     if (frm.WindowState == System.Windows.Forms.FormWindowState.Minimized)
                     {
