@@ -307,10 +307,10 @@ namespace PedidoLojas.Net
             if (Convert.ToDouble(txtValor.Text) == 0.0)
                 return;
 
-            //Verifica se valor utilizado do vale de crédito é maior que o valor do pedido...
+            //Verifica se valor utilizado do vale de crédito já cobre o valor do pedido...
             if (Convert.ToDouble(txtValorUtilizado.Text) > 0)
             {
-                if (Convert.ToDecimal(txtValorUtilizado.Text) > pbValorOperacao)
+                if (Convert.ToDecimal(txtValorUtilizado.Text) >= pbValorOperacao)
                 {
                     MessageBox.Show("Valor Vale Crédito utilizado já é maior que o valor do pedido", "Lojix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -846,6 +846,8 @@ namespace PedidoLojas.Net
             fCmdSQL += " LEFT JOIN Movimento ON ValeTroco.ControleNotaEmissao = Movimento.Controle";
             fCmdSQL += " WHERE FilialRetorno = 0 AND ValeTroco.forcli = " + pbForcli.ToString();
             if (Convert.ToInt32(Funcoes.glGERALConfig.ValeCreditoBloquearValeOutraFilial) == 1 && Funcoes.glOperCodigo != 99999)
+                fCmdSQL += " AND ValeTroco.Filial = " + Funcoes.glTblEmp.Field<string>("Codigo");
+            if (Convert.ToInt32(Funcoes.glGERALConfig.DevolucaoPedidotxtStatusConferir) > 0)
                 fCmdSQL += " AND ISNULL(Movimento.StatusPedido, 0) <> " + Funcoes.glGERALConfig.DevolucaoPedidotxtStatusConferir;
             fCmdSQL += " ORDER BY ValeTroco.Data";
             fTbl.OpenService(fCmdSQL, "ValeTroco", "GERAL");
