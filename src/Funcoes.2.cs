@@ -167,7 +167,7 @@ namespace PedidoLojas.Net
             glGERALConfig.TituloPortadorObrigatorioNoPgto = RetornarDado(ref aConfigRelatorio, "TituloPortadorObrigatorioNoPgto");
             glGERALConfig.PermitirRenogiciacaoNotasPedidos = RetornarDado(ref aConfigRelatorio, "PermitirRenogiciacaoNotasPedidos");
             glGERALConfig.ChequesCliente = RetornarDado(ref aConfigRelatorio, "ChequesChequesCliente");
-            glGERALConfig.TitulochkFilialOrigemTitulo = RetornarDado(ref aConfigRelatorio, "titulochkFilialOrigemTitulo" + PedidoLojas.Net.Funcoes.glOperCodigo.ToString());
+            glGERALConfig.TitulochkFilialOrigemTitulo = RetornarDado(ref aConfigRelatorio, "titulochkFilialOrigemTitulo");
             glGERALConfig.TerminalPDVUnicoComprovanteParcelasLiquidadas = RetornarDado(ref aConfigRelatorio, "TerminalPDVUnicoComprovanteParcelasLiquidadas");
             glGERALConfig.ExtratoClienteTarifaCartaoLiquidacao = RetornarDado(ref aConfigRelatorio, "ExtratoClienteTarifaCartaoLiquidacao");
             glGERALConfig.LiquidacaochkNaoSugerirPgto = RetornarDado(ref aConfigRelatorio, "LiquidacaochkNaoSugerirPgto");
