@@ -39,7 +39,7 @@ namespace PedidoLojas.Net
             // Only configurations starting with "Preco" or "75" proceed without asking. Any other
             // configuration needs the operator's confirmation, and answering No leaves every item
             // unchanged.
-            if (rstTemp.Field<string>("PrecoSugestao").Substring(0, 5) == "Preco" || rstTemp.Field<string>("PrecoSugestao").Substring(0, 2) == "75")
+            if (rstTemp.Field<string>("PrecoSugestao").StartsWith("Preco", StringComparison.Ordinal) || rstTemp.Field<string>("PrecoSugestao").StartsWith("75", StringComparison.Ordinal))
             {
                 //Se o TES da primeira nota for com preco de venda, segue.
             }
@@ -62,7 +62,7 @@ namespace PedidoLojas.Net
                     // An item with material rows is priced as the sum of its materials.
                     // AtualizarValorMaterias also rewrites those material rows.
                     Funcoes.AtualizarValorMaterias(rstItem.Field<string>("Controle"), rstItem, out vlrUnitario, out vlrPrecoTabela);
-                    vlrUnitario = vlrUnitario / rstTemp.Field<decimal>("Quantidade");
+                    vlrUnitario = vlrUnitario / rstItem.Field<decimal>("Quantidade");
                 }
                 else
                 {
@@ -142,7 +142,7 @@ namespace PedidoLojas.Net
                 sql += " DECLARE @byRetornaValorUnitario MONEY";
                 // Materials are priced with the order's header data, but with fixed literals for
                 // type, agreement and nature instead of the item's own.
-                sql += " EXEC BuscaValorUnitario " + rstTemp.Field<string>("Produto") + ", " + byTbl.Field<string>("ListaDePreco") + ", '" + TextoSql(rstTemp.Field<string>("UN")) + "', '" + TextoSql(byTbl.Field<string>("DataPedido")) + "', 0, " + byTbl.Field<string>("Forcli") + ", " + byTbl.Field<string>("Representante") + ", 0, " + byTbl.Field<string>("FilialPadrao") + ", " + byTbl.Field<string>("FormaPgto") + ", " + byTbl.Field<string>("ForcliCidade") + ", '5102', '" + TextoSql(byTbl.Field<string>("ForcliUF")) + "', " + byTbl.Field<string>("PermitePromocao") + ", 0, " + rstTemp.Field<string>("Quantidade") + ", 0, 0, @byRetornaPrecoTabela OUTPUT, @byRetornaValorUnitario OUTPUT";
+                sql += " EXEC BuscaValorUnitario " + rstTemp.Field<string>("Produto") + ", " + byTbl.Field<string>("ListaDePreco") + ", '" + TextoSql(rstTemp.Field<string>("UN")) + "', '" + TextoSql(byTbl.Field<string>("DataPedido")) + "', 0, " + byTbl.Field<string>("Forcli") + ", " + byTbl.Field<string>("Representante") + ", 0, " + byTbl.Field<string>("FilialPadrao") + ", " + byTbl.Field<string>("FormaPgto") + ", " + byTbl.Field<string>("ForcliCidade") + ", '5102', '" + TextoSql(byTbl.Field<string>("ForcliUF")) + "', " + byTbl.Field<string>("PermitePromocao") + ", 0, " + rstTemp.Field<double>("Quantidade").ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 0, 0, @byRetornaPrecoTabela OUTPUT, @byRetornaValorUnitario OUTPUT";
                 sql += " SELECT @byRetornaValorUnitario AS ValorUnitario, @byRetornaPrecoTabela AS PrecoTabela";
                 rstTutorial.OpenService(sql, "#Temp", "GERAL");
                 if (!rstTutorial.EOF)
@@ -348,9 +348,9 @@ namespace PedidoLojas.Net
             }
             sTexto = sTexto + Funcoes.CFixo("Cliente..: " + byCliente.ToString("0000000") + "  " + byNomeCliente, iLen) + Environment.NewLine;
             // The amount shown as paid is rounded to 2 decimals. When there is interest or
-            // discount, the line above it shows byValor minus both.
+            // discount, the line above it shows byValor minus the interest plus the discount.
             decimal vlrPago = Funcoes.CDec(byValor.ToString("0.00"));
-            if (byJuro > 0 || byDesconto > 0) sTexto = sTexto + Funcoes.CFixo("Valor....: " + (byValor - byJuro - byDesconto).ToString("###,##0.00"), iLen) + Environment.NewLine;
+            if (byJuro > 0 || byDesconto > 0) sTexto = sTexto + Funcoes.CFixo("Valor....: " + (byValor - byJuro + byDesconto).ToString("###,##0.00"), iLen) + Environment.NewLine;
             if (byJuro > 0) sTexto = sTexto + Funcoes.CFixo("Juro.....: " + byJuro.ToString("###,##0.00"), iLen) + Environment.NewLine;
             if (byDesconto > 0) sTexto = sTexto + Funcoes.CFixo("Desconto.: " + byDesconto.ToString("###,##0.00"), iLen) + Environment.NewLine;
             sTexto = sTexto + Funcoes.CFixo("VALOR PG.: " + vlrPago.ToString("###,##0.00"), iLen) + Environment.NewLine;
