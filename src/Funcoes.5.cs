@@ -62,12 +62,14 @@ namespace PedidoLojas.Net
             if (tblDados.EOF)
                 return 0;
 
-            tblDados.OpenService("SELECT Conta, ISNULL(Filial, 0) AS Filial FROM ForcliCTB WHERE Tipo =  " + byTipo.ToString() + " AND Forcli = " + byForcli.ToString(), "ForcliCTB", "GERAL");
+            tblDados.OpenService("DECLARE @Filial INT = " + byFilial.ToString() + " SELECT Conta, ISNULL(Filial, 0) AS Filial FROM ForcliCTB WHERE Tipo =  " + byTipo.ToString() + " AND Forcli = " + byForcli.ToString() +
+                " ORDER BY CASE WHEN ISNULL(Filial, 0) = @Filial THEN 0 WHEN ISNULL(Filial, 0) = 0 THEN 1 ELSE 2 END", "ForcliCTB", "GERAL");
 
             if (!tblDados.EOF)
             {
-                // Only the first row returned is examined. An exact branch match or a branch-0 row
-                // (valid for all branches) gives its account, and anything else gives 0.
+                // Rows come exact branch first, then branch 0, so only the first row is examined.
+                // An exact branch match or a branch-0 row (valid for all branches) gives its
+                // account, and anything else gives 0.
                 if (tblDados.Field<int>("Filial") == byFilial)
                     return tblDados.Field<int>("Conta");
 
@@ -142,7 +144,7 @@ namespace PedidoLojas.Net
                             // spaces are dealt out in turns.
                             posicao = lsbLinhaAtual.ToString().IndexOf(' ', posicao);
 
-                            if (posicao == -1)
+                            if (posicao == -1 || posicao == lsbLinhaAtual.Length - 1)
                             {
                                 posicao = insertPosition;
                                 posicao = lsbLinhaAtual.ToString().IndexOf(' ', posicao);
@@ -172,9 +174,10 @@ namespace PedidoLojas.Net
                              "\n\nNo parágrafo: \n" + byParagrafo;
 
                         // This branch is reached when the current line is empty and the next word
-                        // does not fit. The index is not stepped back here, so that word is never
-                        // added to any line.
+                        // does not fit. That word is put on the line by itself, so it is kept; the
+                        // next word starts a new line.
                         MessageBox.Show(message, "Vendexa", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        lsbLinhaAtual.Append(lsArrPalavras[i] + " ");
                     }
                 }
             }
@@ -367,7 +370,7 @@ namespace PedidoLojas.Net
                 liProxCliente++;
             }
 
-            GravaEntradaPadrao("ClienteINCLUSAOCLIENTEFILIAL", liProxCliente.ToString());
+            GravaEntradaPadrao("ClientePROXIMOCLIENTE", liProxCliente.ToString());
 
             return liProxCliente;
         }
@@ -627,7 +630,7 @@ namespace PedidoLojas.Net
                     lCampo = "CEP";
                 }
 
-                if (Convert.ToInt32(tblCliente.Field<string>("TipoDocumento")) == 3 || string.IsNullOrWhiteSpace(tblCliente.Field<string>("TipoDocumento")))
+                if (string.IsNullOrWhiteSpace(tblCliente.Field<string>("TipoDocumento")) || Convert.ToInt32(tblCliente.Field<string>("TipoDocumento")) == 3)
                 {
                     lChecado = false;
                     lCampo = "Tipo Documento";
@@ -640,7 +643,7 @@ namespace PedidoLojas.Net
                 }
 
 
-                int tipoDocumento = Convert.ToInt32((tblCliente.Field<string>("TipoDocumento") ?? "0").Trim());
+                int tipoDocumento = string.IsNullOrWhiteSpace(tblCliente.Field<string>("TipoDocumento")) ? 0 : Convert.ToInt32(tblCliente.Field<string>("TipoDocumento").Trim());
                 string documentoConteudo = (tblCliente.Field<string>("Documento") ?? "").Trim();
 
                 // Type 1 uses the 14-digit document mask and requires RazaoSocial. Any other type
