@@ -236,7 +236,7 @@ namespace PedidoLojas.Net
             vCmdSQL += " INNER JOIN Movimento ON Movimento.Controle = MovimentoCondicaoPgto.ItemControle";
             vCmdSQL += " LEFT JOIN TEFTransacao ON MovimentoCondicaoPgto.Controle = TEFTransacao.ControleOrigem AND ISNULL(TEFTransacao.NSUCancelamento,0) = 0 AND ISNULL(TEFTransacao.NSUAutorizadorCancelamento,'') = '' AND ISNULL(TEFTransacao.NumeroControleCancelamento,'') = ''";
             vCmdSQL += " LEFT JOIN Portador ON CondicoesPgto.TIPOCONTASPortador = Portador.Codigo";
-            vCmdSQL += " LEFT JOIN ConvenioBanco ON Portador.Codigo = ConvenioBanco.Banco AND ConvenioBanco.Tipo = 2 AND ConvenioBanco.Inativo = 0";
+            vCmdSQL += " OUTER APPLY (SELECT TOP 1 * FROM ConvenioBanco AS CB WHERE CB.Banco = Portador.Codigo AND CB.Tipo = 2 AND CB.Inativo = 0 ORDER BY CB.Filial DESC) AS ConvenioBanco";
             vCmdSQL += " WHERE MovimentoCondicaoPgto.ItemControle = '" + (byControle ?? "").Replace("'", "''") + "'";
             vCmdSQL += " AND (CondicoesPgto.IndiceFormaPgto = 8 or CondicoesPgto.IndiceFormaPgto = 10)";
             // Payments that already have a live transaction are excluded. Calling this again after
