@@ -121,7 +121,7 @@ namespace PedidoLojas.Net.Tabelas
             mSQL += " Forcli.DataCadastro, Forcli.NaoProtestar, Forcli.Inativo, Forcli.Convenio, Forcli.Natureza, Forcli.Filial, Forcli.Tipo,";
             mSQL += " Forcli.CondicaoPgto, Forcli.SituacaoCC, Forcli.Transportadora, Forcli.Banco, Forcli.Rota, Forcli.Vendedor, Forcli.Grupo,";
             mSQL += " Forcli.EnderecoEnt, Forcli.EnderecoCob, Forcli.EnderecoRed, Forcli.TextoNF, Forcli.ObservacoesNF, Forcli.Nacionalidade,";
-            mSQL += " Forcli.Naturalidade, Forcli.Sexo, Forcli.Pai, Forcli.Mae, Forcli.ConjugeCodigo, Forcli.Conjuge, Forcli.ConjugeCPF,";
+            mSQL += " Forcli.Naturalidade, Forcli.Sexo, Forcli.Pai, Forcli.Mae, Forcli.EstadoCivil, Forcli.ConjugeCodigo, Forcli.Conjuge, Forcli.ConjugeCPF,";
             mSQL += " Forcli.ConjugeRG, Forcli.ConjugeProfissao, Forcli.ConjugeFone, Forcli.ConjugeDataNasc, Forcli.DataNasc, Forcli.RefPessoais,";
             mSQL += " Forcli.RefComerciais, Forcli.RefBancarias, ISNULL(UF.Regiao, '-1') AS UFRegiao, Forcli.DataAltLimiteCredito,";
             //CIDADE
@@ -335,6 +335,7 @@ namespace PedidoLojas.Net.Tabelas
                 Sexo = Tbl.Field<string>("Sexo");
                 Pai = Tbl.Field<string>("Pai");
                 Mae = Tbl.Field<string>("Mae");
+                EstadoCivil = Tbl.Field<int>("EstadoCivil");
                 Conjuge = Tbl.Field<int>("ConjugeCodigo");
                 ConjNome = Tbl.Field<string>("Conjuge");
                 ConjCPF = Tbl.Field<string>("ConjugeCPF");
@@ -351,9 +352,11 @@ namespace PedidoLojas.Net.Tabelas
             }
             else
             {
-                // The not-found branch leaves TipoDocumento at 1. TipoForcli, RelacaoTipoForcli
-                // and EstadoCivil are not reset here and keep their previous values.
+                // The not-found branch leaves TipoDocumento at 1.
                 Codigo = 0;
+                TipoForcli = 0;
+                RelacaoTipoForcli = "";
+                EstadoCivil = 0;
                 Nome = "";
                 RazaoSocial = "";
                 TipoDocumento = 1;
