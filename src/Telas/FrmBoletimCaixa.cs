@@ -176,8 +176,7 @@ namespace PedidoLojas.Net.Telas
             if (Funcoes.glTipoAcesso != "0")
             {
                 // The fourth character of the access type blocks deletion. Entrada checks it
-                // without the "0" guard, so it assumes the access string has at least four
-                // characters.
+                // with the same "0" guard.
                 if (Funcoes.glTipoAcesso.Substring(3, 1) == "1")
                     return;
             }
@@ -192,7 +191,7 @@ namespace PedidoLojas.Net.Telas
         }
         private void FGridEntrada_KeyDown(object sender, KeyEventArgs e)
         {
-            if (Funcoes.glTipoAcesso.Substring(3, 1) == "1")
+            if (Funcoes.glTipoAcesso != "0" && Funcoes.glTipoAcesso.Substring(3, 1) == "1")
                 return;
 
             if (!cmdAtualizar.Enabled)
@@ -467,7 +466,7 @@ namespace PedidoLojas.Net.Telas
                     }
                     #endregion
                     #region "NotaSaidaPARCELA"
-                    if (!mEntrou && mCMDSQL.IndexOf("FROM NotaSaidaParcela ") > 0)
+                    if (!mEntrou && mCMDSQL.IndexOf("FROM NOTASAIDAPARCELA") > 0)
                     {
                         fCmdSQL = " SELECT Movimento.Pedido, Movimento.Nota , COUNT(0) as QtdeReg, Movimento.ECF, Movimento.DataAlt, Movimento.Terminal, Movimento.Forcli, " + mValor + " as Valor " + mCmdFROM;
                         fCmdSQL += " AND Movimento.ECFStatus <> 11 AND Movimento." + mCampoData + " = " + Funcoes.DataPesquisa(fData);
@@ -512,14 +511,15 @@ namespace PedidoLojas.Net.Telas
                     #endregion
                     #endregion
                     // When no block matched, fCmdSQL and mOrigem keep the values of the previous
-                    // configured item.
-                    GravarDados(fCmdSQL, mTipo + mTblCad.Field<string>("Descricao"), mOrigem, mAcao, mTblCad.Field<int>("ES"));
+                    // configured item, so the item is skipped.
+                    if (mEntrou)
+                        GravarDados(fCmdSQL, mTipo + mTblCad.Field<string>("Descricao"), mOrigem, mAcao, mTblCad.Field<int>("ES"));
                     #region "Configuração de nova pesquisa de titulo de outras filiais [Inicio]"
                     // Titles of other filiais are printed as a separate "Outras Filiais" line,
                     // mirroring IncluiBoletimCaixa.
                     if (fTblDados.Field<int>("BoletimCaixaNaoConsiderarTitulosDeOutrasFiliais") == 0)
                     {
-                        if (mOrigem == 1)
+                        if (mEntrou && mOrigem == 1)
                         {
                             //Monta SQL
                             mCMDSQL = mTblCad.Field<string>("ComandoSQL").Trim();
@@ -988,15 +988,14 @@ namespace PedidoLojas.Net.Telas
                         IncluiBoletimCaixa(ucData.GetData(), Funcoes.CInt(txtFilial.Text), cmbTipo.Text, "0", Funcoes.CInt(txtECF.Text).ToString());
                     if (cmbECFTerm.SelectedIndex == 1)
                     {
-                        // In agrupador mode one bulletin is generated per call. Each iteration
-                        // still passes the agrupador number as the terminal, and the codes read
-                        // from PDVTerminal are not passed on.
+                        // In agrupador mode one bulletin is generated per terminal code read
+                        // from PDVTerminal, with ECF "0".
                         fTbl.OpenService("SELECT Codigo FROM PDVTerminal WHERE Agrupador = " + Funcoes.CInt(txtECF.Text).ToString(), "PDVTerminal", "GERAL");
                         if (!fTbl.EOF)
                         {
                             do
                             {
-                                IncluiBoletimCaixa(ucData.GetData(), Funcoes.CInt(txtFilial.Text), cmbTipo.Text, "", Funcoes.CInt(txtECF.Text).ToString());
+                                IncluiBoletimCaixa(ucData.GetData(), Funcoes.CInt(txtFilial.Text), cmbTipo.Text, "0", fTbl.Field<int>("Codigo").ToString());
                                 fTbl.MoveNext();
                             } while (fTbl.EOF == false);
                         }
@@ -1012,6 +1011,7 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " WHERE Informado = 0 AND Data = " + Funcoes.DataPesquisa(ucData.GetData()) + " AND BoletimCaixa.Filial = " + Funcoes.CInt(txtFilial.Text).ToString() + " AND Tipo = '" + SqlTexto(cmbTipo.Text) + "'";
                         fCmdSQL += " ORDER BY ES, Descricao, Terminal";
                         fTbl.OpenService(fCmdSQL, "BoletimCaixa", "GERAL");
+                        if (!fTbl.EOF)
                         do
                         {
                             if (mDescricao == fTbl.Field<string>("Descricao") && mES == fTbl.Field<string>("ES"))
@@ -1255,8 +1255,8 @@ namespace PedidoLojas.Net.Telas
 
             string mData_Ontem_Dia_Util = "";
 
-            // An empty terminal is stored and filtered as 0. The agrupador loop passes "" for the
-            // ECF, not for the terminal.
+            // An empty terminal is stored and filtered as 0. The agrupador loop passes "0" for the
+            // ECF and each terminal code of the group.
             if (byTerminal == "")
                 byTerminal = "0";
             if (byBase == "")
@@ -1472,7 +1472,7 @@ namespace PedidoLojas.Net.Telas
                             fCmdSQL = fCmdSQL + " AND Movimento.ECF = " + byECF;
                         if (Funcoes.CInt(byTerminal) > 0)
                             fCmdSQL = fCmdSQL + " AND Terminal = " + byTerminal;
-                        fCmdSQL = fCmdSQL + fCmdSQL.Replace("FROM MOVIMENTO ", "FROM GERAL..MOVIMENTO AS MOVIMENTO ");
+                        fCmdSQL = fCmdSQL.Replace("FROM MOVIMENTO ", "FROM GERAL..MOVIMENTO AS MOVIMENTO ");
                         mEntrou = true;
                     }
                     #endregion
