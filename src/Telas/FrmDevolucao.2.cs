@@ -298,7 +298,10 @@ namespace PedidoLojas.Net.Telas
                                         if (vr2 == 0 || vr1 == 0)
                                             this.fSQL.Add("ValorICMDiferido", vr2);
                                         else
-                                            this.fSQL.Add("ValorICMDiferido", Funcoes.CDec((vr2 * 100 / vr1).ToString("0.0000")));
+                                        {
+                                            this.fSQL.Add("ValorICMDiferido", vr2);
+                                            this.fSQL.Add("PercICMDiferido", Funcoes.CDec((vr2 * 100 / vr1).ToString("0.0000")));
+                                        }
 
                                     }
                                 }
