@@ -210,7 +210,7 @@ namespace PedidoLojas.Net.Telas
                                 }
                             }
 
-                            if (byJust != "") byJust = byDialogo;
+                            if (byJust == "") byJust = byDialogo;
                             if (byJust.Trim() != "")MessageBox.Show("NF NÃO PODE SER CANCELADA." + Environment.NewLine + Environment.NewLine + byJust, "Cancelar", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             // The flag is cleared before the password dialog opens, which receives
                             // this form. If it is still false afterwards, the method returns
