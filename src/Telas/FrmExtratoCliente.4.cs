@@ -267,10 +267,10 @@ namespace PedidoLojas.Net.Telas {
 
             if (fConsultaBarra != "") {
                 var aIdxRows = fConsultaBarra.Split(',');
-                // The check expects the grid to have exactly one row more than the number of
+                // The check expects the grid to have exactly as many rows as the number of
                 // comma-separated scanned codes. The warning repeats until the user presses OK, so
                 // Cancel cannot dismiss it.
-                if (aIdxRows.Length + 1 != fGrid.RowCount) {
+                if (aIdxRows.Length != fGrid.RowCount) {
                     while (MessageBox.Show("Quantidade de barras bipadas difere da quantidade de barras encontradas !", "Atenção", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.OK) {}
                 }
             }
@@ -393,7 +393,7 @@ namespace PedidoLojas.Net.Telas {
             } else {
                 // The found date is used only when its time part is not midnight. A date stored at
                 // 00:00:00 falls back to the configured starting date.
-                if (Funcoes.IsDate(tbl.Field<string>("Data")) && tbl.Field<DateTime>("Data").ToString("hh:mm:ss") != "00:00:00")
+                if (Funcoes.IsDate(tbl.Field<string>("Data")) && tbl.Field<DateTime>("Data").ToString("HH:mm:ss") != "00:00:00")
                     sData = tbl.Field<DateTime>("Data").ToString("dd/MM/yyyy");
                 else
                     sData = Funcoes.glGERALConfig.ExtratoClienteDataInicial;
@@ -436,9 +436,12 @@ namespace PedidoLojas.Net.Telas {
                             // they never trigger the block check.
                             if (ControleTitulo != null && Convert.ToDouble(ControleTitulo) != 0) {
 
-                                // The customer is read from txtForcli, not from the row's own
-                                // Forcli. The same query runs again for every marked row.
-                                string SelectForcli = "SELECT Nome, BloquearVenda FROM Forcli WHERE Codigo = " + Funcoes.CLng(txtForcli.Text);
+                                // The customer is read from txtForcli, or from the scanned barcode
+                                // when that is empty, not from the row's own Forcli. The same query
+                                // runs again for every marked row.
+                                long lForcli = Funcoes.CLng(txtForcli.Text);
+                                if (lForcli == 0 && fForcliBarra > 0) lForcli = fForcliBarra;
+                                string SelectForcli = "SELECT Nome, BloquearVenda FROM Forcli WHERE Codigo = " + lForcli;
 
                                 tbl.OpenService(SelectForcli, "Forcli", "GERAL");
 
