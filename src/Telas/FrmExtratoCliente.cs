@@ -325,6 +325,9 @@ namespace PedidoLojas.Net.Telas
 
                     if (VerificaPermissao(fPermissaoUsuario.Bloquear_Consulta_Outros, "ExtratoCliente", Funcoes.glOperCodigo))
                     {
+                        fTbl.OpenService("SELECT TipoForcli FROM ForcliTipo WHERE TipoForcli = 9 AND Forcli = " 
+                            + Funcoes.CLng(txtForcli.Text), "ForcliTipo", "GERAL");
+
                         if (rs.Field<int>("Tipo") == 9)
                         {
                             MessageBox.Show("Operador não tem permissão para Consultar Pessoas do Tipo Outros", "Sistema", MessageBoxButtons.OK, MessageBoxIcon.Warning);
