@@ -20,10 +20,10 @@ namespace PedidoLojas.Net.Telas
             AtualizarTxtFinanceiro();
             AtualizarBaixaTabelaTemp();
 
-            // When other orders are checked or unchecked and this order still has an open amount,
+            // When other orders are checked and this order still has an open amount,
             // settlement on this order is switched on too. The other-orders choice never leaves
             // this order's open amount unsettled.
-            if (Funcoes.CDbl(txtValorNoPedido.Text) > 0) chkBaixaNoPedido.Checked = true;
+            if (chkBaixaOutroPedido.Checked && Funcoes.CDbl(txtValorNoPedido.Text) > 0) chkBaixaNoPedido.Checked = true;
         }
 
         private void ChkBaixaNoPedido_CheckedChanged(object sender, EventArgs e)
@@ -42,6 +42,11 @@ namespace PedidoLojas.Net.Telas
             // credit is applied before any credit goes to other orders.
             if ((((Funcoes.CDbl(txtValorNoPedido.Text) > 0) && (chkBaixaNoPedido.Checked)) || (Funcoes.CDbl(txtValorNoPedido.Text) == 0))
                 && (Funcoes.CDbl(txtValorOutrosPedido.Text) > 0 )) chkBaixaOutroPedido.Enabled = true;
+            else
+            {
+                chkBaixaOutroPedido.Checked = false;
+                chkBaixaOutroPedido.Enabled = false;
+            }
         }
 
         private void ChkGerarFinanceiro_CheckedChanged(object sender, EventArgs e)
