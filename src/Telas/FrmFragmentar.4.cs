@@ -134,6 +134,7 @@ namespace PedidoLojas.Net.Telas
                 fBloquearTabGerar = true;
                 // Future delivery starts with the freight, other costs and insurance exclusion
                 // checked, while splitting leaves whatever the user last chose.
+                this.chkNAOFreteOutrosSeguro.Visible = true;
                 this.chkNAOFreteOutrosSeguro.Checked = true;
                 this.chkMostrarRelacionados.Text = "Mostrar os Entregues";
                 this.grpRodapeDesm.Visible = true;
@@ -171,10 +172,13 @@ namespace PedidoLojas.Net.Telas
             else
             {
                 cmbProduto.Enabled = true;
-                // SelectedValue may be null when no product is chosen; that would throw here,
-                // unlike the null check in the product combo handler.
-                fSelProduto = cmbProduto.SelectedValue.ToString();
-                AtualizarGrid3(fSelProduto);
+                // SelectedValue may be null when no product is chosen, so it is checked as in the
+                // product combo handler.
+                if (cmbProduto.SelectedValue != null)
+                {
+                    fSelProduto = cmbProduto.SelectedValue.ToString();
+                    AtualizarGrid3(fSelProduto);
+                }
             }
         }
 
