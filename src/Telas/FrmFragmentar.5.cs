@@ -189,7 +189,7 @@ namespace PedidoLojas.Net.Telas
                                     txtCFOP.Text = Funcoes.BuscaEntradaPadrao("NaturezaDevolucaoPedido");
                             }
                         }
-                        else
+                        else if (txtCFOP.Text == "")
                         {
                             txtCFOP.Text = glGERALConfig.DevolucaoPedidotxtCFOPCondPadrao;
                         }
@@ -296,11 +296,11 @@ namespace PedidoLojas.Net.Telas
             Recordset tblTotVefda = new Recordset();
 
             fCmdSQL = "";
-            // Abatimento counts ValorPago only for orders whose Nivel is not 2. TotalOutros takes
-            // MAX while the other charges are summed.
+            // Abatimento counts ValorPago only for orders whose Nivel is not 2. Order-level
+            // charges take MAX, since each order repeats once per joined item.
             fCmdSQL += " SELECT Movimento.Controle, Movimento.Filial, CASE WHEN Movimento.Nivel <> 2 THEN Movimento.ValorPago ELSE 0 END AS Abatimento, Movimento.ValorIR,";
-            fCmdSQL += " ISNULL(SUM(Movimento.ValorSeguro), 0) AS TotalSeguro, ISNULL(SUM(Movimento.ValorFrete), 0) AS TotalFrete,  ISNULL(max(Movimento.ValorOutros), 0) AS TotalOutros,ISNULL(SUM(Movimento.ValorAcrescimo), 0) AS TotalAcrescimo,";
-            fCmdSQL += " ISNULL(SUM(ValorProdutos), 0) AS TotalProdutos, sum(MD.QtdeNova) as QtdeNova, Sum(Movimento.ValorDesconto) as ValorDesconto";
+            fCmdSQL += " ISNULL(MAX(Movimento.ValorSeguro), 0) AS TotalSeguro, ISNULL(MAX(Movimento.ValorFrete), 0) AS TotalFrete,  ISNULL(max(Movimento.ValorOutros), 0) AS TotalOutros,ISNULL(MAX(Movimento.ValorAcrescimo), 0) AS TotalAcrescimo,";
+            fCmdSQL += " ISNULL(MAX(ValorProdutos), 0) AS TotalProdutos, sum(MD.QtdeNova) as QtdeNova, MAX(Movimento.ValorDesconto) as ValorDesconto";
             fCmdSQL += " FROM Movimento";
             fCmdSQL += " INNER JOIN MovimentoItem MI ON Movimento.Controle = MI.ItemControle";
             fCmdSQL += " INNER JOIN MovimentoDesmembrar MD ON MI.Controle = MD.ControleDoItem AND MD.ChaveOrigem = '" + fGuid + "'";
