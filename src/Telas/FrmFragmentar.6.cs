@@ -507,7 +507,7 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += " WHERE MD.ChaveOrigem = '" + fGuid + "' AND M.FormaPgto IN (SELECT Codigo FROM CondicoesPgto WHERE IndiceFormaPgto IN (1,3,4,6))";
                 fCmdSQL += " AND M.Controle NOT IN (SELECT ControleNota FROM CRP0001..Titulo WHERE ControleNota <> 0)";
                 fCmdSQL += " AND M.Forcli <> 0";
-                if (chkTituloFilial.Checked && txtFilial.Text != txtFilial.ValorPadrao) fCmdSQL += " AND Titulo.Filial = " + NumeroInteiro(txtFilial.Text);
+                if (chkTituloFilial.Checked && txtFilial.Text != txtFilial.ValorPadrao) fCmdSQL += " AND M.Filial = " + NumeroInteiro(txtFilial.Text);
                 fCmdSQL += " ORDER BY M.Data DESC";
                 fTbl.OpenService(fCmdSQL, "Movimento", "GERAL");
                 while (!fTbl.EOF)
