@@ -94,10 +94,10 @@ namespace PedidoLojas.Net.Telas
                     }
 
                     // The rebate value from the linked movement is added to the displayed total
-                    // and, with its sign as written, to what remains to share.
+                    // and taken off what remains to share.
                     txtValorNoPedido.Text = (Funcoes.CDbl(txtValorNoPedido.Text) + fTbl.Field<double>("Saldo") + fTbl.Field<double>("ValorAbatimento")).ToString("N2");
 
-                    lTotValor = lTotValor - fTbl.Field<double>("Saldo") + fTbl.Field<double>("ValorAbatimento");
+                    lTotValor = lTotValor - fTbl.Field<double>("Saldo") - fTbl.Field<double>("ValorAbatimento");
 
                     fTbl.MoveNext();
                 }
