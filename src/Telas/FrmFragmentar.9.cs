@@ -15,8 +15,8 @@ namespace PedidoLojas.Net.Telas
 
         /// <summary>
         /// Rebuilds fGrid3 from scratch for the order in fCtrlPedido. Rows come back sorted by
-        /// movement date, order and item, and each new movement Controle gets one header row before
-        /// its item rows, so the sort must keep rows of one movement together.
+        /// movement date, order, movement and item, and each new movement Controle gets one header
+        /// row before its item rows, so the sort must keep rows of one movement together.
         /// </summary>
         public void AtualizarGrid3(string byProduto)
         {
@@ -49,9 +49,9 @@ namespace PedidoLojas.Net.Telas
                     vProdutoFiltro = "NULL";
                 vSql += " AND MovimentoItem.Produto = " + vProdutoFiltro;
             }
-            // The header logic depends on this ordering. If two movements sharing a date and order
-            // were interleaved, the same Controle would get a second header row.
-            vSql += " ORDER BY Movimento.Data, Movimento.Pedido, MovimentoItem.Item";
+            // The header logic depends on this ordering. Controle keeps the items of two movements
+            // sharing a date and order apart, so no Controle gets a second header row.
+            vSql += " ORDER BY Movimento.Data, Movimento.Pedido, Movimento.Controle, MovimentoItem.Item";
 
             fTbl.OpenService(vSql, "MovimentoItem", "GERAL");
 
