@@ -223,7 +223,10 @@ namespace PedidoLojas.Net.Telas
             }
 
             if (this.fGrid.RowCount == 0)
+            {
+                this.timer.Enabled = true;
                 return;
+            }
 
             this.fBloqueado = 1;
             this.lblStatus.Visible = true;
@@ -321,7 +324,7 @@ namespace PedidoLojas.Net.Telas
             this.fCmdSQL = this.fCmdSQL + " DECLARE @Msg VARCHAR(MAX)";
             this.fCmdSQL = this.fCmdSQL + " DECLARE @TipoCupomFiscalCancelado VARCHAR(6)";
             this.fCmdSQL = this.fCmdSQL + " DECLARE @IndiceNFe INT";
-            this.fCmdSQL = this.fCmdSQL + " DECLARE @CondPgtoNome INT";
+            this.fCmdSQL = this.fCmdSQL + " DECLARE @CondPgtoNome VARCHAR(MAX)";
             this.fCmdSQL = this.fCmdSQL + " DECLARE @UFRegiao INT";
             this.fCmdSQL = this.fCmdSQL + " DECLARE @Filial INT";
             this.fCmdSQL = this.fCmdSQL + " DECLARE @MovCtrl DECIMAL";
@@ -331,6 +334,9 @@ namespace PedidoLojas.Net.Telas
             this.fCmdSQL = this.fCmdSQL + " SET @Filial = 0";
             this.fCmdSQL = this.fCmdSQL + " SET @MovCtrl = 0";
             this.fCmdSQL = this.fCmdSQL + " SELECT @TipoCupomFiscalCancelado = ISNULL(Dado, '0') FROM ConfigRelatorio WHERE Chave = 'TipoCupomFiscalCancelado'";
+            this.fCmdSQL = this.fCmdSQL + " DECLARE @BloquearVendaServico VARCHAR(MAX)";
+            this.fCmdSQL = this.fCmdSQL + " SET @BloquearVendaServico = '0'";
+            this.fCmdSQL = this.fCmdSQL + " SELECT @BloquearVendaServico = ISNULL(Dado, '0') FROM ConfigRelatorio WHERE Chave = 'BloquearVendaServico'";
             this.fCmdSQL = this.fCmdSQL + " IF @BloquearVendaServico = '1' BEGIN";
             this.fCmdSQL = this.fCmdSQL + "     SELECT TOP 1 @CtrlMovItem = Controle FROM MovimentoItem WHERE ItemControle = " + byCtrl.ToString() + " AND Tipo = 65";
             this.fCmdSQL = this.fCmdSQL + "    IF @@ROWCOUNT > 0 BEGIN";
@@ -382,9 +388,9 @@ namespace PedidoLojas.Net.Telas
 
             this.fCmdSQL = "";
             this.fCmdSQL = this.fCmdSQL + " SELECT Movimento.Controle, Movimento.Pedido, ISNULL(Movimento.DocumentoECF, '') AS DocumentoECF, Movimento.Filial, Movimento.PedidoFinalizado, Movimento.Forcli, Movimento.Origem,";
-            this.fCmdSQL = this.fCmdSQL + " ISNULL(Forcil.TipoDocumento, 0) AS TipoDocumento, ISNULL(Forcli.ClassificacaoICMS, 0) AS ClassificacaoICMS, ISNULL(Forcli.Codigo, 0) AS ForcliCodigo, Movimento.ValorProdutos, Movimento.ValorServicos,";
+            this.fCmdSQL = this.fCmdSQL + " ISNULL(Forcli.TipoDocumento, 0) AS TipoDocumento, ISNULL(Forcli.ClassificacaoICMS, 0) AS ClassificacaoICMS, ISNULL(Forcli.Codigo, 0) AS ForcliCodigo, Movimento.ValorProdutos, Movimento.ValorServicos,";
             this.fCmdSQL = this.fCmdSQL + " Movimento.Representante, ISNULL(Vendedor.Codigo, 0) AS VendedorCodigo, Movimento.FormaPgto, ISNULL(CondicoesPgto.Codigo, 0) AS CondicoesPgtoCodigo, Movimento.Nivel, ISNULL(CondicoesPgto.NaoImpJuroFinECF, 0) AS NaoImpJuroFinECF,";
-            this.fCmdSQL = this.fCmdSQL + " CondicoesPgto.IndiceFormaPgto, CondicoesPgto.Parcelas, CondicoesPgto.TipoContas, CondicoesPgto.ClienteNaoObrigatorio, Movimento.ValorNota, Movimento.ValotTotalSeguro, Movimento.ValorOutros,";
+            this.fCmdSQL = this.fCmdSQL + " CondicoesPgto.IndiceFormaPgto, CondicoesPgto.Parcelas, CondicoesPgto.TipoContas, CondicoesPgto.ClienteNaoObrigatorio, Movimento.ValorNota, Movimento.ValorTotalSeguro, Movimento.ValorOutros,";
             this.fCmdSQL = this.fCmdSQL + " ISNULL(NotaSaidaParcela.Valor, 0) AS NotaSaidaParcelaValor, GETDATE() AS Agora";
             this.fCmdSQL = this.fCmdSQL + " FROM Movimento";
             this.fCmdSQL = this.fCmdSQL + " LEFT JOIN Forcli ON Movimento.Forcli = Forcli.Codigo";
@@ -395,7 +401,7 @@ namespace PedidoLojas.Net.Telas
             this.fTblMovto.OpenService(this.fCmdSQL, "#temp");
 
             this.fCmdSQL = "";
-            this.fCmdSQL = this.fCmdSQL + " SELECT Item.Controle, Item.ItemControle, Item.Produto, Item.Descricao, Produto.ClienteObrigatorio, Item.CodAliq, Produto.Aliq, Aliquota.SituacaoTributaria, Aliquota.Tributario, Item.Quantidade";
+            this.fCmdSQL = this.fCmdSQL + " SELECT Item.Controle, Item.ItemControle, Item.Produto, Item.Descricao, Produto.ClienteObrigatorio, Item.CodAliq, Produto.Aliq, Aliquota.SituacaoTributaria, Aliquota.Tributario, Item.Quantidade,";
             this.fCmdSQL = this.fCmdSQL + " ISNULL(Produto.Codigo, 0) AS ProdutoCodigo, (CASE WHEN Aliquota.Tributario = 'S' THEN Aliquota.ISS ELSE Aliquota.AliqVenda END) AS Aliquota, Item.Item, Item.Tipo";
             this.fCmdSQL = this.fCmdSQL + " FROM MovimentoItem AS Item";
             this.fCmdSQL = this.fCmdSQL + " LEFT JOIN Produto ON Item.Produto = Produto.Codigo";
@@ -403,7 +409,7 @@ namespace PedidoLojas.Net.Telas
             this.fCmdSQL = this.fCmdSQL + " WHERE Item.ItemControle = " + byCtrl.ToString();
             this.fCmdSQL = this.fCmdSQL + " ORDER BY Item.Item, Item.Controle";
             this.fTblMovtoItem.OpenService(this.fCmdSQL, "#temp");
-            if (!this.fTblMovtoItem.EOF)
+            if (this.fTblMovtoItem.EOF)
             {
                 MessageBox.Show("Itens não encontrados !", "Dranolix", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
@@ -735,6 +741,7 @@ namespace PedidoLojas.Net.Telas
                         if (this.fTblMovtoItem.Field<decimal>("TotalItem") > 0)
                         {
                         }
+                        this.fTblMovtoItem.MoveNext();
                     } while (!this.fTblMovtoItem.EOF);
 
                 }
@@ -779,7 +786,7 @@ namespace PedidoLojas.Net.Telas
             this.fCmdSQL = this.fCmdSQL + " DEALLOCATE crsItem";
 
             this.fCmdSQL = this.fCmdSQL + " DECLARE crsItem CURSOR FOR";
-            this.fCmdSQL = this.fCmdSQL + " SELECT Controle, Item FROM MovimentoItem WHERE TotalItem = 0 AND ItemControle = 11111 ORDER BY Item";
+            this.fCmdSQL = this.fCmdSQL + " SELECT Controle, Item FROM MovimentoItem WHERE TotalItem = 0 AND ItemControle = " + byCtrlMov.ToString() + " ORDER BY Item";
             this.fCmdSQL = this.fCmdSQL + " OPEN crsItem";
             this.fCmdSQL = this.fCmdSQL + " FETCH NEXT FROM crsItem INTO @CtrlItem, @ItemMovItem";
             this.fCmdSQL = this.fCmdSQL + " WHILE (@@FETCH_STATUS = 0) BEGIN";
@@ -858,7 +865,7 @@ namespace PedidoLojas.Net.Telas
             this.fCmdSQL = this.fCmdSQL + " SELECT @ValorTipoUm = SUM(Valor) FROM NotaSaidaParcela";
             this.fCmdSQL = this.fCmdSQL + " INNER JOIN TipoContasGeral ON NotaSaidaParcela.TipoContas = TipoContasGeral.Codigo";
             this.fCmdSQL = this.fCmdSQL + " WHERE SomaDuplicata = 0 AND TipoContas = 1 AND Controle = " + this.fTblMovto.Field<string>("Controle") + ";";
-            this.fCmdSQL = this.fCmdSQL + " SET @Valor = @Valor + @ValorTipoUm;";
+            this.fCmdSQL = this.fCmdSQL + " SET @Valor = ISNULL(@Valor, 0) + ISNULL(@ValorTipoUm, 0);";
             this.fCmdSQL = this.fCmdSQL + " SELECT @Valor AS Valor;";
             vTbl.OpenService(this.fCmdSQL, "#temp");
             if (this.fTblMovto.Field<int>("Origem") != 4)
