@@ -36,7 +36,6 @@ namespace PedidoLojas.Net.Telas
 		public FrmImpCupomDados()
 		{
 			InitializeComponent();
-			this.Load += FrmImpCupomDados_Load;
 			this.Activated += FrmImpCupomDados_Activated;
 			this.KeyDown += FrmImpCupomDados_KeyDown;
 			this.KeyPress += FrmImpCupomDados_KeyPress;
