@@ -335,9 +335,9 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL += " SELECT Controle, OperadorSolicitado, Resposta";
                     fCmdSQL += " FROM OperadorAutorizacaoMov";
                     fCmdSQL += " WHERE CodigoAutorizacao = 22 AND ChaveAutorizacao like '" + wChave.Replace("'", "''") + "'";
-                    // Resposta is sorted descending so the highest answer found for this key is
+                    // Controle is sorted descending so the latest answer found for this key is
                     // the one checked.
-                    fCmdSQL += " ORDER BY Resposta DESC";
+                    fCmdSQL += " ORDER BY Controle DESC";
                     MyExtensions.OpenService(fTbl, fCmdSQL, "OperadorAutorizacaoMov", "GERAL");
                     // If no approval row is found, the method goes on and returns true.
                     if (!fTbl.EOF)
