@@ -262,7 +262,6 @@ namespace PedidoLojas.Net.Telas
                                         MessageBox.Show("Operador não tem permissão para renegociar com essa quantidade de parcelas.", "Lumeno", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         return;
                                     }
-                                    return;
                                 }
                             }
                             else
@@ -361,11 +360,12 @@ namespace PedidoLojas.Net.Telas
                         fNumVale = 0;
                         if (Funcoes.glNumValesUtilizados != "")
                         {
-                            fTbl.OpenService($"SELECT * FROM ValeTroco WHERE ControleNotaRetorno = 0 AND NumVale IN ({Funcoes.glNumValesUtilizados}) AND NumVale NOT IN ({fNumValeJaUtilizado}) ORDER BY Valor, ValorUtilizado DESC", "ValeTroco", "GERAL");
+                            string xFiltroVales = fNumValeJaUtilizado != "" ? $" AND NumVale NOT IN ({fNumValeJaUtilizado})" : "";
+                            fTbl.OpenService($"SELECT * FROM ValeTroco WHERE ControleNotaRetorno = 0 AND NumVale IN ({Funcoes.glNumValesUtilizados}){xFiltroVales} ORDER BY Valor, ValorUtilizado DESC", "ValeTroco", "GERAL");
                             if (fTbl.EOF == false)
                             {
                                 fNumVale = fTbl.Field<double>("NumVale");
-                                fNumValeJaUtilizado = $"{fNumValeJaUtilizado}, {fNumVale}";
+                                fNumValeJaUtilizado = fNumValeJaUtilizado == "" ? $"{fNumVale}" : $"{fNumValeJaUtilizado}, {fNumVale}";
                             }
                         }
                         SalvarLancamento(rs.Field<double>("Controle"), rs.Field<decimal>("APagar"), rs.Field<decimal>("Desconto"), rs.Field<decimal>("Juro"), rs.Field<decimal>("SaldoParcela"), rs.Field<double>("Titulo"), rs.Field<string>("ProtocoloBanco"));
@@ -714,7 +714,7 @@ namespace PedidoLojas.Net.Telas
 
                     if (txtTipoEntrada.Text != txtTipoEntrada.ValorPadrao)
                     {
-                        fTbl.OpenService($"SELECT Codigo FROM Cartao WHERE ISNULL(Inativo, 0) = 0 AND TipoContas = {Funcoes.CInt(txtTipo2.Text)}", "Cartao", "GERAL");
+                        fTbl.OpenService($"SELECT Codigo FROM Cartao WHERE ISNULL(Inativo, 0) = 0 AND TipoContas = {Funcoes.CInt(txtTipoEntrada.Text)}", "Cartao", "GERAL");
                         if (fTbl.EOF == false)
                         {
                             if (Funcoes.glGERALConfig.HabilitadoCartaoVinculoTEFTransacao == "1")
