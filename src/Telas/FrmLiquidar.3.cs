@@ -101,9 +101,8 @@ namespace PedidoLojas.Net.Telas
             // Reads the customer fields from the recordset after the loop has moved past its rows.
             // This relies on Field still returning the last row's values at EOF.
             mText = mText + new string(' ', 10) + "Eu, " + cr.Field<string>("RazaoSocial") + ", brasileiro(a), portador(a) do CPF nº " + cr.Field<string>("Documento") + ", residente e domiciliado(a) no endereço " + cr.Field<string>("Endereco") + ", nº " + cr.Field<string>("NumeroEndereco") + ", no bairro " + cr.Field<string>("Bairro") + ", na cidade de " + cr.Field<string>("Cidade");
-            // The figure in digits is the full total, but the figure in words is the total minus
-            // the down payment. The two match only when there is no down payment.
-            mText = mText + ", declaro estar de acordo com a divida que tenho no valor total de R$ " + (fTotalParcelas).ToString("#,###,##0.00") + " (" + Funcoes.ConversorExtenso.Extenso(fTotalParcelas - fValorEntrada, 0) + "), referente aos carnês " + fTitulos.Substring(0, fTitulos.Length - 2) + ".";
+            // The figure in digits and the figure in words both state the same total.
+            mText = mText + ", declaro estar de acordo com a divida que tenho no valor total de R$ " + (fTotalParcelas).ToString("#,###,##0.00") + " (" + Funcoes.ConversorExtenso.Extenso(fTotalParcelas, 0) + "), referente aos carnês " + fTitulos.Substring(0, fTitulos.Length - 2) + ".";
             // The day is taken from the first two characters of the date text, so this expects the
             // date to be text with a two-digit day first.
             mText += string.Format(" Valor este a ser pago em {0} parcelas, no valor de R$ {1} cada uma, estas serão pagas com o primeiro vencimento no dia {2} de {3} de {4}, e subseqüentes pagamentos mensais até a quitação total da divida.", new object[] { cr.Field<int>("QuantidadeParcelas"), (fTotalTitulo + fDif).ToString("#,###,##0.00"), fPrimeiroVcto.Substring(0, 2), Funcoes.CDate(fPrimeiroVcto).ToString("MMMM"), Funcoes.CDate(fPrimeiroVcto).ToString("yyyy") });
