@@ -382,7 +382,7 @@ namespace PedidoLojas.Net.Telas
                     BackColor = Color.SteelBlue,
                     BorderDrawEvent = MyCommandButtonNET.ecEvents.ecMouseOver,
                     Image = PedidoLojas.Net.Properties.Resources.cancel_16_w,
-                    Location = new Point(cmdFiltroAdicionar.Left, cmdFiltroAdicionar.Top + fCont * this.fFiltroEspacoCampo),
+                    Location = new Point(cmdFiltroAdicionar.Left, cmdFiltroAdicionar.Top + lFiltro.Top - this.Controls["txtFiltro0"].Top),
                     Name = "cmdFiltroExcluir" + fCont.ToString(),
                     Size = new Size(20, 20),
                     TabStop = false
@@ -467,7 +467,6 @@ namespace PedidoLojas.Net.Telas
             this.ucGrid.Top = this.ucGrid.Top - this.fFiltroEspacoCampo;
             this.ucGrid.Height = this.ucGrid.Height + this.fFiltroEspacoCampo;
             fPosicaoProximoFiltro = fPosicaoProximoFiltro - this.fFiltroEspacoCampo;
-            fCont = fCont - 1;
         }
         #endregion
 
