@@ -401,9 +401,9 @@ namespace PedidoLojas.Net.Telas
             if (chkDenegado.Checked)
                 wAux += " MovimentoNFE.Status = 6 OR ";
             if (chkOK.Checked)
-                wAux += " MovimentoNFE.Status = 3 OR ";
+                wAux += " (MovimentoNFE.Status = 3 AND MovimentoNFE.StatusCancelar = 0) OR ";
             if (chkImpresso.Checked)
-                wAux += " (MovimentoNFE.Status = 4 and StatusCancelar <> 4) OR ";
+                wAux += " (MovimentoNFE.Status = 4 and StatusCancelar <> 4 and StatusCancelar <> 3) OR ";
             if (chkRetornoPendente.Checked)
                 wAux += " MovimentoNFE.Status = 5 OR ";
             if (chkSincrono.Checked)
@@ -428,18 +428,6 @@ namespace PedidoLojas.Net.Telas
             // MovimentoNFE.Status = 0 OR  MovimentoNFE.Status = 2 ) ".
             if (!string.IsNullOrEmpty(wAux))
                 wAux = " AND (" + wAux.Remove(wAux.Length - 3) + ") ";
-
-            // This condition is appended after the OR group closes, so it filters every returned
-            // row, not only those with Status 3. With OK and Erro both checked, erroneous notes
-            // that have a cancellation status other than 0 are also dropped.
-            if (chkOK.Checked)
-                wAux += " AND MovimentoNFE.StatusCancelar = 0 ";
-
-            // This is also outside the OR group, so any row whose cancellation was authorized by
-            // the tax authority is excluded whenever Impresso is checked, whatever other boxes are
-            // set.
-            if (chkImpresso.Checked)
-                wAux += " AND MovimentoNFE.StatusCancelar <> 3 ";
 
             // This is always appended, so rows with a negative Status never appear, even when no
             // status box is checked. When no box is checked, wAux holds only this clause and all
