@@ -161,7 +161,7 @@ public partial class FrmManutencaoNFCe : Form
             return;
         }
 
-        // A status other than 3 or 4 on any ticked row, or on the first grid row when none is
+        // A status other than 3 or 4 on any ticked row, or on the highlighted row when none is
         // ticked, blocks the whole batch.
         if (!VerificaSelecao(false))
         {
@@ -238,8 +238,8 @@ public partial class FrmManutencaoNFCe : Form
             }
 
         if (!bySomenteMarcados && !has)
-            if (Convert.ToInt32(fGrid.Rows[0].Cells["Status"].Value) != 3 &&
-                Convert.ToInt32(fGrid.Rows[0].Cells["Status"].Value) != 4)
+            if (Convert.ToInt32(fGrid.SelectedRows[0].Cells["Status"].Value) != 3 &&
+                Convert.ToInt32(fGrid.SelectedRows[0].Cells["Status"].Value) != 4)
                 return false;
 
         return true;
