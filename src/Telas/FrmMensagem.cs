@@ -155,11 +155,11 @@ namespace PedidoLojas.Net.Telas
 
             List<Button> lBotoes = new List<Button>();
 
-            if (btn1.Visible)
+            if (!string.IsNullOrEmpty(fTextoBtn1))
                 lBotoes.Add(btn1);
-            if (btn2.Visible)
+            if (!string.IsNullOrEmpty(fTextoBtn2))
                 lBotoes.Add(btn2);
-            if (btn3.Visible)
+            if (!string.IsNullOrEmpty(fTextoBtn3))
                 lBotoes.Add(btn3);
 
             // With no visible buttons, the designer positions are kept.
