@@ -304,7 +304,7 @@ namespace PedidoLojas.Net.Telas
 						Funcoes.ExecuteServiceID("INSERT INTO MovimentoItemAux " + w.Insert(false).Replace("'@Controle'", "@Controle"), "GERAL", Guid.NewGuid());
 					}
 					else
-						Funcoes.ExecuteService("UPDATE ExpedicaoPedido " + w.Update(false) + " WHERE ControleDoItem = " + yControle.Value.ToString(), "GERAL", Guid.NewGuid());
+						Funcoes.ExecuteService("UPDATE MovimentoItemAux " + w.Update(false) + " WHERE ControleDoItem = " + yControle.Value.ToString(), "GERAL", Guid.NewGuid());
 				}
 			}
 			Close();
@@ -357,8 +357,8 @@ namespace PedidoLojas.Net.Telas
             
 			Funcoes.glCommander.AtribuirDataOperador(w);
 			
-			// 0 means the load found no "OBS ENTREGA" row for this order, so a new one is
-			// inserted.
+			// 0 means no "OBS ENTREGA" row is known for this order, so a new one is inserted and
+			// its Controle kept, so a later confirm updates it.
 			if (fCtrlTexto == 0)
 			{
 				w.Add("ItemControle", pbCtrlMov);
@@ -366,7 +366,7 @@ namespace PedidoLojas.Net.Telas
 				w.Add("Informado", 1);
 				w.Add("CodTexto", 0);
 				w.Add("Controle", "@Controle", false);
-				Funcoes.ExecuteServiceID("INSERT INTO GERAL.dbo.MovimentoTexto " + w.Insert(false).Replace("'@Controle'", "@Controle"), "GERAL", Guid.NewGuid());
+				fCtrlTexto = Funcoes.ExecuteServiceID("INSERT INTO GERAL.dbo.MovimentoTexto " + w.Insert(false).Replace("'@Controle'", "@Controle"), "GERAL", Guid.NewGuid());
 			}
 			else
 				Funcoes.ExecuteService("UPDATE MovimentoTexto " + w.Update(false) + " WHERE Controle = " + fCtrlTexto.ToString(), "GERAL", Guid.NewGuid());
@@ -456,7 +456,7 @@ namespace PedidoLojas.Net.Telas
 			{
 				yControle = fGrid.Rows[j].Cells["Controle"];
 				DataGridViewCell yData = fGrid.Rows[j].Cells["DataEntrega"];
-				if (!Funcoes.IsDate(yData.Value.ToString()))
+				if (!yData.ReadOnly && !Funcoes.IsDate(yData.Value.ToString()))
 				{
 					yData.Value = DateTime.Now.ToString("dd/MM/yyyy");
 					r.Clear();
@@ -974,6 +974,7 @@ namespace PedidoLojas.Net.Telas
 			Recordset rAux = new Recordset();
 			Recordset rMov2 = new Recordset();
 			string yCmd = "";
+			bool yEstruturaIncluida = false;
 
 			// The work table is emptied first. AtualizaGrid also runs when chkEstrutura is
 			// toggled, and without this the rows would pile up.
@@ -1019,8 +1020,9 @@ namespace PedidoLojas.Net.Telas
                 
 				Funcoes.ExecuteService("INSERT INTO " + fTemp + r.Insert(false), "GERAL", Guid.NewGuid());
 				// Incluir Estrutura
-				if (chkEstrutura.Checked)
+				if (chkEstrutura.Checked && !yEstruturaIncluida)
 				{
+					yEstruturaIncluida = true;
 					yCmd = "";
 					yCmd += " SELECT MovimentoItem.Controle, MovimentoItem.ItemControle, MovimentoItem.Item, Produto, Descricao, MovimentoItem.Quantidade, FilialRetira, ISNULL(MovimentoItemAux.Observacao, '') AS ObsAux";
 					yCmd += " FROM Movimento";
