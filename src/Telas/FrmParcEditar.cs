@@ -214,18 +214,19 @@ namespace PedidoLojas.Net.Telas
 
 
         /// <summary>
-        /// Hides the calendar button on interest and down-payment rows by painting only the
-        /// background, which matches FGrid_CellContentClick ignoring clicks on those rows.
+        /// Hides the calendar button on interest and down-payment rows and on the first row by
+        /// painting only the background, which matches FGrid_CellContentClick ignoring clicks on
+        /// those rows.
         /// </summary>
         private void FGrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             // Verifica se é uma coluna de botão e não uma linha de cabeçalho
-            if (fGrid.Columns[e.ColumnIndex] is DataGridViewButtonColumn && e.RowIndex >= 0)
+            if (e.ColumnIndex >= 0 && fGrid.Columns[e.ColumnIndex] is DataGridViewButtonColumn && e.RowIndex >= 0)
             {
                 DataGridViewRow row = fGrid.Rows[e.RowIndex];
                 if (Convert.ToInt32(row.Cells["EJuroFinanceiro"].Value) == 1 ||
                     Convert.ToInt32(row.Cells["EEntrada"].Value) == 1 ||
-                    (fGrid.Columns[e.ColumnIndex].Name == "DataVcto" && e.RowIndex == 0))
+                    (fGrid.Columns[e.ColumnIndex].Name == "mBtCalendario" && e.RowIndex == 0))
                 {
                     // Cancela a pintura para desabilitar visualmente o botão
                     e.PaintBackground(e.ClipBounds, true);
@@ -529,7 +530,7 @@ namespace PedidoLojas.Net.Telas
 
             byCmd += " ";
 
-            byCmd += " ORDER BY Ordem, Parcela, EJuroFinanceiro DESC, Prazo";
+            byCmd += " ORDER BY Ordem, Parcela, EJuroFinanceiro DESC, Dias";
 
             ExtensionMethods.MyExtensions.OpenService(fTbl, byCmd, "NotaSaidaParcela", "GERAL");
             while (!fTbl.EOF)
@@ -617,6 +618,8 @@ namespace PedidoLojas.Net.Telas
             if (Convert.ToInt32(this.fGrid.Rows[e.RowIndex].Cells["EJuroFinanceiro"].Value) == 1)
                 return;
             if (Convert.ToInt32(this.fGrid.Rows[e.RowIndex].Cells["EEntrada"].Value) == 1)
+                return;
+            if (e.RowIndex == 0)
                 return;
 
             string colunaAtual = fGrid.Columns[e.ColumnIndex].Name;
