@@ -122,7 +122,7 @@ namespace PedidoLojas.Net.Telas
                                                     Funcoes.ExecuteService($"UPDATE DIVERSOS..CDLFamiliaSCPCHistorico SET ResultadoScore73 = {(int)vntProb1}, " +
                                                         $"DataResultado = getdate() where Controle = " + byControle, "DIVERSOS", System.Guid.NewGuid());
                                                     //atualizar cadastro do cliente
-                                                    if (Funcoes.CDbl(vsDocumento) > 0)
+                                                    if (Funcoes.CDbl(Funcoes.SoNumeros(vsDocumento)) > 0)
                                                     {
                                                         Funcoes.ExecuteService($"update Forcli set PontuacaoSPC = {(int)vntProb1}, DataConsultaSPC = getdate(), DataAlt = getdate() " +
                                                             $"where Documento like '{vsDocumento.Replace("'", "''")}'", "GERAL", System.Guid.NewGuid());
@@ -134,7 +134,7 @@ namespace PedidoLojas.Net.Telas
                                                     Funcoes.ExecuteService($"UPDATE DIVERSOS..CDLFamiliaSCPCHistorico SET ResultadoScore73 = {(int)vntProb1}, " +
                                                         $"DataResultado = getdate() where Controle = " + byControle, "DIVERSOS", System.Guid.NewGuid());
                                                     //atualizar cadastro do cliente
-                                                    if (Funcoes.CDbl(vsDocumento) > 0)
+                                                    if (Funcoes.CDbl(Funcoes.SoNumeros(vsDocumento)) > 0)
                                                     {
                                                         Funcoes.ExecuteService($"update Forcli set PontuacaoSPC = {(int)vntProb1}, DataConsultaSPC = getdate(), DataAlt = getdate() " +
                                                             $"where Documento like '{vsDocumento.Replace("'", "''")}'", "GERAL", System.Guid.NewGuid());
@@ -154,7 +154,7 @@ namespace PedidoLojas.Net.Telas
                                         Funcoes.ExecuteService("update DIVERSOS..CDLFamiliaSCPCHistorico set Probabilidade = '" + vsCampo.Replace("'", "''") +
                                             "', DataResultado = getdate() where Controle = " + byControle, "DIVERSOS", System.Guid.NewGuid());
                                         //atualizar cadastro do cliente
-                                        if (Convert.ToDouble(vsDocumento) > 0)
+                                        if (Funcoes.CDbl(Funcoes.SoNumeros(vsDocumento)) > 0)
                                         {
                                             Funcoes.ExecuteService($"update Forcli set ProbInadimplencia = '" + vsCampo.Replace("'", "''") +
                                                 $"', DataConsultaSPC = getdate(), DataAlt = getdate() where Documento like '{vsDocumento.Replace("'", "''")}'",
@@ -186,7 +186,7 @@ namespace PedidoLojas.Net.Telas
                     {
                         if (vsDocumento != "")
                         {
-                            if (Funcoes.CDbl(vsDocumento) > 0)
+                            if (Funcoes.CDbl(Funcoes.SoNumeros(vsDocumento)) > 0)
                             {
                                 // Each block sets the return flag once its update is sent, even
                                 // when the WHERE clause matched no row because the field was
@@ -370,7 +370,7 @@ namespace PedidoLojas.Net.Telas
                                                 // every customer code with this document, and only
                                                 // where no exit date is set yet.
                                                 Funcoes.ExecuteService($"update forcliaux " + fSQL.Insert(false) +
-                                                    $" where forcli in (Select codigo from Forcli where documento like '{vsDocumento.Replace("'", "''")}') and DataSaida is null '", "GERAL", System.Guid.NewGuid());
+                                                    $" where forcli in (Select codigo from Forcli where documento like '{vsDocumento.Replace("'", "''")}') and DataSaida is null", "GERAL", System.Guid.NewGuid());
                                                 vbAtualizaDadosCliente = true;
                                             }
                                         }
