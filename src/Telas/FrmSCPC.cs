@@ -150,7 +150,7 @@ namespace PedidoLojas.Net.Telas
         {
             txtTipoFamilia.ListaPesquisa = "CDLFamiliaSCPC";
             txtTipoFamilia.Sql = "SELECT Codigo, Nome, TipoConsulta, TipoCredito FROM CDLFamiliaSCPC WHERE Codigo = '?'";
-            txtTipoFamilia.txtNome = txtTipoFamilia;
+            txtTipoFamilia.txtNome = txtNomeTipoFamilia;
             txtTipoFamilia.Base = "DIVERSOS";
             txtTipoFamilia.Service = Funcoes.glServico;
             // Handlers are attached here, so calling this method again would attach them a second
@@ -159,7 +159,7 @@ namespace PedidoLojas.Net.Telas
 
             txtTipoConsulta.ListaPesquisa = "CDLConsultaSCPC";
             txtTipoConsulta.Sql = "SELECT Codigo, Nome, Ocorrencia FROM CDLConsultaSCPC WHERE Codigo = '?'";
-            txtTipoConsulta.txtNome = txtTipoConsulta;
+            txtTipoConsulta.txtNome = txtNomeTipoConsulta;
             txtTipoConsulta.Base = "DIVERSOS";
             txtTipoConsulta.Service = Funcoes.glServico;
             cmdListaTipoConsulta.Click += (s, ev) => Funcoes.ProcuraCadastroGeral(txtTipoConsulta);
@@ -374,7 +374,7 @@ namespace PedidoLojas.Net.Telas
                 {
                     vThreshold = 300;
                 }
-                RetJson = CDL_Familia_Retorna_JSon_UltimaConsulta(mTblConf.Field<int>("Codigo"), byDocumento, (int)vThreshold);
+                RetJson = CDL_Consulta_Retorna_JSon_UltimaConsulta(Funcoes.ValNull<string>(mTblConf.Field<string>("Ocorrencia"), ""), byDocumento, (int)vThreshold);
 
                 if (RetJson != "")
                 {
@@ -469,14 +469,34 @@ namespace PedidoLojas.Net.Telas
                 vSQL += " AND dataalt >= DATEADD(SECOND, -" + byThreshold + ", getDate())";
                 // Newest first, so the first row read is the most recent answer.
                 vSQL += " ORDER BY dataalt DESC";
-                mTblConf.OpenService(vSQL, "CDLFamiliaSCPCHistorico", "DIVERSOS");
-                if (!mTblConf.EOF)
+                mTbl.OpenService(vSQL, "CDLFamiliaSCPCHistorico", "DIVERSOS");
+                if (!mTbl.EOF)
                 {
-                    return mTblConf.Field<string>("json");
+                    return mTbl.Field<string>("json");
                 }
             }
             return "";
 
+        }
+
+        private string CDL_Consulta_Retorna_JSon_UltimaConsulta(string byOcorrencia, string byDocumento, int byThreshold = 300)
+        {
+            byDocumento = Funcoes.SoNumeros(byDocumento.Trim());
+            if (byDocumento == "")
+            {
+                return "";
+            }
+
+            // The history CDL_ConsultaSCPC_GravaHistorico writes, with Ocorrencia as its TipoConsulta.
+            var vSQL = "DECLARE @Documento VARCHAR(50) = '" + Funcoes.CDbl(byDocumento) + "'; DECLARE @TipoConsulta VARCHAR(100) = '" + byOcorrencia.Replace("'", "''") + "'; DECLARE @Threshold INT = " + byThreshold + ";";
+            vSQL += " SELECT Json FROM DIVERSOS..CDLConsultaSCPCHistorico WHERE Documento = @Documento AND TipoConsulta like @TipoConsulta";
+            vSQL += " AND dataalt >= DATEADD(SECOND, -@Threshold, getDate()) ORDER BY dataalt DESC";
+            mTbl.OpenService(vSQL, "CDLConsultaSCPCHistorico", "DIVERSOS");
+            if (!mTbl.EOF)
+            {
+                return mTbl.Field<string>("json");
+            }
+            return "";
         }
 
         private bool CDL_FamiliaSCPC_Consultar(string byCodigoAssociado_int, string byCodigoCDL_string, string byCodigoFilial_int,
