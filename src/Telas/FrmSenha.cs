@@ -106,7 +106,7 @@ namespace PedidoLojas.Net.Telas
                 if (fCodigoAutorizacao.Substring(0, Math.Min(fCodigoAutorizacao.Length, 18)) == "Desconto Maior Que")
                     fCmdSQL += " WHERE ChaveAutorizacao LIKE '" + TextoSql(fChave) + "' AND OperadorSolicitante = " + Funcoes.glOperCodigo + " AND Resposta = -1";
                 else
-                    fCmdSQL += " WHERE CodigoAutorizacao = " + fCodigoAutorizacao + " AND ChaveAutorizacao LIKE '" + TextoSql(fChave) + "' AND OperadorSolicitante = " + Funcoes.glOperCodigo + " AND Resposta = -1";
+                    fCmdSQL += " WHERE CodigoAutorizacao = " + (Funcoes.IsNumeric(fCodigoAutorizacao) ? fCodigoAutorizacao : "'" + TextoSql(fCodigoAutorizacao) + "'") + " AND ChaveAutorizacao LIKE '" + TextoSql(fChave) + "' AND OperadorSolicitante = " + Funcoes.glOperCodigo + " AND Resposta = -1";
                 fTbl.OpenService(fCmdSQL, "OperadorAutorizacaoMov", "GERAL");
 
                 if (!fTbl.EOF)
@@ -163,6 +163,11 @@ namespace PedidoLojas.Net.Telas
             {
                 lcCodigoAutorizacao = fCodigoAutorizacao;
                 fCodigoAutorizacao = "0";
+            }
+            else if (!Funcoes.IsNumeric(fCodigoAutorizacao))
+            {
+                lcCodigoAutorizacao = fCodigoAutorizacao;
+                fCodigoAutorizacao = "'" + TextoSql(lcCodigoAutorizacao) + "'";
             }
 
             CentralCompumateCS.net.Recordset lRec = new CentralCompumateCS.net.Recordset();
