@@ -160,10 +160,16 @@ namespace PedidoLojas.Net.Telas
 					vrCondPgto.MoveNext();
 				} while (!vrCondPgto.EOF);
 			}
-			// Deletes this terminal's other rows that are still waiting (flag 0), so the machine
-			// only sees this sale's requests. With no request sent the IN list is empty, and any
-			// row with a transaction id is kept.
-			cmd += Environment.NewLine + " EXEC Exclusao 'GERAL', 'TEFSmartPDVPOS', 'WHERE Terminal = " + Funcoes.glTerminalCodigo.ToString() + " AND Controle NOT IN (" + fControlesEnviadoSmartPOS.Replace("'", "''") + ") AND ISNULL(TEFTransacaoControle, 0) = 0', " + Funcoes.glOperCodigo.ToString();
+			// With no request sent there is nothing to wait for, so the window closes as cancelled.
+			if (fControlesEnviadoSmartPOS == "")
+			{
+				fFecharCancelar = true;
+				return;
+			}
+			// Deletes this terminal's other rows that are still waiting (flag 0 or the placeholder),
+			// so the machine only sees this sale's requests. Any row with a real transaction id
+			// is kept.
+			cmd += Environment.NewLine + " EXEC Exclusao 'GERAL', 'TEFSmartPDVPOS', 'WHERE Terminal = " + Funcoes.glTerminalCodigo.ToString() + " AND Controle NOT IN (" + fControlesEnviadoSmartPOS.Replace("'", "''") + ") AND (ISNULL(TEFTransacaoControle, 0) = 0 OR ISNULL(TEFTransacaoControle, 0) = 999999999)', " + Funcoes.glOperCodigo.ToString();
 			Funcoes.ExecuteService(cmd, "GERAL", Guid.NewGuid());
 
 			//*** Fica aguardando o Smart POS retornar
@@ -171,8 +177,8 @@ namespace PedidoLojas.Net.Telas
 			{
 				System.Threading.Thread.Sleep(1000);
 				// Still pending means the flag is 0 or still the 999999999 placeholder written for
-				// receivable requests; the loop leaves only when no sent row is pending, or when
-				// the operator cancels.
+				// receivable requests; the loop leaves only when no sent row is pending, or the
+				// worker is aborted by a confirmed cancel.
 				vrSqlAux.OpenService(" SELECT TEFTransacaoControle FROM TEFSmartPDVPOS WHERE Controle IN (" + fControlesEnviadoSmartPOS + ") AND(ISNULL(TEFTransacaoControle, 0) = 0 OR ISNULL(TEFTransacaoControle, 0) = 999999999) AND Terminal = " + Funcoes.glTerminalCodigo.ToString(), "TEFSmartPDVPOS", "GERAL");
 				//se não ficou pendente, sai do loop
 				if (vrSqlAux.EOF)
@@ -184,9 +190,9 @@ namespace PedidoLojas.Net.Telas
 					else
 						break;
 				}
-				//se usuario cancelou, sai
-				if (fCancelar)
-					break;
+				//se usuario pediu cancelamento, aguarda a confirmação
+				while (fCancelar)
+					System.Threading.Thread.Sleep(100);
 			}
 			vrSqlAux.OpenService(" SELECT TEFTransacaoControle FROM TEFSmartPDVPOS WHERE TEFSmartPDVPOS.TEFTransacaoControle > 0 AND Controle IN (" + fControlesEnviadoSmartPOS + ")", "TEFSmartPDVPOS", "GERAL");
 			while (!vrSqlAux.EOF)
@@ -210,7 +216,7 @@ namespace PedidoLojas.Net.Telas
 			Recordset vrSQL = new Recordset();
 			string cmd = "";
 			cmd = "";
-			cmd += " SELECT TEFTransacao.Controle FROM TEFTransacao";
+			cmd += " SELECT TEFTransacao.* FROM TEFTransacao";
 			cmd += " INNER JOIN TEFSmartPDVPOS ON TEFSmartPDVPOS.TEFTransacaoControle = TEFTransacao.Controle AND TEFSmartPDVPOS.TEFTransacaoControle <> 999999999";
 			cmd += " WHERE TEFSmartPDVPOS.Controle IN (" + fControlesEnviadoSmartPOS + ")";
 			vrTrans.OpenService(cmd, "TEFTransacao", "GERAL");
