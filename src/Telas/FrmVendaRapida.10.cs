@@ -698,7 +698,7 @@ namespace PedidoLojas.Net.Telas
             sql += "SELECT @FormaPgtoVincCond = FormaPgto FROM TipoOperacao WHERE FormaPgto > 0 AND Codigo = 3;";
             sql += "SELECT @TemForcliContatosTipo = Codigo FROM ForcliContatosTipo;";
             sql += "SELECT @ListaPrecoPDVTerminal = ListaPreco FROM PDVTerminal WHERE ListaPreco > 0 AND FormsValidos IN (1,3) AND Codigo = " + Funcoes.glTerminalCodigo;
-            sql += "SELECT @Feriado = COUNT(*) FROM FeriadoGeral WHERE Data = GETDATE() - 1";
+            sql += "SELECT @Feriado = COUNT(*) FROM FeriadoGeral WHERE Data = CAST(GETDATE() - 1 AS DATE)";
             sql += "SELECT ISNULL(@ListaPrecoRegZero, 0) AS ListaPrecoRegZero, ISNULL(@PermitePrecoPromo, 0) AS PermitirPrecoPromocional, ISNULL(@Empresa, 1) AS Empresa, ISNULL(@OperadorFilial, 1) AS OperadorFilial, ISNULL(@ListaPrecoUtilizada, 0) AS ListaPrecoUtilizada, ISNULL(@FormaPgtoVincCond, 0) AS FormaPgtoVincCond, ISNULL(@CodTipoESPedidoVenda, 0) AS CodTipoESPedidoVenda, @TemForcliContatosTipo AS TemForcliContatosTipo, @ListaPrecoPDVTerminal AS ListaPrecoPDVTerminal, @Feriado AS Feriado;";
             fTbl.OpenService(sql, "#Temp");
 
