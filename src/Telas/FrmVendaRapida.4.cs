@@ -144,15 +144,16 @@ namespace PedidoLojas.Net.Telas
                 {
                     if (piTipo == 3)
                     {
-                        // Type 3 removes the receivables only when nothing has been paid yet. Once
-                        // there is a payment, the branch below may recreate the receivable, but
-                        // only if the previous status was also type 3.
+                        // Type 3 removes the receivables only when nothing has been paid yet. Any
+                        // other type recreates the receivable below, but only if the previous
+                        // status was type 3.
                         if (!Funcoes.JaTemPagamento(fCtrlMovimento, fTblMov.Field<string>("Nivel")))
                         {
                             Funcoes.ExecuteService("EXEC Exclusao 'CRP0001', 'Titulo', ' WHERE ControleNota > 0 AND ControleNota = " + fCtrlMovimento + "', " + Funcoes.glOperCodigo + ", 1", "GERAL", Guid.NewGuid());
                         }
-                        else
-                        {
+                    }
+                    else
+                    {
                             if (liStatusPedidoTipo == 3)
                             {
                                 if (Funcoes.glNotaSaidaConfig.GravaPedidoContasReceber == "1" || fTblMov.Field<int>("Nota") > 0)
@@ -212,7 +213,6 @@ namespace PedidoLojas.Net.Telas
                                     Funcoes.ExecuteService("UPDATE Movimento " + loTbl700.Update(false) + " WHERE Controle = " + fCtrlMovimento, "GERAL", Guid.NewGuid());
                                 }
                             }
-                        }
                     }
                 }
             }
@@ -535,13 +535,13 @@ namespace PedidoLojas.Net.Telas
                 }
                 // adiciona chave RTF
                 Guid key = loTbl700.Field<Guid>("Controle");
-                parametrosJson += "\"GuidRTF\":\"" + key.ToString() + "\"";
+                parametrosJson += (parametrosJson.Trim().EndsWith("{") ? "" : ",") + "\"GuidRTF\":\"" + key.ToString() + "\"";
 
                 // The template's JSON is cut at its first closing brace so GuidRTF and Filial can
-                // be appended, and two braces are then added. The first closing brace ends the
-                // object and the second is left over. No comma is written before either key, so
-                // for example '{"A":1}' becomes '{"A":1"GuidRTF":"…""Filial":7}}'.
-                parametrosJson += "\"Filial\":" + txtFilial.Text + "}";
+                // be appended, each preceded by a comma unless the object is still empty, and the
+                // closing brace is then added back. For example '{"A":1}' becomes
+                // '{"A":1,"GuidRTF":"…","Filial":7}'.
+                parametrosJson += ",\"Filial\":" + txtFilial.Text;
                 parametrosJson += "}";
 
                 // Single quotes are doubled because the RTF text is sent inside an N'...' literal.
