@@ -52,7 +52,7 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += " DECLARE @Retorno INT";
                 fCmdSQL += " SET @Msg = ''";
                 fCmdSQL += " SET @Retorno = 0";
-                fCmdSQL += " EXEC VerificaSaldoItem " + fFilialPadrao + ", " + fTbl.Field<string>("Produto") + ", " + fTbl.Field<string>("Quantidade").ToString(CultureInfo.InvariantCulture) + ", " + byTipoES + ", " + byTipoES + ", 0, '', " + Funcoes.glOperCodigo + ", 0, @Msg OUTPUT, @Retorno OUTPUT";
+                fCmdSQL += " EXEC VerificaSaldoItem " + fFilialPadrao + ", " + fTbl.Field<string>("Produto") + ", " + fTbl.Field<double>("Quantidade").ToString(CultureInfo.InvariantCulture) + ", " + byTipoES + ", " + byTipoES + ", 0, '', " + Funcoes.glOperCodigo + ", 0, @Msg OUTPUT, @Retorno OUTPUT";
                 fCmdSQL += " SELECT @Msg AS Msg, @Retorno AS Retorno";
 
                 tmpTbl.OpenService(fCmdSQL, "#temp", "GERAL");
@@ -110,7 +110,7 @@ namespace PedidoLojas.Net.Telas
                                 tmpCmdSQL += " Movimento.Forcli = " + byCliente;
                             }
                         }
-                        tmpCmdSQL += " )";
+                        tmpCmdSQL = tmpCmdSQL != "(" ? tmpCmdSQL + " )" : "";
                     }
                     if (tmpCmdSQL != "") fCmdSQL += " AND " + tmpCmdSQL;
 
