@@ -611,7 +611,7 @@ namespace PedidoLojas.Net.Telas
                                         "'" + TextoSQL(byUF) + "', " +
                                         byPrecoPromocional + ", " +
                                         "0, " +
-                                        fTbl.Field<string>("Quantidade") + ", " +
+                                        fTbl.Field<double>("Quantidade").ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                                         "0, " +
                                         "0, " +
                                         "@byRetornaPrecoTabela OUTPUT, " +
@@ -634,9 +634,8 @@ namespace PedidoLojas.Net.Telas
                         }
                         fTbl.MoveNext();
                     } while (!fTbl.EOF);
-                    // Taxes are worked out again once, after all the items, for the movement. The
-                    // row is read after MoveNext has already reached EOF.
-                    Funcoes.ExecuteService("EXEC CalculaImposto " + fTbl.Field<string>("Controle"), "GERAL", Guid.NewGuid());
+                    // Taxes are worked out again once, after all the items, for the movement.
+                    Funcoes.ExecuteService("EXEC CalculaImposto " + fCtrlMovimento, "GERAL", Guid.NewGuid());
                 }
 
                 // The promotion flag is saved even when there were no items to reprice, so the
