@@ -419,9 +419,9 @@ namespace PedidoLojas.Net.Telas
             if (txtVendedor.Text != txtVendedor.ValorPadrao) GravaVendedor(fCtrlMovimento, Convert.ToInt32(txtVendedor.Text), txtVendedor.Tabela.Field<decimal>("PercComissao"),1,"");
             if (fTipo == "A")
             {                
-                // Tag holds the payment term the order was loaded with. This is a reference
-                // comparison, so it depends on how Tag was assigned.
-                if ((object)txtFormaPgto.Text != txtFormaPgto.Tag)
+                // Tag holds the payment term the order was loaded with. The two are compared
+                // by their text value.
+                if (txtFormaPgto.Text != Convert.ToString(txtFormaPgto.Tag))
                 {
                     ValeTrocoRestaurar();
                     fCmdSQL = "";
