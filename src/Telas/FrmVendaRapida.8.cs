@@ -204,7 +204,7 @@ namespace PedidoLojas.Net.Telas
                 double byTotalQuantObtit = 0;
 
                 fCmdSQL = "";
-                fCmdSQL += " SELECT MovimentoItem.Produto, MovimentoItem.UN, MovimentoItem.QuantidadeCaixa, MovimentoItem.ValorUnitarioAux, MovimentoItem.ValorDesconto, MovimentoItem.QuantidadeCaixa, ISNULL(MovimentoItemTexto.Texto, '') AS Texto,";
+                fCmdSQL += " SELECT MovimentoItem.Produto, MovimentoItem.UN, MovimentoItem.QuantidadeCaixa, MovimentoItem.ValorUnitarioAux, MovimentoItem.ValorDesconto, MovimentoItem.Quantidade, ISNULL(MovimentoItemTexto.Texto, '') AS Texto,";
                 fCmdSQL += " MovimentoItem.TotalItem, MovimentoItem.ValorUnitario, MovimentoItem.PrecoVendaAnalisado, MovimentoItem.ValorUnitarioInformado, MovimentoItem.Controle, ISNULL(ExpedicaoPedido.ControleDoItem, 0) AS ExpedicaoPedidoControleDoItem,";
                 fCmdSQL += " MovimentoItem.Descricao " + fPescRedut_X + " AS DescricaoProduto, ISNULL(ProdutoFilial.Local,'') AS Local, Produto.Referencia, Produto.NCM, ISNULL(Fornecedor.Nome,'') AS FornecedorNome";
                 fCmdSQL += " FROM MovimentoItem";
@@ -414,8 +414,9 @@ namespace PedidoLojas.Net.Telas
                     s += Funcoes.CFixo("TOTAL QUANTIDADES " + Funcoes.CFixo(byTotalQuantObtit.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
 
 
-                // Each adjustment printed below is added to vTotal exactly as stored, so the
-                // stored sign decides whether it raises or lowers A PAGAR.
+                // Each adjustment printed below, except the header discount, is added to vTotal
+                // exactly as stored, so the stored sign decides whether it raises or lowers
+                // A PAGAR. The header discount is subtracted.
                 if (Tbl.Field<double>("ValorAcrescimo") > 0)
                 {
                     s += Funcoes.CFixo("ENC.FINANC. " + Funcoes.CFixo(Tbl.Field<double>("ValorAcrescimo").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
@@ -440,7 +441,7 @@ namespace PedidoLojas.Net.Telas
                         if (Tbl.Field<double>("ValorDesconto") > 0)
                         {
                             s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(Tbl.Field<double>("ValorDesconto").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
-                            vTotal += Tbl.Field<double>("ValorDesconto");
+                            vTotal -= Tbl.Field<double>("ValorDesconto");
                         }
                         else
                         {
@@ -457,7 +458,7 @@ namespace PedidoLojas.Net.Telas
                     if (Tbl.Field<double>("ValorDesconto") > 0)
                     {
                         s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(Tbl.Field<double>("ValorDesconto").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
-                        vTotal += Tbl.Field<double>("ValorDesconto");
+                        vTotal -= Tbl.Field<double>("ValorDesconto");
                     }
                     else
                     {
