@@ -357,18 +357,18 @@ namespace PedidoLojas.Net.Telas
                         {
                             // TipoDocumento 2 prints the personal name with CPF. Any other value
                             // prints the company name with CNPJ.
-                            if (fTbl.Field<int>("TipoDocumento") == 2)  //0-nada 1-CNPJ 2-CPF
+                            if (fTbl.Field<int>("ForcliTipoDocumento") == 2)  //0-nada 1-CNPJ 2-CPF
                             {
                                 xTexto += Funcoes.Centralizar(fTbl.Field<string>("ForcliNome"), byTamanhoLinha) + Environment.NewLine;
-                                xTexto += Funcoes.Centralizar("CPF: " + fTbl.Field<string>("Documento"), byTamanhoLinha) + Environment.NewLine;
+                                xTexto += Funcoes.Centralizar("CPF: " + fTbl.Field<string>("ForcliDocumento"), byTamanhoLinha) + Environment.NewLine;
                             }
                             else
                             {
-                                xTexto += Funcoes.Centralizar(fTbl.Field<string>("RazaoSocial"), byTamanhoLinha) + Environment.NewLine;
-                                xTexto += Funcoes.Centralizar("CNPJ: " + fTbl.Field<string>("Documento"), byTamanhoLinha) + Environment.NewLine;
+                                xTexto += Funcoes.Centralizar(fTbl.Field<string>("ForcliRazaoSocial"), byTamanhoLinha) + Environment.NewLine;
+                                xTexto += Funcoes.Centralizar("CNPJ: " + fTbl.Field<string>("ForcliDocumento"), byTamanhoLinha) + Environment.NewLine;
                             }
 
-                            xMensagem = "Endereço: " + fTbl.Field<string>("Endereco") + ", " + fTbl.Field<string>("NumeroEndereco") + " - " + fTbl.Field<string>("Bairro");
+                            xMensagem = "Endereço: " + fTbl.Field<string>("ForcliEndereco") + ", " + fTbl.Field<string>("ForcliNumeroEndereco") + " - " + fTbl.Field<string>("ForcliBairro");
                             if (xMensagem.Length <= byTamanhoLinha) xTexto += Funcoes.Centralizar(xMensagem, byTamanhoLinha) + Environment.NewLine;
                             else xTexto += Funcoes.QuebraLinha(xMensagem, byTamanhoLinha) + Environment.NewLine;
                         }
