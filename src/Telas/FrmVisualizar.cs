@@ -6,6 +6,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using System.Linq;
 
 namespace PedidoLojas.Net.Telas
 {
@@ -49,7 +50,8 @@ namespace PedidoLojas.Net.Telas
             z = z + 1;
             if (z > 0)
             {
-                string vNum = txtErro1.Text.Substring(z - 1, 7);
+                string vNum = txtErro1.Text.Substring(z - 1);
+                vNum = new string(vNum.Substring(vNum.IndexOf(':') + 1).TrimStart().TakeWhile(char.IsDigit).ToArray());
                 aLinha = Funcoes.SoNumeros(vNum, "", false);
                 if (int.TryParse(aLinha, out int linhaIndex))
                 {
@@ -81,7 +83,8 @@ namespace PedidoLojas.Net.Telas
             z = z + 1;
             if (z > 0)
             {
-                string vNum = txtErro1.Text.Substring(z - 1, 7);
+                string vNum = txtErro1.Text.Substring(z - 1);
+                vNum = new string(vNum.Substring(vNum.IndexOf(':') + 1).TrimStart().TakeWhile(char.IsDigit).ToArray());
                 aLinha = Funcoes.SoNumeros(vNum, "", false);
                 if (int.TryParse(aLinha, out int linhaIndex))
                 {
@@ -222,17 +225,21 @@ namespace PedidoLojas.Net.Telas
                 var count = xmlDocProt.GetElementsByTagName("retCancNFe").Count;
                 for (var w = 0; w < count; w++)
                 {
-                    retCancNFe = (XmlElement)xmlDocProt.GetElementsByTagName("retCancNFe").Item(w);
-                    if (retCancNFe.GetElementsByTagName("cStat").Item(0).InnerText == "101" &&
-                        retCancNFe.GetElementsByTagName("chNFe").Item(0).InnerText == byChave)
+                    var candidato = (XmlElement)xmlDocProt.GetElementsByTagName("retCancNFe").Item(w);
+                    if (candidato.GetElementsByTagName("cStat").Item(0).InnerText == "101" &&
+                        candidato.GetElementsByTagName("chNFe").Item(0).InnerText == byChave)
                     {
+                        retCancNFe = candidato;
                         break;
                     }
                 }
 
-                xfrag = xmlDoc.CreateDocumentFragment();
-                xfrag.InnerXml = retCancNFe.OuterXml;
-                procCancNFe.AppendChild(xfrag);
+                if (retCancNFe != null)
+                {
+                    xfrag = xmlDoc.CreateDocumentFragment();
+                    xfrag.InnerXml = retCancNFe.OuterXml;
+                    procCancNFe.AppendChild(xfrag);
+                }
             }
 
             using (var f = new StreamWriter(
