@@ -127,7 +127,7 @@ namespace PedidoLojas.Net.Telas
             fGrid.Columns["Selecao"].ReadOnly = false;
             fGrid.Columns["Selecao"].DataPropertyName = "Selecao";
             fGrid.Columns["Selecao"].Width = 20;
-            fGrid.Columns["Selecao"].Visible = false;
+            fGrid.Columns["Selecao"].Visible = true;
             fGrid.Columns["Selecao"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             fGrid.Columns["Selecao"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
@@ -135,7 +135,7 @@ namespace PedidoLojas.Net.Telas
             fGrid.Columns["Foto"].ReadOnly = true;
             fGrid.Columns["Foto"].DataPropertyName = "Foto";
             fGrid.Columns["Foto"].Width = 100;
-            fGrid.Columns["Foto"].Visible = false;
+            fGrid.Columns["Foto"].Visible = true;
             fGrid.Columns["Foto"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             fGrid.Columns["Foto"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
@@ -143,7 +143,7 @@ namespace PedidoLojas.Net.Telas
             fGrid.Columns["Arquivo"].ReadOnly = true;
             fGrid.Columns["Arquivo"].DataPropertyName = "Arquivo";
             fGrid.Columns["Arquivo"].Width = 67;
-            fGrid.Columns["Arquivo"].Visible = false;
+            fGrid.Columns["Arquivo"].Visible = true;
             fGrid.Columns["Arquivo"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             fGrid.Columns["Arquivo"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
