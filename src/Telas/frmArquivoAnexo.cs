@@ -303,7 +303,8 @@ namespace PedidoLojas.Net.Telas {
             // Cleared so a file list left from an earlier capture is not added again.
             pbRelArquivos = "";
             var sForm = new frmArqWebCam();
-            sForm.Show();
+            sForm.pbFormOrigem = this;
+            sForm.ShowDialog();
             if (pbRelArquivos != "") Carregar(pbRelArquivos);
         }
         private void CmdFechar_Click(object sender, EventArgs e) {
@@ -338,8 +339,9 @@ namespace PedidoLojas.Net.Telas {
                             sArquivoDestino = sArquivo;
                         }
 
-                        int fPos = fGrid.CurrentRow != null ? fGrid.CurrentRow.Index : 0;
-                        string vExists = Convert.ToString(fGrid.Rows[fPos].Cells["Arquivo"].Value);
+                        string sCtrlArq = Convert.ToString(sRs.Field<object>("Controle"));
+                        DataGridViewRow sLinhaArq = fGrid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells["Controle"].Value) == sCtrlArq);
+                        string vExists = sArquivo;
 
                         if (!string.IsNullOrEmpty(vExists)) {
                             string sOrigem = CombineURL(Funcoes.glURLArquivo, "Arquivo", Origem, sArquivo);
@@ -351,8 +353,8 @@ namespace PedidoLojas.Net.Telas {
                                 File.Copy(sOrigem, sFile, true);
                             }
                         } else {
-                            string sTmpArquivoBase64 = Convert.ToString(fGrid.Rows[fPos].Cells["ArquivoBase64"].Value);
-                            string sTmpChave = Convert.ToString(fGrid.Rows[fPos].Cells["Chave"].Value);
+                            string sTmpArquivoBase64 = Convert.ToString(sLinhaArq?.Cells["ArquivoBase64"].Value);
+                            string sTmpChave = Convert.ToString(sLinhaArq?.Cells["Chave"].Value);
                             SalvarArquivoTemp(sTmpArquivoBase64, Origem + " - " + sTmpChave + ".PDF");
 
                             string vPath = "C:\\Valdrix\\temp\\" + Origem + " - " + sTmpChave + ".PDF";
@@ -497,7 +499,7 @@ namespace PedidoLojas.Net.Telas {
                     if (Chave.Length > 14 && !canBeParsed) {
                         string consulta = $@"
                             BEGIN TRANSACTION;
-                            TRY
+                            BEGIN TRY
                                 --Backup da Tabela
                                 IF OBJECT_ID('TEMPORARIO..ArquivoBAK') IS NULL
                                 SELECT * INTO TEMPORARIO..ArquivoBAK FROM GERAL..Arquivo;
@@ -518,7 +520,7 @@ namespace PedidoLojas.Net.Telas {
                                 FETCH NEXT FROM curIndex INTO @IndexName;
                                 WHILE @@FETCH_STATUS = 0
                                 BEGIN 
-                                    SET @SqlDrop = 'DROP INDX' + QUOTENAME(@IndexName) + ' ON GERAL.dbo.Arquivo';
+                                    SET @SqlDrop = 'DROP INDEX ' + QUOTENAME(@IndexName) + ' ON GERAL.dbo.Arquivo';
                                     EXEC sp_executesql @SqlDrop;
                                     FETCH NEXT FROM curIndex INTO @IndexName;
                                 END;
@@ -535,11 +537,12 @@ namespace PedidoLojas.Net.Telas {
                                 ALTER TABLE GERAl..Arquivo ADD Chave VARCHAR(50) DEFAULT '';
 
                                 EXEC('UPDATE GERAL..Arquivo SET Chave = Teste');
-                                CREATE INDX IX_Arquivo_Chave ON GERAL.dbo.Arquivo(Chave);
+                                CREATE INDEX IX_Arquivo_Chave ON GERAL.dbo.Arquivo(Chave);
                                 ALTER TABLE GERAl..Arquivo DROP COLUMN Teste;
 
                                 COMMIT TRANSACTION
-                            CATCH
+                            END TRY
+                            BEGIN CATCH
                                 ROLLBACK TRANSACTION;
                                 THROW;
                             END CATCH;";
@@ -756,7 +759,7 @@ namespace PedidoLojas.Net.Telas {
                     var vArq = sRs.Field<string>("Arquivo")?.ToString();
 
                     string vSubPasta = $@"{Origem}";
-                    string serverPath = CombineURL(Funcoes.glURLArquivo, vSubPasta, vArq);
+                    string serverPath = CombineURL(Funcoes.glURLArquivo, "Arquivo", vSubPasta, vArq);
 
                     CarregaImagem(picImagem, serverPath);
                 } else {
@@ -1079,9 +1082,9 @@ namespace PedidoLojas.Net.Telas {
 
             sRs.OpenService($"SELECT * FROM Arquivo WHERE Controle = {byControle}", "Arquivo", "GERAL");
             if (!sRs.EOF) {
-                sRs1.OpenService($"SELECT DISTINCT chave FROM Arquivo WHERE origem = '{SqlTexto(Origem)}' AND Arquivo LIKE '{SqlTexto(sRs.Field<string>("Arquivo"))}'", "Arquivo", "GERAL");
+                sRs1.OpenService($"SELECT DISTINCT chave FROM Arquivo WHERE origem = '{SqlTexto(Origem)}' AND Arquivo LIKE '{SqlTexto(sRs.Field<string>("Arquivo"))}' AND Controle <> {byControle}", "Arquivo", "GERAL");
 
-                if (!sRs1.EOF) {
+                if (sRs1 != null) {
                     if (sRs1 != null && !sRs1.EOF) {
                         // Verifica se tem outro cadastro associado no arquivo, se verdadeiro add na string
                         sErrorMsg.AppendLine("Existe outro " + Origem + " com este arquivo referenciado, arquivo não será excluído fisicamente.");
