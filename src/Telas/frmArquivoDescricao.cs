@@ -65,7 +65,7 @@ namespace PedidoLojas.Net.Telas
             mSQLService.OpenService("SELECT DISTINCT Classificacao FROM Arquivo WHERE Classificacao <> '' AND Origem = '" + (pbOrigem ?? string.Empty).Replace("'", "''") + "'", "Arquivo", "GERAL");
             while (!mSQLService.EOF)
             {
-                cmbOBS.Items.Add(Funcoes.ValNull<int>(mSQLService.Field<string>("Classificacao"), "0"));
+                cmbOBS.Items.Add(mSQLService.Field<string>("Classificacao"));
                 mSQLService.MoveNext();
             }
 
