@@ -22,6 +22,7 @@ namespace PedidoLojas.Net.Telas
             InitializeComponent();
             Load += this.FrmAutorizados_Load;
             Activated += this.FrmAutorizados_Activated;
+            this.KeyPreview = true;
             this.KeyPress += this.FrmAutorizados_KeyPress;
             this.KeyDown += this.FrmAutorizados_KeyDown;
             txtCEP.LostFocus += this.TxtCep_LostFocus;
@@ -263,7 +264,7 @@ namespace PedidoLojas.Net.Telas
             // Every edit clears Existe, so a true value left from an earlier lookup cannot outlive
             // a change to the city code.
             this.txtCodigoCidade.TextChanged += (s, ev) => { this.txtCodigoCidade.Existe = false; };
-            this.txtCodigoCidade.Leave += (s, ev) => { this.txtCEP.ProcuraCadastroLocal("GERAL", true); };
+            this.txtCodigoCidade.Leave += (s, ev) => { this.txtCodigoCidade.ProcuraCadastroLocal("GERAL", true); };
             cmdListaCidade.Click += (s, ev) => { Funcoes.ProcuraCadastroGeral(this.txtCodigoCidade, "", 1, ""); };
         }
 
