@@ -75,8 +75,11 @@ namespace PedidoLojas.Net.Telas
 
 		void FrmTextosObservacao_Activated(object sender, EventArgs e)
 		{
-			txtNomeTexto.Text = fTextoOriginal;
-			txtTexto.Text = fCodTexto.ToString();
+			if (!mListasCarregadas)
+			{
+				txtNomeTexto.Text = fTextoOriginal;
+				txtTexto.Text = fCodTexto.ToString();
+			}
 
 			// The warning shows only for existing texts that were generated automatically rather
 			// than typed in.
