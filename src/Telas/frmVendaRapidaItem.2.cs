@@ -152,7 +152,7 @@ namespace PedidoLojas.Net.Telas
                 {
                     if (Funcoes.CDec(txtQuantidadeUn.Text) > fItemSalvoQtde)
                     {
-                        if (!VerificaSaldoItem(Funcoes.CInt(txtProduto.Text), txtNomeProduto.Text, Funcoes.CDec(txtQuantidadeCaixa.Text) - fItemSalvoQtde, fTipoES, fTipoES, fMovCtrl))
+                        if (!VerificaSaldoItem(Funcoes.CInt(txtProduto.Text), txtNomeProduto.Text, Funcoes.CDec(txtQuantidadeUn.Text) - fItemSalvoQtde, fTipoES, fTipoES, fMovCtrl))
                         {
                             txtQuantidadeCaixa.Focus();
                             return false;
@@ -203,14 +203,14 @@ namespace PedidoLojas.Net.Telas
             if (!(fTbl.EOF))
             {
                 fDescicao += fTbl.Field<string>("Descricao");
-                if (fTbl.Field<int>("QtdeMinVenda") > 0 && fTbl.Field<int>("QtdeMinVenda") > Convert.ToInt32(txtQuantidadeCaixa.Text))
+                if (fTbl.Field<int>("QtdeMinVenda") > 0 && fTbl.Field<int>("QtdeMinVenda") > Funcoes.CDec(txtQuantidadeCaixa.Text))
                 {
                     MessageBox.Show("Produto exige quantidade mínima de " + fTbl.Field<string>("QtdeMinVenda") + " " + cmbUnidade.Text + " !", "Gestor Comercial", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     if (txtQuantidadeCaixa.Enabled)
                         txtQuantidadeCaixa.Focus();
                     return false;
                 }
-                if (fTbl.Field<int>("QtdeMaxVenda") > 0 && fTbl.Field<int>("QtdeMaxVenda") < Convert.ToInt32(txtQuantidadeCaixa.Text))
+                if (fTbl.Field<int>("QtdeMaxVenda") > 0 && fTbl.Field<int>("QtdeMaxVenda") < Funcoes.CDec(txtQuantidadeCaixa.Text))
                 {
                     MessageBox.Show("Produto exige quantidade máxima de " + fTbl.Field<string>("QtdeMaxVenda") + " " + cmbUnidade.Text + " !", "Gestor Comercial", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     if (txtQuantidadeCaixa.Enabled)
@@ -241,7 +241,7 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " SELECT Controle, OperadorSolicitado, Resposta";
                         fCmdSQL += " FROM OperadorAutorizacaoMov";
                         fCmdSQL += " WHERE CodigoAutorizacao = 25 AND ChaveAutorizacao LIKE '" + fMovCtrl + txtProduto.Text.Replace("'", "''") + "'";
-                        fCmdSQL += " ORDER BY Resposta DESC";
+                        fCmdSQL += " ORDER BY Controle DESC";
 
                         fTbl.OpenService(fCmdSQL, "OperadorAutorizacaoMov", "GERAL");
 
