@@ -108,8 +108,8 @@ namespace PedidoLojas.Net.Telas
                                 fCmdSQL += " SELECT Controle, OperadorSolicitado, Resposta";
                                 fCmdSQL += " FROM OperadorAutorizacaoMov";
                                 fCmdSQL += " WHERE CodigoAutorizacao = 27 AND ChaveAutorizacao LIKE '" + (fMovCtrl + txtProduto.Text).Replace("'", "''") + "'";
-                                fCmdSQL += " ORDER BY Resposta DESC";
-                                // Rows are ordered by Resposta descending, so the highest answer
+                                fCmdSQL += " ORDER BY Controle DESC";
+                                // Rows are ordered by Controle descending, so the latest answer
                                 // for this key is the one read. Answers 0 and 2 count as refusal.
                                 // No row at all also refuses.
                                 fTbl.OpenService(fCmdSQL, "OperadorAutorizacaoMov", "GERAL");
@@ -294,7 +294,7 @@ namespace PedidoLojas.Net.Telas
 								fCmdSQL += " SELECT Controle, OperadorSolicitado, Resposta";
 								fCmdSQL += " FROM OperadorAutorizacaoMov";
 								fCmdSQL += " WHERE CodigoAutorizacao = 0 AND ChaveAutorizacao LIKE '" + fTexto.Replace("'", "''") + "'";
-								fCmdSQL += " ORDER BY Resposta DESC";
+								fCmdSQL += " ORDER BY Controle DESC";
 								fTbl.OpenService(fCmdSQL, "OperadorAutorizacaoMov", "GERAL");
 								if (!fTbl.EOF)
 								{
@@ -380,7 +380,7 @@ namespace PedidoLojas.Net.Telas
 			// while DataValidade is today or later. An empty DataValidade keeps the list price.
 			if (fTblProduto.Field<string>("DataValidade") != "")
 			{
-				if (fTblProduto.Field<DateTime>("DataValidade") >= DateTime.Now)
+				if (fTblProduto.Field<DateTime>("DataValidade").Date >= DateTime.Today)
 				{
 					if (fTblProduto.Field<double>("Promocao") > 0)
 					{
@@ -769,9 +769,9 @@ namespace PedidoLojas.Net.Telas
 					txtProduto.Text = fTbl.Field<string>("Produto");
 					txtNomeProduto.Text = fTbl.Field<string>("Descricao");
 					txtQuantidadeCaixa.Text = fTbl.Field<string>("QuantidadeCaixa");
-					// The saved quantity is kept so later checks can compare against what was
+					// The saved unit quantity is kept so later checks can compare against what was
 					// already recorded.
-					fItemSalvoQtde = Funcoes.CDec(txtQuantidadeCaixa.Text);
+					fItemSalvoQtde = fTbl.Field<decimal>("Quantidade");
 					txtQuantidadeUn.Text = fTbl.Field<string>("Quantidade");
 					// The gross unit price is rebuilt from the saved total plus the discount, per
 					// box. For example, (90 + 10) / 2 gives 50.
