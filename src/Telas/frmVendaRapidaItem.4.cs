@@ -58,7 +58,7 @@ namespace PedidoLojas.Net.Telas
 
             fIgnorarPromocao = 0;
 
-            if (fTblProduto.Field<int>("CondPgtoPermitiPromo") == 0)
+            if (fTblProduto.Field<int>("CondPgtoPermitiPromo") != 0)
                 fIgnorarPromocao = 1;
 
             if (Convert.ToDecimal(txtValorUnitario.Text) == 0)
@@ -68,7 +68,7 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += " DECLARE @ListaPromocional MONEY;";
                 // The quantity's decimal comma is turned into a point so SQL reads it as a number;
                 // text values go through EscaparTextoSql.
-                fCmdSQL += " EXEC BuscaValorUnitario " + Funcoes.SoNumeros(txtProduto.Text, "", false) + ", " + fListaPreco + ", '" + EscaparTextoSql(fUnidadeCadastro) + "', '" + fDataPedido.ToString("yyyy/MM/dd") + "', " + fTipoOperacaoTipoESMov + ", " + fMovForcli + ", " + fMovVendedor + ", 0, " + fFilialVenda + ", " + fMovFormaPgto + ", " + fForcliCidade + ", '', '" + EscaparTextoSql(fForcliUF) + "', 0, 0, " + Convert.ToDecimal(txtQuantidadeCaixa.Text).ToString().Replace(",", ".") + ", 0, 0, 0, @ValorUnit output;";
+                fCmdSQL += " EXEC BuscaValorUnitario " + Funcoes.SoNumeros(txtProduto.Text, "", false) + ", " + fListaPreco + ", '" + EscaparTextoSql(fUnidadeCadastro) + "', '" + fDataPedido.ToString("yyyy/MM/dd") + "', " + fTipoOperacaoTipoESMov + ", " + fMovForcli + ", " + fMovVendedor + ", 0, " + fFilialVenda + ", " + fMovFormaPgto + ", " + fForcliCidade + ", '', '" + EscaparTextoSql(fForcliUF) + "', " + fIgnorarPromocao + ", 0, " + Convert.ToDecimal(txtQuantidadeCaixa.Text).ToString().Replace(",", ".") + ", 0, 0, 0, @ValorUnit output;";
                 // ISNULL makes a missing price come back as 0, which leaves the unit price field
                 // at zero.
                 fCmdSQL += " SELECT ISNULL(@ValorUnit, 0) AS ValorUnitario, ISNULL(@ListaPromocional, 0) AS ListaPromocional;";
@@ -120,7 +120,7 @@ namespace PedidoLojas.Net.Telas
             decimal U_Precovendido = Convert.ToDecimal(txtPercDesconto.Text);
             if (txtProduto.Text == "0")
                 return;
-            if (U_Porcentual == 0)
+            if (U_Porcentual == 0 & U_Precotabela == 0)
                 return;
 
             if (U_Porcentual == 0 & U_INTEIRO > 0 & U_Precotabela > 0)
@@ -168,9 +168,9 @@ namespace PedidoLojas.Net.Telas
             // Se tiver estoque minimo cadastrado, sempre chama
             if (fTblProduto.Field<double>("EstoqueMinimo") > 0)
             {
-                // Since the expression reduces to quantity > 0, e.g. minimum 10 and quantity 3
-                // gives 7 < 10, the label shows for any positive quantity.
-                lblEstoqueMinimo.Visible = fTblProduto.Field<double>("EstoqueMinimo") - Convert.ToDouble(txtQuantidadeUn.Text) < fTblProduto.Field<double>("EstoqueMinimo");
+                // The label shows when current stock minus the quantity falls below the minimum,
+                // e.g. current 12, minimum 10 and quantity 3 gives 9 < 10.
+                lblEstoqueMinimo.Visible = fTblProduto.Field<double>("QuantidadeAtual") - Convert.ToDouble(txtQuantidadeUn.Text) < fTblProduto.Field<double>("EstoqueMinimo");
             }
         }
         void TxtQuantidadeCaixa_LostFocus(System.Object sender, System.EventArgs e)
@@ -217,8 +217,10 @@ namespace PedidoLojas.Net.Telas
                     txtValorUnitario.SetaPadrao();
             }
 
-            // The unit quantity is recomputed from the box quantity on every change, before the
-            // total is recalculated.
+            // The unit quantity is recomputed from the box quantity on every numeric change,
+            // before the total is recalculated.
+            if (!Funcoes.IsNumeric(txtQuantidadeCaixa.Text))
+                return;
             txtQuantidadeUn.Text = Funcoes.CalcularQtdeConformeUnidade(Funcoes.SoNumeros(txtProduto.Text, "0", false), fUnidadeCadastro, Convert.ToDouble(txtQuantidadeCaixa.Text)).ToString();
             CalcularTotalItem();
         }
@@ -363,7 +365,7 @@ namespace PedidoLojas.Net.Telas
 
                 // The column holds the flag computed in the query, not the raw payment-condition
                 // setting.
-                if (fTblProduto.Field<int>("CondPgtoPermitiPromo") == 0)
+                if (fTblProduto.Field<int>("CondPgtoPermitiPromo") != 0)
                     fIgnorarPromocao = 1;
 
                 // #####################
@@ -551,7 +553,8 @@ namespace PedidoLojas.Net.Telas
                 txtTotalItem.Text = fTotalItem + "";
                 // The quantity is rebuilt from the saved total and the table price, e.g. 25.50 /
                 // 8.50 = 3.000.
-                txtQuantidadeCaixa.Text = (fTotalItem / fValorTabela).ToString("N3");
+                if (fValorTabela != 0)
+                    txtQuantidadeCaixa.Text = (fTotalItem / fValorTabela).ToString("N3");
                 txtValorUnitario.Text = fValorTabela + "";
             }
 
@@ -610,7 +613,7 @@ namespace PedidoLojas.Net.Telas
             string produtoFiltro = Funcoes.SoNumeros(txtProduto.Text, "", false);
 
             fCmdSQL = "";
-            fCmdSQL += " DECLARE @TipoES AS INTEGER, @Saldo AS DECIMAL";
+            fCmdSQL += " DECLARE @TipoES AS INTEGER, @Saldo AS FLOAT";
             fCmdSQL += " SET @TipoES = 0 SET @Saldo = 0";
             // Operation type 4 supplies the movement type for future delivery; 0 means it is not
             // configured and a warning is shown.
