@@ -747,7 +747,7 @@ namespace PedidoLojas.Net.Telas
                 fCFOP = fTbl.Field<string>("CFOP");
                 fCFOPTipoES = fTbl.Field<int>("CFOPTipoES");
 
-                fLimiteDesconto = 1;
+                fLimiteDesconto = fTbl.Field<int>("OperadorDescontoMaximo");
                 fClienteDoc = fTbl.Field<string>("ClienteDoc");
                 fDataPedido = fTbl.Field<DateTime>("DataPedido");
                 fConvenio = fTbl.Field<int>("Convenio");
