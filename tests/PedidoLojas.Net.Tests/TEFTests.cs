@@ -171,6 +171,37 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void CartaoDeBancoComConvenioEmDuasFiliaisPassaUmaSoVezPeloTEF()
+        {
+            const double cControle = 9140610;
+            string vTransacao = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                Tela.Entrar();
+                // A card line of 25,50 whose carrier bank has active PIX agreements for branches 0 and 1.
+                Funcoes.ExecuteService(
+                    "DECLARE @Controle FLOAT = 9140610; DECLARE @Valor DECIMAL(18,2) = 25.50; DECLARE @Cartao INT = 9141; DECLARE @Portador INT = 9141;" +
+                    " INSERT INTO Portador (Codigo, Nome, Inativo, TipoContasPgto, TipoContasTarifa, ValorPorTitulo, Banco) VALUES (@Portador, 'Banco Convenios', 0, 2, 0, 0, 1);" +
+                    " INSERT INTO ConvenioBanco (Controle, Banco, Tipo, Inativo, Filial, CertificadoBase64) VALUES (@Controle + 5, @Portador, 2, 0, 0, '');" +
+                    " INSERT INTO ConvenioBanco (Controle, Banco, Tipo, Inativo, Filial, CertificadoBase64) VALUES (@Controle + 6, @Portador, 2, 0, 1, '');" +
+                    " INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre, TIPOCONTASPortador)" +
+                    " VALUES (@Cartao, 'Cartao Credito Banco', 0, 1, 1, 8, 3, 1, 0, 2, 1, @Portador);" +
+                    " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, PedidoFinalizado, ValorProdutos, ValorNota, FormaPgto) VALUES (@Controle, 1, 91406, 0, 1, @Valor, @Valor, @Cartao);" +
+                    " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, @Cartao, @Valor, 0, 1)",
+                    "GERAL", Guid.NewGuid());
+                var vTEF = Activator.CreateInstance(typeof(FrmVendaRapida).Assembly.GetType("PedidoLojas.Net.TEFNovo"));
+                Assert.True((bool)Tela.Chamar(vTEF, "TEFNovoEfetuarOperacaoNovo", cControle), "TEF recusou: " + string.Join(" | ", t.Mensagens));
+                var r = new Recordset();
+                r.OpenService("DECLARE @Controle FLOAT = 9140610; SELECT TEFTransacao.Valor FROM TEFTransacao" +
+                    " INNER JOIN MovimentoCondicaoPgto ON MovimentoCondicaoPgto.Controle = TEFTransacao.ControleOrigem WHERE MovimentoCondicaoPgto.ItemControle = @Controle", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vTransacao += r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + ";";
+            });
+            // The line is charged once, whatever number of agreements its bank has.
+            Assert.Equal("25.50;", vTransacao);
+        }
+
+        [Fact]
         public void MenuAdministrativoDoTEFGravaSuaTransacaoEAConfiguracaoDoTerminal()
         {
             string vTransacao = "", vComprovante = "", vTerminal = "";
