@@ -202,6 +202,31 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void CancelarNaSmartPOSGuardaATransacaoJaFeitaComSeusDados()
+        {
+            string vCopia = "";
+            Tela.Rodar(t =>
+            {
+                Tela.Entrar();
+                // A request of another terminal that the POS has already answered with a credit of 12,30.
+                Funcoes.ExecuteService("DECLARE @Pedido VARCHAR(50) = 'POS-9140701'; DECLARE @Transacao FLOAT = 9140701;" +
+                    " INSERT INTO TEFTransacao (Controle, NSU, NSUAutorizador, Valor, NomeModalidade) VALUES (@Transacao, '140701', '140701', 12.30, 'CREDITO');" +
+                    " INSERT INTO TEFSmartPDVPOS (Controle, TEFTransacaoControle, Terminal, CondicaoPgto, Valor, Origem) VALUES (@Pedido, @Transacao, 91407, 1, 12.30, 4)", "GERAL", Guid.NewGuid());
+                // The window's record of what it sent, then the step a confirmed cancel runs first.
+                var vPOS = new FrmTEFSmartPOS("", "", "0");
+                typeof(FrmTEFSmartPOS).GetField("fControlesEnviadoSmartPOS", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(vPOS, "'POS-9140701'");
+                Assert.True((bool)Tela.Chamar(vPOS, "GravaTEFGravacao"));
+                vPOS.Dispose();
+                var r = new Recordset();
+                r.OpenService("DECLARE @Pedido VARCHAR(50) = 'POS-9140701'; SELECT Valor, NSU, NomeModalidade FROM TEFTransacao WHERE ControleOrigem = @Pedido", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vCopia += r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + " " + r.Field<string>("NSU") + " " + r.Field<string>("NomeModalidade") + ";";
+            });
+            // The copy linked to the request keeps the transaction's amount, NSU and kind.
+            Assert.Equal("12.30 140701 CREDITO;", vCopia);
+        }
+
+        [Fact]
         public void MenuAdministrativoDoTEFGravaSuaTransacaoEAConfiguracaoDoTerminal()
         {
             string vTransacao = "", vComprovante = "", vTerminal = "";
