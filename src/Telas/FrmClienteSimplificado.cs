@@ -240,7 +240,7 @@ namespace PedidoLojas.Net.Telas
         {
             // The code is generated before validation because VerificarCampos checks fCodigo
             // against the branch range. In the default branch, GerarProximoCliente has already
-            // written PROXIMOCLIENTE by the time validation can still reject the save.
+            // written ClientePROXIMOCLIENTE by the time validation can still reject the save.
             if (Funcoes.glGERALConfig.SocioProximoClienteSTRVA == "1") fCodigo = GerarProximoClienteSTRVA();
             else
                 fCodigo = GerarProximoCliente();
@@ -522,7 +522,7 @@ namespace PedidoLojas.Net.Telas
             }
             // The code stored is the one just found, not that code plus 1. The next call probes it
             // again and moves past it once it has been saved.
-            Funcoes.GravaEntradaPadrao("PROXIMOCLIENTE", strFiliaCodigo.ToString());
+            Funcoes.GravaEntradaPadrao("ClientePROXIMOCLIENTE", strFiliaCodigo.ToString());
             return strFiliaCodigo;
         }
 
