@@ -21,7 +21,7 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void ConfiguracaoGravadaVoltaNasConfiguracoesDoPedido()
         {
-            string vCupomMostrado = "", vCupom = "";
+            string vCupomMostrado = "", vCupom = "", vFilialOrigem = "";
             decimal vMaximoCheque = 0;
             Tela.Rodar(t =>
             {
@@ -39,10 +39,12 @@ namespace PedidoLojas.Net.Tests
                 vCupomMostrado = Tela.Campo<TextBoxEx>(vConfig, "txtPedidoConfig3CupomFiscal").Text;
                 Tela.Campo<TextBoxEx>(vConfig, "txtPedidoConfig3CupomFiscal").Text = "7";
                 Tela.Campo<TextBoxEx>(vConfig, "txtPedidoConfig3ValorMaximoCheque").Text = "50,00";
+                Tela.Campo<System.Windows.Forms.CheckBox>(vConfig, "chkExtratoFilialOrigemParcTituloAPagar").Checked = true;
                 Tela.Chamar(vConfig, "CmdSalvar_Click", null, EventArgs.Empty);
                 Funcoes.BuscarConfiguracoesGERAL();
                 Funcoes.BuscarConfiguracoesPedidoLojas();
                 vCupom = Funcoes.glGERALConfig.CodTipoESCupomFiscal;
+                vFilialOrigem = Funcoes.glGERALConfig.TitulochkFilialOrigemTitulo;
                 vMaximoCheque = Funcoes.CDec(Funcoes.glPedidoLojasConfig.ChequesValorMaximoCheque);
                 Funcoes.ExecuteService("DELETE FROM ConfigRelatorio; INSERT INTO ConfigRelatorio SELECT * FROM ConfigRelatorioAntes; DROP TABLE ConfigRelatorioAntes", "GERAL", Guid.NewGuid());
                 Funcoes.BuscarConfiguracoesGERAL();
@@ -54,6 +56,44 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("1", vCupomMostrado);
             Assert.Equal("7", vCupom);
             Assert.Equal(50m, vMaximoCheque);
+            Assert.Equal("1", vFilialOrigem);
+        }
+
+        [Fact]
+        public void ContaDoClienteEDaFilialPedidaSenaoAGeral()
+        {
+            long vGeral = -1, vFilial = -1;
+            Tela.Rodar(t =>
+            {
+                // The branch row is stored before the row for every branch.
+                Funcoes.ExecuteService("INSERT INTO ForcliCTB (Forcli, Tipo, Filial, Conta) VALUES (2, 1, 3, 3300); INSERT INTO ForcliCTB (Forcli, Tipo, Filial, Conta) VALUES (2, 1, 0, 1100)", "GERAL", Guid.NewGuid());
+                vGeral = Funcoes.BuscarContaForcli(1, 2, 0);
+                vFilial = Funcoes.BuscarContaForcli(1, 2, 3);
+                Funcoes.ExecuteService("DELETE FROM ForcliCTB WHERE Forcli = 2", "GERAL", Guid.NewGuid());
+            });
+            Assert.Equal(1100, vGeral);
+            Assert.Equal(3300, vFilial);
+        }
+
+        [Fact]
+        public void ClienteSemTipoDeDocumentoNaoServeParaBoleto()
+        {
+            bool vCompleto = true;
+            var vTela = Tela.Rodar(t =>
+            {
+                Funcoes.ExecuteService("UPDATE Forcli SET TipoDocumento = NULL WHERE Codigo = 2", "GERAL", Guid.NewGuid());
+                try { vCompleto = Funcoes.BoletoVerificaClienteCompleto(2); }
+                finally { Funcoes.ExecuteService("UPDATE Forcli SET TipoDocumento = 2 WHERE Codigo = 2", "GERAL", Guid.NewGuid()); }
+            }, f =>
+            {
+                // The check repeats its message until OK is pressed.
+                if (f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null)
+                    return false;
+                f.DialogResult = System.Windows.Forms.DialogResult.OK;
+                return true;
+            });
+            Assert.False(vCompleto);
+            Assert.Contains(vTela.Mensagens, m => m.Contains("Tipo Documento inválido"));
         }
 
         [Fact]

@@ -33,6 +33,15 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void TextoJustificadoEncheAsLinhasENaoPerdePalavras()
+        {
+            string vTexto = "";
+            var vTela = Tela.Rodar(t => vTexto = Funcoes.Justifica("ab cd efghij klmnopqr st", 8, 0, 0));
+            Assert.Equal("ab   cd" + Environment.NewLine + "efghij" + Environment.NewLine + "klmnopqr" + Environment.NewLine + "st ", vTexto);
+            Assert.Single(vTela.Mensagens);
+        }
+
+        [Fact]
         public void DataPesquisaEscreveOLiteralISODaDataDigitada()
         {
             Assert.Equal("'2026-03-07'", Funcoes.DataPesquisa("07/03/2026"));
