@@ -206,6 +206,76 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void ClienteAlteradoDaListaEGravadoSemMudancaMantemOEstadoCivil()
+        {
+            Funcoes.ExecuteService("DECLARE @Codigo INT = 9180101;" +
+                " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, ClassificacaoICMS, Inativo, BloquearVenda, Cidade, CodigoCidade, UF, CodPais, EstadoCivil, DataCadastro, DataAlt, OperadorAlt)" +
+                " VALUES (@Codigo, 'ALTERAR ESTADO CIVIL', 'ALTERAR ESTADO CIVIL', 1, 2, '111.444.777-35', 1, 0, 0, 'Porto Alegre', 4314902, 'RS', 1058, 1, '2026-01-02', '2020-01-02', 1)" +
+                " INSERT INTO ForcliTipo (Controle, Forcli, TipoForcli, DataAlt, OperadorAlt) VALUES (9180102, @Codigo, 1, GETDATE(), 1)", "GERAL", Guid.NewGuid());
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPrincipal = TelasTests.AbrirPrincipal(t);
+                var vLista = TelasTests.AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
+                Filtrar(vLista, "Nome", "alterar estado civil");
+                var vGrid = Tela.Campo<DataGridView>(vLista, "fGrid");
+                vGrid.CurrentCell = vGrid.Rows[0].Cells["coluna2"];
+                Tela.Chamar(vLista, "CmdAlterar_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                var vCadastro = vPrincipal.MdiChildren.OfType<Tabelas.FrmClienteBeta>().Last();
+                t.Manter(vCadastro);
+                // Saved as loaded: the stored marital state (1, married) is what goes back.
+                Tela.Chamar(vCadastro, "CmdSalvar_Click", null, EventArgs.Empty);
+                vPrincipal.Dispose();
+            });
+            var r = new Recordset();
+            r.OpenService("DECLARE @Codigo INT = 9180101; SELECT EstadoCivil, DataAlt FROM Forcli WHERE Codigo = @Codigo", "T", "GERAL");
+            Assert.NotEqual(2020, r.Field<DateTime>("DataAlt").Year);
+            Assert.Equal(1, r.Field<int>("EstadoCivil"));
+        }
+
+        [Fact]
+        public void RegravarDuplicadosECorrigirFonesDosContatosSoRefazemOsTelefonesDoClienteCerto()
+        {
+            // Customer 9180201 (contacts open) has one phone and shares its code with a doctor's contact;
+            // customer 9180202 has its phone twice.
+            Funcoes.ExecuteService("DECLARE @A INT = 9180201; DECLARE @B INT = 9180202;" +
+                " INSERT INTO Forcli (Codigo, Nome, Inativo, Cidade, UF) VALUES (@A, 'CONTATOS ABERTOS', 0, 'Porto Alegre', 'RS')" +
+                " INSERT INTO Forcli (Codigo, Nome, Inativo, Cidade, UF) VALUES (@B, 'FONES DUPLICADOS', 0, 'Porto Alegre', 'RS')" +
+                " INSERT INTO Telefone (Controle, Tipo, DDD, Fone, Contato, Codigo, TabelaOrigem) VALUES (9180211, 'Celular', '51', '911112222', 'A', @A, 'Forcli')" +
+                " INSERT INTO Telefone (Controle, Tipo, DDD, Fone, Contato, Codigo, TabelaOrigem) VALUES (9180212, 'Comercial', '51', '933334444', 'B', @B, 'Forcli')" +
+                " INSERT INTO Telefone (Controle, Tipo, DDD, Fone, Contato, Codigo, TabelaOrigem) VALUES (9180213, 'Comercial', '51', '933334444', 'B', @B, 'Forcli')" +
+                " INSERT INTO Contato (Controle, OrigemTabela, OrigemCodigo, Contato, Classificacao, DDI, DDD, Fone, Email) VALUES (9180221, 'Forcli', @B, 'B', '', '55', '51', '933334444', '')" +
+                " INSERT INTO ContatoTipo (Controle, ContatoControle, Tipo) VALUES (9180222, 9180221, 3)" +
+                " INSERT INTO Contato (Controle, OrigemTabela, OrigemCodigo, Contato, Classificacao, DDI, DDD, Fone, Email) VALUES (9180223, 'Medico', @A, 'DR', '', '55', '51', '955556666', '')", "GERAL", Guid.NewGuid());
+            string vDepoisRegravar = "", vDepoisCorrigir = "";
+            Func<string> vFones = () =>
+            {
+                string vLista = "";
+                var r = new Recordset();
+                r.OpenService("SELECT Codigo, Fone FROM Telefone WHERE TabelaOrigem = 'Forcli' AND Codigo IN (9180201, 9180202) ORDER BY Codigo, Fone", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vLista += r.Field<string>("Codigo") + " " + r.Field<string>("Fone") + ";";
+                r.OpenService("SELECT Fone FROM Contato WHERE OrigemTabela = 'Medico' AND OrigemCodigo = 9180201", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vLista += "Medico " + r.Field<string>("Fone") + ";";
+                return vLista;
+            };
+            var vTela = Tela.Rodar(t =>
+            {
+                var vContatos = new FrmClienteContato { pbTabelaOrigem = "Forcli", pbCodigo = 9180201, pbTipo = "A" };
+                t.Manter(vContatos);
+                vContatos.Show();
+                Application.DoEvents();
+                Tela.Chamar(vContatos, "CmdRegravarDuplicados_Click", null, EventArgs.Empty);
+                vDepoisRegravar = vFones();
+                Tela.Chamar(vContatos, "CmdCorrigir_Click", null, EventArgs.Empty);
+                vDepoisCorrigir = vFones();
+            }, f => Tela.Entrada(f, "51 911112222"));
+            Assert.Equal("9180201 911112222;9180202 933334444;Medico 955556666;", vDepoisRegravar);
+            Assert.EndsWith("Medico 955556666;", vDepoisCorrigir);
+        }
+
+        [Fact]
         public void ExcluirDaListaRecusaClienteComMovimentoEApagaOSemMovimento()
         {
             Funcoes.ExecuteService("DECLARE @Com INT = 9180001; DECLARE @Sem INT = 9180002; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
