@@ -172,7 +172,7 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " SELECT Controle, OperadorSolicitado, Resposta";
                         fCmdSQL += " FROM OperadorAutorizacaoMov";
                         fCmdSQL += " WHERE CodigoAutorizacao = 22 AND ChaveAutorizacao like '" + fCtrlMovItem + "'";
-                        fCmdSQL += " ORDER BY Resposta DESC";
+                        fCmdSQL += " ORDER BY Controle DESC";
                         fTbl.OpenService(fCmdSQL, "OperadorAutorizacaoMov", "GERAL");
                         if (!fTbl.EOF)
                         {
