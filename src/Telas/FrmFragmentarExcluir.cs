@@ -92,7 +92,7 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " SELECT Controle, OperadorSolicitado, Resposta";
                         fCmdSQL += " FROM OperadorAutorizacaoMov";
                         fCmdSQL += " WHERE CodigoAutorizacao = 18 AND ChaveAutorizacao like '" + vControle + "'";
-                        fCmdSQL += " ORDER BY Resposta DESC";
+                        fCmdSQL += " ORDER BY Controle DESC";
                         tb.OpenService(fCmdSQL, "OperadorAutorizacaoMov", "GERAL");
                         if (!tb.EOF)
                         {
