@@ -90,6 +90,33 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void AtualizarPorAgrupadorSemTerminaisNoGrupoGeraOBoletimVazio()
+        {
+            string vGerado = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                var vBoletim = AbrirBoletim(t);
+                Tela.Campo<ucData>(vBoletim, "ucData").SetData("01/10/2026");
+                Tela.Chamar(vBoletim, "UcData_LostFocus", null, EventArgs.Empty);
+                // Agrupador 2: no terminal of the sample belongs to it.
+                Tela.Campo<ComboBox>(vBoletim, "cmbECFTerm").SelectedIndex = 1;
+                Tela.Campo<TextBoxEx>(vBoletim, "txtECF").Text = "2";
+                try
+                {
+                    Tela.Chamar(vBoletim, "CmdGerar_Click", null, EventArgs.Empty);
+                    vGerado = Totais(vBoletim);
+                }
+                finally
+                {
+                    // The screen saves its terminal mode on closing; the other tests expect the terminal mode.
+                    Tela.Campo<ComboBox>(vBoletim, "cmbECFTerm").SelectedIndex = 0;
+                    Tela.Campo<TextBoxEx>(vBoletim, "txtECF").Text = "0";
+                }
+            });
+            Assert.Equal("0,00 0,00 0,00", vGerado);
+        }
+
+        [Fact]
         public void PeriodoConsultaOsBoletinsDoPeriodoEORelatorioGeraOPdf()
         {
             int vLinhas = -1;
