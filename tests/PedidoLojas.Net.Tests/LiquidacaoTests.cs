@@ -420,6 +420,47 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("1 60,00;9132 3,00;", vFatura);
         }
 
+        [Fact]
+        public void LiquidacaoAvancadaGravaNoPagamentoACompetenciaDaParcelaOuSuaData()
+        {
+            string vCompetencias = "";
+            var vLiquidar = new Tela.Resposta<FrmLiquidar>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "2";
+                Tela.Chamar(f, "TxtTipo_LostFocus", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    // Customer 93701 owes two instalments of 50,00 issued 5 days ago; the first has the competence date of 40 days ago.
+                    InserirClienteComParcela(93701, "CLIENTE COMPETENCIA", 25);
+                    Funcoes.ExecuteService("DECLARE @Titulo FLOAT = 9370101; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                        " UPDATE TituloParcelas SET Valor = 50, DataCompetencia = DATEADD(DAY, -40, @Hoje) WHERE ControleTitulo = @Titulo;" +
+                        " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, DataAlt, OperadorAlt)" +
+                        " VALUES (@Titulo + 2, @Titulo, 2, 1, 50, DATEADD(DAY, -5, @Hoje), DATEADD(DAY, 55, @Hoje), 1, 1, 1, @Hoje, 1)", "CRP0001", Guid.NewGuid());
+                    var vPrincipal = TelasTests.AbrirPrincipal(t);
+                    var vExtrato = ConsultarEmAberto(t, vPrincipal, "93701");
+                    Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
+                    Tela.Chamar(vExtrato, "MarcarTodos");
+                    Tela.Chamar(vExtrato, "FMenuLiquidar_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Liquidação Avançada")));
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Titulo FLOAT = 9370101; SELECT Parcela, DataCompetencia FROM TituloParcelas WHERE ControleTitulo = @Titulo AND Tipo = 2 ORDER BY Parcela", "T", "CRP0001");
+                    for (; !r.EOF; r.MoveNext()) vCompetencias += r.Field<int>("Parcela") + ": " + r.Field<DateTime>("DataCompetencia").ToString("dd/MM/yyyy") + ";";
+                    vPrincipal.Dispose();
+                }, f => vLiquidar.Responder(f));
+            }
+            finally
+            {
+                ApagarClienteComParcela(93701);
+            }
+            vLiquidar.Verificar(vTela);
+            // Each payment takes its instalment's competence date, or the instalment's date when it has none.
+            Assert.Equal("1: " + DateTime.Today.AddDays(-40).ToString("dd/MM/yyyy") + ";2: " + DateTime.Today.AddDays(-5).ToString("dd/MM/yyyy") + ";", vCompetencias);
+        }
+
         /// <summary>Customer byForcli with title byForcli of 100,00 (Controle byForcli * 100 + 1) in one instalment issued 30 days
         /// before it falls due, byDiasVcto days from today; byMais (which may use @Forcli and @Hoje) runs in the same batch.</summary>
         static void InserirClienteComParcela(int byForcli, string byNome, int byDiasVcto, string byMais = "")
