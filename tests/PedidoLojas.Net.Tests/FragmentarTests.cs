@@ -186,6 +186,26 @@ namespace PedidoLojas.Net.Tests
             });
         }
 
+        /// <summary>The order's freight (10,00), returned as the sample's settings ask, is proposed once for the return of one
+        /// of its two items.</summary>
+        [Fact]
+        public void DevolucaoPropoeOFreteDoPedidoUmaVezComVariosItens()
+        {
+            double vOrigem = CriarPedido(1);
+            Funcoes.ExecuteService("DECLARE @Origem FLOAT = " + vOrigem.ToString(CultureInfo.InvariantCulture) + "; UPDATE Movimento SET ValorFrete = 10 WHERE Controle = @Origem", "GERAL", Guid.NewGuid());
+            string vFrete = "";
+            var vResposta = new Tela.Resposta<FrmFragmentar>(f =>
+            {
+                Ativar(f);
+                QtdeNova(f, "1", 1);
+                Tela.Chamar(f, "CmdGerar_Click", null, EventArgs.Empty);
+                vFrete = Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtValorFrete").Text;
+            });
+            var vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, vOrigem)), vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Equal("10,00", vFrete);
+        }
+
         /// <summary>Sample order 2 (4 x coffee at 18,50 = 74,00 paid in cash, customer 1), typed into the order number and left
         /// with Enter, returns one: the screen shows the coffee at 18,50 (the item's total over its quantity, a decimal
         /// division) and all of it becomes credit. Vinculado > Abrir Pedido then shows the return, which stays when the focus

@@ -535,6 +535,26 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(3, vDialogos.Count);
             Assert.Equal("1 50.00 3 100 COMERCIAL EXEMPLO 0;", vCheque);
         }
+
+        /// <summary>Observação de Entrega confirmed with a half-typed item date ("Data Inválida !"), then with "Todos" and
+        /// confirmed again, keeps one delivery note for the order.</summary>
+        [Fact]
+        public void ObservacaoDeEntregaConfirmadaDeNovoAposDataInvalidaGuardaUmaSoObservacao()
+        {
+            double vControle = TelasTests.CriarPedido(2, 10m, 1, out _, 0);
+            var vResposta = new Tela.Resposta<FrmObservacaoEntrega>(f =>
+            {
+                Tela.Chamar(f, "FrmObservacaoEntrega_Activated", f, EventArgs.Empty);
+                Tela.Campo<DataGridView>(f, "fGrid").Rows[0].Cells["DataEntrega"].Value = "12/  /    ";
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdTodos_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t => PedidoTests.Opcao(TelasTests.AbrirPedido(t, vControle), "Observação de Entrega"), vResposta.Responder);
+            vResposta.Verificar(vTela);
+            Assert.Contains("Data Inválida !", vTela.Mensagens);
+            Assert.Equal(1, TelasTests.Ler<int>("SELECT COUNT(*) AS N FROM MovimentoTexto WHERE OrigemDoTexto = 'OBS ENTREGA' AND ItemControle = " + vControle.ToString(System.Globalization.CultureInfo.InvariantCulture), "N"));
+        }
             [Fact]
         public void DadosDoPIXNaFinalizacaoGravamONSUDoPagamento()
         {
