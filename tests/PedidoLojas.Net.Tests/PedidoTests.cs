@@ -170,6 +170,49 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void ItemComQuantidadeFracionadaAcimaDaMinimaGravaSemPromocaoQuandoACondicaoSugeridaNaoPermite()
+        {
+            double vControle = 0;
+            string vSugerida = null, vMsgs = "";
+            // Product 3 (7,99, on promotion at 6,99) sold in KG from 1 up; condition 3 permits no promotion.
+            Funcoes.ExecuteService("UPDATE ProdutoUnidade SET UN = 'KG', QtdMinVenda = 1, PlataformaMinVenda = 0 WHERE Produto = 3", "GERAL", Guid.NewGuid());
+            var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => SalvarItem(f, "1,5"));
+            try
+            {
+                var vTela = Tela.Rodar(t =>
+                {
+                    var vPedido = AbrirPedido(t);
+                    Tela.Chamar(vPedido, "VendaIncluir");
+                    var vCliente = Tela.Campo<TextBoxEx>(vPedido, "txtCliente");
+                    vCliente.Text = "2";
+                    Tela.Chamar(vPedido, "TxtCliente_LostFocus", vCliente, EventArgs.Empty);
+                    vSugerida = Funcoes.glVendaRapidaConfig.SugerirCondicaoPgto;
+                    Funcoes.glVendaRapidaConfig.SugerirCondicaoPgto = "3";
+                    foreach (char c in "7890000000031")
+                    {
+                        Tela.Chamar(vPedido, "FGridLista_KeyDown", null, new KeyEventArgs(Keys.D0 + (c - '0')));
+                        Tela.Chamar(vPedido, "FGridLista_KeyPress", null, new KeyPressEventArgs(c));
+                    }
+                    Tela.Chamar(vPedido, "FGridLista_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    vControle = vPedido.pbCtrlMovimento;
+                }, vItem.Responder);
+                vItem.Verificar(vTela);
+                vMsgs = string.Join(" | ", vTela.Mensagens);
+            }
+            finally
+            {
+                if (vSugerida != null)
+                    Funcoes.glVendaRapidaConfig.SugerirCondicaoPgto = vSugerida;
+                Funcoes.ExecuteService("UPDATE ProdutoUnidade SET UN = 'UN', QtdMinVenda = NULL, PlataformaMinVenda = NULL WHERE Produto = 3", "GERAL", Guid.NewGuid());
+            }
+            var r = new Recordset();
+            r.OpenService("SELECT Quantidade, ValorUnitario FROM MovimentoItem WHERE ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
+            Assert.True(1 == r.RecordCount, vMsgs);
+            Assert.Equal(1.5, r.Field<double>("Quantidade"), 3);
+            Assert.Equal(7.99, r.Field<double>("ValorUnitario"), 2);
+        }
+
+        [Fact]
         public void ItemAlteradoComDescontoAcimaDoLimiteLiberadoPeloOperador2EOutroItemExcluido()
         {
             double vControle = 0;
