@@ -171,6 +171,62 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void CartaoDeBancoComConvenioEmDuasFiliaisPassaUmaSoVezPeloTEF()
+        {
+            const double cControle = 9140610;
+            string vTransacao = "";
+            var vTela = Tela.Rodar(t =>
+            {
+                Tela.Entrar();
+                // A card line of 25,50 whose carrier bank has active PIX agreements for branches 0 and 1.
+                Funcoes.ExecuteService(
+                    "DECLARE @Controle FLOAT = 9140610; DECLARE @Valor DECIMAL(18,2) = 25.50; DECLARE @Cartao INT = 9141; DECLARE @Portador INT = 9141;" +
+                    " INSERT INTO Portador (Codigo, Nome, Inativo, TipoContasPgto, TipoContasTarifa, ValorPorTitulo, Banco) VALUES (@Portador, 'Banco Convenios', 0, 2, 0, 0, 1);" +
+                    " INSERT INTO ConvenioBanco (Controle, Banco, Tipo, Inativo, Filial, CertificadoBase64) VALUES (@Controle + 5, @Portador, 2, 0, 0, '');" +
+                    " INSERT INTO ConvenioBanco (Controle, Banco, Tipo, Inativo, Filial, CertificadoBase64) VALUES (@Controle + 6, @Portador, 2, 0, 1, '');" +
+                    " INSERT INTO CondicoesPgto (Codigo, Nome, Inativo, PermitirPrecoPromocional, Parcelas, IndiceFormaPgto, IndiceNFe, ClienteNaoObrigatorio, ClienteParaFaturamento, TipoCartao, TipoCartaoDebCre, TIPOCONTASPortador)" +
+                    " VALUES (@Cartao, 'Cartao Credito Banco', 0, 1, 1, 8, 3, 1, 0, 2, 1, @Portador);" +
+                    " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, PedidoFinalizado, ValorProdutos, ValorNota, FormaPgto) VALUES (@Controle, 1, 91406, 0, 1, @Valor, @Valor, @Cartao);" +
+                    " INSERT INTO MovimentoCondicaoPgto (Controle, ItemControle, CondicaoPgto, Valor, Troco, NumParcelas) VALUES (@Controle + 2, @Controle, @Cartao, @Valor, 0, 1)",
+                    "GERAL", Guid.NewGuid());
+                var vTEF = Activator.CreateInstance(typeof(FrmVendaRapida).Assembly.GetType("PedidoLojas.Net.TEFNovo"));
+                Assert.True((bool)Tela.Chamar(vTEF, "TEFNovoEfetuarOperacaoNovo", cControle), "TEF recusou: " + string.Join(" | ", t.Mensagens));
+                var r = new Recordset();
+                r.OpenService("DECLARE @Controle FLOAT = 9140610; SELECT TEFTransacao.Valor FROM TEFTransacao" +
+                    " INNER JOIN MovimentoCondicaoPgto ON MovimentoCondicaoPgto.Controle = TEFTransacao.ControleOrigem WHERE MovimentoCondicaoPgto.ItemControle = @Controle", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vTransacao += r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + ";";
+            });
+            // The line is charged once, whatever number of agreements its bank has.
+            Assert.Equal("25.50;", vTransacao);
+        }
+
+        [Fact]
+        public void CancelarNaSmartPOSGuardaATransacaoJaFeitaComSeusDados()
+        {
+            string vCopia = "";
+            Tela.Rodar(t =>
+            {
+                Tela.Entrar();
+                // A request of another terminal that the POS has already answered with a credit of 12,30.
+                Funcoes.ExecuteService("DECLARE @Pedido VARCHAR(50) = 'POS-9140701'; DECLARE @Transacao FLOAT = 9140701;" +
+                    " INSERT INTO TEFTransacao (Controle, NSU, NSUAutorizador, Valor, NomeModalidade) VALUES (@Transacao, '140701', '140701', 12.30, 'CREDITO');" +
+                    " INSERT INTO TEFSmartPDVPOS (Controle, TEFTransacaoControle, Terminal, CondicaoPgto, Valor, Origem) VALUES (@Pedido, @Transacao, 91407, 1, 12.30, 4)", "GERAL", Guid.NewGuid());
+                // The window's record of what it sent, then the step a confirmed cancel runs first.
+                var vPOS = new FrmTEFSmartPOS("", "", "0");
+                typeof(FrmTEFSmartPOS).GetField("fControlesEnviadoSmartPOS", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(vPOS, "'POS-9140701'");
+                Assert.True((bool)Tela.Chamar(vPOS, "GravaTEFGravacao"));
+                vPOS.Dispose();
+                var r = new Recordset();
+                r.OpenService("DECLARE @Pedido VARCHAR(50) = 'POS-9140701'; SELECT Valor, NSU, NomeModalidade FROM TEFTransacao WHERE ControleOrigem = @Pedido", "T", "GERAL");
+                for (; !r.EOF; r.MoveNext())
+                    vCopia += r.Field<decimal>("Valor").ToString("0.00", CultureInfo.InvariantCulture) + " " + r.Field<string>("NSU") + " " + r.Field<string>("NomeModalidade") + ";";
+            });
+            // The copy linked to the request keeps the transaction's amount, NSU and kind.
+            Assert.Equal("12.30 140701 CREDITO;", vCopia);
+        }
+
+        [Fact]
         public void MenuAdministrativoDoTEFGravaSuaTransacaoEAConfiguracaoDoTerminal()
         {
             string vTransacao = "", vComprovante = "", vTerminal = "";
