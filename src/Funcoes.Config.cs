@@ -19,7 +19,7 @@ namespace PedidoLojas.Net
 
         #region Classes
         /// <summary>
-        /// Valores (Dado de GERAL..ConfigRelatorio) da Aba Geral: BuscarConfiguracoesGERAL (Funcoes.2.cs).
+        /// Valores (Dado de GERAL..ConfigRelatorio) da Aba Geral: BuscarConfiguracoesGERAL (Funcoes.ConfiguracoesGERAL.cs).
         /// </summary>
         public class ConfiguracoesGERAL
         {
