@@ -409,9 +409,9 @@ namespace PedidoLojas.Net.Telas
                     else
                         vTotalAux = vTotal;
                 }
-                s += Funcoes.CFixo("TOTAL PRODUTOS " + Funcoes.CFixo(vTotalAux.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                s += Funcoes.CFixo("TOTAL PRODUTOS " + Funcoes.CFixo(vTotalAux.ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                 if (Funcoes.glVendaRapidaConfig.DestacarQtdeTotalProdutos == "1")
-                    s += Funcoes.CFixo("TOTAL QUANTIDADES " + Funcoes.CFixo(byTotalQuantObtit.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                    s += Funcoes.CFixo("TOTAL QUANTIDADES " + Funcoes.CFixo(byTotalQuantObtit.ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
 
 
                 // Each adjustment printed below, except the header discount, is added to vTotal
@@ -419,13 +419,13 @@ namespace PedidoLojas.Net.Telas
                 // A PAGAR. The header discount is subtracted.
                 if (Tbl.Field<double>("ValorAcrescimo") > 0)
                 {
-                    s += Funcoes.CFixo("ENC.FINANC. " + Funcoes.CFixo(Tbl.Field<double>("ValorAcrescimo").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                    s += Funcoes.CFixo("ENC.FINANC. " + Funcoes.CFixo(Tbl.Field<double>("ValorAcrescimo").ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                     vTotal += Tbl.Field<double>("ValorAcrescimo");
                 }
 
                 if (Tbl.Field<double>("ValorFrete") > 0)
                 {
-                    s += Funcoes.CFixo("FRETE " + Funcoes.CFixo(Tbl.Field<double>("ValorFrete").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                    s += Funcoes.CFixo("FRETE " + Funcoes.CFixo(Tbl.Field<double>("ValorFrete").ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                     vTotal += Tbl.Field<double>("ValorFrete");
                 }
 
@@ -440,7 +440,7 @@ namespace PedidoLojas.Net.Telas
                     {
                         if (Tbl.Field<double>("ValorDesconto") > 0)
                         {
-                            s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(Tbl.Field<double>("ValorDesconto").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                            s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(Tbl.Field<double>("ValorDesconto").ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                             vTotal -= Tbl.Field<double>("ValorDesconto");
                         }
                         else
@@ -449,7 +449,7 @@ namespace PedidoLojas.Net.Telas
                             // vTotal is not changed, because ValorProdutos already excludes them
                             // (see vTotalAux above).
                             if (byTotalDescontoPosti > 0)
-                                s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(byTotalDescontoPosti.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                                s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(byTotalDescontoPosti.ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                         }
                     }
                 }
@@ -457,29 +457,29 @@ namespace PedidoLojas.Net.Telas
                 {
                     if (Tbl.Field<double>("ValorDesconto") > 0)
                     {
-                        s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(Tbl.Field<double>("ValorDesconto").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                        s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(Tbl.Field<double>("ValorDesconto").ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                         vTotal -= Tbl.Field<double>("ValorDesconto");
                     }
                     else
                     {
                         if (byTotalDescontoPosti > 0)
-                            s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(byTotalDescontoPosti.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                            s += Funcoes.CFixo("(-) DESCONTO " + Funcoes.CFixo(byTotalDescontoPosti.ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                     }
                 }
 
                 if (Tbl.Field<double>("ValorDevolucao") != 0)
                 {
-                    s += Funcoes.CFixo("(-) DEVOL.MERC " + Funcoes.CFixo(Tbl.Field<double>("ValorDevolucao").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                    s += Funcoes.CFixo("(-) DEVOL.MERC " + Funcoes.CFixo(Tbl.Field<double>("ValorDevolucao").ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                     vTotal += Tbl.Field<double>("ValorDevolucao");
                 }
 
                 if (Tbl.Field<double>("ValorVale") != 0)
                 {
-                    s += Funcoes.CFixo("(-) VALE CREDITO " + Funcoes.CFixo(Tbl.Field<double>("ValorVale").ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                    s += Funcoes.CFixo("(-) VALE CREDITO " + Funcoes.CFixo(Tbl.Field<double>("ValorVale").ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                     vTotal += Tbl.Field<double>("ValorVale");
                 }
 
-                s += Funcoes.CFixo("A PAGAR " + Funcoes.CFixo(vTotal.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1), byColuns, 1) + Environment.NewLine;
+                s += Funcoes.CFixo("A PAGAR " + Funcoes.CFixo(vTotal.ToString("###,##0.00"), 10, 1), byColuns, 1) + Environment.NewLine;
                 s += new string('-', byColuns) + Environment.NewLine;
 
                 CentralDranolixCS.net.Recordset TblX = new CentralDranolixCS.net.Recordset();
@@ -499,7 +499,7 @@ namespace PedidoLojas.Net.Telas
                         // once. The row where AbsolutePosition equals RecordCount is treated as
                         // the last, and closes the block with the change and a separator.
                         if (TblX.AbsolutePosition == 0)
-                            s += Funcoes.CFixo("Forma Pgto", byColuns - fLimiteTempoLeitorMs, 0) + Funcoes.CFixo("Valor", fLimiteTempoLeitorMs, 1) + Environment.NewLine;
+                            s += Funcoes.CFixo("Forma Pgto", byColuns - 10, 0) + Funcoes.CFixo("Valor", 10, 1) + Environment.NewLine;
 
                         double vValorAtual = TblX.Field<double>("Valor");
 
@@ -514,14 +514,14 @@ namespace PedidoLojas.Net.Telas
                                 vValorAtual -= TblX.Field<double>("ValorAcrescimo");
                         }
 
-                        s += Funcoes.CFixo(TblX.Field<string>("Nome"), byColuns - fLimiteTempoLeitorMs, 0) + Funcoes.CFixo(vValorAtual.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1) + Environment.NewLine;
+                        s += Funcoes.CFixo(TblX.Field<string>("Nome"), byColuns - 10, 0) + Funcoes.CFixo(vValorAtual.ToString("###,##0.00"), 10, 1) + Environment.NewLine;
                         // Change is summed across all payment rows and printed once, only when
                         // positive.
                         vTroco += TblX.Field<double>("Troco");
                         if (TblX.AbsolutePosition == TblX.RecordCount)
                         {
                             if (vTroco > 0)
-                                s += Funcoes.CFixo("Troco", byColuns - fLimiteTempoLeitorMs, 0) + Funcoes.CFixo(vTroco.ToString("###,##0.00"), fLimiteTempoLeitorMs, 1);
+                                s += Funcoes.CFixo("Troco", byColuns - 10, 0) + Funcoes.CFixo(vTroco.ToString("###,##0.00"), 10, 1);
                             s += new string('-', byColuns) + Environment.NewLine;
                         }
                         TblX.MoveNext();
@@ -612,10 +612,10 @@ namespace PedidoLojas.Net.Telas
                             s += "|" + Funcoes.Centralizar("P A R C E L A M E N T O", byColuns - 2, false) + "|" + Environment.NewLine;
                             s += new string('-', byColuns) + Environment.NewLine;
                             // Column widths add up to byColuns: the bars, four separating spaces,
-                            // 4 for Parc, fLimiteTempoLeitorMs for the date, 20 for the
+                            // 4 for Parc, 10 for the date, 20 for the
                             // description, and byColuns - 39 for the value. The rows below must
                             // use the same widths.
-                            s += "|" + Funcoes.CFixo("Parc", 4, 1) + " " + Funcoes.CFixo("Data Vcto", fLimiteTempoLeitorMs, 0) + " " + Funcoes.CFixo("Descrição", 20, 0) + " " + Funcoes.CFixo("Valor", byColuns - 39, 1) + "|" + Environment.NewLine;
+                            s += "|" + Funcoes.CFixo("Parc", 4, 1) + " " + Funcoes.CFixo("Data Vcto", 10, 0) + " " + Funcoes.CFixo("Descrição", 20, 0) + " " + Funcoes.CFixo("Valor", byColuns - 39, 1) + "|" + Environment.NewLine;
                             s += new string('-', byColuns) + Environment.NewLine;
 
                             do
@@ -629,9 +629,9 @@ namespace PedidoLojas.Net.Telas
                                 // Only Grupo 1 rows show a due date; every other row shows dashes
                                 // in that column.
                                 if (fTbl2.Field<int>("Grupo") == 1)
-                                    s += Funcoes.CFixo(fTbl2.Field<string>("DataVcto"), fLimiteTempoLeitorMs, 0) + " ";
+                                    s += Funcoes.CFixo(fTbl2.Field<string>("DataVcto"), 10, 0) + " ";
                                 else
-                                    s += Funcoes.CFixo("----------", fLimiteTempoLeitorMs, 1) + " ";
+                                    s += Funcoes.CFixo("----------", 10, 1) + " ";
                                 s += Funcoes.CFixo(fTbl2.Field<string>("NomeTipoContas"), 20, 0) + " ";
                                 s += Funcoes.CFixo(fTbl2.Field<decimal>("Valor").ToString("###,##0.00"), byColuns - 39, 1) + "|" + Environment.NewLine;
 

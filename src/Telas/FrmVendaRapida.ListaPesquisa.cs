@@ -404,7 +404,7 @@ namespace PedidoLojas.Net.Telas
                 string vpBarras = fEntradaLeitor.ToString().Trim();
                 // Enter counts as scanner input only if over 5 keys were buffered and it came
                 // under 10 ms after the previous key.
-                if (vpBarras.Length > 5 && tempoEntreLeituras < 10)
+                if (vpBarras.Length > 5 && tempoEntreLeituras < fLimiteTempoLeitorMs)
                 {
                     e.Handled = true;
                     ProdutoLancar();

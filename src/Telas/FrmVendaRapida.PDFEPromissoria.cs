@@ -70,9 +70,9 @@ namespace PedidoLojas.Net.Telas
 
             // One pass per second, since each pass ends in a one-second sleep. A limit of 30
             // therefore waits about 30 seconds and counts the label down from 30 to 1.
-            for (int I = 0; I < fLimiteTempoLeitorMs; I++)
+            for (int I = 0; I < 10; I++)
             {
-                AtualizarStatus(lblStatus, string.Format("Processando Visualização ({0} seg)", fLimiteTempoLeitorMs-I));
+                AtualizarStatus(lblStatus, string.Format("Processando Visualização ({0} seg)", 10 - I));
 
                 fCmdSQL = "";
                 fCmdSQL += " SELECT CASE WHEN Movimento.DataPedido IS NULL THEN Movimento.Data ELSE Movimento.DataPedido END AS Data, Filial.Documento, Movimento.Pedido, DocServer.Status";
