@@ -154,8 +154,8 @@ namespace PedidoLojas.Net.Telas
         }
         private void FGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            var v1 = (DataGridView)sender;
-            if (v1.Columns[e.ColumnIndex] is System.Windows.Forms.DataGridViewButtonColumn && e.RowIndex >= 0)
+            var vGrid = (DataGridView)sender;
+            if (vGrid.Columns[e.ColumnIndex] is System.Windows.Forms.DataGridViewButtonColumn && e.RowIndex >= 0)
             {
                 if (this.fGrid.RowCount == 0)
                     return;

@@ -351,9 +351,9 @@ namespace PedidoLojas.Net.Telas
             // TipoOBS is 2 when the delivery note is printed on the invoice, and 0 when
             // chkNaoImprimirOBSEntregaNota turns that off.
             if (Funcoes.glNotaSaidaConfig.chkNaoImprimirOBSEntregaNota == "0")
-                w.Add("TipoOBS", (int)2);
+                w.Add("TipoOBS", 2);
             else 
-                w.Add("TipoOBS", (int)0);
+                w.Add("TipoOBS", 0);
             
 			Funcoes.glCommander.AtribuirDataOperador(w);
 			

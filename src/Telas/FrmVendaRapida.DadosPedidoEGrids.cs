@@ -407,8 +407,8 @@ namespace PedidoLojas.Net.Telas
 
             if (!string.IsNullOrWhiteSpace(lblIgnorarPesquisa.Text) && lblIgnorarPesquisa.Text != "Ignorar")
             {
-                string v6 = lblIgnorarPesquisa.Text.Replace(" ", "%").Replace("'", "''");
-                cmdSQL.Append(" AND " + fColunaFiltro + " NOT LIKE '%" + v6 + "%'");
+                string vIgnorar = lblIgnorarPesquisa.Text.Replace(" ", "%").Replace("'", "''");
+                cmdSQL.Append(" AND " + fColunaFiltro + " NOT LIKE '%" + vIgnorar + "%'");
             }
 
             if (chkSomenteComQtde.Checked) cmdSQL.Append(" AND QuantidadeAtual > 0");
