@@ -84,14 +84,7 @@ namespace PedidoLojas.Net.Tests
                 Funcoes.ExecuteService("UPDATE Forcli SET TipoDocumento = NULL WHERE Codigo = 2", "GERAL", Guid.NewGuid());
                 try { vCompleto = Funcoes.BoletoVerificaClienteCompleto(2); }
                 finally { Funcoes.ExecuteService("UPDATE Forcli SET TipoDocumento = 2 WHERE Codigo = 2", "GERAL", Guid.NewGuid()); }
-            }, f =>
-            {
-                // The check repeats its message until OK is pressed.
-                if (f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null)
-                    return false;
-                f.DialogResult = System.Windows.Forms.DialogResult.OK;
-                return true;
-            });
+            }, f => Tela.Ok(f, m => true)); // The check repeats its message until OK is pressed.
             Assert.False(vCompleto);
             Assert.Contains(vTela.Mensagens, m => m.Contains("Tipo Documento inválido"));
         }

@@ -173,6 +173,9 @@ namespace PedidoLojas.Net.Tests
         /// <summary>Answers No to a message box whose text fits byTexto; false for any other form.</summary>
         public static bool Nao(Form byForm, Func<string, bool> byTexto) => ResponderMensagem(byForm, byTexto, DialogResult.No);
 
+        /// <summary>Answers OK to a message box whose text fits byTexto; false for any other form.</summary>
+        public static bool Ok(Form byForm, Func<string, bool> byTexto) => ResponderMensagem(byForm, byTexto, DialogResult.OK);
+
         private static bool ResponderMensagem(Form byForm, Func<string, bool> byTexto, DialogResult byResposta)
         {
             var vTexto = byForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
