@@ -324,7 +324,7 @@ namespace PedidoLojas.Net.Telas
                     if (fFormOrigemDescricao == "ManutencaoNFCe")         pbFrmManutencao.pbRespSenha = true;
                 }
 
-                Funcoes.glOperSenhaLiberou = txtSenha.Text;
+                Funcoes.glOperSenhaLiberou = txtOperador.Text;
                 Funcoes.glSenhaRespInt = 1;
                 this.Close();
             }

@@ -216,7 +216,7 @@ namespace PedidoLojas.Net.Tests
         public void ItemAlteradoComDescontoAcimaDoLimiteLiberadoPeloOperador2EOutroItemExcluido()
         {
             double vControle = 0;
-            string vOperadorDigitado = "";
+            string vOperadorDigitado = "", vSenhaLiberou = "";
             int vLiberou = 0;
             // 20% is over operator 1's limit (10%) and within operator 2's (30%).
             var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => SalvarItem(f, "2", "20"));
@@ -229,6 +229,7 @@ namespace PedidoLojas.Net.Tests
                 Tela.Campo<TextBoxEx>(f, "txtSenha").Text = "4321";
                 Tela.Chamar(f, "CmdLiberar_Click", null, EventArgs.Empty);
                 vLiberou = Funcoes.glOperadorQueLiberou;
+                vSenhaLiberou = Funcoes.glOperSenhaLiberou;
             });
             var vTela = Tela.Rodar(t =>
             {
@@ -242,6 +243,8 @@ namespace PedidoLojas.Net.Tests
             vSenha.Verificar(vTela);
             Assert.Equal("2", vOperadorDigitado);
             Assert.Equal(2, vLiberou);
+            // The renegotiation and the reminder after the NF read it as the code of the operator who authorised.
+            Assert.Equal("2", vSenhaLiberou);
             Assert.Contains("Desconto está acima do limite permitido para este Operador (10%)", vTela.Mensagens);
             var r = new Recordset();
             r.OpenService("SELECT Produto, QuantidadeCaixa, TotalItem FROM MovimentoItem WHERE ItemControle = " + vControle.ToString(CultureInfo.InvariantCulture), "T", "GERAL");
