@@ -218,14 +218,14 @@ namespace PedidoLojas.Net.Telas
         }
 
         /// <summary>
-        /// An empty or zero copy count is forced to 1 before it is saved, so the stored default is
-        /// never 0.
+        /// An empty or zero copy count is forced to 1 before it is saved, so the stored count is
+        /// never 0. It is saved as this terminal's own, the key the form loads it from.
         /// </summary>
         private void TxtNCopias_LostFocus(object sender, EventArgs e)
         {
             if (Funcoes.CInt(txtNCopias.Text) == 0)
                 txtNCopias.Text = 1.ToString();
-            Funcoes.GravaEntradaPadrao("NumerosCopiasNFCE", txtNCopias.Text);
+            Funcoes.GravaEntradaPadrao("NumerosCopiasNFCE" + Funcoes.glTerminalCodigo, txtNCopias.Text);
         }
 
         private void FGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

@@ -310,10 +310,12 @@ public partial class FrmManutencaoNFCe : Form
         cmbTipoNota.SelectedIndex = 0;
 
         atualizaGrid();
-        // A stored "0" means one copy; any other value is read from the key without the terminal
-        // suffix, so the terminal key only decides between the two.
-        if (Funcoes.BuscaEntradaPadrao("NumerosCopiasNFCE" + Funcoes.glTerminalCodigo) == "0") txtNCopias.Text = 1.ToString();
-        else txtNCopias.Text = Funcoes.BuscaEntradaPadrao("NumerosCopiasNFCE");
+        // The terminal's own copy count, or the key without the terminal suffix when the terminal
+        // has none; an empty or "0" count means one copy, as TxtNCopias_LostFocus saves it.
+        var vCopias = Funcoes.BuscaEntradaPadrao("NumerosCopiasNFCE" + Funcoes.glTerminalCodigo);
+        if (vCopias == "") vCopias = Funcoes.BuscaEntradaPadrao("NumerosCopiasNFCE");
+        if (Funcoes.CInt(vCopias) == 0) txtNCopias.Text = 1.ToString();
+        else txtNCopias.Text = vCopias;
 
         // This overrides the value set from ImprimirAutoNFCe above. It is checked when the setting
         // is empty and when it is "1", and unchecked otherwise.

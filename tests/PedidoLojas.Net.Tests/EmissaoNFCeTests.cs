@@ -159,7 +159,7 @@ namespace PedidoLojas.Net.Tests
             const string cChave = "43261211222333000181550010000000011000904016";
             string vArquivo = Path.Combine(Funcoes.GetCurrentPathExeOrCreate("Repositorio"), "11222333000181", "2026-12", "NF-e", cChave + ".pdf");
             if (File.Exists(vArquivo)) File.Delete(vArquivo);
-            string vNaVisualizacao = "";
+            string vNaVisualizacao = "", vCopias = "";
             var vVisualizar = new Tela.Resposta<FrmVisualizar>(f =>
             {
                 vNaVisualizacao = f.Text + " " + string.Join(",", Tela.Campo<ListBox>(f, "List1").Items.Cast<object>());
@@ -173,9 +173,25 @@ namespace PedidoLojas.Net.Tests
                 // NF > Visualizar NF: the PDF is written under Repositorio; the viewer then fails under Mono (README).
                 Tela.Chamar(vPedido, "FMenuNF_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Visualizar NF")));
                 // NF > Transmitir NF: the maintenance on the note's day, XML on NF-e 1
+                // This terminal's own copy count is the one shown, and a count typed there is saved as its own.
+                string vTerminal = "NumerosCopiasNFCE" + Funcoes.glTerminalCodigo, vGeral = Funcoes.BuscaEntradaPadrao("NumerosCopiasNFCE");
+                Funcoes.GravaEntradaPadrao(vTerminal, "2");
                 var vManutencao = new FrmManutencaoNFCe();
                 t.Manter(vManutencao);
                 vManutencao.Show();
+                var vNCopias = Tela.Campo<TextBoxEx>(vManutencao, "txtNCopias");
+                vCopias = vNCopias.Text;
+                vNCopias.Text = "3";
+                Tela.Chamar(vManutencao, "TxtNCopias_LostFocus", null, EventArgs.Empty);
+                vCopias += " " + Funcoes.BuscaEntradaPadrao(vTerminal) + " " + Funcoes.BuscaEntradaPadrao("NumerosCopiasNFCE");
+                // With no count saved at all, one copy.
+                Funcoes.ExecuteService("DELETE FROM GERAL..ConfigRelatorio WHERE Chave LIKE 'NumerosCopiasNFCE%'", "GERAL", Guid.NewGuid());
+                using (var vSemCopias = new FrmManutencaoNFCe())
+                {
+                    vSemCopias.Show();
+                    vCopias += " " + Tela.Campo<TextBoxEx>(vSemCopias, "txtNCopias").Text;
+                }
+                Funcoes.GravaEntradaPadrao("NumerosCopiasNFCE", vGeral);
                 Tela.Campo<ucData>(vManutencao, "ucDataInicio").SetData("01/12/2026");
                 Tela.Campo<ucData>(vManutencao, "ucDataFinal").SetData("01/12/2026");
                 Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
@@ -191,6 +207,8 @@ namespace PedidoLojas.Net.Tests
             Assert.Contains("NF-e numero 1   Serie 1", vPdf);
             Assert.Contains(cChave, vPdf);
             Assert.Contains("Valor total da nota 124.50", vPdf);
+            // shown, saved as the terminal's leaving the shared key alone, and 1 when none is saved
+            Assert.Equal("2 3 1 1", vCopias);
             vVisualizar.Verificar(vTela);
             Assert.Contains("NF-e: 1 - Visualização XML", vNaVisualizacao);
             Assert.Contains("infNFe", vNaVisualizacao);
