@@ -197,8 +197,7 @@ namespace PedidoLojas.Net
                     }
                 }
 
-                // The query only selects "Data" (an alias of DataNFE), not DataNFE itself.
-                string vstrStringDataCCe = rsMovimentoNFE.Field<DateTime>("DataNFE").ToString("yyyy-MM");
+                string vstrStringDataCCe = rsMovimentoNFE.Field<DateTime>("Data").ToString("yyyy-MM");
 
                 // The correction letter goes in the same folder as the NF-e, with "-CCe" added
                 // before the extension. The query only selects "Data" (an alias of DataNFE), so
@@ -288,7 +287,9 @@ namespace PedidoLojas.Net
                     // index, so both lists must have the same length.
                     if (!lstCaminhoNomeArquivos[iCont].Contains("GNRE"))
                     {
-                        rs.OpenService("SELECT Arquivo FROM PDF WHERE ControleOrigem = " + lstControles[iCont], "PDF", "DOCE");
+                        // The NF-e and its correction letter share the origin control, so the kind
+                        // is taken from the file name ProcessarPDF_NFe gives the letter.
+                        rs.OpenService("SELECT Arquivo FROM PDF WHERE ControleOrigem = " + lstControles[iCont] + " AND Tipo = '" + (lstCaminhoNomeArquivos[iCont].EndsWith("-CCe.pdf") ? "NF-e CC-e" : "NF-e") + "'", "PDF", "DOCE");
                         if (!rs.EOF)
                         {
                             try
@@ -372,7 +373,7 @@ namespace PedidoLojas.Net
             // The comma list is turned into a CRLF list because CreateMergedPDF splits on "\r\n".
             // Paths that hold a comma would be split apart earlier by Split(','), since the list
             // format has no escaping.
-            CreateMergedPDF(strArquivoResultante, byCaminhoNomeArquivos.Replace(",", System.Environment.NewLine));
+            CreateMergedPDF(strArquivoResultante, byCaminhoNomeArquivos.Replace(",", "\r\n"));
 
 
             System.Diagnostics.Process process = new System.Diagnostics.Process();
@@ -451,7 +452,9 @@ namespace PedidoLojas.Net
                     // index, so both lists must have the same length.
                     if (!lstCaminhoNomeArquivos[iCont].Contains("GNRE"))
                     {
-                        rs.OpenService("SELECT Arquivo FROM PDF WHERE ControleOrigem = " + lstControles[iCont], "PDF", "DOCE");
+                        // The NF-e and its correction letter share the origin control, so the kind
+                        // is taken from the file name ProcessarPDF_NFe gives the letter.
+                        rs.OpenService("SELECT Arquivo FROM PDF WHERE ControleOrigem = " + lstControles[iCont] + " AND Tipo = '" + (lstCaminhoNomeArquivos[iCont].EndsWith("-CCe.pdf") ? "NF-e CC-e" : "NF-e") + "'", "PDF", "DOCE");
                         if (!rs.EOF)
                         {
                             try
@@ -530,7 +533,7 @@ namespace PedidoLojas.Net
             // The comma list is turned into a CRLF list because CreateMergedPDF splits on "\r\n".
             // Paths that hold a comma would be split apart earlier by Split(','), since the list
             // format has no escaping.
-            CreateMergedPDF(strArquivoResultante, byCaminhoNomeArquivos.Replace(",", System.Environment.NewLine));
+            CreateMergedPDF(strArquivoResultante, byCaminhoNomeArquivos.Replace(",", "\r\n"));
 
             try
             {

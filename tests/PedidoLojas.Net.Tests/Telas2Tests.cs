@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
@@ -309,6 +310,51 @@ namespace PedidoLojas.Net.Tests
             }
             Assert.Equal(0, vModo);
             Assert.Equal("Autorizado o uso da NFC-e.", vStatusNaTela);
+        }
+            [Fact]
+        public void NFeAutorizadaComCartaDeCorrecaoMostraEmA4OPDFDaNotaEODaCarta()
+        {
+            const string cChave = "NFE9100190";
+            string vPasta = Path.Combine(Funcoes.GetCurrentPathExeOrCreate("Repositorio"), "11222333000181", "2026-11", "NF-e");
+            foreach (string vArquivo in new[] { cChave + ".pdf", cChave + "-CCe.pdf" })
+                if (File.Exists(Path.Combine(vPasta, vArquivo))) File.Delete(Path.Combine(vPasta, vArquivo));
+            string vAntes = Funcoes.glGERALConfig.TerminalPDVLayoutImpressaoNFe;
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    Tela.Entrar();
+                    Funcoes.glGERALConfig.TerminalPDVLayoutImpressaoNFe = "A4";
+                    CriarPedido(9100190, 91019, 1);
+                    // An authorised NF-e with a correction letter (event status 3); both PDFs are in DOCE, the note's
+                    // the sample NF-e's own, the letter's the same with "CC-e" written over "NF-e" in its text.
+                    Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100190; DECLARE @Chave VARCHAR(100) = '" + cChave + "';" +
+                        " UPDATE Movimento SET Especie = '55' WHERE Controle = @Controle;" +
+                        " INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, MensagemErro, Chave, Versao, DataNFE, DANFE)" +
+                        " VALUES (@Controle, '55', 3, 0, 1, 1, '1', 91019, '', @Chave, '4.00', '2026-11-05', 0);" +
+                        " INSERT INTO MovimentoCCE (ChaveEvento, SequenciaEvento, StatusEvento) VALUES (@Chave, 1, 3)",
+                        "GERAL", Guid.NewGuid());
+                    Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100190;" +
+                        " INSERT INTO PDF (Controle, ControleOrigem, Tipo, Arquivo) SELECT 9100191, @Controle, 'NF-e', Arquivo FROM PDF WHERE ControleOrigem = 90401 AND Tipo = 'NF-e';" +
+                        " INSERT INTO PDF (Controle, ControleOrigem, Tipo, Arquivo) SELECT 9100192, @Controle, 'NF-e CC-e', REPLACE(Arquivo, 'NF-e numero', 'CC-e numero') FROM PDF WHERE ControleOrigem = 90401 AND Tipo = 'NF-e'",
+                        "DOCE", Guid.NewGuid());
+                    var vStatusNFCe = new FrmStatusNFCe { pbControle = 9100190, pbFecharAutomaticamente = true };
+                    t.Manter(vStatusNFCe);
+                    Tela.Chamar(vStatusNFCe, "AtualizaStatus");
+                });
+            }
+            finally
+            {
+                Funcoes.glGERALConfig.TerminalPDVLayoutImpressaoNFe = vAntes;
+                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100190; DELETE FROM MovimentoCCE WHERE ChaveEvento = '" + cChave + "';" +
+                    " DELETE FROM MovimentoNFE WHERE Controle = @Controle; DELETE FROM Movimento WHERE Controle = @Controle; DELETE FROM DOCE..PDF WHERE ControleOrigem = @Controle",
+                    "GERAL", Guid.NewGuid());
+            }
+            // Each PDF is written under the note's month; the viewer then fails under Mono (README).
+            Assert.DoesNotContain(vTela.Mensagens, m => m.StartsWith("Nota não encontrada") || m.StartsWith("Erro ao mesclar") || m.StartsWith("Não foi possível"));
+            Assert.Contains("NF-e numero 1", File.ReadAllText(Path.Combine(vPasta, cChave + ".pdf")));
+            Assert.Contains("CC-e numero 1", File.ReadAllText(Path.Combine(vPasta, cChave + "-CCe.pdf")));
         }
             [Fact]
         public void NotasComProblemaDaManutencaoDaNFCeListaANotaPendente()
