@@ -455,6 +455,7 @@ WHERE Codigo = {byCodigoBoleto}", "MovtoBancoTitulos", "GERAL");
             // still 0.
             if (fValeCredito > 0) {
                 MessageBox.Show("Pedido já tem Vale Crédito informado", "Orvalis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             } else {
                 // A fresh temp table holds the voucher numbers and values chosen in the dialog.
                 fTempVale = Funcoes.SelectTempID("(NumVale FLOAT, Valor MONEY)", false);
