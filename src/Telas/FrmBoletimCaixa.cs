@@ -930,16 +930,16 @@ namespace PedidoLojas.Net.Telas
             }
             else
             {
-                // Focus is moved and the method returns only when txtFilial is enabled. With the
-                // field disabled, execution continues past the permission message.
+                // Focus is moved only when txtFilial is enabled; either way nothing is generated
+                // after the permission message.
                 if (PermissaoFilialOperador(Funcoes.CInt(txtFilial.Text)) == false)
                 {
                     MessageBox.Show("Operador não tem permissão para acessar a filial selecionada !", "Dranolix", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     if (txtFilial.Enabled)
                     {
                         txtFilial.Focus();
-                        return;
                     }
+                    return;
                 }
 
                 Recordset tStbl = new Recordset();

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CentralCompumateCS.net;
 using PedidoLojas.Net.Telas;
 using PedidoLojas.Net.UserControls;
 using TextBox.Net;
@@ -114,6 +115,39 @@ namespace PedidoLojas.Net.Tests
                 }
             });
             Assert.Equal("0,00 0,00 0,00", vGerado);
+        }
+
+        [Fact]
+        public void AtualizarNoCaixaUnificadoSemPermissaoEmTodasAsFiliaisNaoRefazOBoletim()
+        {
+            // Unified cash fixes the filial at 0 and locks its field; operator 1 is allowed only in filial 99.
+            Funcoes.ExecuteService("UPDATE ConfigRelatorio SET Dado = '1' WHERE Chave = 'BoletimCaixaCaixaUnificadoTodasFiliais'; INSERT INTO OperadorFilial (CodOperador, Filial) VALUES (1, 99)", "GERAL", Guid.NewGuid());
+            bool vTravada = false;
+            var vGerado = new Recordset();
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    var vBoletim = AbrirBoletim(t);
+                    vTravada = !Tela.Campo<TextBoxEx>(vBoletim, "txtFilial").Enabled;
+                    // A row generated earlier for the whole company on the 1st of October.
+                    Funcoes.ExecuteService("DECLARE @Tipo VARCHAR(50) = '" + Tela.Campo<ComboBox>(vBoletim, "cmbTipo").Text.Replace("'", "''") + "';" +
+                        " INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao) VALUES (90811, '2026-10-01', 0, 0, 0, 4, 'Vendas', 10, 0, @Tipo, 0, 0)", "GERAL", Guid.NewGuid());
+                    Tela.Campo<ucData>(vBoletim, "ucData").SetData("01/10/2026");
+                    Tela.Chamar(vBoletim, "UcData_LostFocus", null, EventArgs.Empty);
+                    Tela.Chamar(vBoletim, "CmdGerar_Click", null, EventArgs.Empty);
+                });
+                vGerado.OpenService("SELECT Controle FROM BoletimCaixa WHERE Controle = 90811", "BoletimCaixa", "GERAL");
+            }
+            finally
+            {
+                Funcoes.ExecuteService("UPDATE ConfigRelatorio SET Dado = '0' WHERE Chave = 'BoletimCaixaCaixaUnificadoTodasFiliais'; DELETE FROM OperadorFilial WHERE CodOperador = 1 AND Filial = 99; DELETE FROM BoletimCaixa WHERE Filial = 0", "GERAL", Guid.NewGuid());
+            }
+            Assert.True(vTravada);
+            Assert.Contains("Operador não tem permissão para acessar a filial selecionada !", vTela.Mensagens);
+            // The refused Atualizar leaves the stored bulletin as it was.
+            Assert.False(vGerado.EOF);
         }
 
         [Fact]
