@@ -1136,12 +1136,12 @@ namespace PedidoLojas.Net.Telas
             }
 
             fCmdSQL = "";
-            fCmdSQL += " SELECT Informado, Descricao, Valor, Controle, DataAlt, OperadorAlt FROM BoletimCaixa";
+            fCmdSQL += " SELECT Informado, Descricao, Valor, Controle, BoletimCaixa.DataAlt, BoletimCaixa.OperadorAlt FROM BoletimCaixa";
             fCmdSQL = fCmdSQL + where + " AND ES = 0 ORDER BY Descricao";
             AtualizarGridEntrada(fCmdSQL);
 
             fCmdSQL = "";
-            fCmdSQL += " SELECT Informado, Descricao, Valor, Controle, DataAlt, OperadorAlt FROM BoletimCaixa";
+            fCmdSQL += " SELECT Informado, Descricao, Valor, Controle, BoletimCaixa.DataAlt, BoletimCaixa.OperadorAlt FROM BoletimCaixa";
             fCmdSQL = fCmdSQL + where + " AND ES = 1 ORDER BY Descricao";
             AtualizarGridSaida(fCmdSQL);
 

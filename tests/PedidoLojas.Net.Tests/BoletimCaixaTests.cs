@@ -115,6 +115,8 @@ namespace PedidoLojas.Net.Tests
                 }
             });
             Assert.Equal("0,00 0,00 0,00", vGerado);
+            // The grids of the group's bulletin are read without a failed query.
+            Assert.DoesNotContain(vTela.Mensagens, m => m.StartsWith("OpenService falhou"));
         }
 
         [Fact]
