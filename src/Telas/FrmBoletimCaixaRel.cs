@@ -291,7 +291,7 @@ namespace PedidoLojas.Net.Telas
             var mSql = @"
                     SELECT Data, BoletimCaixa.Filial, ECF, Terminal,
                     CASE WHEN Informado = 0 THEN 'GERADO' ELSE 'OPERADOR' END AS Informado,
-                    Codigo, Descricao,
+                    BoletimCaixa.Codigo, Descricao,
                     CASE ES
                         WHEN 0 THEN BoletimCaixa.Valor
                         WHEN 1 THEN BoletimCaixa.Valor * -1
@@ -362,7 +362,7 @@ namespace PedidoLojas.Net.Telas
 
             // A blank field or "0" means all codes.
             if (!String.IsNullOrWhiteSpace(txtCodigo.Text) && txtCodigo.Text != "0")
-                mWhere += " AND Codigo IN (" + ListaCodigos(txtCodigo.Text) + ")";
+                mWhere += " AND BoletimCaixa.Codigo IN (" + ListaCodigos(txtCodigo.Text) + ")";
 
             if (!String.IsNullOrWhiteSpace(txtHistorico.Text))
                 mWhere += " AND Descricao LIKE '%" + txtHistorico.Text.Replace("'", "''") + "%'";
@@ -370,9 +370,9 @@ namespace PedidoLojas.Net.Telas
             //Evita que apareçam no relatorio entradas zeradas.
             var mHist = @"
                     AND (
-                        (Codigo <> 0 AND Descricao NOT LIKE '%SALDO ANTERIOR%')
+                        (BoletimCaixa.Codigo <> 0 AND Descricao NOT LIKE '%SALDO ANTERIOR%')
                         OR
-                        (Codigo = 0 AND Descricao LIKE '%SALDO ANTERIOR%' AND Data = (
+                        (BoletimCaixa.Codigo = 0 AND Descricao LIKE '%SALDO ANTERIOR%' AND Data = (
                             SELECT MIN(Data) FROM BoletimCaixa " + mWhere + @"
                             AND Codigo = 0 AND Descricao LIKE '%SALDO ANTERIOR%'
                         )))";
@@ -608,7 +608,7 @@ namespace PedidoLojas.Net.Telas
                 mSql += " AND Valor = " + mValor.ToString(CultureInfo.InvariantCulture);
 
             if (!String.IsNullOrWhiteSpace(txtCodigo.Text) && txtCodigo.Text != "0")
-                mSql += " AND Codigo IN (" + ListaCodigos(txtCodigo.Text) + ")";
+                mSql += " AND BoletimCaixa.Codigo IN (" + ListaCodigos(txtCodigo.Text) + ")";
 
             if (!String.IsNullOrWhiteSpace(txtHistorico.Text))
                 mSql += " AND Descricao LIKE '%" + txtHistorico.Text.Replace("'", "''") + "%'";
@@ -670,7 +670,7 @@ namespace PedidoLojas.Net.Telas
                 mSql += " AND Valor = " + mValor1.ToString(CultureInfo.InvariantCulture);
 
             if (!String.IsNullOrWhiteSpace(txtCodigo.Text) && txtCodigo.Text != "0")
-                mSql += " AND Codigo IN (" + ListaCodigos(txtCodigo.Text) + ")";
+                mSql += " AND BoletimCaixa.Codigo IN (" + ListaCodigos(txtCodigo.Text) + ")";
 
             if (!String.IsNullOrWhiteSpace(txtHistorico.Text))
                 mSql += " AND Descricao LIKE '%" + txtHistorico.Text.Replace("'", "''") + "%'";
