@@ -405,6 +405,7 @@ namespace PedidoLojas.Net.Telas
                               if (!fTbl2.EOF)
                               {
                                   wCentroIntegracao = fTbl2.Field<int>("CentroIntegracao") + 1;
+                                  wRecordset.Add("CentroIntegracao", wCentroIntegracao);
                                   wRecordset.Add("Portador", fTbl2.Field<int>("Portador"));
                                   wRecordset.Add("Situacao", fTbl2.Field<int>("Situacao"));
                               }

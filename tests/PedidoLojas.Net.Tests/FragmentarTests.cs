@@ -120,7 +120,7 @@ namespace PedidoLojas.Net.Tests
 
         /// <summary>
         /// Returns one of the three rice bags (24,90) of an order of customer 3 of which 10,00 is still open (an instalment
-        /// of its receivable), through Opções ▼ "Devolver/Desmembrar Pedido": the screen opens in the return mode and
+        /// of 15,00 of its receivable, 5,00 of it paid today), through Opções ▼ "Devolver/Desmembrar Pedido": the screen opens in the return mode and
         /// searches the order; Qtde Nova 1, "Gerar" (the return operation, the open 10,00 and the credit are proposed),
         /// "Baixar no Pedido" ticked, "Criar". The return operation, its write-off kind and settings are the sample's.
         /// </summary>
@@ -128,8 +128,9 @@ namespace PedidoLojas.Net.Tests
         {
             double vOrigem = CriarPedido(3);
             Funcoes.ExecuteService("DECLARE @Origem FLOAT = " + vOrigem.ToString(CultureInfo.InvariantCulture) + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
-                " INSERT INTO Titulo (Controle, ControleNota, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado) VALUES (@Origem + 5, @Origem, '1', 'P', 1, 3, 0, 1, 0, 10, 1, 0)" +
-                " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao) VALUES (@Origem + 6, @Origem + 5, 1, 1, 10, @Hoje, DATEADD(DAY, 30, @Hoje), 1, 1, 1)",
+                " INSERT INTO Titulo (Controle, ControleNota, Titulo, Serie, Filial, Forcli, Nivel, Parcelas, RecPag, ValorTitulo, Vendedor, Bloqueado) VALUES (@Origem + 5, @Origem, '1', 'P', 1, 3, 0, 1, 0, 15, 1, 0)" +
+                " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao) VALUES (@Origem + 6, @Origem + 5, 1, 1, 15, @Hoje, DATEADD(DAY, 30, @Hoje), 1, 1, 1)" +
+                " INSERT INTO TituloParcelas (Controle, ControleTitulo, Parcela, Tipo, Valor, Data, DataVcto, FilialOrigem, Portador, Situacao, CentroIntegracao) VALUES (@Origem + 7, @Origem + 5, 1, 2, 5, @Hoje, DATEADD(DAY, 30, @Hoje), 1, 1, 1, 4)",
                 "CRP0001", Guid.NewGuid());
             var vResposta = new Tela.Resposta<FrmFragmentar>(f =>
             {
@@ -177,12 +178,13 @@ namespace PedidoLojas.Net.Tests
                 Assert.Contains("1 parcela(s) foram baixadas por devolução no Contas a Receber - R$ 10,00", vDev.Field<string>("Texto"));
                 Assert.EndsWith("Número: " + vDev.Field<int>("NumVale"), vDev.Field<string>("Texto").TrimEnd());
 
-                // the open instalment is settled by the return (kind 58)
+                // the open instalment is settled by the return (kind 58), grouped after today's earlier payment of it
                 var vBaixa = Ler("DECLARE @Titulo FLOAT = " + (vOrigem + 5).ToString(CultureInfo.InvariantCulture) + "; DECLARE @Dev FLOAT = " + vDev.Field<double>("Controle").ToString(CultureInfo.InvariantCulture) + ";" +
-                    " SELECT Parcela, Tipo, Valor FROM TituloParcelas WHERE ControleTitulo = @Titulo AND ControleAux = @Dev", "CRP0001");
+                    " SELECT Parcela, Tipo, Valor, CentroIntegracao FROM TituloParcelas WHERE ControleTitulo = @Titulo AND ControleAux = @Dev", "CRP0001");
                 Assert.Equal(1, vBaixa.RecordCount);
                 Assert.Equal(58, vBaixa.Field<int>("Tipo"));
                 Assert.Equal(10m, vBaixa.Field<decimal>("Valor"));
+                Assert.Equal(5, vBaixa.Field<int>("CentroIntegracao"));
             });
         }
 
@@ -270,7 +272,7 @@ namespace PedidoLojas.Net.Tests
             {
                 var vAntes = Ler(vSQL);
                 vDev = vAntes.Field<double>("Controle");
-                Assert.Equal(2, vAntes.Field<int>("Parcelas"));
+                Assert.Equal(3, vAntes.Field<int>("Parcelas"));
             });
 
             var vFragmentar = new Tela.Resposta<FrmFragmentar>(f =>
@@ -307,7 +309,7 @@ namespace PedidoLojas.Net.Tests
                 Assert.Equal(0, vContagem.Field<int>("VinculoItem"));
                 Assert.Equal(0, vContagem.Field<int>("Vale"));
                 // the write-off is gone: the instalment is open again
-                Assert.Equal(1, vContagem.Field<int>("Parcelas"));
+                Assert.Equal(2, vContagem.Field<int>("Parcelas"));
             });
         }
     }
