@@ -555,7 +555,7 @@ namespace PedidoLojas.Net.Telas
                                   wRecordset.Add("Portador", fTbl2.Field<int>("Portador"));
                                   wRecordset.Add("Situacao", fTbl2.Field<int>("Situacao"));
 
-                                  if (Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra != "" && fTbl2.Field<double>("ContratoInfo.ControleTitulo") != 0)
+                                  if (Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra != "" && fTbl2.Field<double>("ControleTitulo") != 0)
                                       wTipo_NF = Funcoes.CInt(Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObraDevolucao);
                               }
 
