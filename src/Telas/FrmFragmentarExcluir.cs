@@ -153,13 +153,9 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL += string.Format("EXEC Exclusao 'DIVERSOS', 'OSAssistencia', 'WHERE ControleOrigemOS = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'Movimento', 'WHERE ControleOrigem = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);            
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'MovimentoVinculo', 'WHERE ControleMovimento = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
-                    try
-                    {
-                        Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    // A failed batch has shown its error; the order is not adjusted as if the return were gone.
+                    if (!Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid()))
+                        return;
 
                     if (Funcoes.glGERALConfig.NotaSaidaNovoModoPegaNumero == "1")
                         Funcoes.ExecuteService(string.Format("EXEC AjustaPedidoFilial {0}, 3, {1}", vFilial, vPedido), "GERAL", Guid.NewGuid());
