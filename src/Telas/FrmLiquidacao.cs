@@ -189,11 +189,15 @@ namespace PedidoLojas.Net.Telas
         }
 
         private string fCmdSQL = "";
+        // Transactions and payment rows an attempt had approved at the terminal before a later row
+        // failed: the next attempt does not charge those rows again and settles with them.
+        private string fTEFNSUs = "";
+        private string fAutoNumeros = "";
 
         private void Liquidar()
         {
-            string wTEFNSUs = "";
-            string wAutoNumeros = "";
+            string wTEFNSUs = fTEFNSUs;
+            string wAutoNumeros = fAutoNumeros;
 
             if (!VerificaLimiteDescontoLiquidacao()) return;
 
@@ -225,6 +229,12 @@ namespace PedidoLojas.Net.Telas
                 MyExtensions.OpenService(fTbl, fCmdSQL, "LiquidacaoTemp", "GERAL");
                 while (!fTbl.EOF)
                 {
+                    if (("," + wAutoNumeros + ",").Contains("," + fTbl.Field<string>("AutoNumero") + ","))
+                    {
+                        fTbl.MoveNext();
+                        continue;
+                    }
+
                     // A card or instant-payment row of 10000 or more records the customer of this
                     // terminal's statement under a per-branch, per-terminal entry before the
                     // terminal is called; the check is per payment row, not on the total.
@@ -243,7 +253,12 @@ namespace PedidoLojas.Net.Telas
                     bool wTEFSucesso = wTEF.TEFNovoPagamentoTitulo(fTbl.Field<decimal>("Valor"), fTbl.Field<string>("Nome"), ref wTEFNSU);
                     // --------------------------------------------------------------------------------
                     //---- verifica se operação foi cancelada ou excedeu o total --------------------
-                    if (!wTEFSucesso) return;
+                    if (!wTEFSucesso)
+                    {
+                        fTEFNSUs = wTEFNSUs;
+                        fAutoNumeros = wAutoNumeros;
+                        return;
+                    }
                     //-------------------------------------------------------------------------------
                     if (wTEFNSU != "")
                     {

@@ -354,6 +354,86 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("0 1 100,00", vDepois);
         }
 
+        /// <summary>Two card lines through the Smart POS: the first is approved, the second cancelled at the POS, which stops
+        /// the settlement; Liquidar again sends only the second, and the instalment is paid with both transactions.</summary>
+        [Fact]
+        public void CartaoCanceladoNaPOSDepoisDeOutroAprovadoLiquidarDeNovoNaoCobraOPrimeiroOutraVez()
+        {
+            string vPagamentos = "";
+            int vCobrancasPrimeiro = 0;
+            var vJanelasPOS = new System.Collections.Generic.List<Form>();
+            var vItens = new[] { "38,01", "61,99" }.Select(v => new Tela.Resposta<FrmLiquidacaoItem>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "9381";
+                Tela.Campo<TextBoxEx>(f, "txtValor").Text = v;
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            })).ToArray();
+            int vLinha = 0;
+            var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f =>
+            {
+                Application.DoEvents();
+                vLinha = 1;
+                Tela.Chamar(f, "CmdNovo_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdLiquidar_Click", null, EventArgs.Empty);
+            });
+            // Até o Valor: the standard mode, then the whole instalment.
+            Func<Form, bool> vInputBox = f => Tela.Entrada(f, f.Text.StartsWith("Modo") ? "1" : "100,00");
+            Tela vTela;
+            try
+            {
+                vTela = Tela.Rodar(t =>
+                {
+                    // Customer 93801 owes an instalment of 100,00; a Smart POS is registered (TEFDedicado 4) and 9381 is a card.
+                    InserirClienteComParcela(93801, "CLIENTE DOIS CARTOES", 30,
+                        " INSERT INTO PDVTerminal (Codigo, Nome, Filial, Inativo, TEFDedicado) VALUES (93801, 'SMART POS', 1, 0, 4);" +
+                        " INSERT INTO TipoContasGeral (Codigo, Nome, Grupo, FormaPgtoVinculada, SomaDuplicata, TipoAcao) VALUES (9381, 'CARTAO DOIS', 2, 0, 1, -1);" +
+                        " INSERT INTO CRP0001..TipoContas (Codigo, Nome, Grupo, ImprimeBoleto, SolicitarDigitacaoCheque, TipoAcao, somaduplicata) VALUES (9381, 'CARTAO DOIS', 2, 0, 0, -1, 0);");
+                    var vPrincipal = TelasTests.AbrirPrincipal(t);
+                    var vExtrato = ConsultarEmAberto(t, vPrincipal, "93801");
+                    Tela.Campo<CheckBox>(vExtrato, "chkComprovanteNao").Checked = true;
+                    Tela.Chamar(vExtrato, "CmdAteValor_Click", null, EventArgs.Empty);
+                    vCobrancasPrimeiro = TelasTests.Ler<int>("DECLARE @Terminal INT = " + Funcoes.glTerminalCodigo + "; SELECT COUNT(*) AS Q FROM TEFSmartPDVPOS WHERE Terminal = @Terminal AND Origem = 1 AND Valor = 38.01", "Q");
+                    var r = new Recordset();
+                    r.OpenService("DECLARE @Titulo FLOAT = 9380101; SELECT TituloParcelas.Valor, TEFTransacao.Valor AS Transacao FROM TituloParcelas" +
+                        " LEFT JOIN GERAL..TEFTransacaoTituloParcelas AS TEFTransacaoTituloParcelas ON TEFTransacaoTituloParcelas.TituloParcelasControle = TituloParcelas.Controle" +
+                        " LEFT JOIN GERAL..TEFTransacao AS TEFTransacao ON TEFTransacao.Controle = TEFTransacaoTituloParcelas.TEFTransacaoControle" +
+                        " WHERE TituloParcelas.ControleTitulo = @Titulo AND TituloParcelas.Tipo = 9381 ORDER BY TituloParcelas.Valor", "T", "CRP0001");
+                    for (; !r.EOF; r.MoveNext()) vPagamentos += r.Field<decimal>("Valor").ToString("N2") + " " + r.Field<decimal>("Transacao").ToString("N2") + ";";
+                    vPrincipal.Dispose();
+                }, f =>
+                {
+                    if (vInputBox(f) || Tela.Sim(f, m => m == "Confirma Liquidação ?" || m.StartsWith("Deseja realizar a Transação do Cartão/Pix na POS")
+                        || m.StartsWith("Confirma Cancelamento da Transação enviada para Smart POS")))
+                        return true;
+                    // The POS windows wait for the POS and close themselves; the second is cancelled (Esc) as it opens.
+                    if (f is FrmTEFSmartPOS)
+                    {
+                        if (!vJanelasPOS.Contains(f))
+                        {
+                            vJanelasPOS.Add(f);
+                            if (vJanelasPOS.Count == 2)
+                                Tela.Chamar(f, "FrmTEFSmartPOS_KeyDown", f, new KeyEventArgs(Keys.Escape));
+                        }
+                        return true;
+                    }
+                    return vItens[vLinha].Responder(f)
+                        || (f is FrmLiquidacao && (!vItens[0].Atendeu || Application.OpenForms.OfType<FrmLiquidacaoItem>().Any(x => x.Visible) || vLiquidacao.Responder(f)));
+                });
+            }
+            finally
+            {
+                ApagarClienteComParcela(93801);
+                Funcoes.ExecuteService("DELETE FROM PDVTerminal WHERE Codigo = 93801", "GERAL", Guid.NewGuid());
+            }
+            foreach (var vItem in vItens) vItem.Verificar(vTela);
+            vLiquidacao.Verificar(vTela);
+            Assert.Contains("Confirma Cancelamento da Transação enviada para Smart POS ?", vTela.Mensagens);
+            // The first card was charged once, and each line pays the instalment with its own transaction.
+            Assert.Equal(1, vCobrancasPrimeiro);
+            Assert.Equal("38,01 38,01;61,99 61,99;", vPagamentos);
+        }
+
         [Fact]
         public void LiquidacaoAvancadaComContabilidadeGravaORecebimentoComAsContasEFaturaAoConvenio()
         {
