@@ -189,8 +189,8 @@ namespace PedidoLojas.Net.Telas
         }
 
         private string fCmdSQL = "";
-        // Transactions and payment rows an attempt had approved at the terminal before a later row
-        // failed: the next attempt does not charge those rows again and settles with them.
+        // Transactions and payment rows an attempt had approved at the terminal before a later row or
+        // the settlement failed: the next attempt does not charge those rows again and settles with them.
         private string fTEFNSUs = "";
         private string fAutoNumeros = "";
 
@@ -283,9 +283,16 @@ namespace PedidoLojas.Net.Telas
             else wFilialOrigem = fFilialPadrao;
 
             //-------------------------------------------------------------------------------
-            Funcoes.ExecuteService(string.Format("EXEC Liquidar {0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, '{8}', '{9}'",
+            // A failed settlement has shown its error: the screen stays with its payment rows (closing would delete
+            // them) and what the terminal approved is kept for the next attempt.
+            if (!Funcoes.ExecuteService(string.Format("EXEC Liquidar {0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, '{8}', '{9}'",
                 Funcoes.glTerminalCodigo, wFilialOrigem, fFilialPadrao, fRandom, Funcoes.CDec(lblTotalPago.Text).ToString().Replace(",", "."), Funcoes.CDec(lblTotalLiquidar.Text).ToString().Replace(",", "."),
-                cmbTrocoJuro.SelectedIndex, Funcoes.CDec(lblValorTroco.Text).ToString().Replace(",", "."), wTEFNSUs.Replace("'", "''"), wAutoNumeros.Replace("'", "''")), "CRP0001", Guid.NewGuid());
+                cmbTrocoJuro.SelectedIndex, Funcoes.CDec(lblValorTroco.Text).ToString().Replace(",", "."), wTEFNSUs.Replace("'", "''"), wAutoNumeros.Replace("'", "''")), "CRP0001", Guid.NewGuid()))
+            {
+                fTEFNSUs = wTEFNSUs;
+                fAutoNumeros = wAutoNumeros;
+                return;
+            }
 
             //--------- IMPRIMIR COMPROVANTE ==> Itens selecionados ----
             if (fImpComprovante)
