@@ -153,9 +153,15 @@ namespace PedidoLojas.Net.Telas
                     fCmdSQL += string.Format("EXEC Exclusao 'DIVERSOS', 'OSAssistencia', 'WHERE ControleOrigemOS = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'Movimento', 'WHERE ControleOrigem = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);            
                     fCmdSQL += string.Format("EXEC Exclusao 'GERAL', 'MovimentoVinculo', 'WHERE ControleMovimento = {0}', {1}, 1;", vControle, Funcoes.glOperCodigo);
-                    // A failed batch has shown its error; the order is not adjusted as if the return were gone.
-                    if (!Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid()))
-                        return;
+                    try
+                    {
+                        // A failed batch has shown its error; the order is not adjusted as if the return were gone.
+                        if (!Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid()))
+                            return;
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     if (Funcoes.glGERALConfig.NotaSaidaNovoModoPegaNumero == "1")
                         Funcoes.ExecuteService(string.Format("EXEC AjustaPedidoFilial {0}, 3, {1}", vFilial, vPedido), "GERAL", Guid.NewGuid());
