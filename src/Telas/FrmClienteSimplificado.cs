@@ -654,6 +654,9 @@ namespace PedidoLojas.Net.Telas
         private void FrmClienteSimplificado_Activated(object sender, EventArgs e)
         {
             if (fAtivo) return;
+            // Only the first activation applies the defaults; later ones (after a look-up or a
+            // message closes) keep what the user chose.
+            fAtivo = true;
             // Activated runs after Load, so a configured ICMS class here overrides the one
             // suggested by the document type.
             if (Funcoes.glGERALConfig.ClienteSugerirClassificacaoIcms != "0" && Funcoes.glGERALConfig.ClienteSugerirClassificacaoIcms != "") cmbClassICMS.SelectedIndex = Funcoes.CInt(Funcoes.glGERALConfig.ClienteSugerirClassificacaoIcms);

@@ -28,7 +28,7 @@ namespace PedidoLojas.Net.Tests
             string vNome = "TESTE CONTATO " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             string vCliente = "CLIENTE F7 " + vNome.Substring(14);
             int vContatos = -1;
-            string vFone = "", vTipos = "";
+            string vFone = "", vTipos = "", vGrupo = "";
             object vLimite = null;
             bool vContatosDoCliente = false;
             // F7 on the order screen: the quick customer; saving it opens its contacts, which open a new contact.
@@ -36,6 +36,11 @@ namespace PedidoLojas.Net.Tests
             {
                 Tela.Campo<TextBoxEx>(f, "txtNome").Text = vCliente;
                 Tela.Campo<TextBoxEx>(f, "txtLimiteCredito").Text = "1.500,00";
+                // The window has had its first activation, which fills the defaults; the group typed after it
+                // stays when the window is activated again (back from a look-up or a message).
+                Application.DoEvents();
+                Tela.Campo<TextBoxEx>(f, "txtGrupo").Text = "1";
+                Tela.Chamar(f, "FrmClienteSimplificado_Activated", f, EventArgs.Empty);
                 // Cliente and Fornecedor ticked, Despesa only highlighted.
                 var vTipo = Tela.Campo<CheckedListBox>(f, "listTipo");
                 vTipo.SetItemChecked(0, true);
@@ -71,9 +76,10 @@ namespace PedidoLojas.Net.Tests
                 r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT TipoForcli FROM ForcliTipo WHERE Forcli IN (SELECT Codigo FROM Forcli WHERE Nome = @Cliente AND Inativo = 0) ORDER BY TipoForcli", "T", "GERAL");
                 for (; !r.EOF; r.MoveNext())
                     vTipos += r.Field<string>("TipoForcli") + ";";
-                // The credit limit is kept as the number, not as the box's text.
-                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT LimiteCredito FROM Forcli WHERE Nome = @Cliente", "T", "GERAL");
+                // The credit limit is kept as the number, not as the box's text; the group as typed.
+                r.OpenService("DECLARE @Cliente VARCHAR(100) = '" + vCliente + "'; SELECT LimiteCredito, Grupo FROM Forcli WHERE Nome = @Cliente", "T", "GERAL");
                 vLimite = r.Field<object>("LimiteCredito");
+                vGrupo = Convert.ToString(r.Field<object>("Grupo"));
             }, f => vSimplificado.Responder(f) || vResposta.Responder(f) || (f is FrmClienteContato && (vContatosDoCliente = true)));
             vSimplificado.Verificar(vTela);
             Assert.True(vContatosDoCliente);
@@ -82,6 +88,7 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("99998888", vFone);
             Assert.Equal("1;2;", vTipos);
             Assert.Equal(1500m, vLimite);
+            Assert.Equal("1", vGrupo);
         }
             [Fact]
         public void AutorizadoresDaSenhaGravamOPedidoAoOperadorEscolhido()
