@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using ExtensionMethods;
 using TextBox.Net;
@@ -484,8 +485,9 @@ namespace PedidoLojas.Net.Tabelas
                             }
                         }
 
-                        // The ICMS rules apply only when the first type in the list is checked.
-                        if (listTipo.GetItemChecked(0))
+                        // The ICMS rules apply only when the Cliente type (code 1) is checked; the
+                        // list holds only the enabled types, so it is found by its code.
+                        if (listTipo.CheckedIndices.Cast<int>().Any(i => fTipoForcliVetor[i] == "1"))
                         {
                             if (tipoDoc == 2)
                             {
@@ -548,10 +550,10 @@ namespace PedidoLojas.Net.Tabelas
 
                             if (Funcoes.glGERALConfig.ClienteINCLUSAOCLIENTEFILIAL == "1")
                             {
-                                if (listTipo.GetItemChecked(0))
+                                if (listTipo.CheckedIndices.Cast<int>().Any(i => fTipoForcliVetor[i] == "1"))
                                 {
                                     // The range rule applies only when the company code is above
-                                    // the default branch, only to the first type in the list, and
+                                    // the default branch, only to the Cliente type (code 1), and
                                     // only when the branch-inclusion setting is "1".
                                     if (Funcoes.glTblEmp.Field<int>("Codigo") > Funcoes.glTblEmp.Field<int>("FilialPadrao"))
                                     {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CentralCompumateCS.net;
@@ -267,14 +268,16 @@ namespace PedidoLojas.Net.Tabelas
             fCliente.DataCadastro = txtDataCadastro.Text;
             fCliente.NaoProtestar = Convert.ToInt32(chkNaoProtestar.Checked);
             fCliente.Inativo = Convert.ToInt32(chkClienteInativo.Checked);
-            // These six flags read fixed positions 0 to 5 of listTipo, so the list must have at
-            // least six items in that order or GetItemChecked throws.
-            fCliente.TipoCliente = listTipo.GetItemChecked(0);
-            fCliente.TipoFornecedor = listTipo.GetItemChecked(1);
-            fCliente.TipoDespesa = listTipo.GetItemChecked(2);
-            fCliente.TipoSeguradora = listTipo.GetItemChecked(3);
-            fCliente.TipoOutros = listTipo.GetItemChecked(4);
-            fCliente.TipoAssistencia = listTipo.GetItemChecked(5);
+            // listTipo holds only the enabled types, so these six flags are read by the type's
+            // code (fTipoForcliVetor at each ticked item's index), 1 Cliente to 6 Assistência,
+            // not by a fixed position in the list.
+            var vTiposMarcados = listTipo.CheckedIndices.Cast<int>().Select(i => fTipoForcliVetor[i]).ToList();
+            fCliente.TipoCliente = vTiposMarcados.Contains("1");
+            fCliente.TipoFornecedor = vTiposMarcados.Contains("2");
+            fCliente.TipoDespesa = vTiposMarcados.Contains("3");
+            fCliente.TipoSeguradora = vTiposMarcados.Contains("4");
+            fCliente.TipoOutros = vTiposMarcados.Contains("5");
+            fCliente.TipoAssistencia = vTiposMarcados.Contains("6");
 
             fCliente.RelacaoTipoForcli = "";
             for (int i = 0; i < listTipo.Items.Count; i++)

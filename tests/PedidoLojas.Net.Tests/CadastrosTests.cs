@@ -211,22 +211,31 @@ namespace PedidoLojas.Net.Tests
             Funcoes.ExecuteService("DECLARE @Codigo INT = 9180101;" +
                 " INSERT INTO Forcli (Codigo, Nome, RazaoSocial, Tipo, TipoDocumento, Documento, ClassificacaoICMS, Inativo, BloquearVenda, Cidade, CodigoCidade, UF, CodPais, EstadoCivil, DataCadastro, DataAlt, OperadorAlt)" +
                 " VALUES (@Codigo, 'ALTERAR ESTADO CIVIL', 'ALTERAR ESTADO CIVIL', 1, 2, '111.444.777-35', 1, 0, 0, 'Porto Alegre', 4314902, 'RS', 1058, 1, '2026-01-02', '2020-01-02', 1)" +
-                " INSERT INTO ForcliTipo (Controle, Forcli, TipoForcli, DataAlt, OperadorAlt) VALUES (9180102, @Codigo, 1, GETDATE(), 1)", "GERAL", Guid.NewGuid());
-            var vTela = Tela.Rodar(t =>
+                " INSERT INTO ForcliTipo (Controle, Forcli, TipoForcli, DataAlt, OperadorAlt) VALUES (9180102, @Codigo, 1, GETDATE(), 1)" +
+                // Despesa disabled: the type list has five rows, Seguradora at Despesa's place.
+                " UPDATE TipoForcli SET Habilitado = 0 WHERE Codigo = 3", "GERAL", Guid.NewGuid());
+            try
             {
-                var vPrincipal = TelasTests.AbrirPrincipal(t);
-                var vLista = TelasTests.AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
-                Filtrar(vLista, "Nome", "alterar estado civil");
-                var vGrid = Tela.Campo<DataGridView>(vLista, "fGrid");
-                vGrid.CurrentCell = vGrid.Rows[0].Cells["coluna2"];
-                Tela.Chamar(vLista, "CmdAlterar_Click", null, EventArgs.Empty);
-                Application.DoEvents();
-                var vCadastro = vPrincipal.MdiChildren.OfType<Tabelas.FrmClienteBeta>().Last();
-                t.Manter(vCadastro);
-                // Saved as loaded: the stored marital state (1, married) is what goes back.
-                Tela.Chamar(vCadastro, "CmdSalvar_Click", null, EventArgs.Empty);
-                vPrincipal.Dispose();
-            });
+                Tela.Rodar(t =>
+                {
+                    var vPrincipal = TelasTests.AbrirPrincipal(t);
+                    var vLista = TelasTests.AbrirDoMenu<FrmListaCliente>(t, vPrincipal, "frmClienteLista");
+                    Filtrar(vLista, "Nome", "alterar estado civil");
+                    var vGrid = Tela.Campo<DataGridView>(vLista, "fGrid");
+                    vGrid.CurrentCell = vGrid.Rows[0].Cells["coluna2"];
+                    Tela.Chamar(vLista, "CmdAlterar_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    var vCadastro = vPrincipal.MdiChildren.OfType<Tabelas.FrmClienteBeta>().Last();
+                    t.Manter(vCadastro);
+                    // Saved as loaded: the stored marital state (1, married) is what goes back.
+                    Tela.Chamar(vCadastro, "CmdSalvar_Click", null, EventArgs.Empty);
+                    vPrincipal.Dispose();
+                });
+            }
+            finally
+            {
+                Funcoes.ExecuteService("UPDATE TipoForcli SET Habilitado = 1 WHERE Codigo = 3", "GERAL", Guid.NewGuid());
+            }
             var r = new Recordset();
             r.OpenService("DECLARE @Codigo INT = 9180101; SELECT EstadoCivil, DataAlt FROM Forcli WHERE Codigo = @Codigo", "T", "GERAL");
             Assert.NotEqual(2020, r.Field<DateTime>("DataAlt").Year);
