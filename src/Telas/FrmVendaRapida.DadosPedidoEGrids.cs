@@ -415,7 +415,7 @@ namespace PedidoLojas.Net.Telas
 
             if (fSomentePromocao == 1)
             {
-                cmdSQL.Append(string.IsNullOrWhiteSpace(fWhere) ? " WHERE Produto.Codigo IN " : " AND Produto.Codigo IN ");
+                cmdSQL.Append(!string.IsNullOrWhiteSpace(fWhere) || !string.IsNullOrWhiteSpace(txtFiltro.Text) || vGrupo > 0 ? " AND Produto.Codigo IN " : " WHERE Produto.Codigo IN ");
                 cmdSQL.Append("(");
                 cmdSQL.Append(" SELECT ListaPrecoItem.Produto FROM ListaPreco INNER JOIN ListaPrecoItem ON ListaPreco.Controle = ListaPrecoItem.ItemControle");
                 cmdSQL.Append(" WHERE ListaPreco.TabelaPromocional = 1");

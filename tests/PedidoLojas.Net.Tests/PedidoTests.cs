@@ -445,5 +445,30 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(4, vStatus);
             Assert.Equal(0, vRestantes);
         }
+        [Fact]
+        public void SomentePromocaoComFiltroDigitadoEListaSemWhereListaOProdutoEmPromocao()
+        {
+            // A promotional table (93) valid today for list 1 with the rice in it.
+            Tela.Rodar(t => Funcoes.ExecuteService("DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                " IF NOT EXISTS (SELECT 1 FROM ListaPreco WHERE Codigo = 93) BEGIN" +
+                " INSERT INTO ListaPreco (Codigo, Nome, TabelaPromocional, Controle) VALUES (93, 'Promocao Arroz', 1, 93)" +
+                " INSERT INTO ListaPrecoItem (ItemControle, Produto, Preco, InicioValidade, FimValidade) VALUES (93, 1, 19.90, DATEADD(DAY, -1, @Hoje), DATEADD(DAY, 1, @Hoje))" +
+                " INSERT INTO ListaPrecoValidacao (ItemControle, Tabela, Codigo) VALUES (93, 'GERAL..ListaPreco', 1) END",
+                "GERAL", Guid.NewGuid()));
+            string[] vListados = new string[0];
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = AbrirPedido(t);
+                // A product list with no WHERE of its own, in promotion mode, and "arroz" typed in the search.
+                var vCampos = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(FrmVendaRapida).GetField("fWhere", vCampos).SetValue(vPedido, "");
+                typeof(FrmVendaRapida).GetField("fSomentePromocao", vCampos).SetValue(vPedido, (byte)1);
+                Tela.Campo<TextBoxEx>(vPedido, "txtFiltro").Text = "arroz";
+                Tela.Chamar(vPedido, "AtualizarGrid", Tela.Campo<string>(vPedido, "fSelectGrid"));
+                vListados = Tela.Campo<DataGridView>(vPedido, "fGridLista").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray();
+            });
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
+            Assert.Equal(new[] { "ARROZ BRANCO TIPO 1 5KG" }, vListados);
+        }
     }
 }
