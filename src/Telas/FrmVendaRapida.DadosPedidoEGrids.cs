@@ -71,6 +71,8 @@ namespace PedidoLojas.Net.Telas
             txtFilial.ProcuraCadastro();
             txtNomeFilial.Text = fTblMov.Field<string>("FilialNome");
             cmbTipoOperacao.SelectedIndex = cmbTipoOperacao.FindString(fTblMov.Field<string>("TipoOperacaoNome"));
+            if (cmbTipoOperacao.SelectedIndex < 0 && cmbTipoOperacao.Items.Count > 0)
+                cmbTipoOperacao.SelectedIndex = 0;
             CarregarDadosTipoOperacao();
             if (Funcoes.IsDate(fTblMov.Field<DateTime>("DataPedido").ToString("dd/MM/yyyy")))
             {

@@ -383,12 +383,18 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void AlterarLiberaOPedidoEDesfazerVoltaAConsultaSemGravar()
         {
+            // The order's operation (91) was made inactive since, so the operations offered do not hold it.
             double vControle = TelasTests.CriarPedido(2, 10m, 1, out _, 0);
+            Tela.Rodar(t => Funcoes.ExecuteService("IF NOT EXISTS (SELECT 1 FROM TipoOperacao WHERE Codigo = 91)" +
+                " INSERT INTO TipoOperacao (Codigo, Nome, Inativo, FormaPgto, FormaPgtoBloquear, NaoFinaliza, StatusPedidoInicial, Origem, Especie, NaoCriarTitulo, TipoES, GerarValeValorVenda, NaoImprimeCupom)" +
+                " VALUES (91, 'Troca Antiga', 1, '', 0, 0, 1, 0, '', 0, 1, 0, 0)" +
+                " UPDATE Movimento SET TipoOperacaoCod = 91 WHERE Controle = " + vControle.ToString(System.Globalization.CultureInfo.InvariantCulture), "GERAL", Guid.NewGuid()));
             bool vAlterou = false, vClienteLiberado = false, vClienteDepois = true;
-            string vClienteNaTela = "";
+            string vClienteNaTela = "", vOperacaoNaTela = "";
             var vTela = Tela.Rodar(t =>
             {
                 var vPedido = TelasTests.AbrirPedido(t, vControle);
+                vOperacaoNaTela = Tela.Campo<ComboBox>(vPedido, "cmbTipoOperacao").Text;
                 var vCliente = Tela.Campo<TextBoxEx>(vPedido, "txtCliente");
                 vAlterou = vPedido.VendaAlterar();
                 vClienteLiberado = vCliente.Enabled;
@@ -398,6 +404,8 @@ namespace PedidoLojas.Net.Tests
                 vClienteNaTela = vCliente.Text;
             });
             Assert.True(vAlterou, string.Join(" | ", vTela.Mensagens));
+            // It loads showing the first operation offered, as the operation box does when it has none.
+            Assert.Equal("Venda", vOperacaoNaTela);
             Assert.True(vClienteLiberado);
             Assert.False(vClienteDepois);
             Assert.Equal("2", vClienteNaTela);
