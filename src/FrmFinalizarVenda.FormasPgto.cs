@@ -509,33 +509,28 @@ namespace PedidoLojas.Net
 
 		private void AdicionarFrete()
 		{
-			for (int i = 0; i < fGrid.RowCount; i++)
-			{
-				if (fGrid.Rows[i].Cells["CondicaoPgto"].Value.ToString() == Funcoes.glGERALConfig.CondPgtoFreteAVista)
-				{
-					if (cmbTipoFrete.SelectedIndex == 0 && Convert.ToDouble(txtFrete.Text) != 0) {
-						if (Funcoes.glGERALConfig.CondPgtoFreteAVista != "0") {
-							fCmdSQL = "";
-							fCmdSQL += " EXEC Exclusao 'GERAL', 'MovimentoCondicaoPgto', ' WHERE ItemControle = " + fCtrlMov + " AND CondicaoPgto = " + Funcoes.glGERALConfig.CondPgtoFreteAVista + "', " + Funcoes.glOperCodigo + ", 1";
+			if (cmbTipoFrete.SelectedIndex == 0 && Convert.ToDouble(txtFrete.Text) != 0) {
+				if (Funcoes.glGERALConfig.CondPgtoFreteAVista != "0") {
+					fCmdSQL = "";
+					fCmdSQL += " EXEC Exclusao 'GERAL', 'MovimentoCondicaoPgto', ' WHERE ItemControle = " + fCtrlMov + " AND CondicaoPgto = " + Funcoes.glGERALConfig.CondPgtoFreteAVista + "', " + Funcoes.glOperCodigo + ", 1";
 
-							var Tbl = new Recordset();
+					var Tbl = new Recordset();
 
-							Tbl.Clear();
-							Tbl.Add("ItemControle", fCtrlMov);
-							Tbl.Add("CondicaoPgto", Funcoes.glGERALConfig.CondPgtoFreteAVista, false);
-							Tbl.Add("Valor", txtFrete.Text, false);
-							Funcoes.glCommander.AtribuirDataOperador(Tbl);
+					Tbl.Clear();
+					Tbl.Add("ItemControle", fCtrlMov);
+					Tbl.Add("CondicaoPgto", Funcoes.glGERALConfig.CondPgtoFreteAVista, false);
+					Tbl.Add("Valor", Convert.ToDouble(txtFrete.Text));
+					Tbl.Add("InformadoCP", 1);
+					Funcoes.glCommander.AtribuirDataOperador(Tbl);
 
-							Tbl.Add("Controle", "@Controle", false);
-							fCmdSQL += " INSERT INTO GERAL..MovimentoCondicaoPgto " + Tbl.Insert(false).Replace("'@Controle'", "@Controle");
-							Funcoes.ExecuteServiceID(fCmdSQL, "GERAL", Guid.NewGuid());
+					Tbl.Add("Controle", "@Controle", false);
+					fCmdSQL += " INSERT INTO GERAL..MovimentoCondicaoPgto " + Tbl.Insert(false).Replace("'@Controle'", "@Controle");
+					Funcoes.ExecuteServiceID(fCmdSQL, "GERAL", Guid.NewGuid());
 
-							fJaLancouFrete = true;
-							txtValor.Text = (Convert.ToDouble(txtValor.Text) - Convert.ToDouble(txtFrete.Text)).ToString("#,##0.00"); // descontando valor à vista do total
-						} else
-							MessageBox.Show("Atenção, o valor Frete à Vista deve ser informado com outra Forma de Pgto !", "Nortevia", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-					}
-				}
+					fJaLancouFrete = true;
+					txtValor.Text = (Convert.ToDouble(txtValor.Text) - Convert.ToDouble(txtFrete.Text)).ToString("#,##0.00"); // descontando valor à vista do total
+				} else
+					MessageBox.Show("Atenção, o valor Frete à Vista deve ser informado com outra Forma de Pgto !", "Nortevia", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 
