@@ -424,7 +424,7 @@ namespace PedidoLojas.Net.Tests
             finally
             {
                 ApagarClienteComParcela(93801);
-                Funcoes.ExecuteService("DELETE FROM PDVTerminal WHERE Codigo = 93801", "GERAL", Guid.NewGuid());
+                Funcoes.ExecuteService("DELETE FROM PDVTerminal WHERE Codigo = 93801; DELETE FROM TEFSmartPDVPOS WHERE CondicaoPgto = 9381", "GERAL", Guid.NewGuid());
             }
             foreach (var vItem in vItens) vItem.Verificar(vTela);
             vLiquidacao.Verificar(vTela);
