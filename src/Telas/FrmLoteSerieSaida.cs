@@ -212,11 +212,6 @@ namespace PedidoLojas.Net.Telas
         private void FrmLoteSerieSaida_KeyPress(object sender, KeyPressEventArgs e)
         {
             fTecla = (Keys)e.KeyChar;
-            if (fTecla == Keys.F3)
-            {
-                SalvarDados();
-            }
-
             if (fTecla == Keys.Enter)
             {
                 if (ActiveControl is TextBoxEx || ActiveControl is ucData)
@@ -280,7 +275,7 @@ namespace PedidoLojas.Net.Telas
                 }
             }
 
-            if (Funcoes.CInt(txtQtdTotal.Text) != 0)
+            if (Funcoes.CDbl(txtQtdTotal.Text) != 0)
             {
                 if (MessageBox.Show("Quantidade digitada é diferente do lançamento original. Continuar e descartar os dados digitados ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
@@ -313,10 +308,10 @@ namespace PedidoLojas.Net.Telas
                     fSQL.Clear();
                     fSQL.Add("ControleDoItem", fTblDados.Field<double>("ControleItem"));
                     fSQL.Add("LoteNumero", fTbl.Field<string>("Serie"), false);
-                    fSQL.Add("Quantidade", fTbl.Field<int>("Quantidade"));
+                    fSQL.Add("Quantidade", fTbl.Field<double>("Quantidade"));
                     fSQL.Add("LoteNota", fTbl.Field<int>("NotaOrigem"));
                     fSQL.Add("Observacao", fTbl.Field<string>("ObsLote"), false);
-                    fSQL.Add("LoteQtdeFabricado", fTbl.Field<int>("QtdeFabricada"));
+                    fSQL.Add("LoteQtdeFabricado", fTbl.Field<double>("QtdeFabricada"));
                     if (fTbl.Field<DateTime>("DataFabricacao") != Funcoes.CDate("2100-12-01"))
                         fSQL.Add("LoteDataFabricacao", fTbl.Field<DateTime>("DataFabricacao"));
                     if (fTbl.Field<DateTime>("DataValidade") != Funcoes.CDate("2100-12-01"))
@@ -340,7 +335,7 @@ namespace PedidoLojas.Net.Telas
                         else
                             vValidade = "";
                     }
-                    if (fTbl.Field<int>("QtdeFabricada") > 0)
+                    if (fTbl.Field<double>("QtdeFabricada") > 0)
                         vQtdeFabricada = " - Qtde Fab. Lote: " + fTbl.Field<string>("QtdeFabricada");
                     else
                         vQtdeFabricada = "";
@@ -576,6 +571,8 @@ namespace PedidoLojas.Net.Telas
                             fTbl.MoveNext();
                         }
                         while (!fTbl.EOF);
+                        AtualizaGrid2();
+                        Funcoes.ExecuteService("DELETE FROM " + fTemp, "GERAL", Guid.NewGuid());
                     }
                     else
                     {
@@ -1138,7 +1135,7 @@ namespace PedidoLojas.Net.Telas
             fCmdSQL += " DECLARE @LoteNumero VARCHAR(50) = ''";
             fCmdSQL += " DECLARE @LoteNota VARCHAR(50) = ''";
             fCmdSQL += " DECLARE @Obs VARCHAR(4000) = ''";
-            fCmdSQL += " DECLARE @LoteQtdeFabricado INT = 0";
+            fCmdSQL += " DECLARE @LoteQtdeFabricado FLOAT = 0";
             fCmdSQL += " DECLARE @dtSolicitacao DATETIME = NULL";
             fCmdSQL += " DECLARE @dtRecebimento DATETIME = NULL";
             fCmdSQL += " DECLARE @OrdemLote INT = 0";
@@ -1339,8 +1336,8 @@ namespace PedidoLojas.Net.Telas
                 fCmdSQL += " + CASE WHEN ISNULL(LoteFornec,'') <> '' THEN ' - ' + ISNULL(LoteFornec,'') ELSE '' END";
                 fCmdSQL += " FROM TEMPORARIO.." + fTempGrid2 + " AS Temp";
                 Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
-                ucGrid1.SetUsarAguarde();
-                ucGrid1.SetAtualizarGrid("SELECT * FROM TEMPORARIO.." + fTempGrid2, fTempGrid2, "TEMPORARIO", 999999999L, " ORDER BY OrdemLote, Validade, LoteNumero");
+                ucGrid2.SetUsarAguarde();
+                ucGrid2.SetAtualizarGrid("SELECT * FROM TEMPORARIO.." + fTempGrid2, fTempGrid2, "TEMPORARIO", 999999999L, " ORDER BY OrdemLote, Validade, LoteNumero");
             }
 
             fCmdSQL = "";
@@ -1600,6 +1597,11 @@ namespace PedidoLojas.Net.Telas
                 fGrid2.Columns["AutoNumero"].ReadOnly = true;
                 fGrid2.Columns["AutoNumero"].DataPropertyName = "AutoNumero";
                 fGrid2.Columns["AutoNumero"].Visible = false;
+
+                fGrid2.Columns.Add("Observacao", "");
+                fGrid2.Columns["Observacao"].ReadOnly = true;
+                fGrid2.Columns["Observacao"].DataPropertyName = "Observacao";
+                fGrid2.Columns["Observacao"].Visible = false;
 
                 fGrid2.Columns.Add("LoteNumero", fLoteSerie);
                 fGrid2.Columns["LoteNumero"].ReadOnly = true;

@@ -147,6 +147,119 @@ namespace PedidoLojas.Net.Tests
             Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
         }
 
+        [Fact]
+        public void LoteDaNotaDoClienteAgrupadoEOferecidoEGravadoComAQuantidadeFracionadaDoItem()
+        {
+            string vLoteNumero = "LT" + new Random().Next(100000, 999999);
+            // A lot-controlled product sold by the kilo; 10 kg of its lot (of 12,5 kg made) came back from customer 2 on
+            // note 4510 (operation 1202, stock in), and an open order of customer 2.
+            Funcoes.ExecuteService("DECLARE @Lote VARCHAR(50) = '" + vLoteNumero + "'; DECLARE @Ontem DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(-1)) + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                " INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, ControlarNumSerie, NaoPermitirDesconto)" +
+                " VALUES (9100501, 'ARGAMASSA LOTE TESTE', 'ALT1', 'KG', 10, 0, 10, 1, 0, '32141010', 1, 0, 0, 2, 0)" +
+                " INSERT INTO ProdutoFilial (Produto, Filial, QuantidadeAtual, PrecoVenda, Promocao, EstoqueMinimo) VALUES (9100501, 1, 10, 10, 0, 0)" +
+                " INSERT INTO ProdutoUnidade (Produto, UN, Quantidade, PrecoVenda, Inativo, SugerirNaVenda) VALUES (9100501, 'KG', 1, 10, 0, 1)" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza)" +
+                " VALUES (9100510, 1, 91051, 4510, 7, 0, 2, 1, 1, 1, @Ontem, @Ontem, 1, '1202')" +
+                " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo, NaturezaItem) VALUES (9100511, 9100510, 1, 9100501, 'ARGAMASSA LOTE TESTE', 'KG', 10, 2, '1202')" +
+                " INSERT INTO MovimentoItemAux (Controle, ControleDoItem, LoteNumero, LoteNota, Quantidade, LoteQtdeFabricado, LoteDataValidade, Tipo) VALUES (9100512, 9100511, @Lote, '4510', 10, 12.5, @Hoje + 365, 10)" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza, FormaPgto, ListaDePreco, Representante," +
+                " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
+                " VALUES (9100520, 1, 91052, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5102', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')" +
+                // the lot dialog groups the lots by the customer's notes, and lots are changed only by removing them all
+                " INSERT INTO ConfigRelatorio (Chave, Dado) VALUES ('VendaRapidaAgrupaNotaForcli', '1')" +
+                " UPDATE ConfigRelatorio SET Dado = '1' WHERE Chave = 'EmpresaDataEntradaLotes'", "GERAL", Guid.NewGuid());
+            string[] vOferecidos = null;
+            int vEscolhidos = -1;
+            bool vSalvouAoDigitar = false;
+            var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => PedidoTests.SalvarItem(f, "2,5"));
+            var vLote = new Tela.Resposta<FrmLoteSerieSaida>(f =>
+            {
+                vOferecidos = Tela.Campo<DataGridView>(f, "fGrid2").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["LoteNumero"].Value)).ToArray();
+                vEscolhidos = Tela.Campo<DataGridView>(f, "fGrid").RowCount;
+                // First 2 of the item's 2,5 kg: saving asks whether to go on with less, and the operator says no.
+                Tela.Campo<TextBoxEx>(f, "txtSerie").Text = vLoteNumero;
+                Tela.Chamar(f, "TxtSerie_LostFocus", null, EventArgs.Empty);
+                Tela.Campo<TextBoxEx>(f, "txtQuantidade").Text = "2";
+                Tela.Chamar(f, "CmdIncluir_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+                if (Tela.Campo<frmVendaRapidaItem>(f, "fFrmItem").fSerieLancou)
+                    return;
+                // Then the 0,5 kg left, which the dialog proposes, of the same lot.
+                Tela.Campo<TextBoxEx>(f, "txtSerie").Text = vLoteNumero;
+                Tela.Chamar(f, "CmdIncluir_Click", null, EventArgs.Empty);
+                // An "r" typed in a box of the dialog (the form sees each key first) saves nothing.
+                Tela.Chamar(f, "FrmLoteSerieSaida_KeyPress", f, new KeyPressEventArgs('r'));
+                vSalvouAoDigitar = Tela.Campo<frmVendaRapidaItem>(f, "fFrmItem").fSerieLancou;
+                if (vSalvouAoDigitar)
+                    return;
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            // The item opened again and saved: the dialog shows the lots already chosen, and removing one removes them all.
+            string[] vFabricadaCarregada = null;
+            int vEscolhidosAposExcluir = -1;
+            var vItem2 = new Tela.Resposta<frmVendaRapidaItem>(f => PedidoTests.SalvarItem(f));
+            var vLote2 = new Tela.Resposta<FrmLoteSerieSaida>(f =>
+            {
+                var vEscolhidas = Tela.Campo<DataGridView>(f, "fGrid");
+                vFabricadaCarregada = vEscolhidas.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["QtdeFabricada"].Value).ToString("0.00")).ToArray();
+                Tela.Chamar(f, "FGrid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                vEscolhidosAposExcluir = vEscolhidas.RowCount;
+            });
+            try
+            {
+                var vTela = Tela.Rodar(t =>
+                {
+                    var vPedido = PedidoTests.AbrirPedido(t);
+                    vPedido.pbCtrlMovimento = 9100520;
+                    Tela.Chamar(vPedido, "AtualizarDadosPedido");
+                    Tela.Campo<TextBoxEx>(vPedido, "txtFiltro").Text = "ARGAMASSA LOTE";
+                    var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridLista");
+                    var vLimite = DateTime.Now.AddSeconds(15);
+                    while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Tela.Chamar(vPedido, "ProdutoLancar");
+                    Tela.Chamar(vPedido, "VendaAlterar");
+                    Tela.Chamar(vPedido, "FGridItem_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                }, f => vItem.Responder(f) || vLote.Responder(f) || vItem2.Responder(f)
+                    // the dialog opened again says, while it loads, that the lots must be removed to change them; it is
+                    // answered once loaded
+                    || Tela.Ok(f, m => m.StartsWith("Para alterar")) || (f is FrmLoteSerieSaida && Tela.Campo<TextBoxEx>(f, "txtQuantidade").Tag == null)
+                    || vLote2.Responder(f) || Tela.Nao(f, m => m.StartsWith("Quantidade digitada é diferente")) || Tela.Sim(f, m => m.StartsWith("Será excluído todos os lotes")));
+                vItem.Verificar(vTela);
+                vLote.Verificar(vTela);
+                vItem2.Verificar(vTela);
+                vLote2.Verificar(vTela);
+                // The customer's lot is offered in the lots grid and none is chosen yet.
+                Assert.Equal(new[] { vLoteNumero }, vOferecidos);
+                Assert.Equal(0, vEscolhidos);
+                Assert.False(vSalvouAoDigitar);
+                Assert.Contains(vTela.Mensagens, m => m.StartsWith("Quantidade digitada é diferente"));
+                var r = new Recordset();
+                r.OpenService("SELECT MovimentoItemAux.LoteNumero, MovimentoItemAux.Quantidade, MovimentoItemAux.LoteQtdeFabricado FROM MovimentoItemAux" +
+                    " INNER JOIN MovimentoItem ON MovimentoItem.Controle = MovimentoItemAux.ControleDoItem" +
+                    " WHERE MovimentoItem.ItemControle = 9100520 AND MovimentoItemAux.Tipo = 10 ORDER BY MovimentoItemAux.Quantidade", "T", "GERAL");
+                Assert.Equal(2, r.RecordCount);
+                Assert.Equal(vLoteNumero, r.Field<string>("LoteNumero"));
+                // The lot's two parts are kept as typed, 0,5 and 2 kg, not as whole numbers, and so is the lot's 12,5 kg made.
+                Assert.Equal(0.5m, r.Field<decimal>("Quantidade"));
+                r.MoveNext();
+                Assert.Equal(2m, r.Field<decimal>("Quantidade"));
+                Assert.Equal(12.5m, r.Field<decimal>("LoteQtdeFabricado"));
+                // Opened again, the dialog loads the 12,5 kg made as saved, and removes the chosen lots when asked to.
+                Assert.Contains("12,50", vFabricadaCarregada);
+                Assert.Equal(0, vEscolhidosAposExcluir);
+                Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
+            }
+            finally
+            {
+                Funcoes.ExecuteService("DELETE FROM ConfigRelatorio WHERE Chave = 'VendaRapidaAgrupaNotaForcli' UPDATE ConfigRelatorio SET Dado = '0' WHERE Chave = 'EmpresaDataEntradaLotes'", "GERAL", Guid.NewGuid());
+            }
+        }
+
         #region Lista de clientes
         /// <summary>Types a filter in the list's first filter row, on the column named byColuna, and searches.</summary>
         private static string[] Filtrar(FrmListaCliente byLista, string byColuna, string byTexto)
