@@ -114,6 +114,8 @@ namespace PedidoLojas.Net.Tests
                 var vSenha = new FrmSenha { pbCodigoAutorizacao = "77", pbChave = vChave };
                 t.Manter(vSenha);
                 vSenha.Show();
+                // Mono may still count a disposed window of an earlier test as the active one.
+                vSenha.Activate();
                 Application.DoEvents();
                 vPronta = Tela.Campo<Namtuk.MyCommandButtonNET>(vSenha, "cmdAutorizar").Visible;
                 Tela.Chamar(vSenha, "CmdAutorizar_Click", null, EventArgs.Empty);
