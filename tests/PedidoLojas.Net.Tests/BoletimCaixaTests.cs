@@ -155,14 +155,66 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void PeriodoConsultaOsBoletinsDoPeriodoEORelatorioGeraOPdf()
         {
+            var vTela = ConsultarPeriodo(f =>
+            {
+                Tela.Campo<ucData>(f, "ucDataI").SetData("01/09/2026");
+                Tela.Campo<ucData>(f, "ucDataF").SetData("30/09/2026");
+            }, out int vLinhas, out string vTotais, out string vPdf);
+            // September's two bulletins: 324,50 in, 250,00 out.
+            Assert.Equal(5, vLinhas);
+            Assert.Equal("324,50 250,00 74,50", vTotais);
+            Assert.NotEqual("", vPdf);
+            string vTexto = LiquidacaoTests.TextoDoPdf(vPdf);
+            Assert.Contains("Relatório Caixa 01/09/2026 a 30/09/2026", vTexto);
+            Assert.Contains("Total Registros: 5", vTexto);
+            Assert.Contains("74,50", vTexto);
+        }
+
+        [Fact]
+        public void PeriodoPorAgrupadorComFiltroDeCodigoTotalizaEORelatorioGeraOPdf()
+        {
+            // August on terminal 1, of agrupador 1: a supply, a withdrawal and an expense the code filter leaves out.
+            Funcoes.ExecuteService("INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90801, '2026-08-10', 1, 0, 1, 1, 'Suprimento de caixa', 100, 0, 'NORMAL', 1, 0, '2026-08-10 08:00:00', 1);" +
+                " INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90802, '2026-08-10', 1, 0, 1, 2, 'Sangria de caixa', 40, 1, 'NORMAL', 1, 0, '2026-08-10 18:00:00', 1);" +
+                " INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90803, '2026-08-10', 1, 0, 1, 3, 'Despesas diversas', 25, 1, 'NORMAL', 1, 0, '2026-08-10 18:00:00', 1)", "GERAL", Guid.NewGuid());
+            Tela vTela;
+            int vLinhas;
+            string vTotais, vPdf;
+            try
+            {
+                vTela = ConsultarPeriodo(f =>
+                {
+                    Tela.Campo<ucData>(f, "ucDataI").SetData("01/08/2026");
+                    Tela.Campo<ucData>(f, "ucDataF").SetData("31/08/2026");
+                    Tela.Campo<ComboBox>(f, "cmbECFTerm").SelectedIndex = 1;
+                    Tela.Campo<TextBoxEx>(f, "txtECF").Text = "1";
+                    Tela.Campo<TextBoxEx>(f, "txtCodigo").Text = "1,2";
+                }, out vLinhas, out vTotais, out vPdf);
+            }
+            finally
+            {
+                Funcoes.ExecuteService("DELETE FROM BoletimCaixa WHERE Controle IN (90801, 90802, 90803)", "GERAL", Guid.NewGuid());
+            }
+            Assert.DoesNotContain(vTela.Mensagens, m => m.StartsWith("OpenService falhou"));
+            Assert.Equal(2, vLinhas);
+            Assert.Equal("100,00 40,00 60,00", vTotais);
+            Assert.NotEqual("", vPdf);
+            Assert.Contains("Total Registros: 2", LiquidacaoTests.TextoDoPdf(vPdf));
+        }
+
+        /// <summary>
+        /// Boletim de Caixa > Período with the filters byFiltros sets: Consultar (the grid's rows, and the totals as
+        /// "entrada saída saldo") and Relatório (its PDF, "" when none is written within 30 s).
+        /// </summary>
+        static Tela ConsultarPeriodo(Action<FrmBoletimCaixaRel> byFiltros, out int byLinhas, out string byTotais, out string byPdf)
+        {
             int vLinhas = -1;
             string vTotais = "", vPdf = "";
             string vPasta = Funcoes.MontaCaminhoArquivo("TempPagina", "PastaPeriodo", "0");
             var vAntes = Directory.GetFiles(vPasta, "*.pdf");
             var vRel = new Tela.Resposta<FrmBoletimCaixaRel>(f =>
             {
-                Tela.Campo<ucData>(f, "ucDataI").SetData("01/09/2026");
-                Tela.Campo<ucData>(f, "ucDataF").SetData("30/09/2026");
+                byFiltros(f);
                 Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
                 vLinhas = Tela.Campo<DataGridView>(f, "fGrid").RowCount;
                 vTotais = Tela.Campo<TextBoxEx>(f, "txtEntrada").Text + " " + Tela.Campo<TextBoxEx>(f, "txtSaida").Text + " " + Tela.Campo<TextBoxEx>(f, "txtSaldo").Text;
@@ -182,65 +234,10 @@ namespace PedidoLojas.Net.Tests
                 Tela.Chamar(vBoletim, "CmdPeriodo_Click", null, EventArgs.Empty);
             }, f => vRel.Responder(f));
             vRel.Verificar(vTela);
-            // September's two bulletins: 324,50 in, 250,00 out.
-            Assert.Equal(5, vLinhas);
-            Assert.Equal("324,50 250,00 74,50", vTotais);
-            Assert.NotEqual("", vPdf);
-            string vTexto = LiquidacaoTests.TextoDoPdf(vPdf);
-            Assert.Contains("Relatório Caixa 01/09/2026 a 30/09/2026", vTexto);
-            Assert.Contains("Total Registros: 5", vTexto);
-            Assert.Contains("74,50", vTexto);
-        }
-
-        [Fact]
-        public void PeriodoPorAgrupadorComFiltroDeCodigoTotalizaEORelatorioGeraOPdf()
-        {
-            // August on terminal 1, of agrupador 1: a supply, a withdrawal and an expense the code filter leaves out.
-            Funcoes.ExecuteService("INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90801, '2026-08-10', 1, 0, 1, 1, 'Suprimento de caixa', 100, 0, 'NORMAL', 1, 0, '2026-08-10 08:00:00', 1);" +
-                " INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90802, '2026-08-10', 1, 0, 1, 2, 'Sangria de caixa', 40, 1, 'NORMAL', 1, 0, '2026-08-10 18:00:00', 1);" +
-                " INSERT INTO BoletimCaixa (Controle, Data, Filial, ECF, Terminal, Codigo, Descricao, Valor, ES, Tipo, Informado, NIntegracao, DataAlt, OperadorAlt) VALUES (90803, '2026-08-10', 1, 0, 1, 3, 'Despesas diversas', 25, 1, 'NORMAL', 1, 0, '2026-08-10 18:00:00', 1)", "GERAL", Guid.NewGuid());
-            int vLinhas = -1;
-            string vTotais = "", vPdf = "";
-            string vPasta = Funcoes.MontaCaminhoArquivo("TempPagina", "PastaPeriodo", "0");
-            var vAntes = Directory.GetFiles(vPasta, "*.pdf");
-            var vRel = new Tela.Resposta<FrmBoletimCaixaRel>(f =>
-            {
-                Tela.Campo<ucData>(f, "ucDataI").SetData("01/08/2026");
-                Tela.Campo<ucData>(f, "ucDataF").SetData("31/08/2026");
-                Tela.Campo<ComboBox>(f, "cmbECFTerm").SelectedIndex = 1;
-                Tela.Campo<TextBoxEx>(f, "txtECF").Text = "1";
-                Tela.Campo<TextBoxEx>(f, "txtCodigo").Text = "1,2";
-                Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
-                vLinhas = Tela.Campo<DataGridView>(f, "fGrid").RowCount;
-                vTotais = Tela.Campo<TextBoxEx>(f, "txtEntrada").Text + " " + Tela.Campo<TextBoxEx>(f, "txtSaida").Text + " " + Tela.Campo<TextBoxEx>(f, "txtSaldo").Text;
-                Tela.Chamar(f, "CmdRelatorio_Click", null, EventArgs.Empty);
-                var vLimite = DateTime.Now.AddSeconds(30);
-                while (vPdf == "" && DateTime.Now < vLimite)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                    vPdf = Directory.GetFiles(vPasta, "*.pdf").Except(vAntes).Where(a => !File.Exists(a + ".tmp")).FirstOrDefault() ?? "";
-                }
-            });
-            Tela vTela;
-            try
-            {
-                vTela = Tela.Rodar(t =>
-                {
-                    var vBoletim = AbrirBoletim(t);
-                    Tela.Chamar(vBoletim, "CmdPeriodo_Click", null, EventArgs.Empty);
-                }, f => vRel.Responder(f));
-            }
-            finally
-            {
-                Funcoes.ExecuteService("DELETE FROM BoletimCaixa WHERE Controle IN (90801, 90802, 90803)", "GERAL", Guid.NewGuid());
-            }
-            vRel.Verificar(vTela);
-            Assert.DoesNotContain(vTela.Mensagens, m => m.StartsWith("OpenService falhou"));
-            Assert.Equal(2, vLinhas);
-            Assert.Equal("100,00 40,00 60,00", vTotais);
-            Assert.NotEqual("", vPdf);
-            Assert.Contains("Total Registros: 2", LiquidacaoTests.TextoDoPdf(vPdf));
+            byLinhas = vLinhas;
+            byTotais = vTotais;
+            byPdf = vPdf;
+            return vTela;
         }
     }
 }

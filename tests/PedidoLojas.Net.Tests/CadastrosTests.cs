@@ -40,14 +40,7 @@ namespace PedidoLojas.Net.Tests
             {
                 var vPedido = PedidoTests.AbrirPedido(t);
                 // The operator types the supplier's code in the product search of the order screen.
-                Tela.Campo<TextBoxEx>(vPedido, "txtFiltro").Text = vCodigo;
-                var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridLista");
-                var vLimite = DateTime.Now.AddSeconds(15);
-                while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
+                var vGrid = ListarProdutos(vPedido, vCodigo);
                 vNoPedido = vGrid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
             }, vResposta.Responder);
             vResposta.Verificar(vTela);
@@ -116,14 +109,7 @@ namespace PedidoLojas.Net.Tests
                 {
                     vPedido.pbCtrlMovimento = vCtrlPedido;
                     Tela.Chamar(vPedido, "AtualizarDadosPedido");
-                    Tela.Campo<TextBoxEx>(vPedido, "txtFiltro").Text = "FURADEIRA SERIE";
-                    var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridLista");
-                    var vLimite = DateTime.Now.AddSeconds(15);
-                    while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(100);
-                    }
+                    var vGrid = ListarProdutos(vPedido, "FURADEIRA SERIE");
                     vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     Tela.Chamar(vPedido, "ProdutoLancar");
                 }
@@ -212,14 +198,7 @@ namespace PedidoLojas.Net.Tests
                     var vPedido = PedidoTests.AbrirPedido(t);
                     vPedido.pbCtrlMovimento = 9100520;
                     Tela.Chamar(vPedido, "AtualizarDadosPedido");
-                    Tela.Campo<TextBoxEx>(vPedido, "txtFiltro").Text = "ARGAMASSA LOTE";
-                    var vGrid = Tela.Campo<DataGridView>(vPedido, "fGridLista");
-                    var vLimite = DateTime.Now.AddSeconds(15);
-                    while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(100);
-                    }
+                    var vGrid = ListarProdutos(vPedido, "ARGAMASSA LOTE");
                     vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     Tela.Chamar(vPedido, "ProdutoLancar");
                     Tela.Chamar(vPedido, "VendaAlterar");
@@ -258,6 +237,20 @@ namespace PedidoLojas.Net.Tests
             {
                 Funcoes.ExecuteService("DELETE FROM ConfigRelatorio WHERE Chave = 'VendaRapidaAgrupaNotaForcli' UPDATE ConfigRelatorio SET Dado = '0' WHERE Chave = 'EmpresaDataEntradaLotes'", "GERAL", Guid.NewGuid());
             }
+        }
+
+        /// <summary>The text typed in the product search of the order screen, and its list once it shows rows (15 s at most).</summary>
+        static DataGridView ListarProdutos(FrmVendaRapida byPedido, string byTexto)
+        {
+            Tela.Campo<TextBoxEx>(byPedido, "txtFiltro").Text = byTexto;
+            var vGrid = Tela.Campo<DataGridView>(byPedido, "fGridLista");
+            var vLimite = DateTime.Now.AddSeconds(15);
+            while (vGrid.Rows.Count == 0 && DateTime.Now < vLimite)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            return vGrid;
         }
 
         #region Lista de clientes

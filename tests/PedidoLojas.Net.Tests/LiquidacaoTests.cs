@@ -305,12 +305,7 @@ namespace PedidoLojas.Net.Tests
         public void ParcelaPagaEmTresLinhasSaiDasEmAbertoEContaComoPaga()
         {
             string vAntes = "", vDepois = "";
-            var vItens = new[] { "32,01", "50,00", "17,99" }.Select(v => new Tela.Resposta<FrmLiquidacaoItem>(f =>
-            {
-                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "2";
-                Tela.Campo<TextBoxEx>(f, "txtValor").Text = v;
-                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
-            })).ToArray();
+            var vItens = LinhasDePagamento("2", "32,01", "50,00", "17,99");
             int vLinha = 0;
             var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f =>
             {
@@ -362,12 +357,7 @@ namespace PedidoLojas.Net.Tests
             string vPagamentos = "";
             int vCobrancasPrimeiro = 0;
             var vJanelasPOS = new System.Collections.Generic.List<Form>();
-            var vItens = new[] { "38,01", "61,99" }.Select(v => new Tela.Resposta<FrmLiquidacaoItem>(f =>
-            {
-                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = "9381";
-                Tela.Campo<TextBoxEx>(f, "txtValor").Text = v;
-                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
-            })).ToArray();
+            var vItens = LinhasDePagamento("9381", "38,01", "61,99");
             int vLinha = 0;
             var vLiquidacao = new Tela.Resposta<FrmLiquidacao>(f =>
             {
@@ -539,6 +529,17 @@ namespace PedidoLojas.Net.Tests
             vLiquidar.Verificar(vTela);
             // Each payment takes its instalment's competence date, or the instalment's date when it has none.
             Assert.Equal("1: " + DateTime.Today.AddDays(-40).ToString("dd/MM/yyyy") + ";2: " + DateTime.Today.AddDays(-5).ToString("dd/MM/yyyy") + ";", vCompetencias);
+        }
+
+        /// <summary>The settlement's payment lines, one answer each: the kind byTipo and each of the amounts, saved.</summary>
+        static Tela.Resposta<FrmLiquidacaoItem>[] LinhasDePagamento(string byTipo, params string[] byValores)
+        {
+            return byValores.Select(v => new Tela.Resposta<FrmLiquidacaoItem>(f =>
+            {
+                Tela.Campo<TextBoxEx>(f, "txtTipo").Text = byTipo;
+                Tela.Campo<TextBoxEx>(f, "txtValor").Text = v;
+                Tela.Chamar(f, "CmdSalvar_Click", null, EventArgs.Empty);
+            })).ToArray();
         }
 
         /// <summary>Customer byForcli with title byForcli of 100,00 (Controle byForcli * 100 + 1) in one instalment issued 30 days

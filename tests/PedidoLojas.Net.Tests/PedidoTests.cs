@@ -453,6 +453,7 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(4, vStatus);
             Assert.Equal(0, vRestantes);
         }
+
         [Fact]
         public void SomentePromocaoComFiltroDigitadoEListaSemWhereListaOProdutoEmPromocao()
         {
