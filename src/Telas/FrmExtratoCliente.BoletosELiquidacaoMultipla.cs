@@ -482,7 +482,7 @@ WHERE Codigo = {byCodigoBoleto}", "MovtoBancoTitulos", "GERAL");
                         DataGridViewCell xCell2 = fGrid.Rows[i].Cells["ControleTituloParcelas"];
                         fTbl.OpenService("SELECT * FROM ExtratoCC WHERE IDTerminal = " + fRandom + " AND ControleTituloParcelas = " + xCell2.Value.ToString(), "ExtratoCC", "CRP0001");
                         if (fTbl.EOF) {
-                            MessageBox.Show("ERRO ao encontrar parcela " + fTbl.Field<string>("Titulo") + "/" + fTbl.Field<string>("Parcela") + " no valor de R$ " + Format(fTbl.Field<decimal>("SaldoParcela"), "N2") + " a ser liquidada, Verifique!", "Orvalis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show("ERRO ao encontrar parcela " + fGrid.Rows[i].Cells["Titulo"].Value.ToString() + "/" + fGrid.Rows[i].Cells["Parcela"].Value.ToString() + " no valor de R$ " + Format(Funcoes.CDec(fGrid.Rows[i].Cells["SaldoParcela"].Value.ToString()), "N2") + " a ser liquidada, Verifique!", "Orvalis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         } else {
                             // Without interest, the amount owed excludes JuroAtraso. Example:
                             // SaldoParcela 110 with JuroAtraso 10 gives 100.
