@@ -74,12 +74,12 @@ namespace PedidoLojas.Net
 
         
         /// <summary>
-        /// The model check here uses the main scale's model, not the self-checkout model.
+        /// The model check here uses the self-checkout scale's model.
         /// </summary>
         private static void IniciarBalancaSelfCheckoutX()
         {
-            if (Funcoes.glTermBalancaModelo == "TOLEDO 8217" || Funcoes.glTermBalancaModelo == "URANO" ||
-                Funcoes.glTermBalancaModelo == "URANO USE-P2" || Funcoes.glTermBalancaModelo == "FILIZOLA" || Funcoes.glTermBalancaModelo == "BALMAK")
+            if (Funcoes.glTermBalancaModeloSelfCheckout == "TOLEDO 8217" || Funcoes.glTermBalancaModeloSelfCheckout == "URANO" ||
+                Funcoes.glTermBalancaModeloSelfCheckout == "URANO USE-P2" || Funcoes.glTermBalancaModeloSelfCheckout == "FILIZOLA" || Funcoes.glTermBalancaModeloSelfCheckout == "BALMAK")
             {
                 IniciarToledo8217SelfCheckoutX();
                 return;
@@ -95,9 +95,7 @@ namespace PedidoLojas.Net
                 fMSCommSelfCheckout.BaudRate = Funcoes.glTermPortaSerialBalancaVelocSelfCheckout;
                 fMSCommSelfCheckout.Parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), Funcoes.glTermPortaSerialBalancaParidadeSelfCheckout.ToString() ?? "None");
                 fMSCommSelfCheckout.DataBits = Funcoes.glTermPortaSerialBalancaBitsDadosSelfCheckout;
-                // The stop bits for this port are read from the same setting used by the main
-                // scale.
-                fMSCommSelfCheckout.StopBits = (StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), Funcoes.glTermPortaSerialBalancaBitsParada.ToString() ?? "One");
+                fMSCommSelfCheckout.StopBits = (StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), Funcoes.glTermPortaSerialBalancaBitsParadaSelfCheckout.ToString() ?? "One");
                 fMSCommSelfCheckout.Handshake = (Handshake)Enum.Parse(typeof(System.IO.Ports.Handshake), Funcoes.glTermPortaSerialBalancaControleFLuxoSelfCheckout.ToString() ?? "None");
 
                 fMSCommSelfCheckout.ReadTimeout = 500;
