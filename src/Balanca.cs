@@ -126,33 +126,34 @@ namespace PedidoLojas.Net
                 lModelo = Funcoes.glTermBalancaModeloSelfCheckout;
             }
 
-            // Only this model group supports the self-checkout scale. The Urano routines always
-            // read the main port.
+            // Every routine reads the port of the chosen scale and keeps its weight in that
+            // scale's fields.
             if (lModelo == "TOLEDO 8217" || lModelo == "FILIZOLA" || lModelo == "BALMAK")
             {
                 BuscarDadosToledo8217(byLBL, byDivisor, bySelfCheckout);
             }
             else if (lModelo == "URANO")
             {
-                BuscarDadosUrano(byLBL, byDivisor);
+                BuscarDadosUrano(byLBL, byDivisor, bySelfCheckout);
             }
             else if (lModelo == "URANO USE-P2")
             {
-                BuscarDadosUranoUseP2(byLBL, byDivisor);
+                BuscarDadosUranoUseP2(byLBL, byDivisor, bySelfCheckout);
             }
 
             return;
         }
 
-        private static void BuscarDadosUrano(object byLBL, int byDivisor = 1)
+        private static void BuscarDadosUrano(object byLBL, int byDivisor = 1, bool bySelfCheckout = false)
         {
             string lRetorno = "";
             double lResultado = 2; //-1 Erro Balança - 0 Erro Leitura - 1 Peso Oscilando - 2 Leitura OK
+            SerialPort lMSComm = bySelfCheckout ? fMSCommSelfCheckout : fMSComm;
 
             try
             {
                 // The single byte 0x05 is sent to request a reading.
-                fMSComm.Write(new byte[] { 0x05 }, 0, 1);
+                lMSComm.Write(new byte[] { 0x05 }, 0, 1);
             }
             catch
             {
@@ -163,7 +164,7 @@ namespace PedidoLojas.Net
             {
                 // ReadExisting returns only the bytes already received and does not wait. The text
                 // read here can therefore be empty or belong to an earlier request.
-                lRetorno = fMSComm.ReadExisting();
+                lRetorno = lMSComm.ReadExisting();
             }
             catch
             {
@@ -224,8 +225,8 @@ namespace PedidoLojas.Net
             ((dynamic)byLBL).Visible = true;
 
             // Stability is cleared on every poll before parsing. Any poll that is not an OK
-            // reading with a weight above zero therefore leaves glBalancaEstavel false.
-            Funcoes.glBalancaEstavel = false;
+            // reading with a weight above zero therefore leaves the chosen scale's flag false.
+            if (bySelfCheckout) { Funcoes.glBalancaEstavelSelfCheckoutX = false; } else { Funcoes.glBalancaEstavel = false; }
 
             if (lResultado == 2)
             {
@@ -240,29 +241,30 @@ namespace PedidoLojas.Net
                     // with a divisor of 1000 becomes 1.25 and is shown as "1.25", and 12345 / 1000
                     // is shown as "12.345". The format always keeps two decimals and shows at most
                     // four.
-                    Funcoes.glPesoBalanca = (Convert.ToDouble(lDadosPesoBalanca) / byDivisor).ToString("###0.00##");
+                    lDadosPesoBalanca = (Convert.ToDouble(lDadosPesoBalanca) / byDivisor).ToString("###0.00##");
                 }
                 catch
                 {
-                    // When the conversion throws and no debugger is attached, glPesoBalanca is not
-                    // written here, so the label and the stability check below use whatever it
-                    // held before.
+                    // When the conversion throws (no weight digits) and no debugger is attached,
+                    // the empty text is kept, so the label shows no weight and the stability check
+                    // below fails, as in the other routines.
                     if (System.Diagnostics.Debugger.IsAttached)
                     {
-                        Funcoes.glPesoBalanca = "0";
+                        lDadosPesoBalanca = "0";
                     }
                 }
+                if (bySelfCheckout) { Funcoes.glPesoBalancaSelfCheckoutX = lDadosPesoBalanca; } else { Funcoes.glPesoBalanca = lDadosPesoBalanca; }
 
-                ((dynamic)byLBL).Text = "Peso: " + Funcoes.glPesoBalanca;
+                ((dynamic)byLBL).Text = "Peso: " + lDadosPesoBalanca;
 
                 double lNPesoBalanca;
-                if (double.TryParse(Funcoes.glPesoBalanca, out lNPesoBalanca))
+                if (double.TryParse(lDadosPesoBalanca, out lNPesoBalanca))
                 {
                     // Only a weight above zero counts as stable. A zero or negative parsed value
                     // marks the scale as zeroed and hides the label.
                     if (lNPesoBalanca > 0)
                     {
-                        Funcoes.glBalancaEstavel = true;
+                        if (bySelfCheckout) { Funcoes.glBalancaEstavelSelfCheckoutX = true; } else { Funcoes.glBalancaEstavel = true; }
                         if (fZerouBalanca == true)
                         {
                             fZerouBalanca = false;
@@ -277,11 +279,12 @@ namespace PedidoLojas.Net
             }
         }
 
-        private static void BuscarDadosUranoUseP2(object byLBL, int byDivisor = 1)
+        private static void BuscarDadosUranoUseP2(object byLBL, int byDivisor = 1, bool bySelfCheckout = false)
         {
             string lRetorno = "";
             double lResultado = 2; //-1 Erro Balança - 0 Erro Leitura - 2 Leitura OK
             bool lArquivo = false;
+            SerialPort lMSComm = bySelfCheckout ? fMSCommSelfCheckout : fMSComm;
 
             // This flag is fixed at false, so none of the GravarLog trace calls in this method run
             // unless it is changed to true.
@@ -290,7 +293,7 @@ namespace PedidoLojas.Net
 
             try
             {
-                fMSComm.Write(new byte[] { 0x05 }, 0, 1);
+                lMSComm.Write(new byte[] { 0x05 }, 0, 1);
             }
             catch
             {
@@ -302,7 +305,7 @@ namespace PedidoLojas.Net
 
             try
             {
-                lRetorno = fMSComm.ReadExisting();
+                lRetorno = lMSComm.ReadExisting();
             }
             catch
             {
@@ -331,7 +334,7 @@ namespace PedidoLojas.Net
 
             ((dynamic)byLBL).Visible = true;
 
-            Funcoes.glBalancaEstavel = false;
+            if (bySelfCheckout) { Funcoes.glBalancaEstavelSelfCheckoutX = false; } else { Funcoes.glBalancaEstavel = false; }
 
             if (lResultado == 2)
             {
@@ -346,19 +349,19 @@ namespace PedidoLojas.Net
                 string lDadosPesoBalanca = lRetorno.Length >= 25 ? lRetorno.Substring(17, 7) : "";
                 if (lArquivo)
                     Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2Mid:" + lDadosPesoBalanca, true, "", "");
-                // glPesoBalanca briefly holds the raw digit string before it is divided. If the
+                // The weight briefly holds the raw digit string before it is divided. If the
                 // conversion below throws outside a debugger, those undivided digits stay in it.
-                Funcoes.glPesoBalanca = Funcoes.SoNumeros(lDadosPesoBalanca);
+                lDadosPesoBalanca = Funcoes.SoNumeros(lDadosPesoBalanca);
                 if (lArquivo)
-                    Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:glPesoBalanca:" + Funcoes.glPesoBalanca, true, "", "");
+                    Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:glPesoBalanca:" + lDadosPesoBalanca, true, "", "");
                 if (lArquivo)
                     Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:byDivisor:" + byDivisor.ToString(), true, "", "");
 
                 try
                 {
-                    Funcoes.glPesoBalanca = (Convert.ToDouble(Funcoes.glPesoBalanca) / byDivisor).ToString("###0.00##");
+                    lDadosPesoBalanca = (Convert.ToDouble(lDadosPesoBalanca) / byDivisor).ToString("###0.00##");
                     if (lArquivo)
-                        Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:glPesoBalanca2:" + Funcoes.glPesoBalanca, true, "", "");
+                        Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:glPesoBalanca2:" + lDadosPesoBalanca, true, "", "");
                 }
                 catch (Exception ex)
                 {
@@ -366,14 +369,15 @@ namespace PedidoLojas.Net
                         Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:" + ex.Message, true, "", "");
                     if (System.Diagnostics.Debugger.IsAttached)
                     {
-                        Funcoes.glPesoBalanca = "0";
+                        lDadosPesoBalanca = "0";
                     }
                 }
+                if (bySelfCheckout) { Funcoes.glPesoBalancaSelfCheckoutX = lDadosPesoBalanca; } else { Funcoes.glPesoBalanca = lDadosPesoBalanca; }
 
-                ((dynamic)byLBL).Text = "Peso: " + Funcoes.glPesoBalanca;
+                ((dynamic)byLBL).Text = "Peso: " + lDadosPesoBalanca;
 
                 double lNPesoBalanca;
-                if (double.TryParse(Funcoes.glPesoBalanca, out lNPesoBalanca))
+                if (double.TryParse(lDadosPesoBalanca, out lNPesoBalanca))
                 {
                     if (lArquivo)
                         Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:4.1", true, "", "");
@@ -383,7 +387,7 @@ namespace PedidoLojas.Net
                         if (lArquivo)
                             Funcoes.glCommander.GravarLog("BuscaDadosUranoUseP2:4.2", true, "", "");
 
-                        Funcoes.glBalancaEstavel = true;
+                        if (bySelfCheckout) { Funcoes.glBalancaEstavelSelfCheckoutX = true; } else { Funcoes.glBalancaEstavel = true; }
                         if (fZerouBalanca == true)
                         {
                             if (lArquivo)
