@@ -103,7 +103,7 @@ namespace PedidoLojas.Net.Telas
                                                 // The isnull(RG,'')='' condition means an existing
                                                 // RG is never overwritten; lRetorno is set even if
                                                 // no row matched.
-                                                Funcoes.ExecuteService("update forcli " + fSQL.Insert(false) + "where documento like '" + lCPFSql + "' and isnull(RG,'')=''", "GERAL", Guid.NewGuid());
+                                                Funcoes.ExecuteService("update forcli " + fSQL.Update(false) + "where documento like '" + lCPFSql + "' and isnull(RG,'')=''", "GERAL", Guid.NewGuid());
                                                 lRetorno = true;
                                             }
                                                 break;
@@ -116,7 +116,7 @@ namespace PedidoLojas.Net.Telas
                                                 fSQL.Clear();
                                                 fSQL.Add("TituloEleitor", lRetSPC);
                                                 Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                                Funcoes.ExecuteService("update forcli " + fSQL.Insert(false) + "where documento like '" + lCPFSql + "' and isnull(TituloEleitor,'')=''", "GERAL", Guid.NewGuid());
+                                                Funcoes.ExecuteService("update forcli " + fSQL.Update(false) + "where documento like '" + lCPFSql + "' and isnull(TituloEleitor,'')=''", "GERAL", Guid.NewGuid());
                                                 lRetorno = true;
                                             }
                                             break;
@@ -137,7 +137,7 @@ namespace PedidoLojas.Net.Telas
                                         Funcoes.glCommander.AtribuirDataOperador(fSQL);
                                         // Birth date is written only where DataNasc is null, so a
                                         // stored date always wins over the lookup.
-                                        Funcoes.ExecuteService("update forcli " + fSQL.Insert(false) + "where documento like '"+ lCPFSql +"' and DataNasc is null", "GERAL", Guid.NewGuid());
+                                        Funcoes.ExecuteService("update forcli " + fSQL.Update(false) + "where documento like '"+ lCPFSql +"' and DataNasc is null", "GERAL", Guid.NewGuid());
                                         lRetorno = true;
                                     }
 
@@ -154,7 +154,7 @@ namespace PedidoLojas.Net.Telas
                                             fSQL.Clear();
                                             fSQL.Add("Sexo", "M");
                                             Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                            Funcoes.ExecuteService("update forcli " + fSQL.Insert(false) + "where documento like '" + lCPFSql + "' and isnull(Sexo,'') = '' ", "GERAL", Guid.NewGuid());
+                                            Funcoes.ExecuteService("update forcli " + fSQL.Update(false) + "where documento like '" + lCPFSql + "' and isnull(Sexo,'') = '' ", "GERAL", Guid.NewGuid());
                                             lRetorno = true;
                                         }
 
@@ -164,7 +164,7 @@ namespace PedidoLojas.Net.Telas
                                             fSQL.Clear();
                                             fSQL.Add("Sexo", "F");
                                             Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                            Funcoes.ExecuteService("update forcli " + fSQL.Insert(false) + "where documento like '" + lCPFSql + "' and isnull(Sexo,'') = '' ", "GERAL", Guid.NewGuid());
+                                            Funcoes.ExecuteService("update forcli " + fSQL.Update(false) + "where documento like '" + lCPFSql + "' and isnull(Sexo,'') = '' ", "GERAL", Guid.NewGuid());
                                             lRetorno = true;
                                         }
                                     }
@@ -183,7 +183,7 @@ namespace PedidoLojas.Net.Telas
                                         fSQL.Clear();
                                         fSQL.Add("Mae", lRetSPC);
                                         Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                        Funcoes.ExecuteService("update forcli " + fSQL.Insert(false) + "where documento like '" + lCPFSql + "' and isnull(Mae,'') = ''", "GERAL", Guid.NewGuid());
+                                        Funcoes.ExecuteService("update forcli " + fSQL.Update(false) + "where documento like '" + lCPFSql + "' and isnull(Mae,'') = ''", "GERAL", Guid.NewGuid());
                                         lRetorno = true;
                                     }
                                 

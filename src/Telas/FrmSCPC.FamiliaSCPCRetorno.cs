@@ -205,7 +205,7 @@ namespace PedidoLojas.Net.Telas
                                     // AtribuirDataOperador is called on each field set right
                                     // before the update is built from it.
                                     Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                    Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                    Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                         $"where documento like '{vsDocumento.Replace("'", "''")}' and isnull(Mae, '') = ''", "GERAL", System.Guid.NewGuid());
                                     vbAtualizaDadosCliente = true;
                                 }
@@ -243,7 +243,7 @@ namespace PedidoLojas.Net.Telas
                                         fSQL.Add("RGOrgaoExpedidor", Dados, false);
                                     }
                                     Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                    Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                    Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                         $"where documento like '{vsDocumento.Replace("'", "''")}' and LEN(isnull(RG,'')) = 0", "GERAL", System.Guid.NewGuid());
                                     vbAtualizaDadosCliente = true;
                                 }
@@ -260,7 +260,7 @@ namespace PedidoLojas.Net.Telas
                                         fSQL.Clear();
                                         fSQL.Add("DataNasc", Dados, false);
                                         Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                        Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                        Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                             $"where documento like '{vsDocumento.Replace("'", "''")}' and DataNasc is null", "GERAL", System.Guid.NewGuid());
                                         vbAtualizaDadosCliente = true;
                                     }
@@ -281,7 +281,7 @@ namespace PedidoLojas.Net.Telas
                                                 fSQL.Clear();
                                                 fSQL.Add("Sexo", Dados, false);
                                                 Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                                Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                                Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                                     $"where documento like '{vsDocumento.Replace("'", "''")}' and isnull(sexo,'')=''", "GERAL", System.Guid.NewGuid());
                                                 vbAtualizaDadosCliente = true;
                                                 break;
@@ -290,7 +290,7 @@ namespace PedidoLojas.Net.Telas
                                                 fSQL.Clear();
                                                 fSQL.Add("Sexo", Dados, false);
                                                 Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                                Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                                Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                                     $"where documento like '{vsDocumento.Replace("'", "''")}' and isnull(sexo,'')=''", "GERAL", System.Guid.NewGuid());
                                                 vbAtualizaDadosCliente = true;
                                                 break;
@@ -311,7 +311,7 @@ namespace PedidoLojas.Net.Telas
                                             fSQL.Clear();
                                             fSQL.Add("TituloEleitor", Dados, false);
                                             Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                            Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                            Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                                 $"where documento like '{vsDocumento.Replace("'", "''")}' and isnull(TituloEleitor,'')=''", "GERAL", System.Guid.NewGuid());
                                             vbAtualizaDadosCliente = true;
                                         }
@@ -332,7 +332,7 @@ namespace PedidoLojas.Net.Telas
                                             fSQL.Clear();
                                             fSQL.Add("NumDependentes", Dados, false);
                                             Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                            Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                            Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                                 $"where documento like '{vsDocumento.Replace("'", "''")}' and NumDependentes = 0", "GERAL", System.Guid.NewGuid());
                                             vbAtualizaDadosCliente = true;
                                         }
@@ -355,7 +355,7 @@ namespace PedidoLojas.Net.Telas
                                                 fSQL.Clear();
                                                 fSQL.Add("Inativo", 2);
                                                 Funcoes.glCommander.AtribuirDataOperador(fSQL);
-                                                Funcoes.ExecuteService($"update forcli " + fSQL.Insert(false) +
+                                                Funcoes.ExecuteService($"update forcli " + fSQL.Update(false) +
                                                     $"where documento like '{vsDocumento.Replace("'", "''")}' and inativo = 0", "GERAL", System.Guid.NewGuid());
 
                                                 fSQL.Clear();
@@ -369,7 +369,7 @@ namespace PedidoLojas.Net.Telas
                                                 // The exit date goes to the auxiliary record of
                                                 // every customer code with this document, and only
                                                 // where no exit date is set yet.
-                                                Funcoes.ExecuteService($"update forcliaux " + fSQL.Insert(false) +
+                                                Funcoes.ExecuteService($"update forcliaux " + fSQL.Update(false) +
                                                     $" where forcli in (Select codigo from Forcli where documento like '{vsDocumento.Replace("'", "''")}') and DataSaida is null", "GERAL", System.Guid.NewGuid());
                                                 vbAtualizaDadosCliente = true;
                                             }
