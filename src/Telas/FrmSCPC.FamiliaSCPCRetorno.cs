@@ -347,9 +347,13 @@ namespace PedidoLojas.Net.Telas
                                     {
                                         if (Funcoes.CDbl(Dados) > 0)
                                         {
-                                            // The death value must pass the numeric, positive and
-                                            // date checks before the customer is marked Inativo 2,
-                                            // and only if it is still active (inativo 0).
+                                            // The death value is the date of death in the same 8
+                                            // digits, day-month-year, as the RG issue and birth
+                                            // dates: "05032020" becomes "05/03/2020". It must pass
+                                            // the numeric, positive and date checks before the
+                                            // customer is marked Inativo 2, and only if it is
+                                            // still active (inativo 0).
+                                            Dados = Dados.Substring(0, 2) + "/" + Dados.Substring(2, 2) + "/" + Dados.Substring(4, 4);
                                             if (Funcoes.IsDate(Dados))
                                             {
                                                 fSQL.Clear();
@@ -359,12 +363,8 @@ namespace PedidoLojas.Net.Telas
                                                     $"where documento like '{vsDocumento.Replace("'", "''")}' and inativo = 0", "GERAL", System.Guid.NewGuid());
 
                                                 fSQL.Clear();
-                                                // The exit date taken from the death value starts at
-                                                // the second character: it reads characters 2-3 as
-                                                // day, 4-5 as month and 6-9 as year, so it expects
-                                                // one leading character before a day-month-year
-                                                // date.
-                                                fSQL.Add("DataSaida", Dados.Substring(1, 2) + "/" + Dados.Substring(3, 2) + "/" + Dados.Substring(5, 4), false);
+                                                // The exit date is the date of death.
+                                                fSQL.Add("DataSaida", Dados, false);
                                                 Funcoes.glCommander.AtribuirDataOperador(fSQL);
                                                 // The exit date goes to the auxiliary record of
                                                 // every customer code with this document, and only
