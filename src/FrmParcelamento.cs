@@ -287,6 +287,8 @@ namespace PedidoLojas.Net
                     }
                 }
             }
+            // Same-day installments, and rows without a DIAS value, step by these days.
+            mDiasRef = fDiasPre;
 
             // An empty mask means no first due date was typed, so one is suggested from the base
             // date.
@@ -454,7 +456,7 @@ namespace PedidoLojas.Net
             for (int mI = 0; mI < mQtParcelas; mI++)
             {
                 // mSignal counts installments from 1 and selects the DIASn column. Past ten, the
-                // step repeats the gap between DIAS10 and DIAS9.
+                // cumulative days go on from DIAS10 by the gap between DIAS10 and DIAS9.
                 mSignal += 1;
                 int mDias = 0;
                 if (!(mSignal > 10))
@@ -463,7 +465,7 @@ namespace PedidoLojas.Net
                 }
                 else
                 {
-                    mDias = txtFormaPgto.Tabela.Field<System.Int16>("DIAS10") - txtFormaPgto.Tabela.Field<System.Int16>("DIAS9");
+                    mDias = txtFormaPgto.Tabela.Field<System.Int16>("DIAS10") + (txtFormaPgto.Tabela.Field<System.Int16>("DIAS10") - txtFormaPgto.Tabela.Field<System.Int16>("DIAS9")) * (mSignal - 10);
                 }
 
                 // Percentage rows apply only without a down payment. Once a percentage row starts
