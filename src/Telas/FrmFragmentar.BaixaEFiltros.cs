@@ -45,7 +45,7 @@ namespace PedidoLojas.Net.Telas
             if (chkTituloFilial.Checked && txtFilial.Text != txtFilial.ValorPadrao)
                 fCmdSQL += " AND Titulo.Filial = " + Funcoes.CLng(txtFilial.Text);
 
-            fCmdSQL += " AND TituloParcelas.Tipo <> " + Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra;
+            fCmdSQL += " AND TituloParcelas.Tipo <> " + Funcoes.CInt(Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra);
 
             if (Funcoes.glGERALConfig.DevolucaoPedidoConsiderarCondCartao == "0")
                 fCmdSQL += " AND TituloParcelas.Tipo NOT IN (SELECT TipoContas FROM GERAL..CondicoesPgto WHERE IndiceFormaPgto = 8)";
@@ -139,7 +139,7 @@ namespace PedidoLojas.Net.Telas
                 // not tied to this split.
                 fCmdSQL += " AND Titulo.ControleNota NOT IN (SELECT MI.ItemControle FROM GERAL..MovimentoDesmembrar AS MD INNER JOIN GERAL..MovimentoItem MI ON MD.ControleDoItem = MI.Controle WHERE MD.ChaveOrigem = '" + fGuid + "')";
 
-                fCmdSQL += " AND TituloParcelas.Tipo <> " + Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra;
+                fCmdSQL += " AND TituloParcelas.Tipo <> " + Funcoes.CInt(Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra);
 
                 //titulos ja utilizados em recebimentos/pagamentos em aberto não poderão ser utilizados para compensar o pedido em questão
                 fCmdSQL += " AND TituloParcelas.Controle NOT IN (";

@@ -540,7 +540,7 @@ namespace PedidoLojas.Net.Telas
                         SELECT TOP 1 TP3.ControleTitulo, TP3.DataVcto, T.Titulo, T.controleNota, T.ValorTitulo, TP3.Parcela
                         FROM TituloParcelas TP3
                         INNER JOIN Titulo T ON TP3.ControleTitulo = T.Controle
-                        WHERE TP3.Tipo = " + Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra +
+                        WHERE TP3.Tipo = " + Funcoes.CInt(Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra) +
                                     @"  AND T.Controle = " + wControleTitulo.ToString() +
                                     @"
                     ) ContratoInfo

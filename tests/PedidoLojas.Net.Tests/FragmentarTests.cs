@@ -255,6 +255,41 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(vAberto, vDepois);
         }
 
+        /// <summary>One of the three rice bags (24,90) of an order of customer 1 returned in money ("Devolver em Dinheiro",
+        /// the value the input box proposes kept, of account type 1) with the contract-work account type left unset: the
+        /// money is written as the instalment of the return's title, with no failed query.</summary>
+        [Fact]
+        public void DevolucaoEmDinheiroSemTipoContasDeContratoDeObraGeraOTituloDoDinheiro()
+        {
+            double vOrigem = CriarPedido(1);
+            string vContrato = Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra, vDinheiro = Funcoes.glGERALConfig.DevolucaoPedidoTipoDevolucaoDinheiro;
+            Tela vTela;
+            try
+            {
+                var vResposta = new Tela.Resposta<FrmFragmentar>(f =>
+                {
+                    Ativar(f);
+                    Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra = "";
+                    Funcoes.glGERALConfig.DevolucaoPedidoTipoDevolucaoDinheiro = "1";
+                    QtdeNova(f, "1", 1);
+                    Tela.Chamar(f, "CmdGerar_Click", null, EventArgs.Empty);
+                    Tela.Campo<CheckBox>(f, "chkGerarDevolverDinheiro").Checked = true;
+                    Tela.Chamar(f, "CmdCriar_Click", null, EventArgs.Empty);
+                });
+                vTela = Tela.Rodar(t => AbrirFragmentar(TelasTests.AbrirPedido(t, vOrigem)), f => vResposta.Responder(f) || Tela.Entrada(f, ""));
+                vResposta.Verificar(vTela);
+            }
+            finally
+            {
+                Funcoes.glGERALConfig.DevolucaoPedidoTipoContasContratoObra = vContrato;
+                Funcoes.glGERALConfig.DevolucaoPedidoTipoDevolucaoDinheiro = vDinheiro;
+            }
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
+            Assert.Contains("Devolução criada com Sucesso !", vTela.Mensagens);
+            Assert.Equal(24.90m, TelasTests.Ler<decimal>("SELECT TP.Valor FROM CRP0001..TituloParcelas AS TP INNER JOIN CRP0001..Titulo AS T ON T.Controle = TP.ControleTitulo" +
+                " INNER JOIN Movimento AS M ON M.Controle = T.ControleNota WHERE TP.Tipo = 1 AND M.ControleOrigem = " + vOrigem.ToString(CultureInfo.InvariantCulture), "Valor"));
+        }
+
         [Fact]
         public void ExcluirGeradosApagaADevolucaoComSeuValeEVinculosEMantemOPedido()
         {
