@@ -113,16 +113,16 @@ namespace PedidoLojas.Net
                     // Setting DANFE to 1 asks for the PDF to be generated; the extra condition
                     // keeps a row that is already at 1 from being written again.
                     ExecuteService("UPDATE MovimentoNFE SET DANFE = 1 WHERE Controle = " + rsMovimentoNFE.Field<string>("Controle") + " AND DANFE <> 1", "GERAL", System.Guid.NewGuid());
-                    // Polls every 500 ms until DANFE reads 2, which ends with an error, or until a
-                    // PDF row exists and DANFE is no longer 1. There is no timeout, so the UI
-                    // thread blocks for as long as neither happens.
-                    while (true)
+                    // Polls every 500 ms until DANFE reads 2, or 20 passes (10 s, as the wait for
+                    // the order's PDF) have found no PDF, which both end with an error, or until a
+                    // PDF row exists and DANFE is no longer 1.
+                    for (int vEspera = 1; ; vEspera++)
                     {
                         System.Threading.Thread.Sleep(500);
                         // Runs the same query again so that DANFE and PDFControle are read fresh
                         // on each pass.
                         rsMovimentoNFE.OpenService(rsMovimentoNFE.Source, "MovimentoNFE", "GERAL");
-                        if (rsMovimentoNFE.Field<int>("DANFE") == 2)
+                        if (rsMovimentoNFE.Field<int>("DANFE") == 2 || vEspera > 20)
                         {
                             System.Windows.Forms.MessageBox.Show("Erro ao gerar PDF!" + "\n" + "Filial: " + rsMovimentoNFE.Field<string>("FilialNFE") + "\n" + "Série: " + rsMovimentoNFE.Field<string>("SerieNFE") + "\n" + "Nota: " + rsMovimentoNFE.Field<string>("NotaNFE"), "Erro", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             return;
@@ -179,13 +179,13 @@ namespace PedidoLojas.Net
                     // Setting DANFE to 1 asks for the PDF to be generated; the extra condition
                     // keeps a row that is already at 1 from being written again.
                     ExecuteService("UPDATE MovimentoNFE SET DANFE = 1 WHERE Controle = " + rsMovimentoNFE.Field<string>("Controle") + " AND DANFE <> 1", "GERAL", System.Guid.NewGuid());
-                    // Same polling as for the NF-e, but this loop stops as soon as a
+                    // Same polling and limit as for the NF-e, but this loop stops as soon as a
                     // correction-letter PDF row exists, whatever DANFE reads unless it is 2.
-                    while (true)
+                    for (int vEspera = 1; ; vEspera++)
                     {
                         System.Threading.Thread.Sleep(500);
                         rsMovimentoNFE.OpenService(rsMovimentoNFE.Source, "MovimentoNFE", "GERAL");
-                        if (rsMovimentoNFE.Field<int>("DANFE") == 2)
+                        if (rsMovimentoNFE.Field<int>("DANFE") == 2 || vEspera > 20)
                         {
                             System.Windows.Forms.MessageBox.Show("Erro ao gerar PDF da carta de correção!" + "\n" + rsMovimentoNFE.Field<string>("Chave"), "Erro", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             return;
@@ -640,14 +640,14 @@ namespace PedidoLojas.Net
                     // Setting DANFE to 1 asks for the PDF to be generated; the extra condition
                     // keeps a row that is already at 1 from being written again.
                     ExecuteService("UPDATE MovimentoNFE SET DANFE = 1 WHERE Controle = " + rsMovimentoNFE.Field<string>("Controle") + " AND DANFE <> 1", "GERAL", System.Guid.NewGuid());
-                    // Polls every 500 ms until DANFE reads 2, which ends with an error, or until a
-                    // PDF row exists and DANFE is no longer 1. There is no timeout, so the UI
-                    // thread blocks for as long as neither happens.
-                    while (true)
+                    // Polls every 500 ms until DANFE reads 2, or 20 passes (10 s, as the wait for
+                    // the order's PDF) have found no PDF, which both end with an error, or until a
+                    // PDF row exists and DANFE is no longer 1.
+                    for (int vEspera = 1; ; vEspera++)
                     {
                         System.Threading.Thread.Sleep(500);
                         rsMovimentoNFE.OpenService(rsMovimentoNFE.Source, "MovimentoNFE", "GERAL");
-                        if (rsMovimentoNFE.Field<int>("DANFE") == 2)
+                        if (rsMovimentoNFE.Field<int>("DANFE") == 2 || vEspera > 20)
                         {
                             MessageBox.Show("Erro ao gerar PDF!" + "\n" + "Filial: " + rsMovimentoNFE.Field<string>("FilialNFE") + "\n" + "Série: " + rsMovimentoNFE.Field<string>("SerieNFE") + "\n" + "Nota: " + rsMovimentoNFE.Field<string>("NotaNFE"), "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;

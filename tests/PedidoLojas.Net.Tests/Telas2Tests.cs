@@ -351,17 +351,36 @@ namespace PedidoLojas.Net.Tests
                     var vStatusNFCe = new FrmStatusNFCe { pbControle = 9100190, pbFecharAutomaticamente = true };
                     t.Manter(vStatusNFCe);
                     Tela.Chamar(vStatusNFCe, "AtualizaStatus");
+                    // Two notes whose PDF the generator never makes (the stand-in does not make them on request): the
+                    // note's own of 9100195, the letter's of 9100196, whose note's PDF is there. Each wait ends with its error.
+                    CriarPedido(9100195, 91020, 1);
+                    CriarPedido(9100196, 91021, 1);
+                    Funcoes.ExecuteService("UPDATE Movimento SET Especie = '55' WHERE Controle IN (9100195, 9100196);" +
+                        " INSERT INTO MovimentoNFE (Controle, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, MensagemErro, Chave, Versao, DataNFE, DANFE)" +
+                        " VALUES (9100195, '55', 3, 0, 1, 1, '1', 91020, '', 'NFE9100195', '4.00', '2026-11-05', 0), (9100196, '55', 3, 0, 1, 1, '1', 91021, '', 'NFE9100196', '4.00', '2026-11-05', 0);" +
+                        " INSERT INTO MovimentoCCE (ChaveEvento, SequenciaEvento, StatusEvento) VALUES ('NFE9100196', 1, 3)",
+                        "GERAL", Guid.NewGuid());
+                    Funcoes.ExecuteService("INSERT INTO PDF (Controle, ControleOrigem, Tipo, Arquivo) SELECT 9100197, 9100196, 'NF-e', Arquivo FROM PDF WHERE ControleOrigem = 90401 AND Tipo = 'NF-e'", "DOCE", Guid.NewGuid());
+                    foreach (double vControle in new[] { 9100195d, 9100196d })
+                    {
+                        var vSemPDF = new FrmStatusNFCe { pbControle = vControle, pbFecharAutomaticamente = true };
+                        t.Manter(vSemPDF);
+                        Tela.Chamar(vSemPDF, "AtualizaStatus");
+                    }
                 });
             }
             finally
             {
                 Funcoes.glGERALConfig.TerminalPDVLayoutImpressaoNFe = vAntes;
-                Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100190; DELETE FROM MovimentoCCE WHERE ChaveEvento = '" + cChave + "';" +
-                    " DELETE FROM MovimentoNFE WHERE Controle = @Controle; DELETE FROM Movimento WHERE Controle = @Controle; DELETE FROM DOCE..PDF WHERE ControleOrigem = @Controle",
+                Funcoes.ExecuteService("DELETE FROM MovimentoCCE WHERE ChaveEvento IN ('" + cChave + "', 'NFE9100196');" +
+                    " DELETE FROM MovimentoNFE WHERE Controle IN (9100190, 9100195, 9100196); DELETE FROM Movimento WHERE Controle IN (9100190, 9100195, 9100196);" +
+                    " DELETE FROM DOCE..PDF WHERE ControleOrigem IN (9100190, 9100195, 9100196)",
                     "GERAL", Guid.NewGuid());
             }
             // Each PDF is written under the note's month; the viewer then fails under Mono (README).
             Assert.DoesNotContain(vTela.Mensagens, m => m.StartsWith("Nota não encontrada") || m.StartsWith("Erro ao mesclar") || m.StartsWith("Não foi possível"));
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("Erro ao gerar PDF!") && m.EndsWith("Nota: 91020"));
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("Erro ao gerar PDF da carta de correção!") && m.EndsWith("NFE9100196"));
             Assert.Contains("NF-e numero 1", File.ReadAllText(Path.Combine(vPasta, cChave + ".pdf")));
             Assert.Contains("CC-e numero 1", File.ReadAllText(Path.Combine(vPasta, cChave + "-CCe.pdf")));
         }
