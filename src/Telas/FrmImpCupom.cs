@@ -388,9 +388,11 @@ namespace PedidoLojas.Net.Telas
 
             this.fCmdSQL = "";
             this.fCmdSQL = this.fCmdSQL + " SELECT Movimento.Controle, Movimento.Pedido, ISNULL(Movimento.DocumentoECF, '') AS DocumentoECF, Movimento.Filial, Movimento.PedidoFinalizado, Movimento.Forcli, Movimento.Origem,";
-            this.fCmdSQL = this.fCmdSQL + " ISNULL(Forcli.TipoDocumento, 0) AS TipoDocumento, ISNULL(Forcli.ClassificacaoICMS, 0) AS ClassificacaoICMS, ISNULL(Forcli.Codigo, 0) AS ForcliCodigo, Movimento.ValorProdutos, Movimento.ValorServicos,";
+            this.fCmdSQL = this.fCmdSQL + " ISNULL(Forcli.TipoDocumento, 0) AS TipoDocumento, ISNULL(Forcli.ClassificacaoICMS, 0) AS ClassificacaoICMS, ISNULL(Forcli.Codigo, 0) AS ForcliCodigo, ISNULL(Forcli.Documento, '') AS Documento, Movimento.ValorProdutos, Movimento.ValorServicos,";
             this.fCmdSQL = this.fCmdSQL + " Movimento.Representante, ISNULL(Vendedor.Codigo, 0) AS VendedorCodigo, Movimento.FormaPgto, ISNULL(CondicoesPgto.Codigo, 0) AS CondicoesPgtoCodigo, Movimento.Nivel, ISNULL(CondicoesPgto.NaoImpJuroFinECF, 0) AS NaoImpJuroFinECF,";
             this.fCmdSQL = this.fCmdSQL + " CondicoesPgto.IndiceFormaPgto, CondicoesPgto.Parcelas, CondicoesPgto.TipoContas, CondicoesPgto.ClienteNaoObrigatorio, Movimento.ValorNota, Movimento.ValorTotalSeguro, Movimento.ValorOutros,";
+            this.fCmdSQL = this.fCmdSQL + " Movimento.ValorFrete, Movimento.ValorDesconto, Movimento.ValorAcrescimo, Movimento.TotalGarantia, Movimento.TipoFretePgto,";
+            this.fCmdSQL = this.fCmdSQL + " ISNULL((SELECT MAX(Produto.ClienteObrigatorio) FROM MovimentoItem INNER JOIN Produto ON MovimentoItem.Produto = Produto.Codigo WHERE MovimentoItem.ItemControle = Movimento.Controle), 0) AS ClienteObrigatorio,";
             this.fCmdSQL = this.fCmdSQL + " ISNULL(NotaSaidaParcela.Valor, 0) AS NotaSaidaParcelaValor, GETDATE() AS Agora";
             this.fCmdSQL = this.fCmdSQL + " FROM Movimento";
             this.fCmdSQL = this.fCmdSQL + " LEFT JOIN Forcli ON Movimento.Forcli = Forcli.Codigo";
@@ -402,7 +404,7 @@ namespace PedidoLojas.Net.Telas
 
             this.fCmdSQL = "";
             this.fCmdSQL = this.fCmdSQL + " SELECT Item.Controle, Item.ItemControle, Item.Produto, Item.Descricao, Produto.ClienteObrigatorio, Item.CodAliq, Produto.Aliq, Aliquota.SituacaoTributaria, Aliquota.Tributario, Item.Quantidade,";
-            this.fCmdSQL = this.fCmdSQL + " ISNULL(Produto.Codigo, 0) AS ProdutoCodigo, (CASE WHEN Aliquota.Tributario = 'S' THEN Aliquota.ISS ELSE Aliquota.AliqVenda END) AS Aliquota, Item.Item, Item.Tipo";
+            this.fCmdSQL = this.fCmdSQL + " ISNULL(Produto.Codigo, 0) AS ProdutoCodigo, (CASE WHEN Aliquota.Tributario = 'S' THEN Aliquota.ISS ELSE Aliquota.AliqVenda END) AS Aliquota, Item.Item, Item.Tipo, Item.TotalItem";
             this.fCmdSQL = this.fCmdSQL + " FROM MovimentoItem AS Item";
             this.fCmdSQL = this.fCmdSQL + " LEFT JOIN Produto ON Item.Produto = Produto.Codigo";
             this.fCmdSQL = this.fCmdSQL + " LEFT JOIN Aliquota ON Produto.Aliq = Aliquota.Codigo AND Aliquota.Regiao = " + this.fRegiao.ToString();
