@@ -96,7 +96,7 @@ namespace PedidoLojas.Net.Telas
 
             // An untouched field still holds its mask literal, so both the CPF and the CNPJ mask
             // texts count as "no document" and add no filter.
-            if (!string.IsNullOrEmpty(txtDocumento.Text) && txtDocumento.Text != "___.___.___-__" && txtDocumento.Text != "___.___.___/____-__")
+            if (!string.IsNullOrEmpty(txtDocumento.Text) && txtDocumento.Text != "___.___.___-__" && txtDocumento.Text != "__.___.___/____-__")
             {
                 // Single quotes are doubled so the typed value stays inside the SQL string
                 // literal.

@@ -333,20 +333,22 @@ namespace PedidoLojas.Net.Tests
         public void ConsultaSEFAZDaListaDeClientesMostraARespostaCadastraOClienteDelaEDepoisOCompara()
         {
             // A CNPJ the registry knows (stubs/CNPJ/cnpj.csv) and the store does not.
-            string vCNPJ = "45.997.418/0001-53";
+            string vCNPJ = "45.997.418/0001-53", vIE = "110042490114";
             double vConsulta = 0;
             int vAberto = -1;
             string vNomeNaTela = "", vTipoNaTela = "", vCidadeNaTela = "";
-            var vRespostas = new string[2];
-            var vCadastrarVisivel = new bool[2];
-            var vComparacao = new string[0];
+            var vRespostas = new string[3];
+            var vCadastrarVisivel = new bool[3];
+            var vComparacao = new string[3][];
             Action<FrmConsultaSEFAZReceita, int> vConsultar = (f, i) =>
             {
                 Tela.Campo<ComboBox>(f, "cmbFilial").SelectedValue = 1;
-                Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtDocumento").Text = vCNPJ;
+                // The third look-up is by the State registration alone, the document left at its mask.
+                Tela.Campo<TextBox.Net.TextBoxEx>(f, i < 2 ? "txtDocumento" : "txtInscEstadual").Text = i < 2 ? vCNPJ : vIE;
                 Tela.Campo<TextBox.Net.TextBoxEx>(f, "txtUF").Text = "SP";
                 Tela.Chamar(f, "CmdConsultar_Click", null, EventArgs.Empty);
-                vConsulta = Tela.Campo<double>(f, "fCtrlForcliConsulta");
+                if (i < 2)
+                    vConsulta = Tela.Campo<double>(f, "fCtrlForcliConsulta");
                 // The screen polls the request until the registry server has answered it.
                 var vLabel = Tela.Campo<Label>(f, "lblConsulta");
                 var vLimite = DateTime.Now.AddSeconds(15);
@@ -358,12 +360,15 @@ namespace PedidoLojas.Net.Tests
                 vRespostas[i] = vLabel.Text;
                 var vBotao = Tela.Campo<Namtuk.MyCommandButtonNET>(f, "cmdCadastrarCliente");
                 vCadastrarVisivel[i] = vBotao.Visible;
-                vComparacao = Tela.Campo<DataGridView>(f, "fGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value + "|" + r.Cells[2].Value).ToArray();
+                vComparacao[i] = Tela.Campo<DataGridView>(f, "fGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value + "|" + r.Cells[2].Value).ToArray();
                 if (i == 0)
                     vBotao.PerformClick();
+                else
+                    f.Close();
             };
             var vPrimeira = new Tela.Resposta<FrmConsultaSEFAZReceita>(f => vConsultar(f, 0));
             var vSegunda = new Tela.Resposta<FrmConsultaSEFAZReceita>(f => vConsultar(f, 1));
+            var vTerceira = new Tela.Resposta<FrmConsultaSEFAZReceita>(f => vConsultar(f, 2));
             var vTela = Tela.Rodar(t =>
             {
                 var vPrincipal = AbrirPrincipal(t);
@@ -387,12 +392,15 @@ namespace PedidoLojas.Net.Tests
                     Tela.Campo<ComboBox>(vCadastro, "cmbClassICMS").SelectedIndex = 1;
                     Tela.Chamar(vCadastro, "CmdSalvar_Click", null, EventArgs.Empty);
                 }
+                Funcoes.ExecuteService("UPDATE Forcli SET IE = '" + vIE + "' WHERE Documento = '" + vCNPJ + "'", "GERAL", Guid.NewGuid());
+                Tela.Chamar(vLista, "CmdSefaz_Click", null, EventArgs.Empty);
                 vPrincipal.Dispose();
-            }, f => vPrimeira.Responder(f) || vSegunda.Responder(f));
+            }, f => vPrimeira.Responder(f) || vSegunda.Responder(f) || vTerceira.Responder(f));
             vPrimeira.Verificar(vTela);
             vSegunda.Verificar(vTela);
-            Assert.Equal(new[] { "Consulta: DISTRIBUIDORA MODELO S.A.", "Consulta: DISTRIBUIDORA MODELO S.A." }, vRespostas);
-            Assert.Equal(new[] { true, false }, vCadastrarVisivel);
+            vTerceira.Verificar(vTela);
+            Assert.Equal(new[] { "Consulta: DISTRIBUIDORA MODELO S.A.", "Consulta: DISTRIBUIDORA MODELO S.A.", "Consulta: DISTRIBUIDORA MODELO S.A." }, vRespostas);
+            Assert.Equal(new[] { true, false, false }, vCadastrarVisivel);
             string vWhere = " WHERE Controle = " + vConsulta.ToString(CultureInfo.InvariantCulture);
             Assert.Equal(vCNPJ, Ler<string>("SELECT CNPJ FROM ForcliConsultaCadastro" + vWhere, "CNPJ"));
             Assert.Equal(1, Ler<int>("SELECT Filial FROM ForcliConsultaCadastro" + vWhere, "Filial"));
@@ -401,8 +409,9 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal(vCodigo, vAberto);
             Assert.Equal("MODELO", vNomeNaTela);
             Assert.Equal("1-CNPJ", vTipoNaTela);
-            Assert.Contains("Razão Social|DISTRIBUIDORA MODELO S.A.|DISTRIBUIDORA MODELO S.A.", vComparacao);
-            Assert.Contains("Cidade|SAO PAULO|SAO PAULO", vComparacao);
+            Assert.Contains("Razão Social|DISTRIBUIDORA MODELO S.A.|DISTRIBUIDORA MODELO S.A.", vComparacao[1]);
+            Assert.Contains("Cidade|SAO PAULO|SAO PAULO", vComparacao[1]);
+            Assert.Contains("Inscrição Estadual|" + vIE + "|" + vIE, vComparacao[2]);
             Assert.Equal("São Paulo", vCidadeNaTela);
             Assert.Equal(3550308, Ler<int>("SELECT CodigoCidade FROM Forcli WHERE Codigo = " + vCodigo + " AND Cidade = 'São Paulo'", "CodigoCidade"));
         }
