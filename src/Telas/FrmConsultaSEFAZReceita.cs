@@ -158,9 +158,9 @@ namespace PedidoLojas.Net.Telas
                     }
 
                     var xDataSituacao = "";
-                    if (!string.IsNullOrEmpty(tblForcli.Field<string>("DataRevisaoCadastro")))
+                    if (string.IsNullOrEmpty(tblForcli.Field<string>("DataRevisaoCadastro")))
                     {
-                        if (!string.IsNullOrEmpty(tblForcli.Field<string>("DataCadastro")))
+                        if (string.IsNullOrEmpty(tblForcli.Field<string>("DataCadastro")))
                             xDataSituacao = tblForcli.Field<string>("DataAlt");
                         else
                             xDataSituacao = tblForcli.Field<string>("DataCadastro");

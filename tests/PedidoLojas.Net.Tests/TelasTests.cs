@@ -411,6 +411,8 @@ namespace PedidoLojas.Net.Tests
             Assert.Equal("1-CNPJ", vTipoNaTela);
             Assert.Contains("Razão Social|DISTRIBUIDORA MODELO S.A.|DISTRIBUIDORA MODELO S.A.", vComparacao[1]);
             Assert.Contains("Cidade|SAO PAULO|SAO PAULO", vComparacao[1]);
+            // The customer's status date is the day it was registered, as it has no revision date.
+            Assert.Contains(vComparacao[1], l => l.StartsWith("Data Situação Cadastral|" + DateTime.Today.ToString("dd/MM/yyyy", new CultureInfo("pt-BR")) + " "));
             Assert.Contains("Inscrição Estadual|" + vIE + "|" + vIE, vComparacao[2]);
             Assert.Equal("São Paulo", vCidadeNaTela);
             Assert.Equal(3550308, Ler<int>("SELECT CodigoCidade FROM Forcli WHERE Codigo = " + vCodigo + " AND Cidade = 'São Paulo'", "CodigoCidade"));
