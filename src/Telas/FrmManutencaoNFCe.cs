@@ -196,12 +196,11 @@ namespace PedidoLojas.Net.Telas
             }
             if (e.ClickedItem.Text == "Consultar GTIN")
             {
-                if (fGrid.RowCount == 0)
+                if (fGrid.SelectedRows.Count == 0)
                     return;
                 using(var frm = new frmConsultaGTIN())
                 {
-                    // This uses the first selected row. If the grid has rows but none is selected,
-                    // SelectedRows[0] throws.
+                    // This uses the first selected row; with none selected nothing is opened.
                     frm.pbControleMovimentos = Convert.ToDouble(fGrid.SelectedRows[0].Cells["ControleNFE"].Value);
                     frm.ShowDialog();
                 }
@@ -313,7 +312,7 @@ namespace PedidoLojas.Net.Telas
 
         private void CmdItens_Click(object sender, EventArgs e)
         {
-            if (fGrid.RowCount == 0)
+            if (fGrid.SelectedRows.Count == 0)
                 return;
             // Ends any pending cell edit before the selected row is read.
             fGrid.EndEdit();// Confirma a alteração da célula do DataGridView

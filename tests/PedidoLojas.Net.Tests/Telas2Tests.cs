@@ -524,6 +524,12 @@ namespace PedidoLojas.Net.Tests
                     vManutencao.Show();
                     Tela.Campo<TextBox.Net.TextBoxEx>(vManutencao, "txtNota").Text = "91009";
                     Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                    // With the note listed but its row unselected, Itens and Consultar GTIN open nothing.
+                    var vNotas = Tela.Campo<DataGridView>(vManutencao, "fGrid");
+                    vNotas.ClearSelection();
+                    Tela.Chamar(vManutencao, "CmdItens_Click", null, EventArgs.Empty);
+                    Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Consultar GTIN")));
+                    vNotas.Rows[0].Selected = true;
                     Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Consultar GTIN")));
                     var r = new Recordset();
                     r.OpenService("SELECT Barra FROM ProdutoBarra WHERE Produto IN (4, 5) AND IgnorarNFe = 1", "T", "GERAL");
