@@ -199,7 +199,7 @@ namespace PedidoLojas.Net.Telas
 
                 tblGravar.Clear();
                 if (lgNCM)
-                    tblGravar.Add("NCM", fTblAtualiza.Field<int>("NCM"));
+                    tblGravar.Add("NCM", fTblAtualiza.Field<string>("NCM"), false);
                 if (lgCEST)
                     tblGravar.Add("CodigoCEST", Convert.ToInt64(Funcoes.SoNumeros((fTblAtualiza.Field<object>("CEST") ?? "").ToString(), "")).ToString("00\\.000\\.00"), false);
                 Funcoes.glCommander.AtribuirDataOperador(tblGravar);
@@ -209,8 +209,8 @@ namespace PedidoLojas.Net.Telas
                 if (lgNCM && fTblAtualiza.Field<int>("NCMTemCadastro") == 0)
                 {
                     tblGravar.Clear();
-                    tblGravar.Add("NCM", fTblAtualiza.Field<int>("NCM"));
-                    tblGravar.Add("Nome", fTblAtualiza.Field<int>("NCM"));
+                    tblGravar.Add("NCM", fTblAtualiza.Field<string>("NCM"), false);
+                    tblGravar.Add("Nome", fTblAtualiza.Field<string>("NCM"), false);
                     Funcoes.glCommander.AtribuirDataOperador(tblGravar);
                     Funcoes.ExecuteService("INSERT INTO LivNCM " + tblGravar.Insert(true), "GERAL", Guid.NewGuid());
                 }

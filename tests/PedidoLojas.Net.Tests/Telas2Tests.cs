@@ -489,7 +489,7 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void ConsultarGTINDaManutencaoDaNFCeRecebeAsRespostasEMarcaOCodigoClicadoParaIgnorarNaNFe()
         {
-            string vRespostas = "", vClicado = "", vIgnorados = "", vGravado = "";
+            string vRespostas = "", vClicado = "", vIgnorados = "", vGravado = "", vNCM = "";
             var vResposta = new Tela.Resposta<frmConsultaGTIN>(f =>
             {
                 Tela.Chamar(f, "ConsultarGTIN", "7890000000048,7890000000055,7891000100103");
@@ -506,6 +506,10 @@ namespace PedidoLojas.Net.Tests
                 vClicado = Convert.ToString(vLinha.Cells["GTIN"].Value);
                 vGrid.CurrentCell = vLinha.Cells["IgnorarNFe"];
                 Tela.Chamar(f, "ucGrid_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(vLinha.Cells["IgnorarNFe"].ColumnIndex, vLinha.Index));
+                // A double-click on the NCM cell of the coffee, whose product was given another NCM, writes the catalogue's.
+                var vCafe = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["GTIN"].Value) == "7890000000048");
+                vGrid.CurrentCell = vCafe.Cells["NCM"];
+                Tela.Chamar(f, "ucGrid_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(vCafe.Cells["NCM"].ColumnIndex, vCafe.Index));
                 f.Close();
             });
             Tela vTela;
@@ -515,6 +519,7 @@ namespace PedidoLojas.Net.Tests
                 {
                     PedidoTests.AbrirPedido(t);
                     CriarPedido(9100090, 91009, 1);
+                    Funcoes.ExecuteService("UPDATE Produto SET NCM = '09011100' WHERE Codigo = 4", "GERAL", Guid.NewGuid());
                     Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100090; DECLARE @Nota INT = 91009; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
                         " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Controle)" +
                         " INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, DataNFE, MensagemErro)" +
@@ -536,17 +541,21 @@ namespace PedidoLojas.Net.Tests
                     for (; !r.EOF; r.MoveNext()) vIgnorados += r.Field<string>("Barra") + " ";
                     r.OpenService("DECLARE @GTIN VARCHAR(20) = '7890000000048'; SELECT Filial, Status FROM ConsultaGTIN WHERE GTIN = @GTIN", "T", "GERAL");
                     vGravado = r.Field<string>("Filial") + " " + r.Field<string>("Status");
-                }, f => Tela.Sim(f, m => m == "Confirma alteração para ignorar na NF-e?") || vResposta.Responder(f));
+                    r.OpenService("SELECT NCM FROM Produto WHERE Codigo = 4", "T", "GERAL");
+                    vNCM = r.Field<string>("NCM");
+                }, f => Tela.Sim(f, m => m == "Confirma alteração para ignorar na NF-e?" || m == "Confirma alteração do NCM?") || vResposta.Responder(f));
             }
             finally
             {
                 Funcoes.ExecuteService("UPDATE ProdutoBarra SET IgnorarNFe = 0 WHERE Produto IN (4, 5)", "GERAL", Guid.NewGuid());
+                Funcoes.ExecuteService("UPDATE Produto SET NCM = '09012100' WHERE Codigo = 4", "GERAL", Guid.NewGuid());
             }
             vResposta.Verificar(vTela);
             // The request is the branch's; the catalogue answers the two sample products and refuses the unknown GTIN.
             Assert.Equal("1 3", vGravado);
             Assert.Equal("7890000000048:CONCLUÍDO:09012100 7890000000055:CONCLUÍDO:17019900 7891000100103:ERRO:", vRespostas);
             Assert.Equal(vClicado + " ", vIgnorados);
+            Assert.Equal("09012100", vNCM);
         }
             [Fact]
         public void InformarChequesDoPedidoEm3ChequesPedeOChequeDeCadaParcelaEGravaODigitado()
