@@ -96,7 +96,7 @@ namespace PedidoLojas.Net.Telas
 
             // An untouched field still holds its mask literal, so both the CPF and the CNPJ mask
             // texts count as "no document" and add no filter.
-            if (!string.IsNullOrEmpty(txtDocumento.Text) && txtDocumento.Text != "___.___.___-__" && txtDocumento.Text != "___.___.___/____-__")
+            if (!string.IsNullOrEmpty(txtDocumento.Text) && txtDocumento.Text != "___.___.___-__" && txtDocumento.Text != "__.___.___/____-__")
             {
                 // Single quotes are doubled so the typed value stays inside the SQL string
                 // literal.
@@ -158,9 +158,9 @@ namespace PedidoLojas.Net.Telas
                     }
 
                     var xDataSituacao = "";
-                    if (!string.IsNullOrEmpty(tblForcli.Field<string>("DataRevisaoCadastro")))
+                    if (string.IsNullOrEmpty(tblForcli.Field<string>("DataRevisaoCadastro")))
                     {
-                        if (!string.IsNullOrEmpty(tblForcli.Field<string>("DataCadastro")))
+                        if (string.IsNullOrEmpty(tblForcli.Field<string>("DataCadastro")))
                             xDataSituacao = tblForcli.Field<string>("DataAlt");
                         else
                             xDataSituacao = tblForcli.Field<string>("DataCadastro");

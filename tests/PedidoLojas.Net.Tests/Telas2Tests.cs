@@ -508,7 +508,7 @@ namespace PedidoLojas.Net.Tests
         [Fact]
         public void ConsultarGTINDaManutencaoDaNFCeRecebeAsRespostasEMarcaOCodigoClicadoParaIgnorarNaNFe()
         {
-            string vRespostas = "", vClicado = "", vIgnorados = "", vGravado = "";
+            string vRespostas = "", vClicado = "", vIgnorados = "", vGravado = "", vNCM = "";
             var vResposta = new Tela.Resposta<frmConsultaGTIN>(f =>
             {
                 Tela.Chamar(f, "ConsultarGTIN", "7890000000048,7890000000055,7891000100103");
@@ -525,6 +525,10 @@ namespace PedidoLojas.Net.Tests
                 vClicado = Convert.ToString(vLinha.Cells["GTIN"].Value);
                 vGrid.CurrentCell = vLinha.Cells["IgnorarNFe"];
                 Tela.Chamar(f, "ucGrid_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(vLinha.Cells["IgnorarNFe"].ColumnIndex, vLinha.Index));
+                // A double-click on the NCM cell of the coffee, whose product was given another NCM, writes the catalogue's.
+                var vCafe = vGrid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["GTIN"].Value) == "7890000000048");
+                vGrid.CurrentCell = vCafe.Cells["NCM"];
+                Tela.Chamar(f, "ucGrid_CellDoubleClick", vGrid, new DataGridViewCellEventArgs(vCafe.Cells["NCM"].ColumnIndex, vCafe.Index));
                 f.Close();
             });
             Tela vTela;
@@ -534,6 +538,7 @@ namespace PedidoLojas.Net.Tests
                 {
                     PedidoTests.AbrirPedido(t);
                     CriarPedido(9100090, 91009, 1);
+                    Funcoes.ExecuteService("UPDATE Produto SET NCM = '09011100' WHERE Codigo = 4", "GERAL", Guid.NewGuid());
                     Funcoes.ExecuteService("DECLARE @Controle FLOAT = 9100090; DECLARE @Nota INT = 91009; DECLARE @Data DATETIME = " + Funcoes.DataPesquisa(DateTime.Now) + ";" +
                         " IF NOT EXISTS (SELECT 1 FROM MovimentoNFE WHERE Controle = @Controle)" +
                         " INSERT INTO MovimentoNFE (Controle, ControleOriginal, ModeloNFE, Status, StatusCancelar, TpEmis, FilialNFE, SerieNFE, NotaNFE, Terminal, DataNFE, MensagemErro)" +
@@ -543,23 +548,33 @@ namespace PedidoLojas.Net.Tests
                     vManutencao.Show();
                     Tela.Campo<TextBox.Net.TextBoxEx>(vManutencao, "txtNota").Text = "91009";
                     Tela.Chamar(vManutencao, "CmdPesquisar_Click", null, EventArgs.Empty);
+                    // With the note listed but its row unselected, Itens and Consultar GTIN open nothing.
+                    var vNotas = Tela.Campo<DataGridView>(vManutencao, "fGrid");
+                    vNotas.ClearSelection();
+                    Tela.Chamar(vManutencao, "CmdItens_Click", null, EventArgs.Empty);
+                    Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Consultar GTIN")));
+                    vNotas.Rows[0].Selected = true;
                     Tela.Chamar(vManutencao, "FMenuIr_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Consultar GTIN")));
                     var r = new Recordset();
                     r.OpenService("SELECT Barra FROM ProdutoBarra WHERE Produto IN (4, 5) AND IgnorarNFe = 1", "T", "GERAL");
                     for (; !r.EOF; r.MoveNext()) vIgnorados += r.Field<string>("Barra") + " ";
                     r.OpenService("DECLARE @GTIN VARCHAR(20) = '7890000000048'; SELECT Filial, Status FROM ConsultaGTIN WHERE GTIN = @GTIN", "T", "GERAL");
                     vGravado = r.Field<string>("Filial") + " " + r.Field<string>("Status");
-                }, f => Tela.Sim(f, m => m == "Confirma alteração para ignorar na NF-e?") || vResposta.Responder(f));
+                    r.OpenService("SELECT NCM FROM Produto WHERE Codigo = 4", "T", "GERAL");
+                    vNCM = r.Field<string>("NCM");
+                }, f => Tela.Sim(f, m => m == "Confirma alteração para ignorar na NF-e?" || m == "Confirma alteração do NCM?") || vResposta.Responder(f));
             }
             finally
             {
                 Funcoes.ExecuteService("UPDATE ProdutoBarra SET IgnorarNFe = 0 WHERE Produto IN (4, 5)", "GERAL", Guid.NewGuid());
+                Funcoes.ExecuteService("UPDATE Produto SET NCM = '09012100' WHERE Codigo = 4", "GERAL", Guid.NewGuid());
             }
             vResposta.Verificar(vTela);
             // The request is the branch's; the catalogue answers the two sample products and refuses the unknown GTIN.
             Assert.Equal("1 3", vGravado);
             Assert.Equal("7890000000048:CONCLUÍDO:09012100 7890000000055:CONCLUÍDO:17019900 7891000100103:ERRO:", vRespostas);
             Assert.Equal(vClicado + " ", vIgnorados);
+            Assert.Equal("09012100", vNCM);
         }
             [Fact]
         public void InformarChequesDoPedidoEm3ChequesPedeOChequeDeCadaParcelaEGravaODigitado()
