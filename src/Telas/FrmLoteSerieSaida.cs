@@ -553,7 +553,7 @@ namespace PedidoLojas.Net.Telas
                 {
                     if (MessageBox.Show("Será excluído todos os lotes lançados devido ao controle de Ordem dos Lotes! Deseja Continuar ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        fTbl.OpenService("SELECT Serie, Quantidade FROM " + fTemp, fTemp, "GERAL");
+                        fTbl.OpenService("SELECT Controle, Serie, Quantidade FROM " + fTemp, fTemp, "GERAL");
                         do
                         {
                             fTbl2.OpenService("SELECT LoteNumero FROM TEMPORARIO.." + fTempGrid2 + " WHERE LoteNumero = '" + TextoSQL(fTbl.Field<string>("Serie")) + "'", fTempGrid2, "GERAL");
@@ -565,7 +565,7 @@ namespace PedidoLojas.Net.Telas
                                 fCmdSQL += " INSERT INTO TEMPORARIO.." + fTempGrid2 + " (Quantidade, LoteNumero, QtdeFabricado, Validade, Fabricacao, OrdemLote, Observacao)";
                                 fCmdSQL += " SELECT Quantidade, Serie, QtdeFabricada, DataValidade, DataFabricacao, OrdemLote, ObsLote";
                                 fCmdSQL += " FROM " + fTemp;
-                                fCmdSQL += " WHERE Serie = '" + TextoSQL(fTbl.Field<string>("Serie")) + "'";
+                                fCmdSQL += " WHERE Controle = " + fTbl.Field<string>("Controle");
                                 Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                             }
                             fTbl.MoveNext();
@@ -592,7 +592,7 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " INSERT INTO TEMPORARIO.." + fTempGrid2 + " (Quantidade, LoteNumero, QtdeFabricado, Validade, Fabricacao, OrdemLote, Observacao)";
                         fCmdSQL += " SELECT Quantidade, Serie, QtdeFabricada, DataValidade, DataFabricacao, OrdemLote, ObsLote";
                         fCmdSQL += " FROM " + fTemp;
-                        fCmdSQL += " WHERE Serie = '" + TextoSQL(fGrid.Rows[e.RowIndex].Cells["Serie"].Value.ToString()) + "'";
+                        fCmdSQL += " WHERE Controle = " + fGrid.Rows[e.RowIndex].Cells["Controle"].Value.ToString();
                         Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                     }
 
@@ -823,13 +823,12 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " AND Observacao = '" + TextoSQL(fObsLote) + "' AND LoteNumero <> '" + TextoSQL(txtSerie.Text) + "'";
                         fCmdSQL += " AND MovimentoItem.Tipo = 10";
                         fTbl.OpenService(fCmdSQL, "#temp", "GERAL");
-                        do
+                        while (!fTbl.EOF)
                         {
                             fSQL.Add("Serie", fTbl.Field<string>("LoteNumero"), false);
                             Funcoes.ExecuteService("INSERT INTO " + fTemp + fSQL.Insert(false), "GERAL", Guid.NewGuid());
                             fTbl.MoveNext();
                         }
-                        while (!fTbl.EOF);
                     }
                 }
             }
@@ -1351,7 +1350,7 @@ namespace PedidoLojas.Net.Telas
             else
             {
                 fCmdSQL += " SELECT SUM(MovimentoItemAux.Quantidade * TipoES.Acao) AS Quantidade,";
-                fCmdSQL += " SUM(MovimentoItemAux.Quantidade * ProdutoFilial.PrecoVenda) AS Total,";
+                fCmdSQL += " SUM((MovimentoItemAux.Quantidade * TipoES.Acao) * ProdutoFilial.PrecoVenda) AS Total,";
             }
 
             fCmdSQL += " MAX(ProdutoFilial.PrecoVenda) AS Valor, 'TOTAL --> ' AS Serie";

@@ -138,7 +138,8 @@ namespace PedidoLojas.Net.Tests
         {
             string vLoteNumero = "LT" + new Random().Next(100000, 999999);
             // A lot-controlled product sold by the kilo; 10 kg of its lot (of 12,5 kg made) came back from customer 2 on
-            // note 4510 (operation 1202, stock in), and an open order of customer 2.
+            // note 4510 (operation 1202, stock in), 7,5 kg of them were sold to customer 2 again on note 4511, leaving 2,5 kg,
+            // and an open order of customer 2.
             Funcoes.ExecuteService("DECLARE @Lote VARCHAR(50) = '" + vLoteNumero + "'; DECLARE @Ontem DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(-1)) + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
                 " INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, ControlarNumSerie, NaoPermitirDesconto)" +
                 " VALUES (9100501, 'ARGAMASSA LOTE TESTE', 'ALT1', 'KG', 10, 0, 10, 1, 0, '32141010', 1, 0, 0, 2, 0)" +
@@ -148,6 +149,10 @@ namespace PedidoLojas.Net.Tests
                 " VALUES (9100510, 1, 91051, 4510, 7, 0, 2, 1, 1, 1, @Ontem, @Ontem, 1, '1202')" +
                 " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo, NaturezaItem) VALUES (9100511, 9100510, 1, 9100501, 'ARGAMASSA LOTE TESTE', 'KG', 10, 2, '1202')" +
                 " INSERT INTO MovimentoItemAux (Controle, ControleDoItem, LoteNumero, LoteNota, Quantidade, LoteQtdeFabricado, LoteDataValidade, Tipo) VALUES (9100512, 9100511, @Lote, '4510', 10, 12.5, @Hoje + 365, 10)" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza)" +
+                " VALUES (9100530, 1, 91053, 4511, 7, 1, 2, 1, 1, 1, @Ontem, @Ontem, 1, '5102')" +
+                " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo, NaturezaItem) VALUES (9100531, 9100530, 1, 9100501, 'ARGAMASSA LOTE TESTE', 'KG', 7.5, 1, '5102')" +
+                " INSERT INTO MovimentoItemAux (Controle, ControleDoItem, LoteNumero, LoteNota, Quantidade, Tipo) VALUES (9100532, 9100531, @Lote, '4510', 7.5, 10)" +
                 " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza, FormaPgto, ListaDePreco, Representante," +
                 " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
                 " VALUES (9100520, 1, 91052, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5102', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')" +
@@ -155,6 +160,7 @@ namespace PedidoLojas.Net.Tests
                 " INSERT INTO ConfigRelatorio (Chave, Dado) VALUES ('VendaRapidaAgrupaNotaForcli', '1')" +
                 " UPDATE ConfigRelatorio SET Dado = '1' WHERE Chave = 'EmpresaDataEntradaLotes'", "GERAL", Guid.NewGuid());
             string[] vOferecidos = null;
+            decimal vTotalDosLotes = -1;
             int vEscolhidos = -1;
             bool vSalvouAoDigitar = false;
             var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => PedidoTests.SalvarItem(f, "2,5"));
@@ -162,7 +168,10 @@ namespace PedidoLojas.Net.Tests
             {
                 vOferecidos = Tela.Campo<DataGridView>(f, "fGrid2").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["LoteNumero"].Value)).ToArray();
                 vEscolhidos = Tela.Campo<DataGridView>(f, "fGrid").RowCount;
-                // First 2 of the item's 2,5 kg: saving asks whether to go on with less, and the operator says no.
+                vTotalDosLotes = Convert.ToDecimal(Tela.Campo<DataGridView>(f, "fGrid3").Rows[0].Cells["Total"].Value);
+                // First 2 of the item's 2,5 kg, of the lot of note 4510: saving asks whether to go on with less, and the
+                // operator says no.
+                Tela.Campo<TextBoxEx>(f, "txtNota").Text = "4510";
                 Tela.Campo<TextBoxEx>(f, "txtSerie").Text = vLoteNumero;
                 Tela.Chamar(f, "TxtSerie_LostFocus", null, EventArgs.Empty);
                 Tela.Campo<TextBoxEx>(f, "txtQuantidade").Text = "2";
@@ -183,6 +192,8 @@ namespace PedidoLojas.Net.Tests
             // The item opened again and saved: the dialog shows the lots already chosen, and removing one removes them all.
             string[] vFabricadaCarregada = null;
             int vEscolhidosAposExcluir = -1;
+            decimal vOferecidoAposExcluir = -1;
+            int vEscolhidosPeloCodigo = -1;
             var vItem2 = new Tela.Resposta<frmVendaRapidaItem>(f => PedidoTests.SalvarItem(f));
             var vLote2 = new Tela.Resposta<FrmLoteSerieSaida>(f =>
             {
@@ -190,6 +201,13 @@ namespace PedidoLojas.Net.Tests
                 vFabricadaCarregada = vEscolhidas.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["QtdeFabricada"].Value).ToString("0.00")).ToArray();
                 Tela.Chamar(f, "FGrid_CellClick", null, new DataGridViewCellEventArgs(0, 0));
                 vEscolhidosAposExcluir = vEscolhidas.RowCount;
+                vOferecidoAposExcluir = Tela.Campo<DataGridView>(f, "fGrid2").Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells["Quantidade"].Value));
+                // The lot read again from a longer code whose first characters are the lot (the dialog's code settings).
+                Tela.Campo<TextBoxEx>(f, "txtInicio1").Text = "1";
+                Tela.Campo<TextBoxEx>(f, "txtTamanho1").Text = vLoteNumero.Length.ToString();
+                Tela.Campo<TextBoxEx>(f, "txtSerie").Text = vLoteNumero + "01";
+                Tela.Chamar(f, "TxtSerie_LostFocus", null, EventArgs.Empty);
+                vEscolhidosPeloCodigo = vEscolhidas.RowCount;
             });
             try
             {
@@ -212,9 +230,10 @@ namespace PedidoLojas.Net.Tests
                 vLote.Verificar(vTela);
                 vItem2.Verificar(vTela);
                 vLote2.Verificar(vTela);
-                // The customer's lot is offered in the lots grid and none is chosen yet.
+                // The customer's lot is offered in the lots grid and none is chosen yet; the totals value its 2,5 kg left.
                 Assert.Equal(new[] { vLoteNumero }, vOferecidos);
                 Assert.Equal(0, vEscolhidos);
+                Assert.Equal(25m, vTotalDosLotes);
                 Assert.False(vSalvouAoDigitar);
                 Assert.Contains(vTela.Mensagens, m => m.StartsWith("Quantidade digitada é diferente"));
                 var r = new Recordset();
@@ -228,9 +247,12 @@ namespace PedidoLojas.Net.Tests
                 r.MoveNext();
                 Assert.Equal(2m, r.Field<decimal>("Quantidade"));
                 Assert.Equal(12.5m, r.Field<decimal>("LoteQtdeFabricado"));
-                // Opened again, the dialog loads the 12,5 kg made as saved, and removes the chosen lots when asked to.
+                // Opened again, the dialog loads the 12,5 kg made as saved, and removes the chosen lots when asked to, giving
+                // their 2,5 kg back to the lots grid once; the lot read from its code is chosen again.
                 Assert.Contains("12,50", vFabricadaCarregada);
                 Assert.Equal(0, vEscolhidosAposExcluir);
+                Assert.Equal(2.5m, vOferecidoAposExcluir);
+                Assert.Equal(1, vEscolhidosPeloCodigo);
                 Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
             }
             finally
