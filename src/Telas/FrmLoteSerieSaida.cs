@@ -1578,6 +1578,11 @@ namespace PedidoLojas.Net.Telas
                 }
                 else
                 {
+                    fGrid2.Columns.Add("Observacao", "");
+                    fGrid2.Columns["Observacao"].ReadOnly = true;
+                    fGrid2.Columns["Observacao"].DataPropertyName = "Observacao";
+                    fGrid2.Columns["Observacao"].Visible = false;
+
                     fGrid2.Columns.Add("dtSolicitacao", "Data Saída");
                     fGrid2.Columns["dtSolicitacao"].ReadOnly = true;
                     fGrid2.Columns["dtSolicitacao"].DataPropertyName = "dtSolicitacao";
