@@ -736,9 +736,11 @@ namespace PedidoLojas.Net.Telas
                                         fSQL.Add("Serie", vParteNaoNumericaSerie + Strings.Format(Funcoes.CDbl(vParteNumSerie) + I, new string('0', vParteNumSerie.Length)), false);
                                         fSQL.Add("ItemControle", fCtrlMov);
                                         fSQL.Add("NotaOrigem", txtNota.Text, false);
-                                        fSQL.Add("DataValidade", Funcoes.CDate(ucDataValidade.GetData()));
-                                        fSQL.Add("DataFabricacao", Funcoes.CDate(ucDataFabricacao.GetData()));
-                                        fSQL.Add("QtdeFabricada", txtQtdeFabricada.Text, false);
+                                        if (ucDataValidade.GetData() != "__/__/____" && ucDataValidade.GetData() != "")
+                                            fSQL.Add("DataValidade", Funcoes.CDate(ucDataValidade.GetData()));
+                                        if (ucDataFabricacao.GetData() != "__/__/____" && ucDataFabricacao.GetData() != "")
+                                            fSQL.Add("DataFabricacao", Funcoes.CDate(ucDataFabricacao.GetData()));
+                                        fSQL.Add("QtdeFabricada", Funcoes.CDbl(txtQtdeFabricada.Text));
                                         Funcoes.ExecuteService("INSERT INTO " + fTemp + fSQL.Insert(false), "GERAL", Guid.NewGuid());
                                     }
                                     else

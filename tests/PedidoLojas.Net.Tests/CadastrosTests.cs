@@ -134,6 +134,61 @@ namespace PedidoLojas.Net.Tests
         }
 
         [Fact]
+        public void SeriesSeguintesIncluidasAutomaticamenteComOsDadosDaPrimeiraSemDataDeFabricacao()
+        {
+            string vPrefixo = "SQ" + new Random().Next(100000, 999999) + "-";
+            // A serial-controlled product with serials 01 and 02 in stock (kind 2), each with a validity date, 12,5 made and
+            // no manufacturing date, and an open order of customer 2.
+            Funcoes.ExecuteService("DECLARE @Prefixo VARCHAR(50) = '" + vPrefixo + "'; DECLARE @Ontem DATETIME = " + Funcoes.DataPesquisa(DateTime.Today.AddDays(-1)) + "; DECLARE @Hoje DATETIME = " + Funcoes.DataPesquisa(DateTime.Today) + ";" +
+                " INSERT INTO Produto (Codigo, Nome, Referencia, Unidade, EXPrecoVenda, EXPromocao, QuantidadeTotal, Grupo, Inativo, NCM, Aliq, IPI, ControleEstoque, ControlarNumSerie, NaoPermitirDesconto)" +
+                " VALUES (9100601, 'MOTOR SERIE TESTE', 'MST1', 'UN', 100, 0, 2, 1, 0, '85015110', 1, 0, 0, 1, 0)" +
+                " INSERT INTO ProdutoFilial (Produto, Filial, QuantidadeAtual, PrecoVenda, Promocao, EstoqueMinimo) VALUES (9100601, 1, 2, 100, 0, 0)" +
+                " INSERT INTO ProdutoUnidade (Produto, UN, Quantidade, PrecoVenda, Inativo, SugerirNaVenda) VALUES (9100601, 'UN', 1, 100, 0, 1)" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza)" +
+                " VALUES (9100610, 1, 91061, 4610, 7, 0, 2, 1, 1, 1, @Ontem, @Ontem, 1, '1202')" +
+                " INSERT INTO MovimentoItem (Controle, ItemControle, Item, Produto, Descricao, UN, Quantidade, Tipo, NaturezaItem) VALUES (9100611, 9100610, 1, 9100601, 'MOTOR SERIE TESTE', 'UN', 2, 2, '1202')" +
+                " INSERT INTO MovimentoItemAux (Controle, ControleDoItem, LoteNumero, Quantidade, LoteQtdeFabricado, LoteDataValidade, Tipo)" +
+                " VALUES (9100612, 9100611, @Prefixo + '01', 1, 12.5, @Hoje + 365, 10), (9100613, 9100611, @Prefixo + '02', 1, 12.5, @Hoje + 365, 10)" +
+                " INSERT INTO Movimento (Controle, Filial, Pedido, Nota, Nivel, TipoES, Forcli, Operador, Terminal, StatusPedido, Data, DataPedido, PedidoFinalizado, Natureza, FormaPgto, ListaDePreco, Representante," +
+                " ValorProdutos, ValorNota, ValorDesconto, ValorAcrescimo, ValorOutros, ValorFrete, ValorVale, ValorDevolucao, Parcelas, Especie)" +
+                " VALUES (9100620, 1, 91062, 0, 7, 1, 2, 1, 1, 1, @Hoje, @Hoje, 0, '5102', 1, 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '')", "GERAL", Guid.NewGuid());
+            var vItem = new Tela.Resposta<frmVendaRapidaItem>(f => PedidoTests.SalvarItem(f, "2"));
+            var vSerie = new Tela.Resposta<FrmLoteSerieSaida>(f =>
+            {
+                // The item's first serial typed, and the following ones included as the dialog offers.
+                Tela.Campo<TextBoxEx>(f, "txtSerie").Text = vPrefixo + "01";
+                Tela.Chamar(f, "TxtSerie_LostFocus", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdIncluir_Click", null, EventArgs.Empty);
+                Tela.Chamar(f, "CmdConfirma_Click", null, EventArgs.Empty);
+            });
+            var vTela = Tela.Rodar(t =>
+            {
+                var vPedido = PedidoTests.AbrirPedido(t);
+                vPedido.pbCtrlMovimento = 9100620;
+                Tela.Chamar(vPedido, "AtualizarDadosPedido");
+                var vGrid = ListarProdutos(vPedido, "MOTOR SERIE");
+                vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Tela.Chamar(vPedido, "ProdutoLancar");
+            }, f => vItem.Responder(f) || vSerie.Responder(f) || Tela.Sim(f, m => m.StartsWith("Deseja Inserir Automaticamente as Séries Subsequentes")));
+            vItem.Verificar(vTela);
+            vSerie.Verificar(vTela);
+            Assert.Contains(vTela.Mensagens, m => m.StartsWith("Deseja Inserir Automaticamente as Séries Subsequentes"));
+            // Both serials are kept, with the 12,5 made of the first and no manufacturing date.
+            var r = new Recordset();
+            r.OpenService("SELECT MovimentoItemAux.LoteNumero, MovimentoItemAux.LoteQtdeFabricado, MovimentoItemAux.LoteDataFabricacao FROM MovimentoItemAux" +
+                " INNER JOIN MovimentoItem ON MovimentoItem.Controle = MovimentoItemAux.ControleDoItem" +
+                " WHERE MovimentoItem.ItemControle = 9100620 AND MovimentoItemAux.Tipo = 10 ORDER BY MovimentoItemAux.LoteNumero", "T", "GERAL");
+            Assert.Equal(2, r.RecordCount);
+            Assert.Equal(vPrefixo + "01", r.Field<string>("LoteNumero"));
+            Assert.Equal(12.5m, r.Field<decimal>("LoteQtdeFabricado"));
+            Assert.Equal("", r.Field<string>("LoteDataFabricacao"));
+            r.MoveNext();
+            Assert.Equal(vPrefixo + "02", r.Field<string>("LoteNumero"));
+            Assert.Equal(12.5m, r.Field<decimal>("LoteQtdeFabricado"));
+            Assert.DoesNotContain(vTela.Mensagens, m => m.Contains("falhou"));
+        }
+
+        [Fact]
         public void LoteDaNotaDoClienteAgrupadoEOferecidoEGravadoComAQuantidadeFracionadaDoItem()
         {
             string vLoteNumero = "LT" + new Random().Next(100000, 999999);
