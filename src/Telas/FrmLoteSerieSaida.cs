@@ -316,8 +316,8 @@ namespace PedidoLojas.Net.Telas
                         fSQL.Add("LoteDataFabricacao", fTbl.Field<DateTime>("DataFabricacao"));
                     if (fTbl.Field<DateTime>("DataValidade") != Funcoes.CDate("2100-12-01"))
                         fSQL.Add("LoteDataValidade", fTbl.Field<DateTime>("DataValidade"));
-                    fSQL.Add("dtSolicitacao", fTbl.Field<DateTime>("dtSolicitacao"));
-                    fSQL.Add("dtRecebimento", fTbl.Field<DateTime>("dtRecebimento"));
+                    fSQL.Add("dtSolicitacao", fTbl.Field<DateTime?>("dtSolicitacao"));
+                    fSQL.Add("dtRecebimento", fTbl.Field<DateTime?>("dtRecebimento"));
                     fSQL.Add("OrdemLote", fTbl.Field<int>("OrdemLote"));
                     fSQL.Add("Tipo", 10);
                     Funcoes.glCommander.AtribuirDataOperador(fSQL);

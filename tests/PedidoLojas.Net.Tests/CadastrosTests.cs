@@ -292,7 +292,7 @@ namespace PedidoLojas.Net.Tests
                 Assert.False(vSalvouAoDigitar);
                 Assert.Contains(vTela.Mensagens, m => m.StartsWith("Quantidade digitada é diferente"));
                 var r = new Recordset();
-                r.OpenService("SELECT MovimentoItemAux.LoteNumero, MovimentoItemAux.Quantidade, MovimentoItemAux.LoteQtdeFabricado FROM MovimentoItemAux" +
+                r.OpenService("SELECT MovimentoItemAux.LoteNumero, MovimentoItemAux.Quantidade, MovimentoItemAux.LoteQtdeFabricado, MovimentoItemAux.dtSolicitacao FROM MovimentoItemAux" +
                     " INNER JOIN MovimentoItem ON MovimentoItem.Controle = MovimentoItemAux.ControleDoItem" +
                     " WHERE MovimentoItem.ItemControle = 9100520 AND MovimentoItemAux.Tipo = 10 ORDER BY MovimentoItemAux.Quantidade", "T", "GERAL");
                 Assert.Equal(2, r.RecordCount);
@@ -302,6 +302,8 @@ namespace PedidoLojas.Net.Tests
                 r.MoveNext();
                 Assert.Equal(2m, r.Field<decimal>("Quantidade"));
                 Assert.Equal(12.5m, r.Field<decimal>("LoteQtdeFabricado"));
+                // The lot has no date of leaving, and none is stored.
+                Assert.Equal("", r.Field<string>("dtSolicitacao"));
                 // Opened again, the dialog loads the 12,5 kg made as saved, and removes the chosen lots when asked to, giving
                 // their 2,5 kg back to the lots grid once; the lot read from its code is chosen again.
                 Assert.Contains("12,50", vFabricadaCarregada);
