@@ -316,8 +316,8 @@ namespace PedidoLojas.Net.Telas
                         fSQL.Add("LoteDataFabricacao", fTbl.Field<DateTime>("DataFabricacao"));
                     if (fTbl.Field<DateTime>("DataValidade") != Funcoes.CDate("2100-12-01"))
                         fSQL.Add("LoteDataValidade", fTbl.Field<DateTime>("DataValidade"));
-                    fSQL.Add("dtSolicitacao", fTbl.Field<DateTime>("dtSolicitacao"));
-                    fSQL.Add("dtRecebimento", fTbl.Field<DateTime>("dtRecebimento"));
+                    fSQL.Add("dtSolicitacao", fTbl.Field<DateTime?>("dtSolicitacao"));
+                    fSQL.Add("dtRecebimento", fTbl.Field<DateTime?>("dtRecebimento"));
                     fSQL.Add("OrdemLote", fTbl.Field<int>("OrdemLote"));
                     fSQL.Add("Tipo", 10);
                     Funcoes.glCommander.AtribuirDataOperador(fSQL);
@@ -553,7 +553,7 @@ namespace PedidoLojas.Net.Telas
                 {
                     if (MessageBox.Show("Será excluído todos os lotes lançados devido ao controle de Ordem dos Lotes! Deseja Continuar ?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        fTbl.OpenService("SELECT Serie, Quantidade FROM " + fTemp, fTemp, "GERAL");
+                        fTbl.OpenService("SELECT Controle, Serie, Quantidade FROM " + fTemp, fTemp, "GERAL");
                         do
                         {
                             fTbl2.OpenService("SELECT LoteNumero FROM TEMPORARIO.." + fTempGrid2 + " WHERE LoteNumero = '" + TextoSQL(fTbl.Field<string>("Serie")) + "'", fTempGrid2, "GERAL");
@@ -565,7 +565,7 @@ namespace PedidoLojas.Net.Telas
                                 fCmdSQL += " INSERT INTO TEMPORARIO.." + fTempGrid2 + " (Quantidade, LoteNumero, QtdeFabricado, Validade, Fabricacao, OrdemLote, Observacao)";
                                 fCmdSQL += " SELECT Quantidade, Serie, QtdeFabricada, DataValidade, DataFabricacao, OrdemLote, ObsLote";
                                 fCmdSQL += " FROM " + fTemp;
-                                fCmdSQL += " WHERE Serie = '" + TextoSQL(fTbl.Field<string>("Serie")) + "'";
+                                fCmdSQL += " WHERE Controle = " + fTbl.Field<string>("Controle");
                                 Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                             }
                             fTbl.MoveNext();
@@ -592,7 +592,7 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " INSERT INTO TEMPORARIO.." + fTempGrid2 + " (Quantidade, LoteNumero, QtdeFabricado, Validade, Fabricacao, OrdemLote, Observacao)";
                         fCmdSQL += " SELECT Quantidade, Serie, QtdeFabricada, DataValidade, DataFabricacao, OrdemLote, ObsLote";
                         fCmdSQL += " FROM " + fTemp;
-                        fCmdSQL += " WHERE Serie = '" + TextoSQL(fGrid.Rows[e.RowIndex].Cells["Serie"].Value.ToString()) + "'";
+                        fCmdSQL += " WHERE Controle = " + fGrid.Rows[e.RowIndex].Cells["Controle"].Value.ToString();
                         Funcoes.ExecuteService(fCmdSQL, "GERAL", Guid.NewGuid());
                     }
 
@@ -736,9 +736,11 @@ namespace PedidoLojas.Net.Telas
                                         fSQL.Add("Serie", vParteNaoNumericaSerie + Strings.Format(Funcoes.CDbl(vParteNumSerie) + I, new string('0', vParteNumSerie.Length)), false);
                                         fSQL.Add("ItemControle", fCtrlMov);
                                         fSQL.Add("NotaOrigem", txtNota.Text, false);
-                                        fSQL.Add("DataValidade", Funcoes.CDate(ucDataValidade.GetData()));
-                                        fSQL.Add("DataFabricacao", Funcoes.CDate(ucDataFabricacao.GetData()));
-                                        fSQL.Add("QtdeFabricada", txtQtdeFabricada.Text, false);
+                                        if (ucDataValidade.GetData() != "__/__/____" && ucDataValidade.GetData() != "")
+                                            fSQL.Add("DataValidade", Funcoes.CDate(ucDataValidade.GetData()));
+                                        if (ucDataFabricacao.GetData() != "__/__/____" && ucDataFabricacao.GetData() != "")
+                                            fSQL.Add("DataFabricacao", Funcoes.CDate(ucDataFabricacao.GetData()));
+                                        fSQL.Add("QtdeFabricada", Funcoes.CDbl(txtQtdeFabricada.Text));
                                         Funcoes.ExecuteService("INSERT INTO " + fTemp + fSQL.Insert(false), "GERAL", Guid.NewGuid());
                                     }
                                     else
@@ -823,13 +825,12 @@ namespace PedidoLojas.Net.Telas
                         fCmdSQL += " AND Observacao = '" + TextoSQL(fObsLote) + "' AND LoteNumero <> '" + TextoSQL(txtSerie.Text) + "'";
                         fCmdSQL += " AND MovimentoItem.Tipo = 10";
                         fTbl.OpenService(fCmdSQL, "#temp", "GERAL");
-                        do
+                        while (!fTbl.EOF)
                         {
                             fSQL.Add("Serie", fTbl.Field<string>("LoteNumero"), false);
                             Funcoes.ExecuteService("INSERT INTO " + fTemp + fSQL.Insert(false), "GERAL", Guid.NewGuid());
                             fTbl.MoveNext();
                         }
-                        while (!fTbl.EOF);
                     }
                 }
             }
@@ -1351,7 +1352,7 @@ namespace PedidoLojas.Net.Telas
             else
             {
                 fCmdSQL += " SELECT SUM(MovimentoItemAux.Quantidade * TipoES.Acao) AS Quantidade,";
-                fCmdSQL += " SUM(MovimentoItemAux.Quantidade * ProdutoFilial.PrecoVenda) AS Total,";
+                fCmdSQL += " SUM((MovimentoItemAux.Quantidade * TipoES.Acao) * ProdutoFilial.PrecoVenda) AS Total,";
             }
 
             fCmdSQL += " MAX(ProdutoFilial.PrecoVenda) AS Valor, 'TOTAL --> ' AS Serie";
@@ -1579,6 +1580,11 @@ namespace PedidoLojas.Net.Telas
                 }
                 else
                 {
+                    fGrid2.Columns.Add("Observacao", "");
+                    fGrid2.Columns["Observacao"].ReadOnly = true;
+                    fGrid2.Columns["Observacao"].DataPropertyName = "Observacao";
+                    fGrid2.Columns["Observacao"].Visible = false;
+
                     fGrid2.Columns.Add("dtSolicitacao", "Data Saída");
                     fGrid2.Columns["dtSolicitacao"].ReadOnly = true;
                     fGrid2.Columns["dtSolicitacao"].DataPropertyName = "dtSolicitacao";
