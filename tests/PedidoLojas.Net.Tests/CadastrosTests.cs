@@ -107,11 +107,7 @@ namespace PedidoLojas.Net.Tests
                 var vPedido = PedidoTests.AbrirPedido(t);
                 foreach (double vCtrlPedido in new double[] { 9100420, 9100430 })
                 {
-                    vPedido.pbCtrlMovimento = vCtrlPedido;
-                    Tela.Chamar(vPedido, "AtualizarDadosPedido");
-                    var vGrid = ListarProdutos(vPedido, "FURADEIRA SERIE");
-                    vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    Tela.Chamar(vPedido, "ProdutoLancar");
+                    LancarProduto(vPedido, vCtrlPedido, "FURADEIRA SERIE");
                 }
             }, f => vItem.Responder(f) || vLote.Responder(f) || vItem2.Responder(f) || vLote2.Responder(f));
             vItem.Verificar(vTela);
@@ -164,11 +160,7 @@ namespace PedidoLojas.Net.Tests
             var vTela = Tela.Rodar(t =>
             {
                 var vPedido = PedidoTests.AbrirPedido(t);
-                vPedido.pbCtrlMovimento = 9100620;
-                Tela.Chamar(vPedido, "AtualizarDadosPedido");
-                var vGrid = ListarProdutos(vPedido, "MOTOR SERIE");
-                vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                Tela.Chamar(vPedido, "ProdutoLancar");
+                LancarProduto(vPedido, 9100620, "MOTOR SERIE");
             }, f => vItem.Responder(f) || vSerie.Responder(f) || Tela.Sim(f, m => m.StartsWith("Deseja Inserir Automaticamente as Séries Subsequentes")));
             vItem.Verificar(vTela);
             vSerie.Verificar(vTela);
@@ -269,11 +261,7 @@ namespace PedidoLojas.Net.Tests
                 var vTela = Tela.Rodar(t =>
                 {
                     var vPedido = PedidoTests.AbrirPedido(t);
-                    vPedido.pbCtrlMovimento = 9100520;
-                    Tela.Chamar(vPedido, "AtualizarDadosPedido");
-                    var vGrid = ListarProdutos(vPedido, "ARGAMASSA LOTE");
-                    vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    Tela.Chamar(vPedido, "ProdutoLancar");
+                    LancarProduto(vPedido, 9100520, "ARGAMASSA LOTE");
                     Tela.Chamar(vPedido, "VendaAlterar");
                     Tela.Chamar(vPedido, "FGridItem_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
                 }, f => vItem.Responder(f) || vLote.Responder(f) || vItem2.Responder(f)
@@ -330,6 +318,16 @@ namespace PedidoLojas.Net.Tests
                 System.Threading.Thread.Sleep(100);
             }
             return vGrid;
+        }
+
+        /// <summary>Loads the order byControle into the order screen and launches the first product its search lists for byTexto.</summary>
+        static void LancarProduto(FrmVendaRapida byPedido, double byControle, string byTexto)
+        {
+            byPedido.pbCtrlMovimento = byControle;
+            Tela.Chamar(byPedido, "AtualizarDadosPedido");
+            var vGrid = ListarProdutos(byPedido, byTexto);
+            vGrid.CurrentCell = vGrid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Tela.Chamar(byPedido, "ProdutoLancar");
         }
 
         #region Lista de clientes
